@@ -1,0 +1,35 @@
+using BrivaTo.MAMBA.Desktop.Clases.Utilidades;
+using BrivaTo.MAMBA.Library.Clases.Utilidades;
+using BrivaTo.MAMBA.Library.Utilidades;
+using BrivaTo.MAMBA.Shared.Clases.Modelos;
+using BrivaTo.MAMBA.Shared.Interfaces;
+using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Controls.Primitives;
+using btb = BrivaTo.MAMBA.Desktop.Clases.Utilidades.GeneradorDeTareas;
+using WC = System.Windows.Controls;
+using BrivaTo.MAMBA.Desktop.Clases.Modelos.Mamba;
+using BrivaTo.MAMBA.Library.Clases.Modelos;
+using BrivaTo.MAMBA.Shared.Clases.Recursos;
+using BrivaTo.MAMBA.Shared.Clases.Utilidades;
+using BrivaTo.MAMBA.Shared.Recursos.Xaml;
+using Syncfusion.Windows.Tools.Controls;
+
+namespace BrivaTo.MAMBA.Desktop.Recursos.Xaml
+{
+    /// <summary>
+    /// Lógica de interacción para r_comandosdemedicióndemodelosbim.xaml
+    /// </summary>
+    public partial class ComandosDeMediciónDeModelosBim : System.Windows.Controls.UserControl
+    {
+        /// <summary>
+        /// Constructor de la clase. Inicializa el componentes XAML y establece los ajustes necesarios para el correcto funcionamiento
+        /// de la interfaz.
+        /// </summary>
+        public ComandosDeMediciónDeModelosBim()
+        {
+            // The measurement buttons have no handlers in this file.
+            this.InitializeComponent();
+        }
+    }
+}

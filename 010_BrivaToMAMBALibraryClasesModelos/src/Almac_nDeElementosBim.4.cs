@@ -1,0 +1,89 @@
+using System.Linq;
+
+using System.Collections.Generic;
+using System.Collections.Concurrent;
+using ConcurrentCollections;
+
+using BrivaTo.MAMBA.Interfaces;
+using BrivaTo.MAMBA.Utilities.Interfaces;
+using BrivaTo.MAMBA.Utilities.Clases.Modelos.Base;
+using BrivaTo.MAMBA.Library.Interfaces;
+
+namespace BrivaTo.MAMBA.Library.Clases.Modelos
+{
+    public partial class AlmacénDeElementosBim : NotificaciónAVistas
+    {
+        /// <summary>
+        /// Builds empty per-model and per-filter indexes, then subscribes to the document's
+        /// collections, so later changes to models, rules and selection sets keep the indexes
+        /// current.
+        /// </summary>
+        public AlmacénDeElementosBim(Documento documento)
+        {
+            this.documentoAsociado = documento;
+
+            this.primerIndicador = false;
+            this.segundoIndicador = false;
+
+            this.elementoRaízPorModelo = new ConcurrentDictionary<MetadatosDeModeloBim, ElementoBim>();
+
+            this.primerÍndiceDeElementos = new ConcurrentDictionary<MetadatosDeModeloBim, ConcurrentDictionary<string, ConcurrentHashSet<ElementoBim>>>();
+            this.segundoÍndiceDeElementos = new ConcurrentDictionary<MetadatosDeModeloBim, ConcurrentDictionary<string, ConcurrentHashSet<ElementoBim>>>();
+            this.tercerÍndiceDeElementos = new ConcurrentDictionary<MetadatosDeModeloBim, ConcurrentDictionary<string, ConcurrentHashSet<ElementoBim>>>();
+            this.cuartoÍndiceDeElementos = new ConcurrentDictionary<MetadatosDeModeloBim, ConcurrentDictionary<string, ConcurrentHashSet<ElementoBim>>>();
+            this.elementosPorClave = new ConcurrentDictionary<MetadatosDeModeloBim, ConcurrentDictionary<string, ElementoBim>>();
+            this.categoríasPorModelo = new ConcurrentDictionary<MetadatosDeModeloBim, ConcurrentDictionary<string, ICategoríaBim>>();
+
+            this.elementosPorContenedorDeFiltro = new ConcurrentDictionary<IContenedorDeFiltroBim, ConcurrentDictionary<IdentificadorDeElementoBim, ConcurrentHashSet<ElementoBim>>>();
+            this.contenedoresDeFiltroPorElemento = new ConcurrentDictionary<IdentificadorDeElementoBim, ConcurrentHashSet<IContenedorDeFiltroBim>>();
+
+            this.elementosPorContenedorDeFiltroDerivado = new ConcurrentDictionary<IContenedorDeFiltroBim, ConcurrentDictionary<IdentificadorDeElementoBim, ConcurrentHashSet<ElementoBim>>>();
+            this.contenedoresDeFiltroDerivadosPorElemento = new ConcurrentDictionary<IdentificadorDeElementoBim, ConcurrentHashSet<IContenedorDeFiltroBim>>();
+
+            this.quintoÍndiceDeElementos = new ConcurrentDictionary<MetadatosDeModeloBim, ConcurrentDictionary<string, ConcurrentHashSet<ElementoBim>>>();
+
+            this.elementoPorContenedorDeFiltro = new ConcurrentDictionary<IContenedorDeFiltroBim, ConcurrentDictionary<IdentificadorDeElementoBim, ElementoBim>>();
+
+            this.Selección = new SelecciónDeElementosBim(this.documentoAsociado);
+
+            // Subscriptions come after every index exists, because a handler may run as soon as it
+            // is attached and would otherwise find null fields.
+            this.documentoAsociado.ModelosBim.CollectionChanged += ModelosBimCollectionChanged;
+            this.documentoAsociado.ReglasDeMedición.CollectionChanged += ReglaDeMediciónCollectionChanged;
+            this.documentoAsociado.ConjuntosDeSelección.CollectionChanged += ConjuntosDeSelecciónCollectionChanged;
+
+            // Rules already in the document raised no add event, so their linked-concept lists are
+            // hooked here; rules added later go through ReglaDeMediciónCollectionChanged.
+            foreach (ReglaDeMedición cualquierRegla in this.documentoAsociado.ReglasDeMedición)
+            {
+                cualquierRegla.ConceptosVinculados.CollectionChanged += ConceptosVinculadosCollectionChanged;
+            }
+        }
+
+        /// <summary>
+        /// Returns null, not an empty sequence, when the element is null or no children are
+        /// recorded for it, so callers must check for null.
+        /// </summary>
+        private IEnumerable<ElementoBim> ObtenerHijos(IElementoBim cualquierElementoBim)
+        {
+            if (cualquierElementoBim == null || !this.ObtenerElementos(cualquierElementoBim.Identificador, this.documentoAsociado.ObtenerModeloBim(cualquierElementoBim.Modelo), out ConcurrentHashSet<ElementoBim> cualesHijosTiene))
+            {
+                return null;
+            }
+
+            // Hands back the live set from the index, so later changes to the index show through
+            // the returned sequence.
+            return cualesHijosTiene;
+        }
+
+        /// <summary>
+        /// Obtiene el conjunto de selección asociado a un filtro
+        /// </summary>
+        private ConjuntoDeSelección ObtenerConjuntoDerivado(IContenedorDeFiltroBim cualquierGrupo)
+        {
+            // First throws InvalidOperationException when no selection set carries this filter's
+            // identifier, so one must exist before this is called.
+            return this.documentoAsociado.ConjuntosDeSelección.First(x => x.IdentificadorDeFiltro == cualquierGrupo.Identificador);
+        }
+    }
+}

@@ -1,0 +1,357 @@
+using BrivaTo.MAMBA.Library.Clases.Modelos.Constantes;
+using BrivaTo.MAMBA.Library.Interfaces;
+using BrivaTo.MAMBA.Utilities;
+using BrivaTo.MAMBA.Utilities.Clases.Modelos.Atributos;
+using BrivaTo.MAMBA.Utilities.Clases.Modelos.Base;
+using BrivaTo.MAMBA.Utilities.Clases.Modelos.Observables;
+using BrivaTo.MAMBA.Utilities.Recursos;
+using NLog;
+using Newtonsoft.Json;
+using System;
+using System.Globalization;
+using System.Linq;
+using System.Security;
+using System.Text;
+using System.Text.RegularExpressions;
+
+namespace BrivaTo.MAMBA.Library.Clases.Modelos
+{
+    /// <summary>
+    /// Modelo de concepto de presupuesto.
+    /// </summary>
+    public partial class Concepto : NotificaciónAVistas, ILíneasParamétricas, System.ComponentModel.INotifyPropertyChanged, IAncestroDeImagen, System.ComponentModel.ICustomTypeDescriptor
+    {
+        // Métodos.
+        /// <summary>
+        /// Obtiene, a partir del contenido de la línea "~C", los datos del modelo correspondientes.
+        /// </summary>
+        /// <param name="contenido">Contenido de la línea "~C".</param>
+        private void ObtenerDatosDeLíneaC(string contenido)
+        {
+            // Se descompone la línea en los campos que corresponden al tipo de la misma y los campos de datos del contenido.
+            string[] c = contenido.Split(new char[] { '|' });
+
+            // Si hay unidad y al menos un código, es decir, todos los campos obligatorios.
+            if (c.Length >= 2)
+            {
+                // Se obtienen los códigos del concepto y se registran.
+                foreach (string códigoActual in c[1].Split(new char[] { '\\' }, StringSplitOptions.RemoveEmptyEntries))
+                {
+                    // NUL characters are removed from the stored code. Their presence is still
+                    // checked later on the raw field to decide the unit and the type.
+                    Códigos.Add(new Código(this, null, Regex.Replace(códigoActual, @"\x00", string.Empty)));
+
+                    // Si se percibe que el Concepto actual es un capítulo.
+                    if (códigoActual.Contains(".") && !c[2].Equals("-"))
+                    {
+                        // The chapter flags are set only when the type field is missing or is not
+                        // empty.
+                        if (c.Length < 7 || !c[6].Equals(""))
+                        {
+                            // Los Conceptos que tienen algún punto en sus códigos se determinan como Capítulos raíz, luego, más adelante
+                            // se comprueba si los Conceptos marcados como uno son raíz o no y se desmarcan los capítulos que realmente
+                            // no lo son, que no tengan ninguna ruta hasta ninguna Raíz.
+                            NnPUk6HKDF = true;
+                            mVyURdg5H8 = códigoActual.Contains(".");
+                        }
+                    }
+
+                    // Para los documentos emitidos por este programa solo se registra el primer código.
+                    if (Documento.DatosGenerales.ProgramaDeEmisión.ToLower().Contains("eurban"))
+                    {
+                        // Leaving the loop here keeps only the first code for documents from this
+                        // emitter.
+                        break;
+                    }
+                }
+
+                // Si no se encuentran Códigos, se registra como código el nombre del documento donde se reportó el Concepto.
+                if (!Códigos.Any())
+                {
+                    // This fallback guarantees at least one code, which the "~T" writer relies on
+                    // when it takes the first one.
+                    Códigos.Add(new Código(this, null, Documento.NombreDeDocumento + ".esi"));
+                }
+
+                // Se determina la unidad de este Concepto.
+                if (Regex.IsMatch(c[1], @"\x00"))
+                {
+                    xfgUVRf3CK = UnidadesDeConcepto.TextoLibre;
+                }
+                else if (UnidadesDeConcepto.Unidades.ContainsKey(c[2].ToLower()))
+                {
+                    xfgUVRf3CK = c[2].ToLower();
+                }
+                else if (c[2].ToLower().StartsWith("m3"))
+                {
+                    xfgUVRf3CK = "m3";
+                }
+                else if (c[2].ToLower().Equals("m²"))
+                {
+                    xfgUVRf3CK = "M2";
+                }
+                else if (c[2].ToLower().Equals("m³"))
+                {
+                    xfgUVRf3CK = "m";
+                }
+                else if (c[2].ToLower().Equals("h1"))
+                {
+                    xfgUVRf3CK = "h";
+                }
+                else if (c[2].ToLower().Equals("u1"))
+                {
+                    xfgUVRf3CK = "ud";
+                }
+                else if (c[2].ToLower().Equals("kgr"))
+                {
+                    xfgUVRf3CK = "kg";
+                }
+                else if (c[2].ToLower().Equals("kW/mes"))
+                {
+                    xfgUVRf3CK = "ud";
+                }
+            }
+
+            // Se determina el resumen del Concepto si existe.
+            if (c.Length >= 4)
+            {
+                l6pUIcl63r = c[3];
+            }
+
+            // Se determinan los precios y sus fechas, separados por "\", añadiendo como máximo un precio por cada rótulo de identificación
+            // del documento (o uno solo si no hay rótulos).
+            if (c.Length >= 5)
+            {
+                string[] precioActual = c[4].Split(new char[] { '\\' });
+                string[] fechaActual = c[5].Split(new char[] { '\\' });
+                // The loop runs once per price, capped at the number of labels, or at 1 when there
+                // are no labels. For example, 3 prices with 2 labels add 2 prices, and the third
+                // price is ignored.
+                for (int índice = Math.Min(precioActual.Length, Documento.DatosGenerales.RótulosDeIdentificación.Any() ? Documento.DatosGenerales.RótulosDeIdentificación.Count : 1), índiceInyección = 0; índice > 0; índice--)
+                {
+                    RótuloDeIdentificación rótulo = (Documento.DatosGenerales.RótulosDeIdentificación.Any() ? Documento.DatosGenerales.RótulosDeIdentificación[índiceInyección] : null);
+                    // When there are fewer dates than prices, the remaining prices reuse the last
+                    // date.
+                    Precios.Add(new Precio(this, rótulo, precioActual[índiceInyección], fechaActual.Length > índiceInyección ? fechaActual[índiceInyección] : fechaActual.Last()));
+                    índiceInyección++;
+                }
+
+                // Si hay menos precios que rótulos, los rótulos restantes se completan con el último precio declarado.
+                if (Precios.Any() && Precios.Count < Documento.DatosGenerales.RótulosDeIdentificación.Count)
+                {
+                    // Only labels that have no price yet are filled, each with the value and date
+                    // of the last price added. For example, 1 price with 3 labels gives 3 prices
+                    // of equal value.
+                    foreach (RótuloDeIdentificación rótulo in Documento.DatosGenerales.RótulosDeIdentificación.Except(Precios.Select(x => x.RótuloDeIdentificación)).ToList())
+                    {
+                        Precios.Add(new Precio(this, rótulo, Precios.Last().ValorDePrecio, Precios.Last().Fecha));
+                    }
+                }
+            }
+
+            // Se determina los valores de tipo permitidos descritos en "Tipos".
+            if (c.Length >= 6)
+            {
+                // A NUL character in the code field marks the concept as a global heading,
+                // whatever the type field says. Any other type not found in the known list becomes
+                // Undefined.
+                vTvUJ4yJjm = Regex.IsMatch(c[1], @"\x00") ? Tipos.GlobalHeading : (Constantes.TiposDeConcepto.Tipos.ContainsKey(c[6]) ? c[6] : Tipos.Undefined);
+            }
+        }
+
+        /// <summary>
+        /// Obtiene la línea "~C" que representa este <see cref="Concepto"/> en una versión de formato determinada, con sus códigos, 
+        /// su unidad de medida, su resumen, sus precios con sus fechas y su tipo.
+        /// </summary>
+        /// <param name="versión">Versión de las existentes la cuál actúa como formato de salida del método.</param>
+        /// <returns>Cadena de texto conteniendo la información de este <see cref="Concepto"/>.</returns>
+        private string ObtenerLíneaC(Versión versión)
+        {
+            if (Documento != null)
+            {
+                // Se asegura que los cálculos con decimales se realicen de forma estándar, independientemente del punto decimal del instalador con el que se ejecute.
+                NumberFormatInfo nfi = new NumberFormatInfo()
+                {
+                    NumberDecimalSeparator = BrivaTo.MAMBA.Library.Constantes.DecimalChar,
+                    CurrencyDecimalSeparator = BrivaTo.MAMBA.Library.Constantes.DecimalChar,
+                    NumberGroupSeparator = string.Empty,
+                    CurrencyGroupSeparator = string.Empty
+                };
+                StringBuilder s = new StringBuilder();
+                s.Append(@"~C|");
+                // Backslash and pipe are the field separators of the format, so they are written
+                // as '?' to keep the fields aligned.
+                s.Append(string.Join(@"\", Códigos.Select(x => x.Valor.Replace('\\', '?').Replace('|', '?'))) + @"|");
+                s.Append(Unidad + @"|");
+                s.Append(Resumen.Replace('\\', '?').Replace('|', '?') + @"|");
+                // Si el documento no tiene rótulos de identificación se añade el precio calculado del Concepto.
+                if (Documento.DatosGenerales.RótulosDeIdentificación.Any())
+                {
+                    // For each label this writes the price followed by its decimal count. A
+                    // negative decimal setting, or export at maximum precision, writes 9 instead.
+                    s.Append(string.Join(@"\", Documento.DatosGenerales.RótulosDeIdentificación.Select(z => (z?.Precios[this]?.ValorDePrecio ?? Precios[0].ValorDePrecio) + @"\" + (Documento.DatosGenerales.DecimalesDePrecios < 0 || ConfiguraciónDeModelo.InstanciaÚnicaDeConfiguración.ExportarConMáximaPrecisión ? 9 : Documento.DatosGenerales.DecimalesDePrecios) + @"\")) + @"\");
+                }
+                else
+                {
+                    // The price is rounded with the configured midpoint mode and then formatted
+                    // with the fixed separator and no grouping, so the output does not depend on
+                    // the machine culture. For example, with 2 decimals and rounding to even,
+                    // 2.125 becomes 2.12.
+                    s.Append((Math.Round(obtenerPrecioCalculado(null, true), Documento.DatosGenerales.DecimalesDePrecios < 0 || ConfiguraciónDeModelo.InstanciaÚnicaDeConfiguración.ExportarConMáximaPrecisión ? 9 : Documento.DatosGenerales.DecimalesDePrecios, ConfiguraciónDeModelo.InstanciaÚnicaDeConfiguración.RedondeoDePuntoMedioAPar ? MidpointRounding.ToEven : MidpointRounding.AwayFromZero)).ToString("F" + (Documento.DatosGenerales.DecimalesDePrecios < 0 || ConfiguraciónDeModelo.InstanciaÚnicaDeConfiguración.ExportarConMáximaPrecisión ? 9 : Documento.DatosGenerales.DecimalesDePrecios).ToString(), nfi) + @"\");
+                }
+                s.Append(string.Join(@"\", Precios.Select(x => x.Fecha + @"\")) + @"|");
+                // Versions after 2004 always write the type. Earlier versions write it only for
+                // material, labor and equipment, and leave the field empty for any other type.
+                if (versión > Versión.v2004)
+                {
+                    s.Append(Tipo + @"|");
+                }
+                else if (!Tipo.Equals(Tipos.Material) && !Tipo.Equals(Tipos.Labor) && !Tipo.Equals(Tipos.Equipment))
+                {
+                    s.Append(@"|");
+                }
+                else
+                {
+                    s.Append(Tipo + @"|");
+                }
+                // Versions up to 2003 get one extra empty field at the end of the line.
+                if (versión <= Versión.v2003)
+                {
+                    s.Append(@"|");
+                }
+                return s.ToString();
+            }
+            // A concept with no document produces an empty line rather than a partial one.
+            return string.Empty;
+        }
+
+        /// <summary>
+        /// Obtiene, a partir del contenido de la línea "~T|", los datos correspondientes.
+        /// </summary>
+        /// <param name="contenido">Contenido de la línea "~T|".</param>
+        private void ObtenerDatosDeLíneaT(string contenido)
+        {
+            // Se descompone la línea, se determina si hay descripción.
+            string[] c = contenido.Split(new char[] { '|' });
+
+            // The description is the third field. When it is absent, the current description is
+            // left as it is.
+            if (c.Length >= 3)
+            {
+                // Igual al resumen, se almacena la descripción.
+                iGOU5sHSII = c[2];
+            }
+        }
+
+        /// <summary>
+        /// Obtiene una cadena de texto sólidamente declarada que representa este <see cref="Concepto"/> en una versión de formato 
+        /// determinada, una cadena de texto que representa el código y la descripción de este <see cref="Concepto"/>.
+        /// </summary>
+        /// <param name="versión">Versión de las existentes la cuál actúa como formato de salida del método.</param>
+        /// <param name="incluirInformaciónDeCapítuloPadre">Indica si el método añadirá la marca de capítulo tras el código.</param>
+        /// <returns>Cadena de texto conteniendo la línea "~T" de este <see cref="Concepto"/>.</returns>
+        private string ObtenerLíneaT(Versión versión, bool incluirInformaciónDeCapítuloPadre = false)
+        {
+            StringBuilder s = new StringBuilder();
+            s.Append(@"~T|");
+            // Only the first code is written. When a chapter is marked, the root chapter gets the
+            // super-chapter mark plus the balance mark as an extra field, and every other chapter
+            // gets the plain chapter mark.
+            s.Append(Códigos.First().Valor.Replace('\\', '?').Replace('|', '?') + (incluirInformaciónDeCapítuloPadre && EsCapítulo ? (Documento.Conceptos.CapítuloRaiz != this ? @"/$" + BrivaTo.MAMBA.Library.Constantes.CapítuloMarkDecomp + @"/" : @"/$" + BrivaTo.MAMBA.Library.Constantes.SuperCapítuloMarkDecomp + @"/" + @"|" + @"/$" + BrivaTo.MAMBA.Library.Constantes.BalanceMark + @"/") : string.Empty) + @"|");
+            s.Append(Descripción.Replace('\\', '?').Replace('|', '?') + @"|");
+            return s.ToString();
+        }
+
+        /// <summary>
+        /// Obtiene, a partir del contenido de la línea "~D|", los datos del modelo correspondientes.
+        /// </summary>
+        /// <param name="contenido">Contenido de la línea "~D|".</param>
+        private void ObtenerDatosDeLíneaD(string contenido)
+        {
+            // Se descompone la línea.
+            string[] c = contenido.Split(new char[] { '|' });
+
+            // Si hay al menos rendimientos.
+            if (c.Length >= 3)
+            {
+                string[] códigosHastaPrimerPunto;
+                int índiceDeÚltimoCampo;
+
+                // Si la línea incluye números de orden para la descomposición, cada registro tiene cuatro campos; si no, tres.
+                if (c.Length >= 4 && !string.IsNullOrEmpty(c[3]) && Regex.IsMatch(c[3], @"(\\.+){3}"))
+                {
+                    códigosHastaPrimerPunto = c[3].Split(new char[] { '\\' });
+                    índiceDeÚltimoCampo = 4;
+                }
+                else
+                {
+                    códigosHastaPrimerPunto = c[2].Split(new char[] { '\\' });
+                    índiceDeÚltimoCampo = 3;
+                }
+
+                // Se añaden Conceptos que forman parte de la Descomposición a la Descomposición.
+                int cantidadDeConceptosEnDescomposición = (int)(Math.Truncate((double)códigosHastaPrimerPunto.Length / índiceDeÚltimoCampo) * índiceDeÚltimoCampo);
+                for (int índiceDeAñadidoADescomposición = 0; índiceDeAñadidoADescomposición < cantidadDeConceptosEnDescomposición; índiceDeAñadidoADescomposición = índiceDeAñadidoADescomposición + índiceDeÚltimoCampo)
+                {
+                    // Empty code slots are skipped without logging, so a record with an empty code
+                    // adds nothing.
+                    if (!string.IsNullOrEmpty(códigosHastaPrimerPunto[índiceDeAñadidoADescomposición]))
+                    {
+                        string códigoAñadido = Regex.Replace(códigosHastaPrimerPunto[índiceDeAñadidoADescomposición], @"\x00", string.Empty);
+                        Concepto conceptoAñadidoADescomposición;
+                        // A child that resolves only as a derived concept is registered in the
+                        // collection before it is linked. The link is written both ways, as a
+                        // breakdown entry here and as a parent on the child.
+                        if (Documento.Conceptos.IntentarObtenerConceptoODerivado(códigoAñadido, out conceptoAñadidoADescomposición))
+                        {
+                            if (!Documento.Conceptos.Existe(conceptoAñadidoADescomposición))
+                            {
+                                Documento.Conceptos.Añadir(conceptoAñadidoADescomposición);
+                            }
+                            // Pieces +1, +2 and +3 are the factor, the yield and the order number
+                            // of the same record.
+                            this.Descomposición.Add(new Descomposición(this, conceptoAñadidoADescomposición, códigosHastaPrimerPunto[índiceDeAñadidoADescomposición + 1], códigosHastaPrimerPunto[índiceDeAñadidoADescomposición + 2], códigosHastaPrimerPunto[índiceDeAñadidoADescomposición + 3], false));
+                            conceptoAñadidoADescomposición.ConceptosPadre.Add(this);
+                        }
+                        else
+                        {
+                            // An unknown child is only logged as a warning, and the remaining
+                            // records of the line are still processed.
+                            U0VUcgtJHh.Warn(string.Format(Resources.MAMBAlibrary_Logger_Concepto_ErrorRegistroNoEncontrado, códigoAñadido, this.ValorDeCódigoAsociadoARótuloSeleccionado));
+                        }
+                    }
+                }
+            }
+            else
+            {
+                // Se descomponen los registros de la descomposición en grupos de tres campos: código, factor y rendimiento.
+                string[] códigosHastaPrimerPunto = c[2].Split(new char[] { '\\' });
+
+                double cantidadDeConceptosEnDescomposición = Math.Truncate((double)códigosHastaPrimerPunto.Length / 3) * 3;
+                for (int i = 0; i < cantidadDeConceptosEnDescomposición; i = i + 3)
+                {
+                    if (!string.IsNullOrEmpty(códigosHastaPrimerPunto[i]))
+                    {
+                        string códigoAñadido = Regex.Replace(códigosHastaPrimerPunto[i], @"\x00", string.Empty);
+                        Concepto conceptoAñadidoADescomposición;
+                        if (Documento.Conceptos.IntentarObtenerConceptoODerivado(códigoAñadido, out conceptoAñadidoADescomposición))
+                        {
+                            if (!Documento.Conceptos.Existe(conceptoAñadidoADescomposición))
+                            {
+                                Documento.Conceptos.Añadir(conceptoAñadidoADescomposición);
+                            }
+                            // Three-field records carry no order number, so an empty string is
+                            // passed in its place.
+                            this.Descomposición.Add(new Descomposición(this, conceptoAñadidoADescomposición, códigosHastaPrimerPunto[i + 1], códigosHastaPrimerPunto[i + 2], string.Empty, false));
+                            conceptoAñadidoADescomposición.ConceptosPadre.Add(this);
+                        }
+                        else
+                        {
+                            U0VUcgtJHh.Warn(string.Format(Resources.MAMBAlibrary_Logger_Concepto_ErrorRegistroNoEncontrado, códigoAñadido, this.ValorDeCódigoAsociadoARótuloSeleccionado));
+                        }
+                    }
+                }
+            }
+        }
+    }
+}

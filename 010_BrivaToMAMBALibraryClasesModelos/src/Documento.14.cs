@@ -1,0 +1,324 @@
+using BrivaTo.MAMBA.Library.Clases.Base;
+using BrivaTo.MAMBA.Library.Clases.Base.Ontología;
+using BrivaTo.MAMBA.Library.Clases.Base.Valores;
+using BrivaTo.MAMBA.Library.Clases.Interfaces;
+using BrivaTo.MAMBA.Library.Clases.Modelos.Documentos;
+using BrivaTo.MAMBA.Library.Clases.Modelos.Documentos.Obras;
+using BrivaTo.MAMBA.Library.Clases.Modelos.Documentos.Presupuestos;
+using BrivaTo.MAMBA.Library.Clases.Modelos.Documentos.Presupuestos.Integraciones;
+using BrivaTo.MAMBA.Library.Clases.Modelos.Documentos.Presupuestos.Integraciones.CargadoresDePreciosDeMercado;
+using BrivaTo.MAMBA.Library.Clases.Modelos.Documentos.Presupuestos.PartidasYDescomposiciones;
+using BrivaTo.MAMBA.Library.Clases.Modelos.Documentos.Presupuestos.PartidasYDescomposiciones.Abstractas;
+using BrivaTo.MAMBA.Library.Clases.Modelos.Documentos.Procesos;
+using BrivaTo.MAMBA.Library.Clases.Modelos.Documentos.Procesos.Contratos;
+using BrivaTo.MAMBA.Library.Clases.Modelos.Documentos.Procesos.MemoriasDeProduccion;
+using BrivaTo.MAMBA.Library.Clases.Modelos.Documentos.Procesos.RelaciónDeMediciones;
+using BrivaTo.MAMBA.Library.Clases.Modelos.Informes;
+using BrivaTo.MAMBA.Library.Clases.Modelos.Plantillas;
+using BrivaTo.MAMBA.Library.Clases.Modelos.SelectorDeOntologías;
+using BrivaTo.MAMBA.Library.Clases.Modelos.ValoresComunes;
+using BrivaTo.MAMBA.Library.ExcelesYCSVs;
+using BrivaTo.MAMBA.Library.Interfaces;
+using BrivaTo.MAMBA.Parser.Clases.FBADB;
+using BrivaTo.MAMBA.Parser.Clases.FIEBDC;
+using BrivaTo.MAMBA.Utilities.BasesDeDatos;
+using BrivaTo.MAMBA.Utilities.Clases.Modelos.Base;
+using BrivaTo.MAMBA.Utilities.Clases.Modelos.Base.CamposVariables;
+using BrivaTo.MAMBA.Utilities.Clases.Modelos.ObjetoExpansibles;
+using BrivaTo.MAMBA.Utilities.Clases.Modelos.ProgramaciónDinámica;
+using BrivaTo.MAMBA.Utilities.Clases.Modelos.ProgramaciónDinámica.Snapshots;
+using BrivaTo.MAMBA.Utilities.Clases.Modelos.RSS;
+using BrivaTo.MAMBA.Utilities.Clases.Utilidades;
+using BrivaTo.MAMBA.Utilities.Clases.Utilidades.Entradas;
+using BrivaTo.MAMBA.Utilities.Clases.Utilidades.Excel;
+using BrivaTo.MAMBA.Utilities.Controles;
+using BrivaTo.MAMBA.Utilities.Delegados;
+using BrivaTo.MAMBA.Utilities.Diccionarios;
+using BrivaTo.MAMBA.Utilities.Herencias;
+using BrivaTo.MAMBA.Utilities.Interfaces.ControlDeEdición;
+using BrivaTo.MAMBA.Utilities.Interfaces.Ontología;
+using BrivaTo.MAMBA.Utilities.ListasConTipo;
+using BrivaTo.MAMBA.Utilities.Variables;
+using ClosedXML.Excel;
+using DocumentFormat.OpenXml.Wordprocessing;
+using GeoUtilidades.CoordenadasGeograficas;
+using GeoUtilidades.Miscelanea.CoordenadasGeograficas;
+using GeoUtilidades.Miscelanea.CoordenadasUTM;
+using IX.Observable.DebugAide;
+using IX.Undoable;
+using log4net;
+using log4net.Repository.Hierarchy;
+using NLog;
+using Npgsql;
+using System;
+using System.Data;
+using System.Data.SqlClient;
+using System.IO.Compression;
+using System.Linq;
+using System.Linq.Dynamic.Core;
+using System.Reflection;
+using System.Runtime.CompilerServices;
+using System.Runtime.ExceptionServices;
+using System.Runtime.InteropServices;
+using System.Security.Cryptography;
+using System.Text.Encodings.Web;
+using System.Threading;
+using System.Threading.Tasks;
+using System.Timers;
+using System.Windows.Forms;
+using System.Xml.Serialization;
+using BrivaTo.MAMBA.Library.NugetsPersonalizados;
+using System.Text.Json.Nodes;
+using Npgsql.Replication.PgOutput.Messages;
+using Newtonsoft.Json;
+using BrivaTo.MAMBA.Utilities.Clases.Modelos.UnidadesYFormatos;
+using BrivaTo.MAMBA.Utilities.Clases.Modelos.UnidadesYFormatos.FormatosNumerosYTiempos;
+using BrivaTo.MAMBA.Utilities.Clases.Modelos.Ontología.Relaciones;
+using MAMBAutilities.Clases.URLs.Cliente;
+using BrivaTo.MAMBA.Utilities.Clases.Modelos.GuardadoYRecuperaciónDeDatos;
+using BrivaTo.MAMBA.Library.TestingBrivaTo.Cloud_y_Gist;
+using Microsoft.IdentityModel.Tokens;
+using System.IdentityModel.Tokens.Jwt;
+using System.Security.Claims;
+using BrivaTo.MAMBA.Utilities.Recursos;
+using BrivaTo.MAMBA.Utilities.Invocadores;
+using MAMBAabcf;
+using MAMBAbcf;
+using MAMBAbcf.Clases;
+using MAMBAbcf.Clases.Modelos;
+using MAMBAbcf.Clases.Modelos.CiclosDeFacturación;
+using MAMBAbcf.Clases.Modelos.DescomposicionesClaveCostoRepercutido;
+using MAMBAbcf.Clases.Modelos.GrupoScroll;
+using MAMBAbcf.Clases.Modelos.GrupoScroll.Filtros;
+using MAMBAbcf.Clases.Modelos.Mensajes;
+using MAMBAbcf.Clases.Modelos.Mensajes.MensajesAlCliente;
+using MAMBAbcf.Clases.Modelos.Mensajes.MensajesAlCliente.AlertasOPreguntas;
+using MAMBAbcf.Clases.Modelos.Mensajes.MensajesAlCliente.AvisosDeDateTime;
+using MAMBAbcf.Clases.Modelos.Mensajes.MensajesAlCliente.CartasDeAuxiliayuda;
+using MAMBAbcf.Clases.Modelos.Mensajes.MensajesAlCliente.Tips;
+using MAMBAbcf.Clases.Modelos.SelectorDeOntología;
+using MAMBAbcf.Clases.Modelos.SelectorDeOntologías;
+using MAMBAbcf.Clases.Procedimientos;
+using MAMBAbcf.Clases.Procedimientos.Importadores;
+using MAMBAbcf.Clases.Procedimientos.Importadores.CargadoresFBADB;
+using MAMBAbcf.Clases.Procedimientos.Importadores.CargadoresFIEBDC;
+using MAMBAbcf.CloudMessaging.clases;
+using MAMBAcollections;
+using MAMBAcollections.BaseDeDatos;
+using MAMBAcollections.BaseDeDatos._2DTreeRBush;
+using MAMBAcollections.BaseDeDatos.DataFrame;
+using MAMBAcollections.BaseDeDatos.DataFrame.Columnas;
+using MAMBAcollections.BaseDeDatos.DataFrame.CsvDump;
+using MAMBAcollections.BaseDeDatos.DataFrame.CsvDump.Modelos;
+using MAMBAcollections.BaseDeDatos.DataFrame.ExportarZip;
+using MAMBAcollections.BaseDeDatos.DataFrame.Indices;
+using MAMBAcollections.BaseDeDatos.DataFrame.Modelos;
+using MAMBAcollections.BaseDeDatos.DataFrame.MuestradoEnHTML;
+using MAMBAcollections.BaseDeDatos.DataFrame.MuestradoEnHTML.EstadosGuardados;
+using MAMBAcollections.BaseDeDatos.DataFrame.Optimizaciones;
+using MAMBAcollections.BaseDeDatos.DataFrame.SegmentadoEnArrayDeEntradasYMapeadoEntreArrrayDeEntradasVologicos;
+using MAMBAcollections.BaseDeDatos.DataFrame.SegmentadoEnArrayDeEntradasYMapeadoEntreArrrayDeEntradasVologicos.Metadatos;
+using MAMBAcollections.BaseDeDatos.DataFrame.SegmentadoEnArrayDeEntradasYMapeadoEntreArrrayDeEntradasVologicos.Semanticos.DestinoColumnasSemanticas;
+using MAMBAcollections.BaseDeDatos.DataFrame.SegmentadoEnArrayDeEntradasYMapeadoEntreArrrayDeEntradasVologicos.Semanticos.DestinoColumnasSemanticas.FusionDeDataSets;
+using MAMBAcollections.BaseDeDatos.DataFrame.SegmentadoEnArrayDeEntradasYMapeadoEntreArrrayDeEntradasVologicos.Semanticos.DestinoColumnasSemanticas.GruposColumnasSemanticas;
+using MAMBAcollections.BaseDeDatos.DataFrame.SegmentadoEnArrayDeEntradasYMapeadoEntreArrrayDeEntradasVologicos.Semanticos.OrigenColumnasSemanticas;
+using MAMBAcollections.Extensions;
+using MAMBAcollections.Listas;
+using MAMBAcollections.RunTime.Collections;
+using MAMBAcollections.RunTime.Extensions;
+using MAMBAcollections.RunTime.Memory;
+using MAMBAcollections.RunTime.Memory.CustomAllocators;
+using MAMBAcollections.RunTime.Memory.NativeCollectionDispose;
+using MAMBAcollections.RunTime.Memory.NativeCollectionDispose.Extensions;
+using MAMBAcollections.RunTime.Memory.NativeCollectionDispose.internalData;
+using MAMBAcollections.RunTime.Runtime.CompilerServices;
+using MAMBAcollections.Utils;
+using MAMBAcollections.Utils.Memory;
+using MAMBAgeoutility.Clases.Modelos.Grids;
+using MAMBAgeoutility.Clases.Procedimientos;
+using MAMBAgeoutility.Clases.Tiles;
+using MAMBAinterfaces.Auxiliayuda;
+using MAMBAinterfaces.Auxiliayuda.Auxiliayuda;
+using MAMBAinterfaces.Auxiliayuda.Datatipos;
+using MAMBAinterfaces.Auxiliayuda.Enumerados;
+using MAMBAinterfaces.Auxiliayuda.Escritura;
+using MAMBAinterfaces.Auxiliayuda.Excepciones;
+using MAMBAinterfaces.Auxiliayuda.Extensiones;
+using MAMBAinterfaces.Auxiliayuda.FraticuladorDeTooltiptext;
+using MAMBAinterfaces.Auxiliayuda.Globalización;
+using MAMBAinterfaces.Auxiliayuda.Imágenes;
+using MAMBAinterfaces.Auxiliayuda.Jason;
+using MAMBAinterfaces.Auxiliayuda.LanguageParser;
+using MAMBAinterfaces.Auxiliayuda.Lenguaje;
+using MAMBAinterfaces.Auxiliayuda.Lenguaje.CajasInformacionAdicionalPersonalizables;
+using MAMBAinterfaces.Auxiliayuda.Lenguaje.CasillasBusqueda;
+using MAMBAinterfaces.Auxiliayuda.Lenguaje.SeleccionOntologia;
+using MAMBAinterfaces.Auxiliayuda.Lenguaje.TooltipControl;
+using MAMBAinterfaces.Auxiliayuda.Linq;
+using MAMBAinterfaces.Auxiliayuda.Logging;
+using MAMBAinterfaces.Auxiliayuda.MAMBA;
+using MAMBAinterfaces.Auxiliayuda.Mementor;
+using MAMBAinterfaces.Auxiliayuda.Mensajes;
+using MAMBAinterfaces.Auxiliayuda.Proceso;
+using MAMBAinterfaces.Auxiliayuda.RSS;
+using MAMBAinterfaces.Auxiliayuda.URL;
+using MAMBAinterfaces.Auxiliayuda.VMs;
+using MAMBAinterfaces.MVVM;
+using MAMBAmemento.Utilities;
+using MAMBAparser.Clases.Memoria;
+using MAMBAparser.Clases.Memoria.Nodos;
+using MAMBAparser.Motor;
+using MAMBAparser.Parser;
+using MAMBAparser.Utils.Excepciones;
+using MAMBArtf;
+using Math = System.Math;
+
+
+namespace BrivaTo.MAMBA.Library.Clases.Modelos
+{
+    /// <summary>
+    /// Documento raíz de MAMBA. A través de él accederemos al resto de información relativa al trabajo que el usuario está realizando.
+    /// </summary>
+    public sealed partial class Documento : NotificaciónAVistas,
+                                            IReglasDeMedición,
+                                            IRutaDeBancoDePrecios
+    {
+        /// <summary>
+        /// Sets NuevoValorDePropiedad on the property path named by PropiedadModificada in every
+        /// object of OrigenesDeModificacion, as one undo batch, then refreshes the views and the
+        /// certified figures. Being async void, any exception it throws is not returned to the
+        /// caller.
+        /// </summary>
+        async void CambiarValoresDePropiedadesEnObjetos(object NuevoValorDePropiedad)
+        {
+            // Captured before the await, so every setter below is run synchronously on the
+            // caller's context through Send.
+            SynchronizationContext ContextoDeSincronización = SynchronizationContext.Current;
+
+            // Only when this call opened the batch are the batch closing, the refresh and the
+            // recalculation at the end run.
+            bool EsUnLote = DeshacerRehacer.ComenzarLote(string.Format(
+                Resources.MAMBAlibrary_Mementor_Documento_PropiedadesDeObjetosModificadas,
+                PropiedadModificada, OrigenesDeModificacion.Count()));
+
+            // A dotted path is walked segment by segment, e.g. "Precio.Unitario" gives ["Precio",
+            // "Unitario"]; RemoveEmptyEntries turns "A..B" into ["A", "B"].
+            string[] ListaPropiedadesYsubPropiedades = PropiedadModificada.Split(new char[] { '.' }, StringSplitOptions.RemoveEmptyEntries);
+            // Count() and ElementAt(i) are evaluated on the enumerable at every iteration, so its
+            // order must stay stable while the loop runs.
+            for (int i = 0; i < OrigenesDeModificacion.Count(); i++)
+            {
+                // Comodín starts as the selected object and moves down the path, ending as the
+                // owner of the last segment.
+                object Comodín = OrigenesDeModificacion.ElementAt(i);
+                dynamic Propiedad = null;
+                System.Type Tipo = null;
+                // The progress bar advances once per object, whether or not the object ends up
+                // modified.
+                BarraDeProgreso.IncrementarIteraciónActual();
+                // After this loop, Propiedad is the property of the last segment and Comodín is
+                // the object that holds it.
+                for (int p = 0; p < ListaPropiedadesYsubPropiedades.Length; p++)
+                {
+                    object Valor;
+                    // Once an intermediate value is null, Tipo and Propiedad stay null for the
+                    // remaining segments, so that object is skipped.
+                    Tipo = Comodín?.GetType();
+                    // Only public instance properties visible on the runtime type are found here.
+                    Propiedad = Tipo?.GetProperty(ListaPropiedadesYsubPropiedades[p]);
+                    if (Propiedad != null)
+                    {
+                        // ObjetoExpansible variable fields are looked up by the last segment of
+                        // the path, not the current one.
+                        Valor = Propiedad?.GetValue(Comodín);
+                    }
+                    else if(Tipo == typeof(ObjetoExpansible))
+                    {
+                        ((ObjetoExpansible)Comodín).TryGetValue(ListaPropiedadesYsubPropiedades.Last(), out Valor);
+                    }
+                    else
+                    {
+                        // An unknown name yields null, which ends the descent for this object.
+                        Valor = null;
+                    }
+
+                    // The last segment is not descended into, so that Comodín keeps pointing to
+                    // the owner for the set below.
+                    if (p < ListaPropiedadesYsubPropiedades.Length - 1)
+                    {
+                        // The value of an intermediate segment becomes the next object to inspect.
+                        Comodín = Valor;
+                    }
+                }
+
+                // With a null new value no reflected property is set.
+                if (Propiedad != null && Comodín != null && NuevoValorDePropiedad != null)
+                {
+                    // An exact type match is assigned without conversion.
+                    if (Propiedad.PropertyType == NuevoValorDePropiedad.GetType())
+                    {
+                        // Send blocks until the setter has run on the captured context, so changes
+                        // stay in loop order within the open batch.
+                        ContextoDeSincronización.Send(_ => Propiedad.SetValue(Comodín, NuevoValorDePropiedad), null);
+                    }
+                    else
+                    {
+                        // For a Nullable<T> property the value is converted to T, e.g. int 5 into
+                        // a decimal? property becomes 5m.
+                        dynamic TipoSubyacente = Nullable.GetUnderlyingType(Propiedad.PropertyType);
+                        if (TipoSubyacente != null)
+                        {
+                            if (NuevoValorDePropiedad == null)
+                            {
+                                ContextoDeSincronización.Send(_ => Propiedad.SetValue(Comodín, null), null);
+                            }
+                            else
+                            {
+                                // A value that Convert.ChangeType cannot convert throws here and
+                                // stops the remaining objects.
+                                ContextoDeSincronización.Send(_ => Propiedad.SetValue(Comodín, Convert.ChangeType(NuevoValorDePropiedad, TipoSubyacente)), null);
+                            }
+                        }
+                        else
+                        {
+                            // Non-nullable mismatches go through Convert.ChangeType, which uses
+                            // the current culture for strings.
+                            ContextoDeSincronización.Send(_ => Propiedad.SetValue(Comodín, Convert.ChangeType(NuevoValorDePropiedad, Propiedad.PropertyType)), null);
+                        }
+                    }
+                }
+                //Campos variables
+                else if(Tipo == typeof(ObjetoExpansible))
+                {
+                    ((ObjetoExpansible)Comodín)[ListaPropiedadesYsubPropiedades.Last()] = NuevoValorDePropiedad;
+                }
+            }
+
+           
+            // Nested calls that did not open the batch leave closing it and refreshing to the
+            // opener.
+            if (EsUnLote)
+            {
+                //Limpiamos la memoria de operaciones
+     
+                await Task.Run(() => GC.Collect());
+
+                // The batch is closed before the views are refreshed, so the refresh sees the
+                // completed change set as one undo step.
+                DeshacerRehacer.FinalizarLote();
+                ControladorDeRefresco.RefrescarControlesVisuales();
+                try
+                {
+                    // Errors from the recalculation, including First() on an empty root, are
+                    // swallowed so that the economic indicators are still refreshed.
+                    DescomposiciónRaiz.First().RecalcularPorcentajesYCuantíasCertificadas();
+                }
+                catch { }
+                //Como se han modificado datos, hay que refrescar la vista de los indicadores económicos
+                Certificaciones.CertificaciónActiva?.RefrescarIndicadoresEconómicos();
+            }
+            // Progress information is cleared whether or not a batch was opened here.
+            InformaciónDeProgreso.InstanciaÚnicaDeInformaciónDeProgreso.Limpiar();
+        }
+    }
+}

@@ -1,0 +1,354 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Runtime.Serialization;
+
+using BrivaTo.MAMBA.Collections.Clases.Modelos;
+using BrivaTo.MAMBA.Library.Helpers;
+using BrivaTo.MAMBA.Parser.Clases.Modelos;
+using BrivaTo.MAMBA.Utilities.Clases.Modelos.Atributos;
+using BrivaTo.MAMBA.Utilities.Clases.Modelos.Base;
+using BrivaTo.MAMBA.Utilities.Hrdw.Culturas;
+using BrivaTo.MAMBA.Utilities.Recursos;
+using BrivaTo.MAMBA.Library.Clases.Modelos.Extensiones;
+
+using ClosedXML.Excel;
+
+using ConcurrentCollections;
+
+using Newtonsoft.Json;
+
+namespace BrivaTo.MAMBA.Library.Clases.Modelos
+{
+    public partial class Medición : NotificaciónAVistas, Interfaces.ICertificable
+    {
+        #region Métodos públicos.
+
+        /// <summary>
+        /// Returns, keyed by this line's model, the identifiers of model elements or openings whose
+        /// certified amount differs from the previous certification. An empty dictionary comes back
+        /// when there is no current certified value or nothing changed.
+        /// </summary>
+        public IDictionary<MetadatosDeModeloBim, ConcurrentHashSet<string>> IdentificadoresDeElementosBimCertificados(Certificación certificaciónAConsultar)
+        {
+            ConcurrentHashSet<string> idsAAñadir = new ConcurrentHashSet<string> ();
+
+            ValorCertificado valorCertificadoActual = ObtenerValorCertificado(certificaciónAConsultar);
+
+            ValorCertificado valorCertificado_Anterior = ObtenerValorCertificadoAnterior(certificaciónAConsultar);
+
+            Dictionary<MetadatosDeModeloBim, ConcurrentHashSet<string>> resultado = new Dictionary<MetadatosDeModeloBim, ConcurrentHashSet<string>> ();
+
+            if (valorCertificadoActual != null) {
+                
+                if (valorCertificado_Anterior != null) {
+
+                // Only keys of the current certification are walked; the previous one is indexed
+                // with the same key, so a key missing from the previous dictionary throws instead
+                // of counting as changed.
+                foreach (var identificador in valorCertificadoActual.ValoresCertificadosPorElementoOHuecoBim.Keys) {
+                        
+                        // Both amounts are rounded to the document's magnitude decimals before
+                        // comparing, so differences below the shown precision do not mark an
+                        // element as changed. A negative decimals setting falls back to 9, and
+                        // midpoint handling follows the model configuration, e.g. 2.345 at 2
+                        // decimals gives 2.34 with ToEven and 2.35 with AwayFromZero.
+                        if (
+                            
+                            Math.Round(valorCertificadoActual.ValoresCertificadosPorElementoOHuecoBim[identificador], Documento.DatosGenerales.DecimalesDeMagnitudes < default(int) ? 9 : Documento.DatosGenerales.DecimalesDeMagnitudes, ConfiguraciónDeModelo.InstanciaÚnicaDeConfiguración.RedondeoDePuntoMedioAPar ? MidpointRounding.ToEven : MidpointRounding.AwayFromZero) != Math.Round (valorCertificado_Anterior.ValoresCertificadosPorElementoOHuecoBim[identificador], (Documento.DatosGenerales.DecimalesDeMagnitudes < default (int)) ? (9) : (Documento.DatosGenerales.DecimalesDeMagnitudes), (ConfiguraciónDeModelo.InstanciaÚnicaDeConfiguración.RedondeoDePuntoMedioAPar) ? (MidpointRounding.ToEven) : (MidpointRounding.AwayFromZero))
+                        
+                            )
+                        
+                        { idsAAñadir.Add(identificador); }
+                    }
+                }
+                else
+                {
+                    // With no previous certification every element with a nonzero current amount
+                    // counts as changed, since the baseline is effectively zero.
+                    foreach (var identificador in valorCertificadoActual.ValoresCertificadosPorElementoOHuecoBim.Keys) {
+
+                        if (valorCertificadoActual.ValoresCertificadosPorElementoOHuecoBim[identificador] != decimal.Zero) { idsAAñadir.Add (identificador); }
+
+                    }
+                }
+                
+                // The model only appears in the result when at least one identifier changed, so
+                // callers get an empty dictionary rather than an empty set.
+                if (idsAAñadir.Any ()) { resultado.Add(ModeloBim, idsAAñadir); }
+            }
+
+            return resultado;
+        }
+
+        /// <summary>
+        /// El único constructor vacío necesario para la serialización y deserialización de JSON.
+        /// </summary>
+        [JsonConstructor]
+        public Medición() : base()
+        {
+            IYUhz7ND79 = true;
+            RbGsmKRJfY = decimal.One;
+            IdentificadoresDeElementosBim = new ColecciónObservableConcurrente<string> ();
+            IdentificadoresDeHuecosBim = new ColecciónObservableConcurrente<string> ();
+            rGQsh5CJ0F = true;
+            ValoresCertificados = new ColecciónObservableConcurrente<ValorCertificado>();
+            ReglasQueLaGeneran = new List<ReglaDeMedición>();
+        }
+
+        public Medición(Descomposición descomposición, string expresión, decimal unidades, IList<decimal?> magnitudes)
+        {
+            V5hhO6LuHg = descomposición;
+            IYUhz7ND79 = true;
+            FaNsDk6DQG = Constantes.TipoDeMedición.LíneaNormal;
+            wEks4lSwUm = string.Empty;
+            N79sppUiGE = string.Empty;
+            S3Us7kQKGu = string.Empty;
+            DMOsFj9dXy = string.Empty;
+            O1LsQh5dvN = expresión;
+            RbGsmKRJfY = decimal.One;
+            ondse7ydYr = unidades;
+            // The incoming magnitudes are copied into a new observable collection, so the caller's
+            // list is not held; missing ones are filled by the call below.
+            Magnitudes = new ColecciónObservableConcurrente<decimal?> (magnitudes);
+            gHUsrxsvIx = string.Empty;
+            // Without a level the elevation is -999, and the level name stays empty.
+            BQfsvtK0nf = -999m;
+            PWgsqjXjeB = string.Empty;
+            MhZsE9OyPb = string.Empty;
+            cm1sdV0EhM = string.Empty;
+            iOWsUFf3FE = string.Empty;
+            IdentificadoresDeElementosBim = new ColecciónObservableConcurrente<string> ();
+            IdentificadoresDeHuecosBim = new ColecciónObservableConcurrente<string> ();
+            nZVsCOVcFh = null;
+            UoXsyc16H2 = false;
+            rGQsh5CJ0F = true;
+            ValoresCertificados = new ColecciónObservableConcurrente<ValorCertificado> ();
+            ReglasQueLaGeneran = new List<ReglaDeMedición>();
+
+            // Both fill-ins run last so they see the magnitudes and collections already assigned
+            // above. The default StreamingContext lets the serialization callback be reused
+            // outside deserialization.
+            AñadirMagnitudesSiFalta();
+            AñadirValoresCertificadosSiFalta(default(StreamingContext));
+        }
+
+        /// <summary>
+        /// Builds a line from model elements, keeping only their identifiers; the level supplies
+        /// name and elevation, and the element list must not be null.
+        /// </summary>
+        public Medición(Descomposición descomposición, Constantes.TipoDeMedición tipo, string nombreDelTipo, string comentarioDeEjemplar, string comentarioDeTipo, string notas, string expresión, decimal multiplicador, decimal? unidades, IList<decimal?> magnitudes, ElementoBim nivel, string fase, string opciónDeDiseño, string unidadRegistral, string códigoDeHabitación, IList<ElementoBim> elementosBim, MetadatosDeModeloBim modeloBim, bool generadaManualmente)
+        {
+            V5hhO6LuHg = descomposición;
+            IYUhz7ND79 = true;
+            FaNsDk6DQG = tipo;
+            wEks4lSwUm = nombreDelTipo;
+            N79sppUiGE = comentarioDeEjemplar;
+            S3Us7kQKGu = comentarioDeTipo;
+            DMOsFj9dXy = notas;
+            O1LsQh5dvN = expresión;
+            RbGsmKRJfY = multiplicador;
+            ondse7ydYr = unidades;
+            Magnitudes = new ColecciónObservableConcurrente<decimal?> (magnitudes);
+            gHUsrxsvIx = nivel?.Nombre ?? string.Empty;
+            BQfsvtK0nf = nivel?.Elevación ?? -999m;
+            PWgsqjXjeB = fase;
+            MhZsE9OyPb = opciónDeDiseño;
+            cm1sdV0EhM = unidadRegistral;
+            iOWsUFf3FE = códigoDeHabitación;
+            IdentificadoresDeElementosBim = new ColecciónObservableConcurrente<string> (elementosBim.Select(cualquierElementoBim => cualquierElementoBim.Identificador));
+            IdentificadoresDeHuecosBim = new ColecciónObservableConcurrente<string> ();
+            nZVsCOVcFh = modeloBim;
+            UoXsyc16H2 = false;
+            rGQsh5CJ0F = generadaManualmente;
+            ValoresCertificados = new ColecciónObservableConcurrente<ValorCertificado> ();
+            ReglasQueLaGeneran = new List<ReglaDeMedición>();
+
+            AñadirMagnitudesSiFalta();
+            AñadirValoresCertificadosSiFalta(default(StreamingContext));
+        }
+
+        public Medición(Descomposición descomposición, Constantes.TipoDeMedición tipo, string expresión, decimal? unidades, IList<decimal?> magnitudes, IList<ElementoBim> elementosBim, MetadatosDeModeloBim modeloBim, bool generadaManualmente)
+        {
+            V5hhO6LuHg = descomposición;
+            IYUhz7ND79 = true;
+            FaNsDk6DQG = tipo;
+            DMOsFj9dXy = string.Empty;
+            O1LsQh5dvN = expresión;
+            RbGsmKRJfY = decimal.One;
+            ondse7ydYr = unidades;
+            Magnitudes = new ColecciónObservableConcurrente<decimal?> (magnitudes);
+            nZVsCOVcFh = modeloBim;
+            UoXsyc16H2 = false;
+            ValoresCertificados = new ColecciónObservableConcurrente<ValorCertificado> ();
+
+            if (elementosBim != null && elementosBim.Any())
+            {
+                // Elements whose hierarchy marks them as openings to take into account go to the
+                // opening list; every other identifier goes to the element list.
+                IdentificadoresDeElementosBim = new ColecciónObservableConcurrente<string> (elementosBim.Where (cualquierElementoBim => cualquierElementoBim.Jerarquía != BrivaTo.MAMBA.Interfaces.Clases.Modelos.Constantes.TipoDeJerarquíaBim.HuecoATenerEnCuenta).Select(cualquierElementoBim => cualquierElementoBim.Identificador));
+                // Openings are computed as all identifiers minus those already kept as elements,
+                // so an identifier present in both roles ends up only as an element.
+                IdentificadoresDeHuecosBim = new ColecciónObservableConcurrente<string> (elementosBim.Select (cualquierElementoBim => cualquierElementoBim.Identificador).Except (IdentificadoresDeElementosBim));
+                // Type, comments, level, phase, design option and registral unit are copied from
+                // the first element only; the rest of the list is assumed to share them.
+                TipoDelElementoBim = elementosBim.First ().Tipo;
+                N79sppUiGE = elementosBim.First().ComentarioDeEjemplar;
+                S3Us7kQKGu = elementosBim.First().ComentarioDeTipo;
+                // Unlike the other constructors, a missing level leaves the name null here rather
+                // than empty, and the elevation field is not set at all.
+                gHUsrxsvIx = elementosBim.First().Nivel?.Nombre;
+                PWgsqjXjeB = elementosBim.First().Fase;
+                MhZsE9OyPb = elementosBim.First().OpciónDeDiseño;
+                cm1sdV0EhM = elementosBim.First().UnidadRegistral;
+            }
+            else
+            {
+                IdentificadoresDeElementosBim = new ColecciónObservableConcurrente<string> ();
+                IdentificadoresDeHuecosBim = new ColecciónObservableConcurrente<string> ();
+                TipoDelElementoBim = default;
+                N79sppUiGE = default;
+                S3Us7kQKGu = default;
+                gHUsrxsvIx = default;
+                PWgsqjXjeB = default;
+                MhZsE9OyPb = default;
+                cm1sdV0EhM = default;
+            }
+
+            rGQsh5CJ0F = generadaManualmente;
+            ReglasQueLaGeneran = new List<ReglaDeMedición>();
+
+            AñadirMagnitudesSiFalta();
+            AñadirValoresCertificadosSiFalta(default(StreamingContext));
+        }
+
+        public Medición(Descomposición descomposición, Constantes.TipoDeMedición tipo, string nombreDelTipo, string comentarioDeEjemplar, string comentarioDeTipo, string notas, string expresión, decimal multiplicador, decimal unidades, IList<decimal?> magnitudes, ElementoBim nivel, string fase, string opciónDeDiseño, string unidadRegistral, string códigoDeHabitación, IList<string> huecosBim, MetadatosDeModeloBim modeloBim, bool generadaManualmente)
+        {
+            V5hhO6LuHg = descomposición;
+            IYUhz7ND79 = true;
+            FaNsDk6DQG = tipo;
+            TipoDelElementoBim = nombreDelTipo;
+            N79sppUiGE = comentarioDeEjemplar;
+            S3Us7kQKGu = comentarioDeTipo;
+            DMOsFj9dXy = notas;
+            O1LsQh5dvN = expresión;
+            RbGsmKRJfY = multiplicador;
+            ondse7ydYr = unidades;
+            Magnitudes = new ColecciónObservableConcurrente<decimal?> (magnitudes);
+            gHUsrxsvIx = nivel?.Nombre ?? string.Empty;
+            BQfsvtK0nf = nivel?.Elevación ?? -999m;
+            PWgsqjXjeB = fase;
+            MhZsE9OyPb = opciónDeDiseño;
+            cm1sdV0EhM = unidadRegistral;
+            iOWsUFf3FE = códigoDeHabitación;
+            IdentificadoresDeElementosBim = new ColecciónObservableConcurrente<string> ();
+            // A null list of openings becomes an empty one so the collection is always created.
+            IdentificadoresDeHuecosBim = new ColecciónObservableConcurrente<string> (huecosBim ?? new List<string> (default));
+            nZVsCOVcFh = modeloBim;
+            UoXsyc16H2 = false;
+            rGQsh5CJ0F = generadaManualmente;
+            ValoresCertificados = new ColecciónObservableConcurrente<ValorCertificado> ();
+            ReglasQueLaGeneran = new List<ReglaDeMedición>();
+
+            AñadirMagnitudesSiFalta();
+            AñadirValoresCertificadosSiFalta(default(StreamingContext));
+        }
+
+        public Medición(Descomposición descomposición, Constantes.TipoDeMedición tipo, string nombreDelTipo, string comentarioDeEjemplar, string comentarioDeTipo, string notas, string expresión, decimal multiplicador, decimal? unidades, IList<decimal?> magnitudes, ElementoBim nivel, string fase, string opciónDeDiseño, string unidadRegistral, string códigoDeHabitación, IList<string> idsDeElementosBim, MetadatosDeModeloBim modeloBim, bool generadaManualmente)
+        {
+            V5hhO6LuHg = descomposición;
+            IYUhz7ND79 = true;
+            FaNsDk6DQG = tipo;
+            TipoDelElementoBim = nombreDelTipo;
+            N79sppUiGE = comentarioDeEjemplar;
+            S3Us7kQKGu = comentarioDeTipo;
+            DMOsFj9dXy = notas;
+            O1LsQh5dvN = expresión;
+            RbGsmKRJfY = multiplicador;
+            ondse7ydYr = unidades;
+            Magnitudes = new ColecciónObservableConcurrente<decimal?> (magnitudes);
+            gHUsrxsvIx = nivel?.Nombre ?? string.Empty;
+            BQfsvtK0nf = nivel?.Elevación ?? -999m;
+            PWgsqjXjeB = fase;
+            MhZsE9OyPb = opciónDeDiseño;
+            cm1sdV0EhM = unidadRegistral;
+            iOWsUFf3FE = códigoDeHabitación;
+            IdentificadoresDeElementosBim = new ColecciónObservableConcurrente<string> (idsDeElementosBim);
+            IdentificadoresDeHuecosBim = new ColecciónObservableConcurrente<string> ();
+            nZVsCOVcFh = modeloBim;
+            UoXsyc16H2 = false;
+            rGQsh5CJ0F = generadaManualmente;
+            ValoresCertificados = new ColecciónObservableConcurrente<ValorCertificado> ();
+            ReglasQueLaGeneran = new List<ReglaDeMedición>();
+
+            AñadirMagnitudesSiFalta();
+            AñadirValoresCertificadosSiFalta(default(StreamingContext));
+        }
+
+        #endregion
+
+        #region Métodos privados.
+
+        /// <summary>
+        /// Compares the count with the letter's code minus 97, so 'a' (97) gives 0 and 'd' (100)
+        /// gives 3; the condition holds while fewer magnitudes exist than that offset. It reads
+        /// only the first character and throws on an empty string.
+        /// </summary>
+        private bool CondiciónParaAñadirMagnitud(string cualquierLetra) => Magnitudes.Count < cualquierLetra.First() - 97;
+
+        #endregion
+
+        #region Métodos públicos de la interfaz.
+
+        public void AñadirReglaDeMedición(ReglaDeMedición nuevaRegla)
+        {
+            // Adding a rule already present does nothing, not even an undo entry or a change
+            // notification.
+            if (ReglasQueLaGeneran.Contains(nuevaRegla) == false)
+            {
+                // The undo batch is closed below only when this call opened it, so a caller that
+                // already started a batch keeps ownership of it.
+                bool seHaugmentadoElNivel = Documento.DeshacerRehacer.ComenzarLote(string.Format(Resources.MAMBAlibrary_Mementor_Medición_ReglaAñadida, nuevaRegla.Código, MediciónParcial, DescomposiciónAsociada.ConceptoHijo.Unidad, DescomposiciónAsociada.ConceptoHijo.ValorDeCódigoAsociadoARótuloSeleccionado));
+
+                ReglasQueLaGeneran.Add(nuevaRegla);
+
+                Documento.DeshacerRehacer.AñadirElemento(ReglasQueLaGeneran, nuevaRegla, string.Format(Resources.MAMBAlibrary_Mementor_Medición_ReglaAñadida, nuevaRegla.Código, MediciónParcial, DescomposiciónAsociada.ConceptoHijo.Unidad, DescomposiciónAsociada.ConceptoHijo.ValorDeCódigoAsociadoARótuloSeleccionado));
+
+                // Attaching a generating rule marks the line as no longer manual.
+                GeneradaManualmente = false;
+
+                if (seHaugmentadoElNivel) { Documento.DeshacerRehacer.FinalizarLote(); }
+
+                NotificarAVistaCambioEnLaPropiedad(nameof(ReglasQueLaGeneran));
+            }
+        }
+
+        public void AsignarValorACampoPrivado(string nombreDeCampo, object nuevoValor)
+        {
+            // The lookup ignores case and covers only non-public instance fields declared on this
+            // class.
+            FieldInfo campoAReconocer = typeof(Medición).GetField(nombreDeCampo, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.IgnoreCase);
+
+            if (campoAReconocer is object) {
+
+                // The value is written only when its runtime type matches the field type exactly
+                // or is the underlying type of a nullable field; anything else, such as an int for
+                // a decimal field, is ignored silently. A null value throws on GetType.
+                if (campoAReconocer.FieldType == nuevoValor.GetType() || Nullable.GetUnderlyingType(campoAReconocer.FieldType) == nuevoValor.GetType()) {
+                campoAReconocer.SetValue(this, nuevoValor);
+}
+            }
+        }
+
+        /// <summary>
+        /// Indexes outside the current magnitude list are ignored rather than extending the list.
+        /// </summary>
+        public void AsignarValorACampoPrivadoDeMagnitudes(int índiceDeLaMagnitud, decimal? nuevoValor)
+        { if (índiceDeLaMagnitud >= default(int) && índiceDeLaMagnitud < Magnitudes.Count) { Magnitudes[índiceDeLaMagnitud] = nuevoValor; } }
+
+        public Descomposición ObtenerDescomposición() => V5hhO6LuHg;
+
+        #endregion
+    }
+}
