@@ -1,0 +1,29 @@
+// Stand-in: starts the loopback servers named on the command line, e.g.
+//   dotnet run --project stubs/Servidores -- nominatim licencias
+// and keeps them running until Enter is pressed.
+using System;
+using System.Collections.Generic;
+
+namespace Servidores
+{
+    public static class Programa
+    {
+        /// <summary>Each stand-in server by name, with the port it listens on by default.</summary>
+        public static readonly Dictionary<string, Func<ServidorLocal>> Servidores = new Dictionary<string, Func<ServidorLocal>>(StringComparer.OrdinalIgnoreCase)
+        {
+        };
+
+        public static void Main(string[] args)
+        {
+            var iniciados = new List<ServidorLocal>();
+            foreach (var nombre in args.Length > 0 ? args : new List<string>(Servidores.Keys).ToArray())
+            {
+                var servidor = Servidores[nombre]().Iniciar();
+                iniciados.Add(servidor);
+                Console.WriteLine($"{nombre}: {servidor.Dirección}");
+            }
+            Console.ReadLine();
+            iniciados.ForEach(s => s.Dispose());
+        }
+    }
+}
