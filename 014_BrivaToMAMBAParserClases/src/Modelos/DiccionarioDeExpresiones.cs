@@ -1,3 +1,4 @@
+using BrivaTo.MAMBA.Parser.Clases.Base;
 using System;
 using System.Collections;
 using System.Collections.Concurrent;

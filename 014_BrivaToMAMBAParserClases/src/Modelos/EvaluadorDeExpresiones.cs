@@ -23,6 +23,11 @@ namespace BrivaTo.MAMBA.Parser.Clases.Modelos
         private CultureInfo cultura;
 
         /// <summary>
+        /// Patrón de expresión regular que reconoce un operador general (aritmético, de comparación o lógico).
+        /// </summary>
+        public const string PatrónDeOperadoresGeneral = @"[-+*/^=≠≤≥&|]";
+
+        /// <summary>
         /// Uso de paréntesis obligatorios.
         /// </summary>
         /// <remarks> Por defecto es true.</remarks>
@@ -84,41 +89,41 @@ namespace BrivaTo.MAMBA.Parser.Clases.Modelos
         /// </summary>
         /// <param name="árbolDeExpresión"></param>
         /// <returns></returns>
-        internal decimal Evaluación(Nodo árbolDeExpresión)
+        internal decimal Evaluar(Nodo árbolDeExpresión)
         {
-            switch (árbolDeExpresión.LyEcqTpPn())
+            switch (árbolDeExpresión.NodoTipo)
             {
                 case TipoDeNodo.Value:
-                    return árbolDeExpresión.xb31PNnXq().ToDecimal();
+                    return árbolDeExpresión.Valor.ToDecimal();
                 case TipoDeNodo.Variable:
                     Valor obtenerValor = ObtenerValorDeVariable(árbolDeExpresión);
                     {
                         if (obtenerValor.Tipos == TiposDeValor.Cadena && this.ExpresionesEnCaché.ContainsKey(obtenerValor.ToString(cultura))) return EvaluarExpresión(this.ExpresionesEnCaché[obtenerValor.ToString(cultura)]);
                     }
                     if (obtenerValor.Tipos == TiposDeValor.Constante) return obtenerValor.ToDecimal(cultura);
-                    DiccionarioDeValores[árbolDeExpresión.qgnrRZZjI()] = new ValorDeCadena { Valor = obtenerValor.ToString(cultura) };
+                    DiccionarioDeValores[árbolDeExpresión.Porción] = new ValorDeCadena { Valor = obtenerValor.ToString(cultura) };
                     string parámetroDeVariable = obtenerValor.ToString(cultura);
                     var evaluadorÁrbol = EvaluadorÁrbol.Evaluar(parámetroDeVariable);
                     ExpresionesEnCaché.Add(parámetroDeVariable, evaluadorÁrbol);
                     return EvaluarExpresión(evaluadorÁrbol);
             }
 
-            return árbolDeExpresión.CQEbjkVyt().Evaluación.Invoke(this, árbolDeExpresión.WAoYKaROk(), árbolDeExpresión.JtozAtRBo());
+            return árbolDeExpresión.Operador.Evaluación.Invoke(this, árbolDeExpresión.Nodo1, árbolDeExpresión.Nodo2);
         }
 
         private Valor ObtenerValorDeVariable(Nodo nodo)
         {
             Valor guardarValor;
-            if ((nodo.xb31PNnXq() is null) || (nodo.xb31PNnXq().Tipos == TiposDeValor.Nulo))
+            if ((nodo.Valor is null) || (nodo.Valor.Tipos == TiposDeValor.Inválido))
             {
-                if (!DiccionarioDeValores.TryGetValue(nodo.qgnrRZZjI(), out guardarValor))
+                if (!DiccionarioDeValores.TryGetValue(nodo.Porción, out guardarValor))
                 {
-                    throw new ExcepcionesDelEvaluador(string.Format(Resources.MAMBAparser_Excepciones_EvaluadorDeÁrbol_SinValorAsignado, nodo.qgnrRZZjI()));
+                    throw new ExcepcionesDelEvaluador(string.Format(Resources.MAMBAparser_Excepciones_EvaluadorDeÁrbol_SinValorAsignado, nodo.Porción));
                 }
-                nodo.pZqdRPL4V(guardarValor);
+                nodo.Valor = guardarValor;
             }
 
-            else guardarValor = nodo.xb31PNnXq();
+            else guardarValor = nodo.Valor;
             return guardarValor;
         }
 
@@ -165,7 +170,7 @@ namespace BrivaTo.MAMBA.Parser.Clases.Modelos
         /// <returns></returns>
         public decimal EvaluarExpresión(Expresión expresión)
         {
-            return Evaluación(expresión.ÁrbolDeExpresión);
+            return Evaluar(expresión.ÁrbolDeExpresión);
         }
 
         /// <summary>
@@ -189,7 +194,7 @@ namespace BrivaTo.MAMBA.Parser.Clases.Modelos
                 string cadena = operador.Símbolo;
                 if (cadena.Length > MáximaLongitudCadenaOperador)
                     MáximaLongitudCadenaOperador = cadena.Length;
-                TablaDeOperadores.Add(cadena, operador);
+                TablaDeOperadores[cadena] = operador;
             }
             EvaluadorÁrbol = new EvaluadorDeÁrbol(TablaDeOperadores, TablaDeConstantes)
             {

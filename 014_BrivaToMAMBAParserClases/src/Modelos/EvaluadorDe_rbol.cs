@@ -73,7 +73,7 @@ namespace BrivaTo.MAMBA.Parser.Clases.Modelos
 					throw new ArgumentNullException(Recursos.Resources.MAMBAparser_Excepciones_EvaluadorDeÁrbol_CulturaNula);
 				}
 								
-				if (value.NumberFormat.NumberDecimalSeparator == ".")
+				if (value.NumberFormat.NumberDecimalSeparator == "")
 				{
 					throw new ArgumentOutOfRangeException(
 					string.Format(Recursos.Resources.MAMBAparser_Excepciones_EvaluadorDeÁrbol_SeparadorDecimalNoSoportado, value.Name));
