@@ -57,6 +57,31 @@ namespace VisualizadorWPF
         private bool estaVisible;
 
         /// <summary>
+        /// Copia los datos de la caja de sección del motor.
+        /// </summary>
+        /// <param name="cajaSeccion">Caja de sección del motor.</param>
+        public unsafe DatosCajaSeccion(IFC.CajaSeccion cajaSeccion)
+        {
+            caraSuperior = Copiar(cajaSeccion.caraSuperior, 4);
+            caraInferior = Copiar(cajaSeccion.caraInferior, 4);
+            caraDerecha = Copiar(cajaSeccion.caraDerecha, 4);
+            caraIzquierda = Copiar(cajaSeccion.caraIzquierda, 4);
+            caraAnterior = Copiar(cajaSeccion.caraAnterior, 4);
+            caraPosterior = Copiar(cajaSeccion.caraPosterior, 4);
+            escala = Copiar(cajaSeccion.escala, 3);
+            desplazamiento = Copiar(cajaSeccion.desplazamiento, 3);
+            rotacion = Copiar(cajaSeccion.rotacion, 3);
+            puntoCentral = Copiar(cajaSeccion.puntoCentral, 3);
+            estaActivada = cajaSeccion.estaActivada != 0;
+            estaVisible = cajaSeccion.estaVisible != 0;
+        }
+
+        private static unsafe float[] Copiar(float* origen, int longitud)
+        {
+            return new System.ReadOnlySpan<float>(origen, longitud).ToArray();
+        }
+
+        /// <summary>
         /// Obtiene o establece el identificaador de la cara superior de la caja de sección
         /// </summary>
         public float[] CaraSeccionSuperior { get => caraSuperior; set => caraSuperior = value; }

@@ -1,0 +1,9 @@
+namespace VisualizadorWPF
+{
+    /// <summary>
+    /// Gestor de la rejilla del visualizador.
+    /// </summary>
+    public class GestorRejilla
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace VisualizadorWPF
+{
+    /// <summary>
+    /// Tarjeta gráfica del equipo.
+    /// </summary>
+    public class TarjetaGrafica
+    {
+    }
+}
