@@ -13,7 +13,7 @@ namespace BrivaTo.MAMBA.Tests
         [Fact]
         public void ColecciónObservableConcurrente_AñadeYEliminaDesdeVariosHilosYAvisaDeCadaCambio()
         {
-            var colección = new ColecciónObservableConcurrente<int>(Array.Empty<int>());
+            var colección = new ColecciónObservableConcurrente<int>();
             var añadidos = 0;
             var eliminados = 0;
             colección.CollectionChanged += (s, e) =>

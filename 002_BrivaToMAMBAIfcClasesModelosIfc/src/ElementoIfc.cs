@@ -1,6 +1,5 @@
 using BrivaTo.MAMBA.Interfaces;
 using BrivaTo.MAMBA.Interfaces.Clases.Modelos.Constantes;
-using BrivaTo.MAMBA.Utilities.Clases.Modelos.Ayudantes;
 using BrivaTo.MAMBA.Utilities.Clases.Modelos.Base;
 using BrivaTo.MAMBA.Utilities.Recursos.Comprobadores;
 using IfcEngine;

@@ -1,14 +1,11 @@
-using BrivaTo.MAMBA.Ifc.Clases.Modelos.Constantes;
 using BrivaTo.MAMBA.Interfaces;
 using BrivaTo.MAMBA.Interfaces.Clases.Modelos.Constantes;
 using BrivaTo.MAMBA.Utilities.Clases.Modelos.Almacenamiento;
 using BrivaTo.MAMBA.Utilities.Clases.Modelos.Ayudantes;
 using BrivaTo.MAMBA.Utilities.Clases.Modelos.Delegados;
 using BrivaTo.MAMBA.Utilities.Clases.Modelos.Eventos;
-using BrivaTo.MAMBA.Utilities.Clases.Modelos.Mensajes;
 using IfcEngine;
 using NLog;
-using NLog.Fluent;
 using System;
 using System.Collections;
 using System.Collections.Concurrent;
@@ -352,7 +349,7 @@ namespace BrivaTo.MAMBA.Ifc.Clases.Modelos.Ifc
             if (PosiciónDeMemoria != 0)
             {
                 // Obtener la posición de memoria de la colección de elementos ifc.
-                long posiciónDeMemoriaDeColecciónDeElementosIfc = IfcEngine.IfcEngine.ObtenerPosiciónDeMemoriaDeColecciónDeObjetosIfcPorTipo(PosiciónDeMemoria, TipoDeElementoIfc.IfcElement.ToString());
+                long posiciónDeMemoriaDeColecciónDeElementosIfc = IfcEngine.IfcEngine.ObtenerPosiciónDeMemoriaDeColecciónDeObjetosIfcPorTipo(PosiciónDeMemoria, TipoDeElementoIfc.IfcProject.ToString());
 
                 // Procesar todos los elementos ifc.
                 bool seHaProcesadoTodosLosElementos = false;
@@ -440,12 +437,13 @@ namespace BrivaTo.MAMBA.Ifc.Clases.Modelos.Ifc
                 CerrarModelo();
 
                 // Reducir el conjunto de trabajo del proceso
-                EmptyWorkingSet(Process.GetCurrentProcess().Handle);
+                if (OperatingSystem.IsWindows())
+                    EmptyWorkingSet(Process.GetCurrentProcess().Handle);
 
                 // Enviar evento de modelo procesado.
                 if (!TareaDeProcesamientoDeModeloBim.SeHaSolicitadoCancelación && (TareaDeProcesamientoDeParámetrosBim == null || !TareaDeProcesamientoDeParámetrosBim.SeHaSolicitadoCancelación))
                 {
-                    EventoDeModeloProcesado?.Invoke(this, new ArgumentosDeEventoDeModeloBim(posiciónDeMemoriaDeModeloNativo: PosiciónDeMemoria));
+                    EventoDeModeloProcesado?.Invoke(this, new ArgumentosDeEventoDeModeloBim(this, posiciónDeMemoria: PosiciónDeMemoria));
 
                     if (SeHanProcesadoLosParámetrosBim)
                     {

@@ -126,7 +126,7 @@ namespace BrivaTo.MAMBA.Spreadsheet.Recursos.Xaml
                                                            .ToList();
 
             // Gestión de capítulos (raíz por defecto)
-            _Capítulos = new ColecciónObservableConcurrente<MAvm.MetadatosDeRuta> { new MAvm.MetadatosDeRuta(ancestro: null, código: Resources.MAMBAlibrary_General_Documento_Raíz, valorDeVisualización: String.Empty) };
+            _Capítulos = new ColecciónObservableConcurrente<MAvm.MetadatosDeRuta> { new MAvm.MetadatosDeRuta(ancestro: null, código: Utilities.Recursos.Resources.MAMBAlibrary_General_Documento_Raíz, valorDeVisualización: String.Empty) };
         }
 
         /// <summary>
@@ -159,7 +159,7 @@ namespace BrivaTo.MAMBA.Spreadsheet.Recursos.Xaml
 
         private void ControlExcel_Loaded(Object remitente, RoutedEventArgs argumentosDelEvento)
         {
-            LOGGER.Debug(Resources.MAMBAshared_Logger_CualquierClase_MétodoIniciado, new { remitente, argumentosDelEvento });
+            LOGGER.Debug(Utilities.Recursos.Resources.MAMBAshared_Logger_CualquierClase_MétodoIniciado, new { remitente, argumentosDelEvento });
 
             BindContextMenuToActiveSheet();
 
@@ -180,7 +180,7 @@ namespace BrivaTo.MAMBA.Spreadsheet.Recursos.Xaml
                 ControlDeListadoDeMediciones.EventoDeExportaciónAExcel += ControlDeListadoDeMediciones_EventoDeExportaciónAExcel;
             }
 
-            LOGGER.Debug(Resources.MAMBAshared_Logger_CualquierClase_MétodoFinalizado);
+            LOGGER.Debug(Utilities.Recursos.Resources.MAMBAshared_Logger_CualquierClase_MétodoFinalizado);
         }
 
         /// <summary>
@@ -370,7 +370,7 @@ namespace BrivaTo.MAMBA.Spreadsheet.Recursos.Xaml
 
             foreach (var propiedad in _DiccionarioDeColumnasDePropiedades)
             {
-                var valor = concepto.ObtenerValorDePropiedad(nombreDePropiedad: propiedad.Key);
+                var valor = concepto.ObtenerValorDePropiedad(rutaDePropiedad: propiedad.Key);
 
                 // The dictionary maps property names to sheet columns, and each value is written
                 // into the current row at its mapped column.
@@ -622,7 +622,7 @@ namespace BrivaTo.MAMBA.Spreadsheet.Recursos.Xaml
 
                 foreach (var propiedad in _DiccionarioDeColumnasDePropiedades)
                 {
-                    var valor = cualquierConcepto.ObtenerValorDePropiedad(nombreDePropiedad: propiedad.Key);
+                    var valor = cualquierConcepto.ObtenerValorDePropiedad(rutaDePropiedad: propiedad.Key);
 
                     var referencia = controlExcel.ActiveSheet[fila, propiedad.Value];
 
@@ -733,7 +733,7 @@ namespace BrivaTo.MAMBA.Spreadsheet.Recursos.Xaml
 
         private void CualquierPropiedad_CheckedChanged(Object remitente, RoutedEventArgs argumentosDelEvento)
         {
-            LOGGER.Debug(Resources.MAMBAshared_Logger_CualquierClase_MétodoIniciado, new { remitente, argumentosDelEvento });
+            LOGGER.Debug(Utilities.Recursos.Resources.MAMBAshared_Logger_CualquierClase_MétodoIniciado, new { remitente, argumentosDelEvento });
 
             // Obtenemos el remitente de la notificación
             MenuItem menuItemRemitente = remitente as MenuItem;
@@ -784,21 +784,21 @@ namespace BrivaTo.MAMBA.Spreadsheet.Recursos.Xaml
                 }
             }
 
-            LOGGER.Debug(Resources.MAMBAshared_Logger_CualquierClase_MétodoFinalizado);
+            LOGGER.Debug(Utilities.Recursos.Resources.MAMBAshared_Logger_CualquierClase_MétodoFinalizado);
         }
 
         private Boolean TryGetMetadatoDeRuta(String códigoAsociado, out MAvm.MetadatosDeRuta metadatoDeRuta)
         {
             // Searches downward from the root entry, which the static constructor always places
             // first in _Capítulos.
-            metadatoDeRuta = _Capítulos.First().ObtenerMetadatoRecursivamenteHaciaAbajo(valor: códigoAsociado);
+            metadatoDeRuta = _Capítulos.First().ObtenerMetadatoRecursivamenteHaciaAbajo(código: códigoAsociado);
 
             return metadatoDeRuta is not null;
         }
 
         private void CualquierMetadatoDeRuta_Click(Object remitente, RoutedEventArgs argumentosDelEvento)
         {
-            LOGGER.Debug(Resources.MAMBAshared_Logger_CualquierClase_MétodoIniciado, new { remitente, argumentosDelEvento });
+            LOGGER.Debug(Utilities.Recursos.Resources.MAMBAshared_Logger_CualquierClase_MétodoIniciado, new { remitente, argumentosDelEvento });
 
             // Obtenemos el remitente de la notificación
             var seleccionDeMetadatoDeRuta = (remitente as FrameworkElement).DataContext as MAvm.MetadatosDeRuta;
@@ -834,12 +834,12 @@ namespace BrivaTo.MAMBA.Spreadsheet.Recursos.Xaml
                 seleccionDeMetadatoDeRuta.MetadatosAnidados.Add(item: metadatoDentroDeElCapítuloRaíz);
             }
 
-            LOGGER.Debug(Resources.MAMBAshared_Logger_CualquierClase_MétodoFinalizado);
+            LOGGER.Debug(Utilities.Recursos.Resources.MAMBAshared_Logger_CualquierClase_MétodoFinalizado);
         }
 
         private void ImportarConceptos_Click(Object remitente, RoutedEventArgs argumentosDelEvento)
         {
-            LOGGER.Debug(Resources.MAMBAshared_Logger_CualquierClase_MétodoIniciado, new { remitente, argumentosDelEvento });
+            LOGGER.Debug(Utilities.Recursos.Resources.MAMBAshared_Logger_CualquierClase_MétodoIniciado, new { remitente, argumentosDelEvento });
 
             var documentoActivo = (this.DataContext as MAvp.VistaModeloBase).DocumentoActivo;
             // New concepts are inserted under the selected concept when there is one, otherwise
@@ -1008,20 +1008,20 @@ namespace BrivaTo.MAMBA.Spreadsheet.Recursos.Xaml
                         {
                             // Se ha encontrado un padre en base al código asociado lo añadimos a ese capítulo
                             var nuevaDescomposición = new MAvm.Descomposición(antecesor: capítuloPadre, descendiente: conceptoCreado, cantidadDescompuesto: cantidad, ordinal: factorDeCalidad, fórmula: String.Empty, seleccionado: true);
-                            capítuloPadre.InsertarDescomposición(descomposición: nuevaDescomposición, índice: -1); // En este caso siempre se asume al final
+                            capítuloPadre.InsertarDescomposición(descomposición: nuevaDescomposición, posición: -1); // En este caso siempre se asume al final
                         }
                         else
                         {
                             // No se ha encontrado padre alguno en los conceptos importados por lo que lo añadimos al capítulo originario de importación
                             var nuevaDescomposición = new MAvm.Descomposición(antecesor: capítuloRaíz, descendiente: conceptoCreado, cantidadDescompuesto: cantidad, ordinal: factorDeCalidad, fórmula: String.Empty, seleccionado: true);
-                            capítuloRaíz.InsertarDescomposición(descomposición: nuevaDescomposición, índice: -1); // En este caso siempre se asume al final
+                            capítuloRaíz.InsertarDescomposición(descomposición: nuevaDescomposición, posición: -1); // En este caso siempre se asume al final
                         }
                     }
                     else
                     {
                         // No se ha encontrado el metadato de código asociado por lo que no parece que se haya querido definir un padre para ese capítulo, por lo que lo asumimos en el capítulo originario de importación
                         var nuevaDescomposición = new MAvm.Descomposición(antecesor: capítuloRaíz, descendiente: conceptoCreado, cantidadDescompuesto: cantidad, ordinal: factorDeCalidad, fórmula: String.Empty, seleccionado: true);
-                        capítuloRaíz.InsertarDescomposición(descomposición: nuevaDescomposición, índice: -1); // En este caso siempre se asume al final
+                        capítuloRaíz.InsertarDescomposición(descomposición: nuevaDescomposición, posición: -1); // En este caso siempre se asume al final
                     }
                 }
                 else // Si es DESC, asignar a documento con código asociado
@@ -1047,12 +1047,12 @@ namespace BrivaTo.MAMBA.Spreadsheet.Recursos.Xaml
                     if (capítuloAntecedente is not null)
                     {
                         nuevaDescomposición = new MAvm.Descomposición(antecesor: capítuloAntecedente, descendiente: conceptoCreado, cantidadDescompuesto: cantidad, ordinal: factorDeCalidad, fórmula: String.Empty, seleccionado: false);
-                        capítuloAntecedente.InsertarDescomposición(descomposición: nuevaDescomposición, índice: -1); // En este caso siempre se asume al final
+                        capítuloAntecedente.InsertarDescomposición(descomposición: nuevaDescomposición, posición: -1); // En este caso siempre se asume al final
                     }
                     else
                     {
                         nuevaDescomposición = new MAvm.Descomposición(antecesor: capítuloRaíz, descendiente: conceptoCreado, cantidadDescompuesto: cantidad, ordinal: factorDeCalidad, fórmula: String.Empty, seleccionado: false);
-                        capítuloRaíz.InsertarDescomposición(descomposición: nuevaDescomposición, índice: -1); // En este caso siempre se asume al final
+                        capítuloRaíz.InsertarDescomposición(descomposición: nuevaDescomposición, posición: -1); // En este caso siempre se asume al final
                     }
 
                     // The branches are exclusive and tried in order: amount to date, partial
@@ -1095,7 +1095,7 @@ namespace BrivaTo.MAMBA.Spreadsheet.Recursos.Xaml
                 listaDeConceptos.Add(conceptoCreado);
             }
         
-            LOGGER.Debug(Resources.MAMBAshared_Logger_CualquierClase_MétodoFinalizado);
+            LOGGER.Debug(Utilities.Recursos.Resources.MAMBAshared_Logger_CualquierClase_MétodoFinalizado);
         }
 
         private String ParsearValorDeCelda(Int32 fila, Int32 columna)
@@ -1120,7 +1120,7 @@ namespace BrivaTo.MAMBA.Spreadsheet.Recursos.Xaml
         {
             if (argumentosDelEvento.Data.GetDataPresent(DataFormats.FileDrop))
             {
-                InformaciónDeProgreso.InstanciaÚnicaDeInformaciónDeProgreso.PublicarMensajeEnBarraDeEstado(Resources.MAMBAspreadsheet_BarraDeEstado_ControlDeImportaciónExcel_SoltarArchivoExterno, 0);
+                InformaciónDeProgreso.InstanciaÚnicaDeInformaciónDeProgreso.PublicarMensajeEnBarraDeEstado(Utilities.Recursos.Resources.MAMBAspreadsheet_BarraDeEstado_ControlDeImportaciónExcel_SoltarArchivoExterno, 0);
                 return;
             }
 
@@ -1128,7 +1128,7 @@ namespace BrivaTo.MAMBA.Spreadsheet.Recursos.Xaml
             // writes only mapped columns.
             if (!_DiccionarioDeColumnasDePropiedades.Any())
             {
-                InformaciónDeProgreso.InstanciaÚnicaDeInformaciónDeProgreso.PublicarMensajeEnBarraDeEstado(Resources.MAMBAspreadsheet_BarraDeEstado_ControlDeImportaciónExcel_SinDefinirColumnasDePropiedades, 0);
+                InformaciónDeProgreso.InstanciaÚnicaDeInformaciónDeProgreso.PublicarMensajeEnBarraDeEstado(Utilities.Recursos.Resources.MAMBAspreadsheet_BarraDeEstado_ControlDeImportaciónExcel_SinDefinirColumnasDePropiedades, 0);
                 return;
             }
 
@@ -1141,7 +1141,7 @@ namespace BrivaTo.MAMBA.Spreadsheet.Recursos.Xaml
                 if (celda.RowIndex < Int32.MaxValue && celda.RowIndex > 0 && celda.ColumnIndex < Int32.MaxValue && celda.ColumnIndex > 0)
                 {
                     controlExcel.ActiveGrid.CurrentCell.MoveCurrentCell(celda.RowIndex, celda.ColumnIndex);
-                    InformaciónDeProgreso.InstanciaÚnicaDeInformaciónDeProgreso.PublicarMensajeEnBarraDeEstado(String.Format(Resources.MAMBAspreadsheet_BarraDeEstado_ControlDeImportaciónExcel_SoltarEnCelda, controlExcel.ActiveGrid.CurrentCell.Range.Info), 0);
+                    InformaciónDeProgreso.InstanciaÚnicaDeInformaciónDeProgreso.PublicarMensajeEnBarraDeEstado(String.Format(Utilities.Recursos.Resources.MAMBAspreadsheet_BarraDeEstado_ControlDeImportaciónExcel_SoltarEnCelda, controlExcel.ActiveGrid.CurrentCell.Range.Info), 0);
                     return;
                 }
 
@@ -1154,7 +1154,7 @@ namespace BrivaTo.MAMBA.Spreadsheet.Recursos.Xaml
 
         private void ControlExcel_Drop(Object remitente, DragEventArgs argumentosDelEvento)
         {
-            LOGGER.Debug(Resources.MAMBAshared_Logger_CualquierClase_MétodoIniciado, new { remitente, argumentosDelEvento });
+            LOGGER.Debug(Utilities.Recursos.Resources.MAMBAshared_Logger_CualquierClase_MétodoIniciado, new { remitente, argumentosDelEvento });
 
             if (argumentosDelEvento.Data.GetDataPresent(DataFormats.FileDrop))
             {
@@ -1230,13 +1230,13 @@ namespace BrivaTo.MAMBA.Spreadsheet.Recursos.Xaml
                 (controlExcel.ActiveGrid as SfCellGrid).InvalidateCells(true);
             }
 
-            LOGGER.Debug(Resources.MAMBAshared_Logger_CualquierClase_MétodoFinalizado);
+            LOGGER.Debug(Utilities.Recursos.Resources.MAMBAshared_Logger_CualquierClase_MétodoFinalizado);
             InformaciónDeProgreso.InstanciaÚnicaDeInformaciónDeProgreso.Limpiar();
         }
 
         private void VaciarLibro_Click(Object remitente, RoutedEventArgs argumentosDelEvento)
         {
-            LOGGER.Debug(Resources.MAMBAshared_Logger_CualquierClase_MétodoIniciado, new { remitente, argumentosDelEvento });
+            LOGGER.Debug(Utilities.Recursos.Resources.MAMBAshared_Logger_CualquierClase_MétodoIniciado, new { remitente, argumentosDelEvento });
 
             // Borramos el documento anterior
             controlExcel.Create(1);
@@ -1261,22 +1261,22 @@ namespace BrivaTo.MAMBA.Spreadsheet.Recursos.Xaml
                 ControlDeListadoDeConceptos.EventoDeExportaciónAExcel += ListadoDeConceptos_EventoDeExportaciónAExcel;
             }
 
-            LOGGER.Debug(Resources.MAMBAshared_Logger_CualquierClase_MétodoFinalizado);
+            LOGGER.Debug(Utilities.Recursos.Resources.MAMBAshared_Logger_CualquierClase_MétodoFinalizado);
         }
 
         private void VaciarPropiedades_Click(Object remitente, RoutedEventArgs argumentosDelEvento)
         {
-            LOGGER.Debug(Resources.MAMBAshared_Logger_CualquierClase_MétodoIniciado, new { remitente, argumentosDelEvento });
+            LOGGER.Debug(Utilities.Recursos.Resources.MAMBAshared_Logger_CualquierClase_MétodoIniciado, new { remitente, argumentosDelEvento });
 
             // Borramos las propiedades existentes
             _DiccionarioDeColumnasDePropiedades.Clear();
 
-            LOGGER.Debug(Resources.MAMBAshared_Logger_CualquierClase_MétodoFinalizado);
+            LOGGER.Debug(Utilities.Recursos.Resources.MAMBAshared_Logger_CualquierClase_MétodoFinalizado);
         }
 
         private void ÁrbolDeDescomposición_EventoDeExportaciónAExcel(Object remitente, EventArgs argumentosDelEvento)
         {
-            LOGGER.Debug(Resources.MAMBAshared_Logger_CualquierClase_MétodoIniciado, new { remitente, argumentosDelEvento });
+            LOGGER.Debug(Utilities.Recursos.Resources.MAMBAshared_Logger_CualquierClase_MétodoIniciado, new { remitente, argumentosDelEvento });
 
             // Obtenemos el remitente de la notificación
             var controlDeÁrbol = remitente as ControlDeÁrbolDeDescomposición;
@@ -1324,13 +1324,13 @@ namespace BrivaTo.MAMBA.Spreadsheet.Recursos.Xaml
                 (controlExcel.ActiveGrid as SfCellGrid).InvalidateCells(true);
             }
 
-            LOGGER.Debug(Resources.MAMBAshared_Logger_CualquierClase_MétodoFinalizado);
+            LOGGER.Debug(Utilities.Recursos.Resources.MAMBAshared_Logger_CualquierClase_MétodoFinalizado);
             InformaciónDeProgreso.InstanciaÚnicaDeInformaciónDeProgreso.Limpiar();
         }
 
         private void ListadoDeConceptos_EventoDeExportaciónAExcel(Object remitente, EventArgs argumentosDelEvento)
         {
-            LOGGER.Debug(Resources.MAMBAshared_Logger_CualquierClase_MétodoIniciado, new { remitente, argumentosDelEvento });
+            LOGGER.Debug(Utilities.Recursos.Resources.MAMBAshared_Logger_CualquierClase_MétodoIniciado, new { remitente, argumentosDelEvento });
 
             // Obtenemos el remitente de la notificación
             var controlDeListado = remitente as ControlDeListadoDeConceptos;
@@ -1376,13 +1376,13 @@ namespace BrivaTo.MAMBA.Spreadsheet.Recursos.Xaml
                 (controlExcel.ActiveGrid as SfCellGrid).InvalidateCells(true);
             }
 
-            LOGGER.Debug(Resources.MAMBAshared_Logger_CualquierClase_MétodoFinalizado);
+            LOGGER.Debug(Utilities.Recursos.Resources.MAMBAshared_Logger_CualquierClase_MétodoFinalizado);
             InformaciónDeProgreso.InstanciaÚnicaDeInformaciónDeProgreso.Limpiar();
         }
 
         private void ControlDeListadoDeMediciones_EventoDeExportaciónAExcel(Object remitente, EventArgs argumentosDelEvento)
         {
-            LOGGER.Debug(Resources.MAMBAshared_Logger_CualquierClase_MétodoIniciado, new { remitente, argumentosDelEvento });
+            LOGGER.Debug(Utilities.Recursos.Resources.MAMBAshared_Logger_CualquierClase_MétodoIniciado, new { remitente, argumentosDelEvento });
 
             // Obtenemos el remitente de la notificación
             var controlDeListado = remitente as ControlDeListadoDeMediciones;
@@ -1435,7 +1435,7 @@ namespace BrivaTo.MAMBA.Spreadsheet.Recursos.Xaml
                 (controlExcel.ActiveGrid as SfCellGrid).InvalidateCells(true);
             }
 
-            LOGGER.Debug(Resources.MAMBAshared_Logger_CualquierClase_MétodoFinalizado);
+            LOGGER.Debug(Utilities.Recursos.Resources.MAMBAshared_Logger_CualquierClase_MétodoFinalizado);
             InformaciónDeProgreso.InstanciaÚnicaDeInformaciónDeProgreso.Limpiar();
         }
 
@@ -1451,7 +1451,7 @@ namespace BrivaTo.MAMBA.Spreadsheet.Recursos.Xaml
                 foreach (var propiedad in _DiccionarioDeColumnasDePropiedades)
                 {
                     // Obtenemos el valor a indicar
-                    var valor = medición.ObtenerValorDePropiedad(nombreDePropiedad: propiedad.Key);
+                    var valor = medición.ObtenerValorDePropiedad(rutaDePropiedad: propiedad.Key);
 
                     var contenidoDeLaCelda = controlExcel.ActiveSheet[fila, propiedad.Value];
 
@@ -1500,12 +1500,12 @@ namespace BrivaTo.MAMBA.Spreadsheet.Recursos.Xaml
 
         private void GuardarLibro_Click(Object remitente, RoutedEventArgs argumentosDelEvento)
         {
-            LOGGER.Debug(Resources.MAMBAshared_Logger_CualquierClase_MétodoIniciado, new { remitente, argumentosDelEvento });
+            LOGGER.Debug(Utilities.Recursos.Resources.MAMBAshared_Logger_CualquierClase_MétodoIniciado, new { remitente, argumentosDelEvento });
 
             var dialogoGuardarFicheros = new SaveFileDialog();
             dialogoGuardarFicheros.Filter = "Excel Files|*.xlsx;*.xls|Excel 97-2003 Files|*.xls|Excel 2007-2010 Files|*.xlsx";
             dialogoGuardarFicheros.InitialDirectory = ConfiguraciónDeModelo.InstanciaÚnicaDeConfiguración.ÚltimoDirectorioUsado;
-            dialogoGuardarFicheros.Title = Resources.MAMBAshared_General_ControlDeImportaciónExcel_GuardarArchivoTítulo;
+            dialogoGuardarFicheros.Title = Utilities.Recursos.Resources.MAMBAshared_General_ControlDeImportaciónExcel_GuardarArchivoTítulo;
 
             var resultado = dialogoGuardarFicheros.ShowDialog(owner: Application.Current.MainWindow);
 
@@ -1518,28 +1518,28 @@ namespace BrivaTo.MAMBA.Spreadsheet.Recursos.Xaml
                 {
                     controlExcel.SaveAs(filename: dialogoGuardarFicheros.FileName);
 
-                    InformaciónDeProgreso.InstanciaÚnicaDeInformaciónDeProgreso.PublicarMensajeEnBarraDeEstado(mensaje: String.Format(Resources.MAMBAlibrary_BarraDeEstado_ControlDeImportaciónExcel_ArchivoGuardado, dialogoGuardarFicheros.FileName), duraciónEnMilisegundosDelMensaje: 3000);
+                    InformaciónDeProgreso.InstanciaÚnicaDeInformaciónDeProgreso.PublicarMensajeEnBarraDeEstado(mensaje: String.Format(Utilities.Recursos.Resources.MAMBAlibrary_BarraDeEstado_ControlDeImportaciónExcel_ArchivoGuardado, dialogoGuardarFicheros.FileName), duración: 3000);
                 }
                 catch (Exception excepcion)
                 {
-                    LOGGER.Error(Resources.MAMBAlibrary_Logger_CualquierClase_ExcepciónEnMétodo, new { excepcion });
+                    LOGGER.Error(Utilities.Recursos.Resources.MAMBAlibrary_Logger_CualquierClase_ExcepciónEnMétodo, new { excepcion });
 
-                    InformaciónDeProgreso.InstanciaÚnicaDeInformaciónDeProgreso.PublicarMensajeEnBarraDeEstado(mensaje: Resources.MAMBAlibrary_BarraDeEstado_Documento_ErrorGuardandoArchivo, duraciónEnMilisegundosDelMensaje: 3000);
+                    InformaciónDeProgreso.InstanciaÚnicaDeInformaciónDeProgreso.PublicarMensajeEnBarraDeEstado(mensaje: Utilities.Recursos.Resources.MAMBAlibrary_BarraDeEstado_Documento_ErrorGuardandoArchivo, duración: 3000);
                 }
             }
             
-            LOGGER.Debug(Resources.MAMBAshared_Logger_CualquierClase_MétodoFinalizado);
+            LOGGER.Debug(Utilities.Recursos.Resources.MAMBAshared_Logger_CualquierClase_MétodoFinalizado);
         }
 
         private void CargarLibro_Click(Object remitente, RoutedEventArgs argumentosDelEvento)
         {
-            LOGGER.Debug(Resources.MAMBAshared_Logger_CualquierClase_MétodoIniciado, new { remitente, argumentosDelEvento });
+            LOGGER.Debug(Utilities.Recursos.Resources.MAMBAshared_Logger_CualquierClase_MétodoIniciado, new { remitente, argumentosDelEvento });
 
             var dialogoRecibirFicheros = new OpenFileDialog();
             dialogoRecibirFicheros.Filter = "Excel Files|*.xlsx;*.xls|Excel 97-2003 Files|*.xls|Excel 2007-2010 Files|*.xlsx";
             dialogoRecibirFicheros.InitialDirectory = ConfiguraciónDeModelo.InstanciaÚnicaDeConfiguración.ÚltimoDirectorioUsado;
             dialogoRecibirFicheros.Multiselect = false;
-            dialogoRecibirFicheros.Title = Resources.MAMBAshared_General_ControlDeImportaciónExcel_CargarArchivoTítulo;
+            dialogoRecibirFicheros.Title = Utilities.Recursos.Resources.MAMBAshared_General_ControlDeImportaciónExcel_CargarArchivoTítulo;
 
             var resultado = dialogoRecibirFicheros.ShowDialog(owner: Application.Current.MainWindow);
 
@@ -1553,18 +1553,18 @@ namespace BrivaTo.MAMBA.Spreadsheet.Recursos.Xaml
                 }
                 catch (Exception excepcion)
                 {
-                    LOGGER.Error(Resources.MAMBAlibrary_Logger_CualquierClase_ExcepciónEnMétodo, new { excepcion });
+                    LOGGER.Error(Utilities.Recursos.Resources.MAMBAlibrary_Logger_CualquierClase_ExcepciónEnMétodo, new { excepcion });
 
-                    InformaciónDeProgreso.InstanciaÚnicaDeInformaciónDeProgreso.PublicarMensajeEnBarraDeEstado(mensaje: Resources.MAMBAlibrary_BarraDeEstado_Documento_ErrorCargandoArchivo, duraciónEnMilisegundosDelMensaje: 3000);
+                    InformaciónDeProgreso.InstanciaÚnicaDeInformaciónDeProgreso.PublicarMensajeEnBarraDeEstado(mensaje: Utilities.Recursos.Resources.MAMBAlibrary_BarraDeEstado_Documento_ErrorCargandoArchivo, duración: 3000);
                 }
             }
 
-            LOGGER.Debug(Resources.MAMBAshared_Logger_CualquierClase_MétodoFinalizado);
+            LOGGER.Debug(Utilities.Recursos.Resources.MAMBAshared_Logger_CualquierClase_MétodoFinalizado);
         }
 
         private void InsertarFila_Click(Object remitente, RoutedEventArgs argumentosDelEvento)
         {
-            LOGGER.Debug(Resources.MAMBAshared_Logger_CualquierClase_MétodoIniciado, new { remitente, argumentosDelEvento });
+            LOGGER.Debug(Utilities.Recursos.Resources.MAMBAshared_Logger_CualquierClase_MétodoIniciado, new { remitente, argumentosDelEvento });
 
             // The insert goes above the topmost selected row. It is applied to both the sheet
             // model and the grid model so they stay aligned.
@@ -1575,12 +1575,12 @@ namespace BrivaTo.MAMBA.Spreadsheet.Recursos.Xaml
                 controlExcel.ActiveGrid.Model.InsertRows(indiceMinimo, 1);
             }
 
-            LOGGER.Debug(Resources.MAMBAshared_Logger_CualquierClase_MétodoFinalizado);
+            LOGGER.Debug(Utilities.Recursos.Resources.MAMBAshared_Logger_CualquierClase_MétodoFinalizado);
         }
 
         private void EliminarFila_Click(Object remitente, RoutedEventArgs argumentosDelEvento)
         {
-            LOGGER.Debug(Resources.MAMBAshared_Logger_CualquierClase_MétodoIniciado, new { remitente, argumentosDelEvento });
+            LOGGER.Debug(Utilities.Recursos.Resources.MAMBAshared_Logger_CualquierClase_MétodoIniciado, new { remitente, argumentosDelEvento });
 
             var indiceMinimo = (controlExcel.ActiveGrid as SfCellGrid).SelectedRanges.Min(selector: cualquierRango => cualquierRango.Top);
             var indiceMaximo = (controlExcel.ActiveGrid as SfCellGrid).SelectedRanges.Max(selector: cualquierRango => cualquierRango.Bottom);
@@ -1594,12 +1594,12 @@ namespace BrivaTo.MAMBA.Spreadsheet.Recursos.Xaml
                 (controlExcel.ActiveGrid as SfCellGrid).SelectionController.ClearSelection();
             }
 
-            LOGGER.Debug(Resources.MAMBAshared_Logger_CualquierClase_MétodoFinalizado);
+            LOGGER.Debug(Utilities.Recursos.Resources.MAMBAshared_Logger_CualquierClase_MétodoFinalizado);
         }
 
         private void InsertarColumna_Click(Object remitente, RoutedEventArgs argumentosDelEvento)
         {
-            LOGGER.Debug(Resources.MAMBAshared_Logger_CualquierClase_MétodoIniciado, new { remitente, argumentosDelEvento });
+            LOGGER.Debug(Utilities.Recursos.Resources.MAMBAshared_Logger_CualquierClase_MétodoIniciado, new { remitente, argumentosDelEvento });
 
             var indiceMinimo = (controlExcel.ActiveGrid as SfCellGrid).SelectedRanges.Min(selector: cualquierRango => cualquierRango.Left);
             if (indiceMinimo >= 1)
@@ -1610,12 +1610,12 @@ namespace BrivaTo.MAMBA.Spreadsheet.Recursos.Xaml
                 controlExcel.ActiveGrid.Model.InsertColumns(indiceMinimo, 1);
             }
 
-            LOGGER.Debug(Resources.MAMBAshared_Logger_CualquierClase_MétodoFinalizado);
+            LOGGER.Debug(Utilities.Recursos.Resources.MAMBAshared_Logger_CualquierClase_MétodoFinalizado);
         }
 
         private void EliminarColumna_Click(Object remitente, RoutedEventArgs argumentosDelEvento)
         {
-            LOGGER.Debug(Resources.MAMBAshared_Logger_CualquierClase_MétodoIniciado, new { remitente, argumentosDelEvento });
+            LOGGER.Debug(Utilities.Recursos.Resources.MAMBAshared_Logger_CualquierClase_MétodoIniciado, new { remitente, argumentosDelEvento });
 
             var indiceMinimo = (controlExcel.ActiveGrid as SfCellGrid).SelectedRanges.Min(selector: cualquierRango => cualquierRango.Left);
             var indiceMaximo = (controlExcel.ActiveGrid as SfCellGrid).SelectedRanges.Max(selector: cualquierRango => cualquierRango.Right);
@@ -1628,7 +1628,7 @@ namespace BrivaTo.MAMBA.Spreadsheet.Recursos.Xaml
                 (controlExcel.ActiveGrid as SfCellGrid).SelectionController.ClearSelection();
             }
 
-            LOGGER.Debug(Resources.MAMBAshared_Logger_CualquierClase_MétodoFinalizado);
+            LOGGER.Debug(Utilities.Recursos.Resources.MAMBAshared_Logger_CualquierClase_MétodoFinalizado);
         }
 
         #endregion

@@ -710,10 +710,9 @@ namespace BrivaTo.MAMBA.Geoutility.Clases.Modelos
             // This removes the 500,000 m false easting, so easting 500,000 maps back to the
             // central meridian.
             var esteSinFalso = _coordenadaX - 500000;
-            // The northing used here is taken as is, so a point south of the equator comes back
-            // through the same formula that added the 10,000,000 m false northing when it was
-            // computed.
-            var norteSinFalso = _banda >= '\0' ? _coordenadaY : _coordenadaY - 10000000;//N
+            // A band below 'N' is south of the equator, so its 10,000,000 m false northing is
+            // removed. With no band yet (the UTM constructor) the point is taken as northern.
+            var norteSinFalso = _banda >= 'N' || _banda == '\0' ? _coordenadaY : _coordenadaY - 10000000;//N
             // This uses the same central meridian rule as the forward conversion, so the stored
             // huso must be the zone the easting was measured in.
             var meridianoCentral = ((_huso - 1) * 6) - 180 + 3;
@@ -761,9 +760,7 @@ namespace BrivaTo.MAMBA.Geoutility.Clases.Modelos
                 // Every missing key falls back to the localized "not found" text, so these string
                 // properties are never left null by a lookup that succeeds.
                 NombreCompleto = resultado["display_name"]?.ToObject<string>() ?? Resources.MAMBAgeoutility_General_Ubicación_NoEncontrado;
-                // Here "country" has no null-conditional access after the indexer, unlike the
-                // lines below.
-                País = resultado["address"]?["country"].ToObject<string>() ?? Resources.MAMBAgeoutility_General_Ubicación_NoEncontrado;
+                País = resultado["address"]?["country"]?.ToObject<string>() ?? Resources.MAMBAgeoutility_General_Ubicación_NoEncontrado;
                 CódigoPostal = resultado["address"]?["postcode"]?.ToObject<string>() ?? Resources.MAMBAgeoutility_General_Ubicación_NoEncontrado;
                 ComunidadAutónoma = resultado["address"]?["state"]?.ToObject<string>() ?? Resources.MAMBAgeoutility_General_Ubicación_NoEncontrado;
                 Provincia = resultado["address"]?["county"]?.ToObject<string>() ?? Resources.MAMBAgeoutility_General_Ubicación_NoEncontrado;

@@ -1,8 +1,6 @@
 using BrivaTo.MAMBA.Collections.Clases.Modelos;
-using BrivaTo.MAMBA.Utilities.Clases.Extensiones.Conversiones;
 using BrivaTo.MAMBA.Utilities.Clases.Modelos.Atributos;
 using BrivaTo.MAMBA.Utilities.Clases.Modelos.Base;
-using BrivaTo.MAMBA.Utilities.Clases.Modelos.DeshacerRehacer.Mementos;
 using BrivaTo.MAMBA.Utilities.Clases.Modelos.Eventos;
 using BrivaTo.MAMBA.Utilities.Recursos;
 using Newtonsoft.Json;

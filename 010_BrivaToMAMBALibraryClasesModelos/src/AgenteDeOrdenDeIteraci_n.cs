@@ -137,7 +137,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
             List<PropiedadDeObjetoDeExportación> lstPropety = new List<PropiedadDeObjetoDeExportación>();
             // The non-iterable property list is filled through a ref local and then assigned,
             // replacing any earlier list.
-            LlenarPropiedadesDesdeTipo(ref lstPropety);
+            ObtenerListadoPlanoDePropiedades(ref lstPropety);
             Propiedades = lstPropety;
         }
 

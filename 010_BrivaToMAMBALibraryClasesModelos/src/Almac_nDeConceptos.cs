@@ -14,7 +14,6 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
 	using BrivaTo.MAMBA.Utilities.Clases.Modelos.Base;
 	using BrivaTo.MAMBA.Utilities.Clases.Modelos.Ayudantes;
 	using BrivaTo.MAMBA.Utilities.Clases.Modelos.Eventos;
-	using BrivaTo.MAMBA.Utilities.Clases.Servicios;
 	using BrivaTo.MAMBA.Utilities.Recursos;
 
 	using ConcurrentCollections;

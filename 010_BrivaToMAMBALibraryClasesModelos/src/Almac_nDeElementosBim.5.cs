@@ -13,7 +13,6 @@ using BrivaTo.MAMBA.Library.Interfaces;
 using BrivaTo.MAMBA.Utilities.Clases.Modelos.Ayudantes;
 using BrivaTo.MAMBA.Utilities.Clases.Modelos.Base;
 using BrivaTo.MAMBA.Utilities.Recursos;
-using BrivaTo.MAMBA.Library.Recursos.Traducciones;
 using ConcurrentCollections;
 
 namespace BrivaTo.MAMBA.Library.Clases.Modelos

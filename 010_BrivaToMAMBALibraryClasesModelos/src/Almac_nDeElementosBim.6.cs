@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
-using BrivaTo.MAMBA.Library.Conectividad;
-using BrivaTo.MAMBA.Library.Constantes;
 using BrivaTo.MAMBA.Library.Interfaces;
 using BrivaTo.MAMBA.Utilities.Clases.Modelos.Base;
 using Newtonsoft.Json;

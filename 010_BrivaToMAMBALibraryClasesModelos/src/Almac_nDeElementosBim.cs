@@ -1,13 +1,8 @@
 using BrivaTo.MAMBA.Interfaces;
 using BrivaTo.MAMBA.Library.Interfaces;
-using BrivaTo.MAMBA.Library.Recursos.DocumentoExcel;
-using BrivaTo.MAMBA.Utilities.Clases.Elementos.ListasReordenables;
 using BrivaTo.MAMBA.Utilities.Clases.Modelos.Base;
 using BrivaTo.MAMBA.Utilities.Clases.Modelos.Eventos;
 using BrivaTo.MAMBA.Utilities.Recursos;
-using BrivaTo.MAMBAExtensionsDotNetCore.CollectionsEx.Extensions;
-using BrivaTo.MAMBAExtensionsDotNetCore.Exceptions;
-using BrivaTo.MAMBAExtensionsDotNetCore.TasksEx.Extensions;
 using ConcurrentCollections;
 using System;
 using System.Collections.Concurrent;
@@ -19,14 +14,6 @@ using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
 using BrivaTo.MAMBA.Library.Clases.Modelos.Constantes;
-using BrivaTo.MAMBA.Utilities.Clases.Modelos.Validaciones;
-using BrivaTo.MAMBAExtensionsDotNetCore.ApplicationEx.Extensions;
-using BrivaTo.MAMBAExtensionsDotNetCore.LinqEx.Extensions;
-using BrivaTo.MAMBAExtensionsDotNetCore.StructsEx.Extensions;
-using BrivaTo.MAMBAExtensionsDotNetCore.StringsEx.Extensions;
-using BrivaTo.MAMBAExtensionsDotNetCore.Timers;
-using BrivaTo.MAMBAExtensionsDotNetCore.WPF.Clases;
-using BrivaTo.MAMBAExtensionsDotNetCore.WindowsEx.Extensions;
 using DocumentFormat.OpenXml.Drawing.Charts;
 
 namespace BrivaTo.MAMBA.Library.Clases.Modelos

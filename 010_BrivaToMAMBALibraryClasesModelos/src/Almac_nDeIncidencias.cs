@@ -1,6 +1,5 @@
 using BrivaTo.MAMBA.Bcf.Clases.Modelos;
 using BrivaTo.MAMBA.Collections.Clases.Modelos;
-using BrivaTo.MAMBA.Utilities.Clases.Métodos;
 using BrivaTo.MAMBA.Utilities.Recursos;
 using Newtonsoft.Json;
 using System;

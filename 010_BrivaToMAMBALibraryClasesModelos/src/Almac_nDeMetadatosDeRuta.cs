@@ -7,7 +7,6 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
     using System.Runtime.Serialization;
     using BrivaTo.MAMBA.Utilities.Clases.Modelos.Base;
     using BrivaTo.MAMBA.Utilities.Clases.Modelos.Eventos;
-    using BrivaTo.MAMBA.Utilities.Extensiones;
     using BrivaTo.MAMBA.Utilities.Recursos;
     using JetBrains.Annotations;
     using Newtonsoft.Json;

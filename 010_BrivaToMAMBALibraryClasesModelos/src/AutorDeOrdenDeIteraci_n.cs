@@ -135,7 +135,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
             //Se cargan las propiedades no iterables
             List<PropiedadDeObjetoDeExportación> lstPropety = new List<PropiedadDeObjetoDeExportación>();
             // The non-iterable property list is built in a local and assigned whole.
-            LlenarPropiedadesDesdeTipo(ref lstPropety);
+            ObtenerListadoPlanoDePropiedades(ref lstPropety);
             Propiedades = lstPropety;
         }
 

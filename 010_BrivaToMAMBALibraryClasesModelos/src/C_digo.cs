@@ -1,5 +1,3 @@
-using BrivaTo.MAMBA.Library.Clases.Documentos;
-using BrivaTo.MAMBA.Library.Clases.Interfaces.Mementos;
 using BrivaTo.MAMBA.Utilities.Clases.Modelos.Atributos;
 using BrivaTo.MAMBA.Library.Recursos;
 using Newtonsoft.Json;

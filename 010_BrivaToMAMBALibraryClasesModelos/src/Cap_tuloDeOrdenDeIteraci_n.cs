@@ -137,7 +137,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
             List<PropiedadDeObjetoDeExportación> lstPropety = new List<PropiedadDeObjetoDeExportación>();
             // Propiedades is cleared and refilled in place rather than reassigned, so existing
             // references to the list see the new contents.
-            LlenarPropiedadesDesdeTipo(ref lstPropety);
+            ObtenerListadoPlanoDePropiedades(ref lstPropety);
             Propiedades.Clear();
             Propiedades.AddRange(lstPropety);
         }
@@ -167,7 +167,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
 
             //Se cargan las propiedades no iterables
             List<PropiedadDeObjetoDeExportación> lstPropety = new List<PropiedadDeObjetoDeExportación>();
-            LlenarPropiedadesDesdeTipo(ref lstPropety);
+            ObtenerListadoPlanoDePropiedades(ref lstPropety);
             Propiedades = lstPropety;
         }
 

@@ -35,7 +35,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
 			// The tree is flattened only after PropiedadesEnÁrbol has been set, because the
 			// recursive flattening reads it.
 			var telescópica = new List<PropiedadDeObjetoDeExportación>();
-			RecursiónTelescópica(ref telescópica);
+			ObtenerListadoPlanoDePropiedades(ref telescópica);
 			Propiedades = telescópica;
 		}
 		

@@ -1,11 +1,9 @@
 using BrivaTo.MAMBA.Library.Interfaces;
 using BrivaTo.MAMBA.Parser;
 using BrivaTo.MAMBA.Utilities;
-using BrivaTo.MAMBA.Utilities.Clases.Coleccionables.Observables;
 using BrivaTo.MAMBA.Utilities.Clases.Modelos;
 using BrivaTo.MAMBA.Utilities.Clases.Modelos.Atributos;
 using BrivaTo.MAMBA.Utilities.Clases.Modelos.Base;
-using BrivaTo.MAMBA.Utilities.Clases.Modelos.BD;
 using BrivaTo.MAMBA.Utilities.Recursos;
 using Newtonsoft.Json;
 using NLog;
@@ -311,7 +309,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
             if (EsCapítulo || EsDescompuesto)
             {
                 InformaciónDeProgreso.InstanciaÚnicaDeInformaciónDeProgreso.PublicarMensajeEnBarraDeEstado(string.Format(Resources.MAMBAlibrary_BarraDeEstado_Concepto_ReemplazamientoDeConceptoErrorTipo, reemplazo.ValorDeCódigoAsociadoARótuloSeleccionado, reemplazo.Tipo, ValorDeCódigoAsociadoARótuloSeleccionado, Tipo), 3000);
-                U0VUcgtJHh.Info(string.Format(Resources.MAMBAlibrary_Mementor_Concepto_ReemplazamientoDeConceptoErrorTipo, ValorDeCódigoAsociadoARótuloSeleccionado, Tipo, reemplazo.ValorDeCódigoAsociadoARótuloSeleccionado, reemplazo.Tipo));
+                InstanciaDeMonitorización.Info(string.Format(Resources.MAMBAlibrary_Mementor_Concepto_ReemplazamientoDeConceptoErrorTipo, ValorDeCódigoAsociadoARótuloSeleccionado, Tipo, reemplazo.ValorDeCódigoAsociadoARótuloSeleccionado, reemplazo.Tipo));
                 // No se reemplazan los descompuestos ni los capítulos.
                 // Decomposed items and chapters are not replaced.
                 return númeroDeConceptosAfectados;
@@ -321,14 +319,14 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
             if (EsRaiz)
             {
                 InformaciónDeProgreso.InstanciaÚnicaDeInformaciónDeProgreso.PublicarMensajeEnBarraDeEstado(Resources.MAMBAlibrary_BarraDeEstado_Concepto_ReemplazamientoDeConceptoErrorRaíz, 3000);
-                U0VUcgtJHh.Info(Resources.MAMBAlibrary_Mementor_Concepto_ReemplazamientoDeConceptoErrorRaíz);
+                InstanciaDeMonitorización.Info(Resources.MAMBAlibrary_Mementor_Concepto_ReemplazamientoDeConceptoErrorRaíz);
                 return númeroDeConceptosAfectados;
             }
 
             if (reemplazo.EsRaiz)
             {
                 InformaciónDeProgreso.InstanciaÚnicaDeInformaciónDeProgreso.PublicarMensajeEnBarraDeEstado(Resources.MAMBAlibrary_BarraDeEstado_Concepto_ReemplazamientoDeConceptoErrorPorRaíz, 3000);
-                U0VUcgtJHh.Info(Resources.MAMBAlibrary_Mementor_Concepto_ReemplazamientoDeConceptoErrorPorRaíz);
+                InstanciaDeMonitorización.Info(Resources.MAMBAlibrary_Mementor_Concepto_ReemplazamientoDeConceptoErrorPorRaíz);
                 return númeroDeConceptosAfectados;
             }
 
@@ -337,7 +335,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
             if (conceptosAscendientes.Any(concepto => concepto.Equals(reemplazo)))
             {
                 InformaciónDeProgreso.InstanciaÚnicaDeInformaciónDeProgreso.PublicarMensajeEnBarraDeEstado(string.Format(Resources.MAMBAlibrary_BarraDeEstado_Concepto_ReemplazamientoDeConceptoErrorRecursividad, reemplazo.ValorDeCódigoAsociadoARótuloSeleccionado, ValorDeCódigoAsociadoARótuloSeleccionado), 3000);
-                U0VUcgtJHh.Info(string.Format(Resources.MAMBAlibrary_Mementor_Concepto_ReemplazamientoDeConceptoErrorRecursividad, reemplazo.ValorDeCódigoAsociadoARótuloSeleccionado, ValorDeCódigoAsociadoARótuloSeleccionado));
+                InstanciaDeMonitorización.Info(string.Format(Resources.MAMBAlibrary_Mementor_Concepto_ReemplazamientoDeConceptoErrorRecursividad, reemplazo.ValorDeCódigoAsociadoARótuloSeleccionado, ValorDeCódigoAsociadoARótuloSeleccionado));
                 // Recursividad en las descomposiciones. Bucle infinito. Se prohíbe la acción.
                 // Decomposition recursion. Infinite loop. The action is prohibited.
                 return númeroDeConceptosAfectados;
@@ -356,7 +354,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
             }
             catch (Exception ex)
             {
-                U0VUcgtJHh.Error(new LogEventInfo
+                InstanciaDeMonitorización.Error(new LogEventInfo
                 {
                     Message = string.Format(Resources.MAMBAlibrary_Logger_CualquierClase_ExcepciónEnMétodo, TbfvuIFvgEW598kyhCRI.Dx5LnoFvbQWwqL4qPwpQ.u4eFv3Fm2Y2(16366)),
                     Properties = { { TbfvuIFvgEW598kyhCRI.Dx5LnoFvbQWwqL4qPwpQ.u4eFv3Fm2Y2(7430), ex } }

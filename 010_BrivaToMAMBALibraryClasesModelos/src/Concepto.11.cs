@@ -331,7 +331,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
 			if (ConfiguraciónDeModelo.InstanciaÚnicaDeConfiguración.SePermiteEdiciónEnÁrbolDeConceptos)
 			{
 				NotificarAVistaCambioEnLaPropiedad(nameof(EstaActivado), nameof(ProcesadoEnburbuja), nameof(DescomposiciónEnJerarquía));
-				wyDUqIdsf8?.Invoke(this, new ArgumentosDelEventoDeObjetoModificado("TipoDeConcepto", typeof(String), null, vTvUJ4yJjm));
+				EventoDeCambioDeTipo?.Invoke(this, new ArgumentosDelEventoDeObjetoModificado("TipoDeConcepto", typeof(String), null, _Tipo));
 			}
 
 			Documento.ControladorDeRefresco.RefrescarControlesVisuales(false);

@@ -7,10 +7,8 @@ using System.Collections.Specialized;
 using System.Linq;
 using System.Linq.Dynamic.Core;
 using System.Text.RegularExpressions;
-using BrivaTo.MAMBA.Library.Clases.Ayudantes;
 using BrivaTo.MAMBA.Library.Clases.Modelos.Ayudantes;
 using BrivaTo.MAMBA.Library.Interfaces;
-using BrivaTo.MAMBA.Utilities.Clases.Ayudantes;
 using BrivaTo.MAMBA.Utilities.Clases.Modelos.Atributos;
 using BrivaTo.MAMBA.Utilities.Clases.Modelos.Base;
 using BrivaTo.MAMBA.Utilities.Clases.Modelos.Eventos;
@@ -397,69 +395,6 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
 
         /********************************/
 
-        /// <summary>
-        /// Procesa la definición paramétrica en caso de tenerla del concepto seleccionado en el contexto derivado de los parámetros indicados en la colección si su valor es distinto de vacío.
-        /// Para procesarla resuelve todos los valores de los parámetros y las sentencias paramétricas calculando su validez, mensaje de error y el importe que aportan.
-        /// Si es correcta la definición actualiza el importe del concepto con la suma de los importes de las sentencias paramétricas.
-        /// Finalmente mantiene el concepto derivado de las variables indicadas para evitar tener que recalcularlo si se accede al concepto derivado de nuevo sin variables 
-        /// </summary>
-        /// <param name="estados">Estados con los valores que se usarán para resolver las variables de la definición paramétrica</param>
-        /// <returns>Resultado de evaluar la sentencia paramétrica. Indica si ha sido válida</returns>
-        public bool ProcesarDefiniciónParamétrica(IList<char> estados = null)
-        {
-            // This stays false unless a context is given that differs from the current selections.
-            // The return value reports only that change.
-            bool valoresDeVariablesCambiaron = false;
-            // Deriving must not mark the document as modified, so the flag is restored after the
-            // work below.
-            bool seHaModificadoAlInicio = this.Documento.SeHaModificado;
-
-            // Everything in this block runs without undo entries, since a derived item is computed
-            // state.
-            this.Documento.DeshacerRehacer.EjecutarSinRegistrar(() =>
-            {
-                // This flag is true when no derived item existed on entry.
-                bool yaHabíaConceptoDerivado = ConceptoDerivado == null;
-
-                //ConceptoDerivado es null si el concepto seleccionado es simple o si no se ha resuelto aún la definición paramétrica
-                //Parámetros.Count > 0 indica si el concepto tiene definición paramétrica
-                if (ConceptoDerivado == null && Parámetros.Count > 0)
-                {
-                    //no se ha resuelto la definición para ese contexto de variables al que se ha llegado
-                    ConceptoDerivado = this.GenerarConceptoDerivado();
-                }
-
-                //tenemos definición paramétrica y hemos recibido valores de estado
-                if (ConceptoDerivado != null && estados != null && Parámetros.Count == estados.Count)
-                {
-                    //le estamos indicando a la definción paramétrica que nos devuelva el concepto con un contexto concreto
-                    //este caso es útil para evitar modificar el concepto original sino en una copia de él y mostrar datos en el TreeView o en listados
-                    for (int i = 0; i < Parámetros.Count; i++)
-                    {
-                        // The comparison ignores case, so 'a' and 'A' count as the same state.
-                        if (((string)Parámetros[i].ValorNumérico).ToLower() != estados[i].ToString().ToLower())
-                        {
-                            Parámetros[i].ValorSeleccionado = Parámetros[i].ValoresAlfabéticos[i];
-                            valoresDeVariablesCambiaron = true;
-                        }
-                    }
-                    //si los valores de las variables cambian se obliga a regenerar la descomposición
-                    if (valoresDeVariablesCambiaron && yaHabíaConceptoDerivado)
-                        ConceptoDerivado = this.GenerarConceptoDerivado();
-                }
-            });
-
-            //manda mensaje a los escuchadores de que el concepto se ha actualizado
-            hA7UdsAOjA?.Invoke(this, new ArgumentosDelEventoDeObjetoModificado( nameof(Concepto.ConceptoDerivado), typeof(Concepto), null, this.wN7UuOeKNJ ));
-
-            // The modified flag goes back to its value on entry, even if the event handlers above
-            // changed it.
-            this.Documento.SeHaModificado = seHaModificadoAlInicio;
-
-            return valoresDeVariablesCambiaron;
-
-        }
-
         /********************************/
 
         /// <summary>
@@ -480,7 +415,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                 {
                     // The field is assigned directly here, not through the ValorSeleccionado
                     // property used elsewhere in this file.
-                    parámetro.valorSeleccionado = valor;
+                    parámetro._valorSeleccionado = valor;
                     //si todavía no estamos en el último parámetro llama de nuevo al método recursivamente           
                     if ( índiceDeParámetro < Parámetros.Count - 1 )
                     {

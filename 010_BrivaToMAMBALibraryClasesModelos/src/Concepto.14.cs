@@ -100,7 +100,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                             // height) are logged and skipped instead of failing the whole record.
                             if (registroM.Count() < 6) 
                             {
-                                U0VUcgtJHh.Warn(string.Format(Resources.MAMBAlibrary_Logger_Concepto_ErrorProcesandoRegistroM, registroM, rutaPropia));
+                                InstanciaDeMonitorización.Warn(string.Format(Resources.MAMBAlibrary_Logger_Concepto_ErrorProcesandoRegistroM, registroM, rutaPropia));
                                 continue;
                             }
 

@@ -1,7 +1,5 @@
-using BrivaTo.MAMBA.Library.Clases.DeshacerRehacer;
 using BrivaTo.MAMBA.Library.Clases.Modelos.Constantes;
 using BrivaTo.MAMBA.Library.Interfaces;
-using BrivaTo.MAMBA.Parser.Lenguaje;
 using BrivaTo.MAMBA.Utilities.Clases.Modelos.Ayudantes;
 using BrivaTo.MAMBA.Utilities.Clases.Modelos.Atributos;
 using BrivaTo.MAMBA.Utilities.Clases.Modelos.Base;

@@ -2,7 +2,6 @@ using BrivaTo.MAMBA.Collections.Clases.Modelos;
 using BrivaTo.MAMBA.Library.Clases;
 using BrivaTo.MAMBA.Library.Clases.Base;
 using BrivaTo.MAMBA.Library.Clases.Modelos.Atributos;
-using BrivaTo.MAMBA.Library.Clases.Utilidades;
 using BrivaTo.MAMBA.Library.Interfaces;
 using BrivaTo.MAMBA.Utilities.Clases.Modelos.Base;
 using BrivaTo.MAMBA.Utilities.Clases.Modelos.Eventos;

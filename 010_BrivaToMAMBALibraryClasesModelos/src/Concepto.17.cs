@@ -2,13 +2,8 @@ using BrivaTo.MAMBA.Collections.Clases.Modelos;
 using BrivaTo.MAMBA.Geoutility.Clases.Modelos;
 using BrivaTo.MAMBA.Library.Clases.Base;
 using BrivaTo.MAMBA.Library.Clases.Modelos.Atributos;
-using BrivaTo.MAMBA.Library.Clases.Modelos.Base;
 using BrivaTo.MAMBA.Library.Clases.Modelos.Constantes;
-using BrivaTo.MAMBA.Library.Clases.Modelos.Constantes.BaseDePrecios;
-using BrivaTo.MAMBA.Library.Clases.Modelos.Constantes.Exportación;
 using BrivaTo.MAMBA.Library.Interfaces;
-using BrivaTo.MAMBA.Parser.Clases.Modelos.AST;
-using BrivaTo.MAMBA.Parser.Clases.Modelos.AST.Nodos;
 using BrivaTo.MAMBA.Utilities.Clases.Modelos.Atributos;
 using BrivaTo.MAMBA.Utilities.Clases.Modelos.Base;
 using BrivaTo.MAMBA.Utilities.Clases.Modelos.Eventos;
@@ -53,20 +48,20 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
 
             // Every field gets a default before any record is read, so a record that is absent
             // leaves unit and type Desconocido, text empty and collections empty but never null.
-            Q6OUf2L4i2 = true;
+            _Desbloqueado = true;
             Códigos = new ColecciónObservableConcurrente<Código>();
-            xfgUVRf3CK = Constantes.UnidadesDeConcepto.Desconocido;
-            l6pUIcl63r = string.Empty;
+            _Unidad = Constantes.UnidadesDeConcepto.Desconocido;
+            _Resumen = string.Empty;
             Precios = new ColecciónObservableConcurrente<Precio>();
-            vTvUJ4yJjm = Constantes.TiposDeConcepto.Desconocido;
-            iGOU5sHSII = string.Empty;
+            _Tipo = Constantes.TiposDeConcepto.Desconocido;
+            _Descripción = string.Empty;
             Descomposición = new ColecciónObservableConcurrente<Descomposición>();
             Claves = new ColecciónObservableConcurrente<Clave>();
             ParesDeDatosDeInformaciónTécnica = new ColecciónObservableConcurrente<ParDeInformaciónTécnica>();
             InformacionesTécnicas = new ObjetoExpansible();
-            NnPUk6HKDF = false;
-            mVyURdg5H8 = false;
-            BQqUAMukoX = null;
+            _EsCapítulo = false;
+            _EsRaiz = false;
+            _Entidad = null;
             LíneasParamétricas = new ColecciónObservableConcurrente<LíneaParamétrica>();
             SentenciasParamétricas = new HashSet<SentenciaParamétrica>();
             Parámetros = new ColecciónObservableConcurrente<Variable>();
@@ -125,8 +120,8 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
             // A summary left empty by the C record falls back to the first 64 characters of the
             // description; shorter descriptions are taken whole, so Substring never runs past the
             // end.
-            if (string.IsNullOrEmpty(l6pUIcl63r) && !string.IsNullOrEmpty(iGOU5sHSII))
-                l6pUIcl63r = iGOU5sHSII.Substring(0, Math.Min(64, iGOU5sHSII.Length));
+            if (string.IsNullOrEmpty(_Resumen) && !string.IsNullOrEmpty(_Descripción))
+                _Resumen = _Descripción.Substring(0, Math.Min(64, _Descripción.Length));
 
             #endregion Registros
         }
@@ -149,27 +144,27 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
 
             Documento = documento;
 
-            Q6OUf2L4i2 = true;
+            _Desbloqueado = true;
             Códigos = new ColecciónObservableConcurrente<Código>() { new Código(this, rótulo, código) };
             // An unit or type not in the known tables is stored as Desconocido rather than
             // rejected, so any string is accepted here.
-            xfgUVRf3CK = Constantes.UnidadesDeConcepto.Unidades.ContainsKey(unidad) ? unidad : Constantes.UnidadesDeConcepto.Desconocido;
+            _Unidad = Constantes.UnidadesDeConcepto.Unidades.ContainsKey(unidad) ? unidad : Constantes.UnidadesDeConcepto.Desconocido;
             // A null summary becomes the localized "new concept" text, while a null description
             // becomes an empty string.
-            l6pUIcl63r = resumen ?? Resources.MAMBAlibrary_General_Concepto_NuevoConcepto;
+            _Resumen = resumen ?? Resources.MAMBAlibrary_General_Concepto_NuevoConcepto;
             // The first price starts at zero, dated today, and takes the first identification
             // label of the document; with no document or no labels that label is null.
             Precios = new ColecciónObservableConcurrente<Precio> { new Precio(this, Documento?.DatosGenerales?.RótulosDeIdentificación?.FirstOrDefault(), 0m, DateTime.Today) };
-            vTvUJ4yJjm = Constantes.TiposDeConcepto.Tipos.ContainsKey(tipo) ? tipo : Constantes.TiposDeConcepto.Desconocido;
-            iGOU5sHSII = descripción ?? string.Empty;
+            _Tipo = Constantes.TiposDeConcepto.Tipos.ContainsKey(tipo) ? tipo : Constantes.TiposDeConcepto.Desconocido;
+            _Descripción = descripción ?? string.Empty;
             Descomposición = new ColecciónObservableConcurrente<Descomposición>();
             Claves = new ColecciónObservableConcurrente<Clave>();
             ParesDeDatosDeInformaciónTécnica = new ColecciónObservableConcurrente<ParDeInformaciónTécnica>();
             InformacionesTécnicas = new ObjetoExpansible();
             // A root is always also treated as a chapter flag, even when esCapítulo is false.
-            NnPUk6HKDF = esRaiz || esCapítulo;
-            mVyURdg5H8 = esRaiz;
-            BQqUAMukoX = null;
+            _EsCapítulo = esRaiz || esCapítulo;
+            _EsRaiz = esRaiz;
+            _Entidad = null;
             LíneasParamétricas = new ColecciónObservableConcurrente<LíneaParamétrica>();
             SentenciasParamétricas = new HashSet<SentenciaParamétrica>();
             Parámetros = new ColecciónObservableConcurrente<Variable>();
@@ -203,12 +198,12 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
             // keep any such subscriptions.
             if (!EsCapítulo)
             {
-                GBJUaVqBkS.CollectionChanged -= LíneasParamétricas_CollectionChanged;
+                _LíneasParamétricasObsoletas.CollectionChanged -= LíneasParamétricas_CollectionChanged;
 
                 // Each line's value-change handler is detached one by one, because removing the
                 // collection handler does not reach events raised by the lines themselves.
-                if (GBJUaVqBkS.Any())
-                    foreach (LíneaParamétrica líneaParamétrica in GBJUaVqBkS)
+                if (_LíneasParamétricasObsoletas.Any())
+                    foreach (LíneaParamétrica líneaParamétrica in _LíneasParamétricasObsoletas)
                         líneaParamétrica.EventoDeCambioDeValor -= LíneaParamétrica_EventoDeCambioDeValor;
             }
         }

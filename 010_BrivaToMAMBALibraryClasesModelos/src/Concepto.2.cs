@@ -8,11 +8,8 @@ using System.Linq.Expressions;
 using System.Runtime.CompilerServices;
 using System.Threading;
 using BrivaTo.MAMBA.Collections.Clases.Modelos;
-using BrivaTo.MAMBA.Interfaces.Clases.Modelos.Atributos;
-using BrivaTo.MAMBA.Library.Clases.Aplicación;
 using BrivaTo.MAMBA.Library.Clases.Modelos.Atributos;
 using BrivaTo.MAMBA.Library.Clases.Modelos.Constantes;
-using BrivaTo.MAMBA.Library.Clases.Utilidades.Métodos;
 using BrivaTo.MAMBA.Library.Interfaces;
 using BrivaTo.MAMBA.Utilities.Clases.Modelos.Atributos;
 using BrivaTo.MAMBA.Utilities.Clases.Modelos.Base;
@@ -35,8 +32,8 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos {
      RefreshProperties(RefreshProperties.Repaint),
      DisponibilidadEnExportación(TipoDeValorMamba.Códigos, TiposDeObjetoDeOrdenDeIteración.Todos)]
     public ColecciónObservableConcurrente<Código> Códigos {
-      get => cejUZemwdJ;
-      private set => cejUZemwdJ = value;
+      get => _Códigos;
+      private set => _Códigos = value;
     }
 
     /// <summary>Valor del código con el rótulo seleccionado.</summary>
@@ -164,24 +161,24 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos {
      AlturaVariable(true), RefreshProperties(RefreshProperties.Repaint),
      DisponibilidadEnExportación(TipoDeValorMamba.Texto, TiposDeObjetoDeOrdenDeIteración.Todos)]
     public string Resumen {
-      get => l6pUIcl63r;
+      get => _Resumen;
       set {
-        // Q6OUf2L4i2 gates every edit; while it is false, assignments are silently dropped.
-        if (l6pUIcl63r == value || !Q6OUf2L4i2) {
+        // _Desbloqueado gates every edit; while it is false, assignments are silently dropped.
+        if (_Resumen == value || !_Desbloqueado) {
           return;
         }
 
         // Old and new values are kept before the field changes so the change event reports both.
-        var _DescripciónActualDelConcepto = l6pUIcl63r;
+        var _DescripciónActualDelConcepto = _Resumen;
         var _DescripciónNuevaDelConcepto = value;
         // The undo entry is recorded before the field is written, so it captures the old summary.
         Documento.DeshacerRehacer.PropiedadModificada(this, () => Resumen,
           string.Format(Resources.MAMBAlibrary_Mementor_Concepto_ResumenCambiado, ValorDeCódigoAsociadoARótuloSeleccionado,
-            this.l6pUIcl63r, value), EsCapítulo ? "Descomposición_CAP" : "Descomposición_PU");
-        l6pUIcl63r = value;
+            this._Resumen, value), EsCapítulo ? "Descomposición_CAP" : "Descomposición_PU");
+        _Resumen = value;
         Documento.SeHaModificado = true;
         NotificarAVistaCambioEnLaPropiedad(nameof(Resumen));
-        YQJUl70il0?.Invoke(this,
+        EventoDeConceptoModificado?.Invoke(this,
           new ArgumentosDelEventoDeObjetoModificado("Resumen", typeof(string), _DescripciónActualDelConcepto, _DescripciónNuevaDelConcepto));
       }
     }
@@ -194,26 +191,26 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos {
      Utilities.Clases.Modelos.Atributos.CategoríaAMostrarAttribute("MAMBAlibrary_Atributos_Concepto_UnidadCategoría"),
      DisponibilidadEnExportación(TipoDeValorMamba.Texto, TiposDeObjetoDeOrdenDeIteración.Todos)]
     public string Unidad {
-      get => xfgUVRf3CK;
+      get => _Unidad;
       set {
         // Chapters never take a unit; assignments to a chapter are ignored.
-        if (EsCapítulo == false && Q6OUf2L4i2 && xfgUVRf3CK != value) {
+        if (EsCapítulo == false && _Desbloqueado && _Unidad != value) {
           var lote = Documento.DeshacerRehacer.ComenzarLote(
-            string.Format(Resources.MAMBAlibrary_Mementor_Concepto_UnidadCambiada, ValorDeCódigoAsociadoARótuloSeleccionado, this.xfgUVRf3CK, value),
+            string.Format(Resources.MAMBAlibrary_Mementor_Concepto_UnidadCambiada, ValorDeCódigoAsociadoARótuloSeleccionado, this._Unidad, value),
             EsCapítulo ? "Descomposición_CAP" : "Descomposición_PU");
-          var _UnidadAnteriorDelConcepto = xfgUVRf3CK;
-          var _TipoAnteriorDelConcepto = vTvUJ4yJjm;
+          var _UnidadAnteriorDelConcepto = _Unidad;
+          var _TipoAnteriorDelConcepto = _Tipo;
           Documento.DeshacerRehacer.PropiedadModificada(this, () => Unidad,
-            string.Format(Resources.MAMBAlibrary_Mementor_Concepto_UnidadCambiada, ValorDeCódigoAsociadoARótuloSeleccionado, this.xfgUVRf3CK, value),
+            string.Format(Resources.MAMBAlibrary_Mementor_Concepto_UnidadCambiada, ValorDeCódigoAsociadoARótuloSeleccionado, this._Unidad, value),
             EsCapítulo ? "Descomposición_CAP" : "Descomposición_PU");
-          xfgUVRf3CK = value;
+          _Unidad = value;
           // Setting the unit to "ud" clears the type; the type change is recorded in the same
           // batch so one undo restores both.
-          if (xfgUVRf3CK == "ud") {
+          if (_Unidad == "ud") {
             Documento.DeshacerRehacer.PropiedadModificada(this, () => Tipo,
               string.Format(Resources.MAMBAlibrary_Mementor_Concepto_TipoCambiado, ValorDeCódigoAsociadoARótuloSeleccionado, _TipoAnteriorDelConcepto,
                 "Sin_identificación"), EsCapítulo ? "Descomposición_CAP" : "Descomposición_PU");
-            vTvUJ4yJjm = "";
+            _Tipo = "";
           }
 
           Documento.SeHaModificado = true;
@@ -221,15 +218,15 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos {
             Documento.DeshacerRehacer.FinalizarLote();
             // The full refresh runs only when "ud" is entered or left, since that is what changes
             // the type and simplicity shown.
-            if (xfgUVRf3CK == "ud" || _UnidadAnteriorDelConcepto == "ud") {
+            if (_Unidad == "ud" || _UnidadAnteriorDelConcepto == "ud") {
               Documento.ControladorDeRefresco.RefrescarControlesVisuales();
             }
           }
 
           // Tipo and EsSimple are notified along with Unidad because the unit can change both.
           NotificarAVistaCambioEnLaPropiedad(nameof(Unidad), nameof(Tipo), nameof(EsSimple));
-          YQJUl70il0?.Invoke(this,
-            new ArgumentosDelEventoDeObjetoModificado("Unidad", typeof(string), _UnidadAnteriorDelConcepto, xfgUVRf3CK));
+          EventoDeConceptoModificado?.Invoke(this,
+            new ArgumentosDelEventoDeObjetoModificado("Unidad", typeof(string), _UnidadAnteriorDelConcepto, _Unidad));
         }
       }
     }
@@ -245,45 +242,45 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos {
       // The stored type is ignored while any breakdown line of this item is a redistribution; the
       // getter then always reports "Coste_indirecto", so reads can differ from what the setter
       // stored.
-      get => Descomposición.Any(d => d.EsRedistribución) ? "Coste_indirecto" : vTvUJ4yJjm;
+      get => Descomposición.Any(d => d.EsRedistribución) ? "Coste_indirecto" : _Tipo;
       set {
-        if (value == this.vTvUJ4yJjm) {
+        if (value == this._Tipo) {
           return;
         }
 
         // Only simple items accept a type; for others, only the view notification at the end runs.
-        if (Q6OUf2L4i2 && EsSimple) {
-          var _TipoAnteriorDelConcepto = this.vTvUJ4yJjm;
-          var _UnidadAnteriorDelConcepto = this.xfgUVRf3CK;
+        if (_Desbloqueado && EsSimple) {
+          var _TipoAnteriorDelConcepto = this._Tipo;
+          var _UnidadAnteriorDelConcepto = this._Unidad;
           // Called before the batch opens, ahead of any change to the type.
           Documento.DatosGenerales.NúmeroDePreciosRequeridos();
           var l = Documento.DeshacerRehacer.ComenzarLote(
-            string.Format(Resources.MAMBAlibrary_Mementor_Concepto_TipoCambiado, ValorDeCódigoAsociadoARótuloSeleccionado, this.vTvUJ4yJjm, value),
+            string.Format(Resources.MAMBAlibrary_Mementor_Concepto_TipoCambiado, ValorDeCódigoAsociadoARótuloSeleccionado, this._Tipo, value),
             EsCapítulo ? "Descomposición_CAP" : "Descomposición_PU");
           Documento.DeshacerRehacer.PropiedadModificada(this, () => Tipo,
-            string.Format(Resources.MAMBAlibrary_Mementor_Concepto_TipoCambiado, ValorDeCódigoAsociadoARótuloSeleccionado, this.vTvUJ4yJjm, value),
+            string.Format(Resources.MAMBAlibrary_Mementor_Concepto_TipoCambiado, ValorDeCódigoAsociadoARótuloSeleccionado, this._Tipo, value),
             EsCapítulo ? "Descomposición_CAP" : "Descomposición_PU");
-          this.vTvUJ4yJjm = value;
+          this._Tipo = value;
           // A composite direct cost is always measured in "ud"; any other type that had "ud" is
           // moved to "u", so "ud" stays tied to composite items.
-          if (vTvUJ4yJjm == "Coste_directo_compuesto") {
+          if (_Tipo == "Coste_directo_compuesto") {
             Documento.DeshacerRehacer.PropiedadModificada(this, () => Unidad,
               string.Format(Resources.MAMBAlibrary_Mementor_Concepto_UnidadCambiada, ValorDeCódigoAsociadoARótuloSeleccionado, _UnidadAnteriorDelConcepto,
                 "ud"), EsCapítulo ? "Descomposición_CAP" : "Descomposición_PU");
-            this.xfgUVRf3CK = "ud";
+            this._Unidad = "ud";
           } else {
             // Reads the getter rather than the field; the getter returns the same field.
             if (Unidad == "ud") {
               Documento.DeshacerRehacer.PropiedadModificada(this, () => Unidad,
                 string.Format(Resources.MAMBAlibrary_Mementor_Concepto_UnidadCambiada, ValorDeCódigoAsociadoARótuloSeleccionado,
                   _UnidadAnteriorDelConcepto, "u"), EsCapítulo ? "Descomposición_CAP" : "Descomposición_PU");
-              this.xfgUVRf3CK = "u";
+              this._Unidad = "u";
             }
           }
 
           // Level types carry no waste data, so every parent breakdown line pointing to this item
           // loses its waste type and factor, with the factor reset to zero.
-          switch (vTvUJ4yJjm) {
+          switch (_Tipo) {
             case "Nivel1":
             case "Nivel2":
             case "Nivel3":
@@ -304,7 +301,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos {
           // information pairs for these five sources, except when the new type is indirect,
           // "Nivel" or complementary. Each lookup may find nothing and pass null to the removal.
           if (_TipoAnteriorDelConcepto.Equals("Coste_directo_simple") || _TipoAnteriorDelConcepto.Equals("Coste_indirecto") || _TipoAnteriorDelConcepto.Equals("Sin_identificación")) {
-            if (!vTvUJ4yJjm.Equals("Coste_indirecto") &&
+            if (!_Tipo.Equals("Coste_indirecto") &&
                 !Tipo.Equals("Nivel") &&
                 !Tipo.Equals("Coste_directo_complementario")) {
               EliminarParDeInformaciónTécnica(ParesDeDatosDeInformaciónTécnica.FirstOrDefault(pdit => pdit.ConceptoOrigen == "Obra"));
@@ -327,9 +324,9 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos {
 
           // Both events fire with the old and new type after every field has changed, so handlers
           // see the final state.
-          wyDUqIdsf8?.Invoke(this,
+          EventoDeCambioDeTipo?.Invoke(this,
             new ArgumentosDelEventoDeObjetoModificado("Tipo", typeof(string), _TipoAnteriorDelConcepto, value));
-          YQJUl70il0?.Invoke(this,
+          EventoDeConceptoModificado?.Invoke(this,
             new ArgumentosDelEventoDeObjetoModificado("Tipo", typeof(string), _TipoAnteriorDelConcepto, value));
           Documento.SeHaModificado = true;
           // Only the caller that opened the batch closes it and refreshes the views.

@@ -39,11 +39,11 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
         {
             get
             {
-                return P1GU0HSmts;
+                return _Precios;
             }
             private set
             {
-                P1GU0HSmts = value;
+                _Precios = value;
             }
         }
 
@@ -147,30 +147,30 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
         {
             get
             {
-                return iGOU5sHSII;
+                return _Descripción;
             }
 
             set
             {
-                // Nothing is recorded or raised when the value is unchanged or the Q6OUf2L4i2 flag
+                // Nothing is recorded or raised when the value is unchanged or the _Desbloqueado flag
                 // is false, so undo history and change events only reflect real edits.
-                if (iGOU5sHSII != value && Q6OUf2L4i2)
+                if (_Descripción != value && _Desbloqueado)
                 {
-                    String oldValue = iGOU5sHSII;
+                    String oldValue = _Descripción;
 
                     // The undo entry is registered before the field changes, so the undo manager
                     // can read the previous description through the property.
-                    Documento.DeshacerRehacer.PropiedadModificada(this, () => Descripción, String.Format(Resources.MAMBAlibrary_Mementor_Concepto_DescripciónCambiada, ValorDeCódigoAsociadoARótuloSeleccionado), EsCapítulo ? Constantes.MementorPropiedad.u4eFv3Fm2Y2(-2079495553 ^ -2079501377) : Constantes.MementorPropiedad.u4eFv3Fm2Y2(-937630981 ^ -937632903), null);
+                    Documento.DeshacerRehacer.PropiedadModificada(this, () => Descripción, String.Format(Resources.MAMBAlibrary_Mementor_Concepto_DescripciónCambiada, ValorDeCódigoAsociadoARótuloSeleccionado), EsCapítulo ? TbfvuIFvgEW598kyhCRI.Dx5LnoFvbQWwqL4qPwpQ.u4eFv3Fm2Y2(-2079495553 ^ -2079501377) : TbfvuIFvgEW598kyhCRI.Dx5LnoFvbQWwqL4qPwpQ.u4eFv3Fm2Y2(-937630981 ^ -937632903), null);
                     // The document is marked as modified and the view notified only after the new
                     // value is stored, so listeners read the updated text.
-                    iGOU5sHSII = value;
+                    _Descripción = value;
 
                     Documento.SeHaModificado = true;
-                    NotificarAVistaCambioEnLaPropiedad(Constantes.MementorPropiedad.u4eFv3Fm2Y2(92519490 << 5 ^ -1334340326));
+                    NotificarAVistaCambioEnLaPropiedad(TbfvuIFvgEW598kyhCRI.Dx5LnoFvbQWwqL4qPwpQ.u4eFv3Fm2Y2(92519490 << 5 ^ -1334340326));
 
                     // The change event carries both the old and new value, which is why the old
                     // value is captured before the assignment.
-                    YQJUl70il0?.Invoke(this, new ArgumentosDelEventoDeObjetoModificado(Constantes.MementorPropiedad.u4eFv3Fm2Y2(-742517783 ^ -742519117), typeof(String), oldValue, iGOU5sHSII));
+                    EventoDeConceptoModificado?.Invoke(this, new ArgumentosDelEventoDeObjetoModificado(TbfvuIFvgEW598kyhCRI.Dx5LnoFvbQWwqL4qPwpQ.u4eFv3Fm2Y2(-742517783 ^ -742519117), typeof(String), oldValue, _Descripción));
                 }
             }
         }
@@ -185,12 +185,12 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
         {
             get
             {
-                return HihUM6C5Nk;
+                return _Descomposición;
             }
 
             private set
             {
-                HihUM6C5Nk = value;
+                _Descomposición = value;
             }
         }
 
@@ -208,12 +208,12 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
         {
             get
             {
-                return vrWU6mewyS;
+                return _ParesDeInformaciónTécnica;
             }
 
             private set
             {
-                vrWU6mewyS = value;
+                _ParesDeInformaciónTécnica = value;
             }
         }
 
@@ -233,12 +233,12 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
         {
             get
             {
-                return uKcUx63qeh;
+                return _Expansor;
             }
 
             private set
             {
-                uKcUx63qeh = value;
+                _Expansor = value;
             }
         }
 
@@ -258,7 +258,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
             {
                 // Locations are loaded lazily on first read and cached. After that, later changes
                 // to the underlying technical pair are not picked up by this getter.
-                if (ohOUG7S9g8 == null)
+                if (_Ubicaciones == null)
                 {
                     ParDeInformaciónTécnica paresDeInformaciónTécnica = ParesDeDatosDeInformaciónTécnica.FirstOrDefault(x => x.IdentificadorDeInformaciónTécnica == TcadenaDeUbicacionesEnCertificaciones);
 
@@ -272,29 +272,29 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                             // An empty stored value gives an empty collection without decrypting.
                             // Otherwise the value is decrypted with TTitulo and then parsed as
                             // JSON.
-                            ohOUG7S9g8 = String.IsNullOrEmpty(paresDeInformaciónTécnica.Valor.ToString()) ? new ColecciónObservableConcurrente<Ubicación>() : Newtonsoft.Json.JsonConvert.DeserializeObject<ColecciónObservableConcurrente<Ubicación>>(Encriptación.Desencriptar(paresDeInformaciónTécnica.Valor.ToString(), TTitulo));
+                            _Ubicaciones = String.IsNullOrEmpty(paresDeInformaciónTécnica.Valor.ToString()) ? new ColecciónObservableConcurrente<Ubicación>() : Newtonsoft.Json.JsonConvert.DeserializeObject<ColecciónObservableConcurrente<Ubicación>>(Encriptación.Desencriptar(paresDeInformaciónTécnica.Valor.ToString(), TTitulo));
                         }
                         catch (Exception ex)
                         {
-                            U0VUcgtJHh.Error(new LogEventInfo() { Message = String.Format(Resources.MAMBAlibrary_Logger_CualquierClase_ExcepciónEnPropiedad, nameof(Ubicaciones)), Properties = { { Constantes.MementorPropiedad.u4eFv3Fm2Y2(-810685999 ^ -810683177), ex } } });
-                            ohOUG7S9g8 = new ColecciónObservableConcurrente<Ubicación>();
+                            InstanciaDeMonitorización.Error(new LogEventInfo() { Message = String.Format(Resources.MAMBAlibrary_Logger_CualquierClase_ExcepciónEnPropiedad, nameof(Ubicaciones)), Properties = { { TbfvuIFvgEW598kyhCRI.Dx5LnoFvbQWwqL4qPwpQ.u4eFv3Fm2Y2(-810685999 ^ -810683177), ex } } });
+                            _Ubicaciones = new ColecciónObservableConcurrente<Ubicación>();
                         }
                     }
                     else
                     {
-                        ohOUG7S9g8 = new ColecciónObservableConcurrente<Ubicación>();
+                        _Ubicaciones = new ColecciónObservableConcurrente<Ubicación>();
                     }
                 }
 
-                return ohOUG7S9g8;
+                return _Ubicaciones;
             }
 
             set
             {
-                // Assignments are ignored silently unless the concept is simple, the Q6OUf2L4i2
+                // Assignments are ignored silently unless the concept is simple, the _Desbloqueado
                 // flag is true, the document defines the certification-locations technical
                 // information, and the type is one of the three listed.
-                if (EsSimple && Q6OUf2L4i2)
+                if (EsSimple && _Desbloqueado)
                 {
                     if (Documento?.DatosGenerales?.InformacionesTécnicas.Any(x => x.Identificador == TcadenaDeUbicacionesEnCertificaciones) ?? false)
                     {
@@ -302,7 +302,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                         {
                             // Only the cached collection is replaced here. The stored technical
                             // pair is not rewritten in this setter.
-                            ohOUG7S9g8 = value;
+                            _Ubicaciones = value;
                             // Budget availability is re-announced after the cache changes, because
                             // the set of locations can affect it.
                             NotificarDisponibilidadDelPresupuesto();

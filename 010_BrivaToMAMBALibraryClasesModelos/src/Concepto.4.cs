@@ -31,14 +31,14 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
 		[DisponibilidadEnExportación(Constantes.TipoDeValorMamba.Entidad, Constantes.TiposDeObjetoDeOrdenDeIteración.Concepto)]
 		public Entidad Entidad
 		{
-			get => BQqUAMukoX;
+			get => _Entidad;
 			set
 			{
-				if (BQqUAMukoX != value)
+				if (_Entidad != value)
 				{
 					// While this flag is false every assignment is dropped, including null, so the
 					// entity cannot be set or cleared.
-					if (Q6OUf2L4i2)
+					if (_Desbloqueado)
 					{
 						// A non-null entity is accepted only if it belongs to the same document as
 						// this concept; otherwise the assignment is silently ignored with no undo
@@ -53,7 +53,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
 								ValorDeCódigoAsociadoARótuloSeleccionado,
 								value is null ? Resources.MAMBAlibrary_General_CualquierClase_De.ToLower() : Resources.MAMBAlibrary_General_CualquierClase_A.ToLower(),
 								value is null ? string.Empty : Environment.NewLine + value.Código + @"_=‫‪E₁К]‪)е"), EsCapítulo ? Constantes.OrigenDeLaModificaciónDeConcepto.Capitulo : Constantes.OrigenDeLaModificaciónDeConcepto.Uc);
-							Entidad EntidadOriginal = BQqUAMukoX;
+							Entidad EntidadOriginal = _Entidad;
 
 							// The undo entry captures the old value before the field is
 							// overwritten; recording after the assignment would store the new
@@ -62,19 +62,19 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
 								value is null ? Resources.MAMBAlibrary_General_Concepto_Desenlazado : Resources.MAMBAlibrary_General_Concepto_Enlazado,
 								ValorDeCódigoAsociadoARótuloSeleccionado,
 								value is null ? Resources.MAMBAlibrary_General_CualquierClase_De.ToLower() : Resources.MAMBAlibrary_General_CualquierClase_A.ToLower(),
-								value is null ? string.Empty : $"{Environment.NewLine}{value.Código}'||{3.24468E+04.ToString()}f'||"), EsCapítulo ? Constantes.OrigenDeLaModificaciónDeConcepto.Capitulo : Constantes.OrigenDeLaModificaciónDeConcepto.Uc, BQqUAMukoX);
-							BQqUAMukoX = value;
+								value is null ? string.Empty : $"{Environment.NewLine}{value.Código}'||{3.24468E+04.ToString()}f'||"), EsCapítulo ? Constantes.OrigenDeLaModificaciónDeConcepto.Capitulo : Constantes.OrigenDeLaModificaciónDeConcepto.Uc, _Entidad);
+							_Entidad = value;
 							// Keeps both sides of the link consistent: the concept leaves the old
 							// entity's set and joins the new one. Either side may be null when
 							// linking or unlinking.
 							_ = EntidadOriginal?.Conceptos.Remove(this);
-							_ = BQqUAMukoX?.Conceptos.Add(this);
+							_ = _Entidad?.Conceptos.Add(this);
 							Documento.SeHaModificado = true;
 							// Both handlers receive the same arguments with the original and new
 							// entity, raised after the links are updated so listeners see the
 							// final state.
-							GSqULZuyws?.Invoke(this, new BrivaTo.MAMBA.Utilities.Clases.Modelos.Eventos.ArgumentosDelEventoDeObjetoModificado(nameof(Entidad), typeof(Entidad), EntidadOriginal, BQqUAMukoX));
-							YQJUl70il0?.Invoke(this, new BrivaTo.MAMBA.Utilities.Clases.Modelos.Eventos.ArgumentosDelEventoDeObjetoModificado(nameof(Entidad), typeof(Entidad), EntidadOriginal, BQqUAMukoX));
+							EventoDeCambioDeEntidad?.Invoke(this, new BrivaTo.MAMBA.Utilities.Clases.Modelos.Eventos.ArgumentosDelEventoDeObjetoModificado(nameof(Entidad), typeof(Entidad), EntidadOriginal, _Entidad));
+							EventoDeConceptoModificado?.Invoke(this, new BrivaTo.MAMBA.Utilities.Clases.Modelos.Eventos.ArgumentosDelEventoDeObjetoModificado(nameof(Entidad), typeof(Entidad), EntidadOriginal, _Entidad));
 							// The batch is closed before the view refresh so the undo entry is
 							// complete when views react.
 							if (EmpezadoLoteDeMemento)
@@ -104,8 +104,8 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
 		[DescripciónAMostrar(nameof(Resources.MAMBAlibrary_Atributos_Concepto_ClavesDescripción))]
 		public Collections.Clases.Modelos.ColecciónObservableConcurrente<Clave> Claves
 		{
-			get => pHTUo1WVRe;
-			private set => pHTUo1WVRe = value;
+			get => _Claves;
+			private set => _Claves = value;
 		}
 
 		/// <summary>
@@ -132,8 +132,8 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
 		[Browsable(false)]
 		public Collections.Clases.Modelos.ColecciónObservableConcurrente<LíneaParamétrica> LíneasParamétricas
 		{
-			get => TcQUNGDCIi;
-			internal set => TcQUNGDCIi = value;
+			get => _LíneasParamétricas;
+			internal set => _LíneasParamétricas = value;
 		}
 
 		/// <summary>
@@ -143,8 +143,8 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
 		[Browsable(false)]
 		public HashSet<BrivaTo.MAMBA.Library.Clases.Modelos.SentenciaParamétrica> SentenciasParamétricas
 		{
-			get => hnBU3Lw652;
-			private set => hnBU3Lw652 = value;
+			get => _ConjuntoDeSentenciasParamétricas;
+			private set => _ConjuntoDeSentenciasParamétricas = value;
 		}
 
 		/// <summary>
@@ -174,8 +174,8 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
 		[Browsable(false)]
 		public Collections.Clases.Modelos.ColecciónObservableConcurrente<Variable> Parámetros
 		{
-			get => kMYUjgIPtZ;
-			private set => kMYUjgIPtZ = value;
+			get => _Variables;
+			private set => _Variables = value;
 		}
 
 		/// <summary>
@@ -210,25 +210,25 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
 		[CategoríaAMostrar(nameof(Resources.MAMBAlibrary_Atributos_Concepto_EtiquetaCategoría))]
 		public string Etiqueta
 		{
-			get => PNTUiLXZ88;
+			get => _Etiqueta;
 			set
 			{
-				if (PNTUiLXZ88 != value)
+				if (_Etiqueta != value)
 				{
 					// When this flag is false the new label is discarded without notice.
-					if (Q6OUf2L4i2)
+					if (_Desbloqueado)
 					{
 						// Same batch ownership rule as for the entity: only the call that opened
 						// the batch closes it.
-						bool EmpezadoLoteDeMemento = Documento.DeshacerRehacer.ComenzarLote(string.Format(Resources.MAMBAlibrary_Mementor_Concepto_EtiquetaCambiada, ValorDeCódigoAsociadoARótuloSeleccionado, PNTUiLXZ88, value), EsCapítulo ? Constantes.OrigenDeLaModificaciónDeConcepto.Capitulo : Constantes.OrigenDeLaModificaciónDeConcepto.Uc);
+						bool EmpezadoLoteDeMemento = Documento.DeshacerRehacer.ComenzarLote(string.Format(Resources.MAMBAlibrary_Mementor_Concepto_EtiquetaCambiada, ValorDeCódigoAsociadoARótuloSeleccionado, _Etiqueta, value), EsCapítulo ? Constantes.OrigenDeLaModificaciónDeConcepto.Capitulo : Constantes.OrigenDeLaModificaciónDeConcepto.Uc);
 						// Kept so the change event can report the previous label after the field
 						// is overwritten.
-						string EtiquetaOriginal = PNTUiLXZ88;
+						string EtiquetaOriginal = _Etiqueta;
 
 						// Recorded while the field still holds the previous label, which is the
 						// value undo restores.
-						Documento.DeshacerRehacer.PropiedadModificada(this, () => Etiqueta, string.Format(Resources.MAMBAlibrary_Mementor_Concepto_EtiquetaCambiada, ValorDeCódigoAsociadoARótuloSeleccionado, PNTUiLXZ88, value), EsCapítulo ? Constantes.OrigenDeLaModificaciónDeConcepto.Capitulo : Constantes.OrigenDeLaModificaciónDeConcepto.Uc);
-						PNTUiLXZ88 = value;
+						Documento.DeshacerRehacer.PropiedadModificada(this, () => Etiqueta, string.Format(Resources.MAMBAlibrary_Mementor_Concepto_EtiquetaCambiada, ValorDeCódigoAsociadoARótuloSeleccionado, _Etiqueta, value), EsCapítulo ? Constantes.OrigenDeLaModificaciónDeConcepto.Capitulo : Constantes.OrigenDeLaModificaciónDeConcepto.Uc);
+						_Etiqueta = value;
 						Documento.SeHaModificado = true;
 						if (EmpezadoLoteDeMemento)
 						{
@@ -238,7 +238,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
 						// Unlike the entity setter, the view is notified before the change event
 						// is raised, and only one handler is invoked.
 						NotificarAVistaCambioEnLaPropiedad(nameof(Etiqueta));
-						YQJUl70il0?.Invoke(this, new BrivaTo.MAMBA.Utilities.Clases.Modelos.Eventos.ArgumentosDelEventoDeObjetoModificado(nameof(Etiqueta), typeof(string), EtiquetaOriginal, value));
+						EventoDeConceptoModificado?.Invoke(this, new BrivaTo.MAMBA.Utilities.Clases.Modelos.Eventos.ArgumentosDelEventoDeObjetoModificado(nameof(Etiqueta), typeof(string), EtiquetaOriginal, value));
 					}
 				}
 			}
@@ -257,8 +257,8 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
 		[DescripciónAMostrar(nameof(Resources.MAMBAlibrary_Atributos_Concepto_SeccionesDePliegoDescripción))]
 		public Collections.Clases.Modelos.ColecciónObservableConcurrente<SecciónDePliego> SeccionesDePliego
 		{
-			get => w4JUHQQFho;
-			private set => w4JUHQQFho = value;
+			get => _Secciones;
+			private set => _Secciones = value;
 		}
 
 		/// <summary>
@@ -277,6 +277,8 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
 				return Datos?.TiposDePliego.Where(new Func<TipoDePliego, bool>(pYqvZn1bdb));
 			}
 		}
+
+		private bool pYqvZn1bdb(TipoDePliego tipoDePliego) => SeccionesDePliego.Any(sección => sección.TipoDePliego == tipoDePliego);
 		/// <summary>
 		/// Obtiene el número de secciones de pliego asociadas al elemento
 		/// </summary>
@@ -298,8 +300,8 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
 		[DescripciónAMostrar(nameof(Resources.MAMBAlibrary_Atributos_Concepto_ImágenesDescripción))]
 		public Collections.Clases.Modelos.ColecciónObservableConcurrente<Uri> Imágenes
 		{
-			get => BXoU2RHNsD;
-			private set => BXoU2RHNsD = value;
+			get => _RutasDeImágenesDePianos;
+			private set => _RutasDeImágenesDePianos = value;
 		}
 
 		/// <summary>
@@ -323,8 +325,8 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
 		[DescripciónAMostrar(nameof(Resources.MAMBAlibrary_Atributos_Concepto_DocumentosAdjuntosDescripción))]
 		public Collections.Clases.Modelos.ColecciónObservableConcurrente<DocumentoAdjunto> DocumentosAdjuntos
 		{
-			get => qM1UYBjYIm;
-			private set => qM1UYBjYIm = value;
+			get => _DocumentosAdjuntos;
+			private set => _DocumentosAdjuntos = value;
 		}
 
 		/// <summary>

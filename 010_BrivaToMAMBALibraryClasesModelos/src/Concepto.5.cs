@@ -3,7 +3,6 @@ using BrivaTo.MAMBA.Library.Interfaces;
 using BrivaTo.MAMBA.Utilities;
 using BrivaTo.MAMBA.Utilities.Clases.Modelos.Atributos;
 using BrivaTo.MAMBA.Utilities.Clases.Modelos.Base;
-using BrivaTo.MAMBA.Utilities.Clases.Modelos.Observables;
 using BrivaTo.MAMBA.Utilities.Recursos;
 using NLog;
 using Newtonsoft.Json;
@@ -51,8 +50,8 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                             // Los Conceptos que tienen algún punto en sus códigos se determinan como Capítulos raíz, luego, más adelante
                             // se comprueba si los Conceptos marcados como uno son raíz o no y se desmarcan los capítulos que realmente
                             // no lo son, que no tengan ninguna ruta hasta ninguna Raíz.
-                            NnPUk6HKDF = true;
-                            mVyURdg5H8 = códigoActual.Contains(".");
+                            _EsCapítulo = true;
+                            _EsRaiz = códigoActual.Contains(".");
                         }
                     }
 
@@ -76,46 +75,46 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                 // Se determina la unidad de este Concepto.
                 if (Regex.IsMatch(c[1], @"\x00"))
                 {
-                    xfgUVRf3CK = UnidadesDeConcepto.TextoLibre;
+                    _Unidad = UnidadesDeConcepto.TextoLibre;
                 }
                 else if (UnidadesDeConcepto.Unidades.ContainsKey(c[2].ToLower()))
                 {
-                    xfgUVRf3CK = c[2].ToLower();
+                    _Unidad = c[2].ToLower();
                 }
                 else if (c[2].ToLower().StartsWith("m3"))
                 {
-                    xfgUVRf3CK = "m3";
+                    _Unidad = "m3";
                 }
                 else if (c[2].ToLower().Equals("m²"))
                 {
-                    xfgUVRf3CK = "M2";
+                    _Unidad = "M2";
                 }
                 else if (c[2].ToLower().Equals("m³"))
                 {
-                    xfgUVRf3CK = "m";
+                    _Unidad = "m";
                 }
                 else if (c[2].ToLower().Equals("h1"))
                 {
-                    xfgUVRf3CK = "h";
+                    _Unidad = "h";
                 }
                 else if (c[2].ToLower().Equals("u1"))
                 {
-                    xfgUVRf3CK = "ud";
+                    _Unidad = "ud";
                 }
                 else if (c[2].ToLower().Equals("kgr"))
                 {
-                    xfgUVRf3CK = "kg";
+                    _Unidad = "kg";
                 }
                 else if (c[2].ToLower().Equals("kW/mes"))
                 {
-                    xfgUVRf3CK = "ud";
+                    _Unidad = "ud";
                 }
             }
 
             // Se determina el resumen del Concepto si existe.
             if (c.Length >= 4)
             {
-                l6pUIcl63r = c[3];
+                _Resumen = c[3];
             }
 
             // Se determinan los precios y sus fechas, separados por "\", añadiendo como máximo un precio por cada rótulo de identificación
@@ -155,7 +154,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                 // A NUL character in the code field marks the concept as a global heading,
                 // whatever the type field says. Any other type not found in the known list becomes
                 // Undefined.
-                vTvUJ4yJjm = Regex.IsMatch(c[1], @"\x00") ? Tipos.GlobalHeading : (Constantes.TiposDeConcepto.Tipos.ContainsKey(c[6]) ? c[6] : Tipos.Undefined);
+                _Tipo = Regex.IsMatch(c[1], @"\x00") ? Tipos.GlobalHeading : (Constantes.TiposDeConcepto.Tipos.ContainsKey(c[6]) ? c[6] : Tipos.Undefined);
             }
         }
 
@@ -239,7 +238,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
             if (c.Length >= 3)
             {
                 // Igual al resumen, se almacena la descripción.
-                iGOU5sHSII = c[2];
+                _Descripción = c[2];
             }
         }
 
@@ -317,7 +316,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                         {
                             // An unknown child is only logged as a warning, and the remaining
                             // records of the line are still processed.
-                            U0VUcgtJHh.Warn(string.Format(Resources.MAMBAlibrary_Logger_Concepto_ErrorRegistroNoEncontrado, códigoAñadido, this.ValorDeCódigoAsociadoARótuloSeleccionado));
+                            InstanciaDeMonitorización.Warn(string.Format(Resources.MAMBAlibrary_Logger_Concepto_ErrorRegistroNoEncontrado, códigoAñadido, this.ValorDeCódigoAsociadoARótuloSeleccionado));
                         }
                     }
                 }
@@ -347,7 +346,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                         }
                         else
                         {
-                            U0VUcgtJHh.Warn(string.Format(Resources.MAMBAlibrary_Logger_Concepto_ErrorRegistroNoEncontrado, códigoAñadido, this.ValorDeCódigoAsociadoARótuloSeleccionado));
+                            InstanciaDeMonitorización.Warn(string.Format(Resources.MAMBAlibrary_Logger_Concepto_ErrorRegistroNoEncontrado, códigoAñadido, this.ValorDeCódigoAsociadoARótuloSeleccionado));
                         }
                     }
                 }

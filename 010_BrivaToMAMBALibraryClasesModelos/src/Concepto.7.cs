@@ -427,7 +427,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                 Entidad ent = Documento.Entidades.FirstOrDefault(_ => _.Nombre == nombreEntidad);
                 if (ent != null)
                 {
-                    BQqUAMukoX = ent;
+                    _Entidad = ent;
                 }
             }
         }

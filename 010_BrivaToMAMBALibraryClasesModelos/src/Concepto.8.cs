@@ -179,7 +179,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                     // null tag becomes an empty field.
                     if (versión >= Versión.Versión2021)
                     {
-                        códigoBuilder.Append((this.PNTUiLXZ88?.Replace('\\', '?').Replace('|', '?') ?? string.Empty) + "!");
+                        códigoBuilder.Append((this._Etiqueta?.Replace('\\', '?').Replace('|', '?') ?? string.Empty) + "!");
                     }
 
                     códigoBuilder.Append(Environment.NewLine);

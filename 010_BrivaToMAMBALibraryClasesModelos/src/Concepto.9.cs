@@ -10,13 +10,9 @@ using BrivaTo.MAMBA.Utilities.Clases.Modelos.Atributos;
 using BrivaTo.MAMBA.Utilities.Recursos;
 using BrivaTo.MAMBA.Library.Clases.Modelos.Constantes;
 using BrivaTo.MAMBA.Utilities.Clases.Modelos.Eventos;
-using BrivaTo.MAMBA.Interpreter.Clases.Modelos;
-using BrivaTo.MAMBA.Library.Clases.Modelos.Paramétricas;
 using BrivaTo.MAMBA.Library.Interfaces;
 using System.ComponentModel;
 using Newtonsoft.Json;
-using BrivaTo.MAMBA.Library.Clases.Modelos.Colecciones;
-using Parser.Exceptions;
 
 #pragma warning disable CS1591, CS0067, CS0168, CS1571 // Encoding in UTF8
 
@@ -125,7 +121,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
             // absent; with no code labels at all this is null.
             RótuloDeCódigo rótuloDeCódigoPorDefecto = (documentoAsociado ?? Documento).DatosGenerales.RótulosDeCódigos.FirstOrDefault(x => x.Código == RÓTULO_DE_CÓDIGO_POR_DEFECTO_PARA_CONCEPTOS_SIMPLES) ?? (documentoAsociado ?? Documento).DatosGenerales.RótulosDeCódigos.FirstOrDefault();
 
-            Concepto clon = new Concepto(documentoAsociado ?? Documento, nuevoCódigoDeConcepto, rótuloDeCódigoPorDefecto, NnPUk6HKDF, false, xfgUVRf3CK, l6pUIcl63r, vTvUJ4yJjm, iGOU5sHSII);
+            Concepto clon = new Concepto(documentoAsociado ?? Documento, nuevoCódigoDeConcepto, rótuloDeCódigoPorDefecto, _EsCapítulo, false, _Unidad, _Resumen, _Tipo, _Descripción);
             foreach (Código código in new ColecciónObservableConcurrente<Código>(Códigos.Skip(1).Select(x => x.Clonar(documentoAsociado: documentoAsociado, clonarLíneasDeMedicion: clonarLíneasDeMedición)))) clon.Códigos.Add(código);
             
             // Missing technical data, the entity and specification sections are registered in the
@@ -147,7 +143,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                 (documentoAsociado ?? Documento).DeshacerRehacer.AñadirElemento((documentoAsociado ?? Documento).Conceptos.ColecciónObservable, clon, string.Format(Resources.MAMBAlibrary_Mementor_Concepto_Clonado, ValorDeCódigoAsociadoARótuloSeleccionado), DESHACER_REHACER_CONCEPTO);
             }
 
-            clon.Q6OUf2L4i2 = true;
+            clon._Desbloqueado = true;
 
             // The constructor may create prices of its own; they are cleared so the clone holds
             // exactly the source's prices, each rebound to the clone.

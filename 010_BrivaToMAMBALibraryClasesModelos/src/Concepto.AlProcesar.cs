@@ -4,7 +4,6 @@ using System.Text.RegularExpressions;
 using System.Linq;
 using BrivaTo.MAMBA.Library.Clases.Modelos.Ayudantes;
 using BrivaTo.MAMBA.Library.Clases.Modelos.Constantes;
-using BrivaTo.MAMBA.Utilities.Clases.Utilidades;
 using BrivaTo.MAMBA.Collections.Clases.Modelos;
 using BrivaTo.MAMBA.Utilities.Recursos;
 
@@ -13,7 +12,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
     public partial class Concepto
     {
         #region Métodos:
-        public void ProcesarDefiniciónParamétrica(IList<char> combinaciónConParámetrosAlfabéticos = null)
+        public bool ProcesarDefiniciónParamétrica(IList<char> combinaciónConParámetrosAlfabéticos = null)
         {
             // The document's modified flag is saved here so every early exit can put it back.
             // Building the temporary concept should not mark the document as changed.
@@ -44,17 +43,17 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                                 // value list stops processing at once.
                                 if (valorAlfabético - 'a' >= 0 && valorAlfabético - 'a' < parámetroAlfabético.ValoresAlfabéticos.Count)
                                 {
-                                    // Before overwriting TpnWLYem77, this records its current
+                                    // Before overwriting _valorSeleccionado, this records its current
                                     // position as a letter so the options can be put back after
                                     // processing. For example, a value at position 1 is stored as
                                     // 'b'.
-                                    últimaCombinación.Add((char)(parámetroAlfabético.ValoresAlfabéticos.IndexOf(parámetroAlfabético.TpnWLYem77) + 'a'));
-                                    parámetroAlfabético.TpnWLYem77 = parámetroAlfabético.ValoresAlfabéticos[valorAlfabético - 'a'];
+                                    últimaCombinación.Add((char)(parámetroAlfabético.ValoresAlfabéticos.IndexOf(parámetroAlfabético._valorSeleccionado) + 'a'));
+                                    parámetroAlfabético._valorSeleccionado = parámetroAlfabético.ValoresAlfabéticos[valorAlfabético - 'a'];
                                 }
                                 else
                                 {
                                     this.Documento.SeHaModificado = seHaModificadoPreviamente;
-                                    return;
+                                    return false;
                                 }
                             }
                         }
@@ -67,21 +66,21 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                         variables.AddRange(this.Parámetros);
                         variables.AddRange(this.Documento.DatosGenerales.Parámetros);
 
-                        this.ProcesamientoParamétricoEnCurso = (Concepto)this.Clonar(null, false, false, false, true);
+                        this.ConceptoDerivado = (Concepto)this.Clonar(null, false, false, false, true);
 
-                        this.ProcesamientoParamétricoEnCurso.Códigos.Clear();
+                        this.ConceptoDerivado.Códigos.Clear();
                         // The clone gets a single code under the selected label, with the
                         // parameter letters stripped from the original code.
-                        this.ProcesamientoParamétricoEnCurso.Códigos.Add(
+                        this.ConceptoDerivado.Códigos.Add(
                             new Código(
-                                this.ProcesamientoParamétricoEnCurso,
+                                this.ConceptoDerivado,
                                 this.Documento.RótuloDeCódigosSeleccionado,
                                 this.Códigos.First().Valor.DevolverCódigoNoParamétrico(this.Parámetros.Select(parámetro => parámetro.Código)))
                             );
 
                         // The breakdown of the clone is rebuilt solely from the yield and
                         // auxiliary-means sentences below.
-                        this.ProcesamientoParamétricoEnCurso.Descomposición.Clear();
+                        this.ConceptoDerivado.Descomposición.Clear();
 
                         foreach (SentenciaParamétrica sentenciaParamétrica in this.SentenciasParamétricas.Where(sentencia => sentencia.EsAsignaciónNumérica || sentencia.EsAsignaciónAlfabética || sentencia.EsSustitución || sentencia.EsDefiniciónDePrecio || sentencia.EsRendimiento || sentencia.EsMedioAuxiliar))
                         {
@@ -135,9 +134,9 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                                                     InformaciónDeProgreso.InstanciaÚnicaDeInformaciónDeProgreso.PublicarMensajeEnBarraDeEstado(mensaje, 3000);
                                                 }
 
-                                                this.ProcesamientoParamétricoEnCurso = null;
+                                                this.ConceptoDerivado = null;
                                                 this.Documento.SeHaModificado = seHaModificadoPreviamente;
-                                                return;
+                                                return false;
                                             }
                                         }
                                     }
@@ -150,10 +149,10 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                                             InformaciónDeProgreso.InstanciaÚnicaDeInformaciónDeProgreso.PublicarMensajeEnBarraDeEstado(mensaje, 3000);
                                         }
 
-                                        this.ProcesamientoParamétricoEnCurso = null;
+                                        this.ConceptoDerivado = null;
                                         sentenciaParamétrica.SeHaEncontradoErrorAlProcesarla = true;
                                         this.Documento.SeHaModificado = seHaModificadoPreviamente;
-                                        return;
+                                        return false;
                                     }
                                 }
                                 else if (sentenciaParamétrica.EsSustitución)
@@ -181,11 +180,11 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                                     //Se redistribuye el valor de la sustitución:
                                     if (Regex.IsMatch(sentenciaParamétrica.Valor, @"^SUSTITUCIÓN\\(TITULO|CAPITULO|SUBCAPITULO|PARTIDA){1}$"))
                                     {
-                                        this.ProcesamientoParamétricoEnCurso.Rótulo = valor;
+                                        this.ConceptoDerivado.Rótulo = valor;
                                     }
                                     else if (Regex.IsMatch(sentenciaParamétrica.Valor, @"^SUSTITUCIÓN\\(SIGLA|CÓDIGO_DE_ORDEN_TÉCNICO){1}$"))
                                     {
-                                        this.ProcesamientoParamétricoEnCurso.CódigoDeOrden = valor;
+                                        this.ConceptoDerivado.CódigoDeOrden = valor;
                                     }
                                     else if (Regex.IsMatch(sentenciaParamétrica.Valor, @"^SUSTITUCIÓN\\(PLIEGO){1}$"))
                                     {
@@ -202,20 +201,20 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
 
                                             if (!string.IsNullOrEmpty(nombre) && !string.IsNullOrEmpty(valorDelCampo) && this.Documento.DatosGenerales.TiposDePliego.Any(cualquierTipoDePliego => cualquierTipoDePliego.Código.Equals(nombre)))
                                             {
-                                                SecciónDePliego sección = new SecciónDePliego(this.ProcesamientoParamétricoEnCurso, this.Documento.DatosGenerales.TiposDePliego.First(cualquierTipoDePliego => cualquierTipoDePliego.Código.Equals(nombre)), valorDelCampo);
-                                                this.ProcesamientoParamétricoEnCurso.SeccionesDePliego.Add(sección);
+                                                SecciónDePliego sección = new SecciónDePliego(this.ConceptoDerivado, this.Documento.DatosGenerales.TiposDePliego.First(cualquierTipoDePliego => cualquierTipoDePliego.Código.Equals(nombre)), valorDelCampo);
+                                                this.ConceptoDerivado.SeccionesDePliego.Add(sección);
                                             }
                                         }
                                     }
                                     else if (Regex.IsMatch(sentenciaParamétrica.Valor, @"^SUSTITUCIÓN\\(CA\(SIGLA\)){1}$") || Regex.IsMatch(sentenciaParamétrica.Valor, @"^SUSTITUCIÓN\\(EMPRESA_AUTORA_DEL_PROYECTO){1}$"))
                                     {
-                                        this.ProcesamientoParamétricoEnCurso.EmpresaAutoraDelProyecto = this.Documento.Entidades.FirstOrDefault(cualquierEntidad => cualquierEntidad.Código.Equals(valor));
+                                        this.ConceptoDerivado.EmpresaAutoraDelProyecto = this.Documento.Entidades.FirstOrDefault(cualquierEntidad => cualquierEntidad.Código.Equals(valor));
                                     }
                                     else if (Regex.IsMatch(sentenciaParamétrica.Valor, @"^SUSTITUCIÓN\\(CLAVE){1}$") || Regex.IsMatch(sentenciaParamétrica.Valor, @"^SUSTITUCIÓN\\(CLAVES){1}$"))
                                     {
                                         foreach (string claveASustituir in valor.Split(new char[] { '\\' }, StringSplitOptions.RemoveEmptyEntries))
                                         {
-                                            this.ProcesamientoParamétricoEnCurso.Claves.Add(new Clave(this.ProcesamientoParamétricoEnCurso, claveASustituir));
+                                            this.ConceptoDerivado.Claves.Add(new Clave(this.ConceptoDerivado, claveASustituir));
                                         }
                                     }
                                     else if (Regex.IsMatch(sentenciaParamétrica.Valor, @"^SUSTITUCIÓN\\(INFORMACIÓN_TÉCNICA){1}$"))
@@ -232,8 +231,8 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
 
                                             if (!string.IsNullOrEmpty(nombre) && !string.IsNullOrEmpty(valorDelCampo) && this.Documento.DatosGenerales.InformacionesTécnicas.Any(cualquierInformaciónTécnica => cualquierInformaciónTécnica.CódigoIT.Equals(nombre)))
                                             {
-                                                ParDeInformaciónTécnica parDeInformaciónTécnica = new ParDeInformaciónTécnica(this.ProcesamientoParamétricoEnCurso, this.Documento.DatosGenerales.InformacionesTécnicas.First(cualquierInformaciónTécnica => cualquierInformaciónTécnica.CódigoIT.Equals(nombre)), valorDelCampo);
-                                                this.ProcesamientoParamétricoEnCurso.ParesDeDatosDeInformaciónTécnica.Add(parDeInformaciónTécnica);
+                                                ParDeInformaciónTécnica parDeInformaciónTécnica = new ParDeInformaciónTécnica(this.ConceptoDerivado, this.Documento.DatosGenerales.InformacionesTécnicas.First(cualquierInformaciónTécnica => cualquierInformaciónTécnica.CódigoIT.Equals(nombre)), valorDelCampo);
+                                                this.ConceptoDerivado.ParesDeDatosDeInformaciónTécnica.Add(parDeInformaciónTécnica);
                                             }
                                         }
                                     }
@@ -255,18 +254,18 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                                         // The same price is written once per identification label.
                                         // When there are no labels, a single price without a label
                                         // is written.
-                                        this.ProcesamientoParamétricoEnCurso.Precios.Clear();
+                                        this.ConceptoDerivado.Precios.Clear();
 
                                         if (this.Documento.DatosGenerales.RótulosDeIdentificación.Any())
                                         {
                                             foreach (RótuloDeIdentificación cualquierRótuloDeIdentificación in this.Documento.DatosGenerales.RótulosDeIdentificación)
                                             {
-                                                this.ProcesamientoParamétricoEnCurso.Precios.Add(new Precio(this.ProcesamientoParamétricoEnCurso, cualquierRótuloDeIdentificación, precio.Value, DateTime.Now));
+                                                this.ConceptoDerivado.Precios.Add(new Precio(this.ConceptoDerivado, cualquierRótuloDeIdentificación, precio.Value, DateTime.Now));
                                             }
                                         }
                                         else
                                         {
-                                            this.ProcesamientoParamétricoEnCurso.Precios.Add(new Precio(this.ProcesamientoParamétricoEnCurso, null, precio.Value, DateTime.Now));
+                                            this.ConceptoDerivado.Precios.Add(new Precio(this.ConceptoDerivado, null, precio.Value, DateTime.Now));
                                         }
                                     }
                                     else
@@ -366,7 +365,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                                             conceptoAlternativo.ProcesarDefiniciónParamétrica(combinaciónDelConceptoAlternativo);
                                             // If the recursive call aborts, this result is null
                                             // and no breakdown line is added.
-                                            conceptoAdicional = conceptoAlternativo.ProcesamientoParamétricoEnCurso;
+                                            conceptoAdicional = conceptoAlternativo.ConceptoDerivado;
                                         }
 
                                         if (conceptoAdicional != null && cantidadDeUsoPadre != null && cantidadDeUsoHijo != null && porcentajeDePerdida != null)
@@ -377,13 +376,13 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                                             // breakdown line.
                                             if (cantidadDeConceptoAdicional != 0)
                                             {
-                                                Descomposición descomposiciónDeConceptoAdicional = new Descomposición(this.ProcesamientoParamétricoEnCurso, conceptoAdicional, (decimal)cantidadDeUsoPadre, (decimal)cantidadDeUsoHijo, string.Empty, false)
+                                                Descomposición descomposiciónDeConceptoAdicional = new Descomposición(this.ConceptoDerivado, conceptoAdicional, (decimal)cantidadDeUsoPadre, (decimal)cantidadDeUsoHijo, string.Empty, false)
                                                 {
                                                     TipoDeResiduo = (TipoDeResiduo)(tipo == 3 ? 3 : tipo == 2 ? 2 : tipo == 1 ? 1 : 0),
                                                     PorcentajeDePerdida = (decimal)porcentajeDePerdida
                                                 };
 
-                                                this.ProcesamientoParamétricoEnCurso.Descomposición.Add(descomposiciónDeConceptoAdicional);
+                                                this.ConceptoDerivado.Descomposición.Add(descomposiciónDeConceptoAdicional);
                                             }
                                         }
                                     }
@@ -403,19 +402,19 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                     }
                     else
                     {
-                        this.ProcesamientoParamétricoEnCurso = null;
+                        this.ConceptoDerivado = null;
                         seHaProcesado = false;
                     }
                 }
                 else
                 {
-                    this.ProcesamientoParamétricoEnCurso = null;
+                    this.ConceptoDerivado = null;
                     seHaProcesado = false;
                 }
             }
             else
             {
-                this.ProcesamientoParamétricoEnCurso = null;
+                this.ConceptoDerivado = null;
                 seHaProcesado = false;
             }
 
@@ -428,13 +427,15 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                     char valorAlfabético = últimaCombinación[i];
                     Variable parámetroAlfabético = Parámetros[i];
 
-                    parámetroAlfabético.TpnWLYem77 = parámetroAlfabético.ValoresAlfabéticos[valorAlfabético - 'a'];
+                    parámetroAlfabético._valorSeleccionado = parámetroAlfabético.ValoresAlfabéticos[valorAlfabético - 'a'];
                 }
             }
 
             // Views are notified on every path that reaches here, including when the result was
             // cleared.
-            NotificarAVistaCambioEnLaPropiedad(nameof(this.ProcesamientoParamétricoEnCurso));
+            NotificarAVistaCambioEnLaPropiedad(nameof(this.ConceptoDerivado));
+
+            return seHaProcesado;
         }
         #endregion
     }

@@ -2,13 +2,8 @@ using BrivaTo.MAMBA.Collections.Clases.Modelos;
 using BrivaTo.MAMBA.Geoutility.Clases.Modelos;
 using BrivaTo.MAMBA.Library.Clases.Base;
 using BrivaTo.MAMBA.Library.Clases.Modelos.Atributos;
-using BrivaTo.MAMBA.Library.Clases.Modelos.Auxiliares;
 using BrivaTo.MAMBA.Library.Clases.Modelos.Constantes;
-using BrivaTo.MAMBA.Library.Clases.Modelos.SentenciasParamétricas;
 using BrivaTo.MAMBA.Library.Interfaces;
-using BrivaTo.MAMBA.Parser.Clases.Excepciones;
-using BrivaTo.MAMBA.Parser.Clases.Interpretación.Modos;
-using BrivaTo.MAMBA.Parser.Clases.Léxica;
 using BrivaTo.MAMBA.Utilities.Clases.Modelos.Atributos;
 using BrivaTo.MAMBA.Utilities.Clases.Modelos.Base;
 using BrivaTo.MAMBA.Utilities.Clases.Modelos.Eventos;
@@ -159,6 +154,10 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
         private ColecciónObservableConcurrente<Uri> _RutasDeImágenesDePianos;
 
         private ColecciónObservableConcurrente<DocumentoAdjunto> _DocumentosAdjuntos;
+
+        private string clDUKwvjjx;
+
+        private Concepto wN7UuOeKNJ;
 
         /// <summary>
         /// Still read from JSON under the old name "líneasParamétricas", so files written with the

@@ -105,7 +105,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
             List<PropiedadDeObjetoDeExportación> propiedadesDelTipo = new List<PropiedadDeObjetoDeExportación>();
             // Subproperties are derived from PropiedadesEnÁrbol, so the tree must be refilled
             // before this call.
-            ObtenerSubpropiedades(ref propiedadesDelTipo);
+            ObtenerListadoPlanoDePropiedades(ref propiedadesDelTipo);
             InstanciaÚnica.Propiedades.Clear();
             InstanciaÚnica.Propiedades.AddRange(propiedadesDelTipo);
         }
@@ -121,7 +121,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
             PropiedadesEnÁrbol = typeof(ConceptoDeExportación).GetProperties().Where(cualquierPropiedad => cualquierPropiedad.EsUnaPropiedadDeExportación()).Select(cualquierMiembro => new PropiedadDeObjetoDeExportación(cualquierMiembro, null)).Where(cualquierPropiedad => cualquierPropiedad.TiposALosQuePertenece.Contains(TiposDeObjetoDeOrdenDeIteración.ConceptoDeExportación) || cualquierPropiedad.TiposALosQuePertenece.Contains(TiposDeObjetoDeOrdenDeIteración.Todos)).ToList();
 
             List<PropiedadDeObjetoDeExportación> propiedadesDelTipo = new List<PropiedadDeObjetoDeExportación>();
-            ObtenerSubpropiedades(ref propiedadesDelTipo);
+            ObtenerListadoPlanoDePropiedades(ref propiedadesDelTipo);
             Propiedades = propiedadesDelTipo;
         }
 

@@ -95,7 +95,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
             PropiedadesEnÁrbol = typeof(ConceptoVinculado).GetProperties().Where(cualquierPropiedad => cualquierPropiedad.EsUnaPropiedadDeExportación()).Select(cualquierMiembro => new PropiedadDeObjetoDeExportación(cualquierMiembro, null)).ToList();
 
             List<PropiedadDeObjetoDeExportación> propiedadesDelTipo = new List<PropiedadDeObjetoDeExportación>();
-            ObtenerSubpropiedades(ref propiedadesDelTipo);
+            ObtenerListadoPlanoDePropiedades(ref propiedadesDelTipo);
             Propiedades = propiedadesDelTipo;
         }
 

@@ -9,7 +9,6 @@ using System.Collections.Generic;
 using System;
 using System.Linq.Expressions;
 using BrivaTo.MAMBA.Utilities.Clases.Modelos.Base;
-using BrivaTo.MAMBA.Library.Clases.Modelos.Documento;
 using BrivaTo.MAMBA.Utilities.Recursos;
 
 namespace BrivaTo.MAMBA.Library.Clases.Modelos
@@ -50,9 +49,9 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                     bool cambiosEnLote = FiltroBim.Ancestro.Documento?.DeshacerRehacer.ComenzarLote(String.Format(Resources.MAMBAlibrary_Mementor_CondiciónDeFiltroBim_IdentificadorDeParámetroCambiado, identificadorDeParámetro, value)) ?? false;
                     FiltroBim.Ancestro.Documento?.DeshacerRehacer.PropiedadModificada(this, () => IdentificadorDeParámetro, String.Format(Resources.MAMBAlibrary_Mementor_CondiciónDeFiltroBim_IdentificadorDeParámetroCambiado, identificadorDeParámetro, value));
                     identificadorDeParámetro = value;
-                    // The result is moved to Desactualizado only when it is not currently
-                    // Actualizado.
-                    if(FiltroBim.ResultadoDeMedición != EstadoDeMedición.Actualizado)
+                    // A result that was measured is moved to Desactualizado; a filter never
+                    // measured stays NoMedido.
+                    if(FiltroBim.ResultadoDeMedición != EstadoDeMedición.NoMedido)
                     {
                         FiltroBim.ResultadoDeMedición = EstadoDeMedición.Desactualizado;
                     }
@@ -84,7 +83,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                     bool cambiosEnLote = FiltroBim.Ancestro.Documento?.DeshacerRehacer.ComenzarLote(String.Format(Resources.MAMBAlibrary_Mementor_CondiciónDeFiltroBim_NombreDeGrupoDeParámetroCambiado, nombreDeGrupoDeParámetro, value)) ?? false;
                     FiltroBim.Ancestro.Documento?.DeshacerRehacer.PropiedadModificada(this, () => NombreDeGrupoDeParámetro, String.Format(Resources.MAMBAlibrary_Mementor_CondiciónDeFiltroBim_NombreDeGrupoDeParámetroCambiado, nombreDeGrupoDeParámetro, value));
                     nombreDeGrupoDeParámetro = value;
-                    if (FiltroBim.ResultadoDeMedición != EstadoDeMedición.Actualizado)
+                    if (FiltroBim.ResultadoDeMedición != EstadoDeMedición.NoMedido)
                     {
                         FiltroBim.ResultadoDeMedición = EstadoDeMedición.Desactualizado;
                     }
@@ -148,7 +147,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
 
                 ValoresPosibles.Add(nuevoValorDeParámetro);
                 FiltroBim.Ancestro.Documento.DeshacerRehacer.AñadirElemento(ValoresPosibles, nuevoValorDeParámetro, String.Format(Resources.MAMBAlibrary_Mementor_CondiciónDeFiltroBim_ValorPosibleAñadido, IdentificadorDeParámetro));
-                if (FiltroBim.ResultadoDeMedición != EstadoDeMedición.Actualizado)
+                if (FiltroBim.ResultadoDeMedición != EstadoDeMedición.NoMedido)
                 {
                     FiltroBim.ResultadoDeMedición = EstadoDeMedición.Desactualizado;
                 }
@@ -185,7 +184,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
 
                 ValoresPosibles.Insert(posición > ValoresPosibles.Count ? ValoresPosibles.Count : posición, valorAAñadir);
                 FiltroBim.Ancestro.Documento.DeshacerRehacer.AñadirElemento(ValoresPosibles, valorAAñadir, String.Format(Resources.MAMBAlibrary_Mementor_CondiciónDeFiltroBim_ValorPosibleAñadido, IdentificadorDeParámetro));
-                if (FiltroBim.ResultadoDeMedición != EstadoDeMedición.Actualizado)
+                if (FiltroBim.ResultadoDeMedición != EstadoDeMedición.NoMedido)
                 {
                     FiltroBim.ResultadoDeMedición = EstadoDeMedición.Desactualizado;
                 }
@@ -213,7 +212,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                 posición = !ValoresPosibles.Any() ? 0 : (posición < 0 || posición > ValoresPosibles.Count ? ValoresPosibles.Count : posición);
                 ValoresPosibles.Insert(posición, nuevoValorDeParámetro);
                 FiltroBim.Ancestro.Documento.DeshacerRehacer.AñadirElemento(ValoresPosibles, nuevoValorDeParámetro, String.Format(Resources.MAMBAlibrary_Mementor_CondiciónDeFiltroBim_ValorPosibleAñadido, IdentificadorDeParámetro));
-                if (FiltroBim.ResultadoDeMedición != EstadoDeMedición.Actualizado)
+                if (FiltroBim.ResultadoDeMedición != EstadoDeMedición.NoMedido)
                 {
                     FiltroBim.ResultadoDeMedición = EstadoDeMedición.Desactualizado;
                 }
@@ -246,7 +245,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                 FiltroBim.Ancestro.Documento.DeshacerRehacer.EliminarElemento(ValoresPosibles, valorAEliminar, String.Format(Resources.MAMBAlibrary_Mementor_CondiciónDeFiltroBim_ValorPosibleEliminado, valorAEliminar, IdentificadorDeParámetro));
 
                 ValoresPosibles.Remove(valorAEliminar);
-                if (FiltroBim.ResultadoDeMedición != EstadoDeMedición.Actualizado)
+                if (FiltroBim.ResultadoDeMedición != EstadoDeMedición.NoMedido)
                 {
                     FiltroBim.ResultadoDeMedición = EstadoDeMedición.Desactualizado;
                 }

@@ -103,7 +103,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
             List<PropiedadDeObjetoDeExportación> propiedadesDelTipo = new List<PropiedadDeObjetoDeExportación>();
             // Subproperties are taken from the tree set just above, so this step must come after
             // it.
-            ObtenerSubpropiedades(ref propiedadesDelTipo);
+            ObtenerListadoPlanoDePropiedades(ref propiedadesDelTipo);
             Propiedades = propiedadesDelTipo;
         }
 

@@ -17,11 +17,9 @@ using BrivaTo.MAMBA.Library.Clases.Modelos.Aplicación;
 using BrivaTo.MAMBA.Utilities.Clases.Modelos.Almacenamiento;
 using BrivaTo.MAMBA.Utilities.Clases.Modelos.Ayudantes;
 using BrivaTo.MAMBA.Utilities.Clases.Modelos.Eventos;
-using BrivaTo.MAMBA.Utilities.Clases.Modelos.Monitores;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using BrivaTo.MAMBA.Library.Clases.Modelos.Constantes;
-using BrivaTo.MAMBA.Library.Clases.Modelos.Vistas;
 
 using Microsoft.IdentityModel.Tokens;
 using NLog.Targets;

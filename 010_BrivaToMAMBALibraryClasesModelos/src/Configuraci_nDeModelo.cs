@@ -2106,7 +2106,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
         /// <param name="posición"></param>
         public async Task<IList<object>> InsertarReglaDeMediciónEnRepositorio(IEnumerable<IContenedorDeFiltroBim> contenidoAAñadir, int posición)
         {
-            TareaAsíncrona tareaDeInserciónDeReglasEnAplicación = new TareaAsíncrona(null, TipoDeTareaAsíncrona.Exportación, Resources.MAMBAlibrary_Tareas_ConfiguraciónDeModelo_InserciónDeReglasEnAplicación, parámetros: false, iteraciones: contenidoAAñadir.Count(), identificadorProcesoEjecutante: 0);
+            TareaAsíncrona tareaDeInserciónDeReglasEnAplicación = new TareaAsíncrona(null, TipoDeTareaAsíncrona.Exportación, Resources.MAMBAlibrary_Tareas_ConfiguraciónDeModelo_InserciónDeReglasEnAplicación, mostrarBotónDeCancelación: false, iteracionesTotales: contenidoAAñadir.Count());
 
             tareaDeInserciónDeReglasEnAplicación.Tarea = new Task(DesencadenarOperaciónDeInserciónDeReglas);
 
@@ -2188,7 +2188,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
         /// <param name="reglasAEliminar"></param>
         public TareaAsíncrona EliminarReglaDeMediciónDeRepositorio(IEnumerable<ReglaDeMedición> reglasAEliminar)
         {
-            TareaAsíncrona tareaDeEliminaciónDeReglasEnAplicación = new TareaAsíncrona(null, TipoDeTareaAsíncrona.Exportación, Resources.MAMBAlibrary_Tareas_ConfiguraciónDeModelo_EliminaciónDeReglasDeAplicación, parámetros: false, iteraciones: reglasAEliminar.Count(), identificadorProcesoEjecutante: 0);
+            TareaAsíncrona tareaDeEliminaciónDeReglasEnAplicación = new TareaAsíncrona(null, TipoDeTareaAsíncrona.Exportación, Resources.MAMBAlibrary_Tareas_ConfiguraciónDeModelo_EliminaciónDeReglasDeAplicación, mostrarBotónDeCancelación: false, iteracionesTotales: reglasAEliminar.Count());
 
             tareaDeEliminaciónDeReglasEnAplicación.Tarea = new Task(DesencadenarOperaciónDeEliminaciónDeReglas);
 
@@ -2247,7 +2247,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                     new SynchronizationContext();
                 }
 
-                tareaDeImportaciónDeReglasEnAplicación = new TareaAsíncrona(null, TipoDeTareaAsíncrona.Exportación, Resources.MAMBAlibrary_Tareas_ConfiguraciónDeModelo_ImportaciónDeReglasEnAplicación, parámetros: false, iteraciones: default, identificadorProcesoEjecutante: 0);
+                tareaDeImportaciónDeReglasEnAplicación = new TareaAsíncrona(null, TipoDeTareaAsíncrona.Exportación, Resources.MAMBAlibrary_Tareas_ConfiguraciónDeModelo_ImportaciónDeReglasEnAplicación, mostrarBotónDeCancelación: false, iteracionesTotales: default);
 
                 tareaDeImportaciónDeReglasEnAplicación.Tarea = new Task(DesencadenarOperaciónDeImportaciónDeReglas);
 
@@ -2783,7 +2783,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
         /// <param name="posición"></param>
         public TareaAsíncrona InsertarConjuntoDeSelecciónEnRepositorio(IList<ConjuntoDeSelección> conjuntosAAñadir, int posición)
         {
-            TareaAsíncrona tareaDeInserciónDeConjuntosEnAplicación = new TareaAsíncrona(null, TipoDeTareaAsíncrona.Exportación, Resources.MAMBAlibrary_Tareas_ConfiguraciónDeModelo_InserciónDeConjuntosEnAplicación, parámetros: false, iteraciones: conjuntosAAñadir.Count, identificadorProcesoEjecutante: 0);
+            TareaAsíncrona tareaDeInserciónDeConjuntosEnAplicación = new TareaAsíncrona(null, TipoDeTareaAsíncrona.Exportación, Resources.MAMBAlibrary_Tareas_ConfiguraciónDeModelo_InserciónDeConjuntosEnAplicación, mostrarBotónDeCancelación: false, iteracionesTotales: conjuntosAAñadir.Count);
 
             tareaDeInserciónDeConjuntosEnAplicación.Tarea = new Task(DesencadenarOperaciónDeInserciónDeConjuntos);
 
@@ -2849,7 +2849,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
         /// <param name="conjuntosAEliminar"></param>
         public TareaAsíncrona EliminarConjuntoDeSelecciónDeRepositorio(IList<ConjuntoDeSelección> conjuntosAEliminar)
         {
-            TareaAsíncrona tareaDeEliminaciónDeConjuntosDeAplicación = new TareaAsíncrona(null, TipoDeTareaAsíncrona.Exportación, Resources.MAMBAlibrary_Tareas_ConfiguraciónDeModelo_EliminaciónDeConjuntosDeAplicación, parámetros: false, iteraciones: conjuntosAEliminar.Count, identificadorProcesoEjecutante: 0);
+            TareaAsíncrona tareaDeEliminaciónDeConjuntosDeAplicación = new TareaAsíncrona(null, TipoDeTareaAsíncrona.Exportación, Resources.MAMBAlibrary_Tareas_ConfiguraciónDeModelo_EliminaciónDeConjuntosDeAplicación, mostrarBotónDeCancelación: false, iteracionesTotales: conjuntosAEliminar.Count);
 
             tareaDeEliminaciónDeConjuntosDeAplicación.Tarea = new Task(DesencadenarOperaciónDeEliminaciónDeConjuntos);
 

@@ -1,13 +1,11 @@
 using Newtonsoft.Json;
 using BrivaTo.MAMBA.Library.Clases.Modelos.Constantes;
-using BrivaTo.MAMBA.Library.Clases.Modelos.Memento;
 using BrivaTo.MAMBA.Library.Interfaces;
 using System;
 using System.Linq;
 using System.Reflection;
 using System.Text.RegularExpressions;
 using BrivaTo.MAMBA.Library.Clases.Modelos.Atributos;
-using BrivaTo.MAMBA.Library.Clases.Modelos.Exportación;
 using BrivaTo.MAMBA.Utilities.Clases.Modelos.Atributos;
 using BrivaTo.MAMBA.Utilities.Recursos;
 using BrivaTo.MAMBA.Utilities.Clases.Modelos.Base;

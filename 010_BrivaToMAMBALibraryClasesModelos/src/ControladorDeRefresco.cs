@@ -1,12 +1,10 @@
 using BrivaTo.MAMBA.Library.Clases.Modelos.Constantes;
-using BrivaTo.MAMBA.Utilities.Clases.Exportación;
 using BrivaTo.MAMBA.Utilities.Recursos;
 using System;
 using System.Linq;
 using System.Collections.Generic;
 using System.Timers;
 using BrivaTo.MAMBA.Utilities.Clases.Modelos.Eventos;
-using BrivaTo.MAMBA.Utilities.Clases.Externalización;
 using System.Threading.Tasks;
 
 namespace BrivaTo.MAMBA.Library.Clases.Modelos

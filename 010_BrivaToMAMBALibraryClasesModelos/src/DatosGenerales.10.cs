@@ -6,13 +6,10 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
     using System.Linq;
     using System.Threading;
     using System.Threading.Tasks;
-    using BrivaTo.MAMBA.Library.Clases.Modelos.ColeccionesEspecializadas;
     using BrivaTo.MAMBA.Library.Interfaces;
     using BrivaTo.MAMBA.Utilities;
     using BrivaTo.MAMBA.Utilities.Clases.Modelos.Atributos;
     using BrivaTo.MAMBA.Utilities.Clases.Modelos.Base;
-    using BrivaTo.MAMBA.Utilities.Clases.Modelos.Depuración.Logueo;
-    using BrivaTo.MAMBA.Utilities.Clases.Modelos.Proceso;
     using BrivaTo.MAMBA.Utilities.Interfaces;
     using BrivaTo.MAMBA.Utilities.Recursos;
     using NLog;

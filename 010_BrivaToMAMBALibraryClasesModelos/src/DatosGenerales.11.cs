@@ -7,22 +7,15 @@ using System.Runtime.CompilerServices;
 using System.Threading;
 using System.Threading.Tasks;
 using BrivaTo.MAMBA.Library.Clases.Modelos.Constantes;
-using BrivaTo.MAMBA.Library.Clases.Modelos.Opciones;
 using BrivaTo.MAMBA.Library.Interfaces;
 using BrivaTo.MAMBA.Parser;
 using BrivaTo.MAMBA.Utilities.Clases.Modelos.Atributos;
 using BrivaTo.MAMBA.Utilities.Clases.Modelos.Base;
-using BrivaTo.MAMBA.Utilities.Clases.Modelos.Opciones;
-using BrivaTo.MAMBA.Utilities.Clases.Modelos.Recursos;
-using BrivaTo.MAMBA.Utilities.Clases.Modelos.Tareas;
-using BrivaTo.MAMBA.Utilities.Clases.Servicios;
 using BrivaTo.MAMBA.Utilities.Recursos;
 using ConcurrentCollections;
-using IX.StandardExtensions.Extensions;
 using Newtonsoft.Json;
 using NLog;
 using Excel = ClosedXML.Excel;
-using BrivaTo.MAMBA.Utilities.Clases.Controladores;
 
 namespace BrivaTo.MAMBA.Library.Clases.Modelos
 {

@@ -1,17 +1,12 @@
 using BrivaTo.MAMBA.Library.Clases.Modelos.Constantes;
-using BrivaTo.MAMBA.Library.Clases.Singletons;
 using BrivaTo.MAMBA.Library.Interfaces;
 using BrivaTo.MAMBA.Utilities.Clases.Modelos.Atributos;
 using BrivaTo.MAMBA.Utilities.Clases.Modelos.Eventos;
 using BrivaTo.MAMBA.Utilities.Recursos;
 using System;
 using System.Collections.Generic;
-using BrivaTo.MAMBA.Library.Clases.Extensiones;
-using BrivaTo.MAMBA.Collections.Clases.Tipos;
 using BrivaTo.MAMBA.Library.Clases.Base;
-using BrivaTo.MAMBA.Library.Clases.Estructuras;
 using System.Linq.Expressions;
-using BrivaTo.MAMBA.Library.Clases.Métodos;
 using Newtonsoft.Json;
 using BrivaTo.MAMBA.Collections.Clases.Modelos;
 

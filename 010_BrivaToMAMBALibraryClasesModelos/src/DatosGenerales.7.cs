@@ -1,7 +1,5 @@
 using BrivaTo.MAMBA.Collections.Clases.Modelos;
-using BrivaTo.MAMBA.Library.Clases.Modelos.Base;
 using BrivaTo.MAMBA.Library.Clases.Modelos.Constantes;
-using BrivaTo.MAMBA.Library.Clases.Modelos.Documentos;
 using BrivaTo.MAMBA.Library.Interfaces;
 using BrivaTo.MAMBA.Utilities.Clases.Modelos.Atributos;
 using BrivaTo.MAMBA.Utilities.Clases.Modelos.Ayudantes;

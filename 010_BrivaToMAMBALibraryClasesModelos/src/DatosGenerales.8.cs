@@ -1,12 +1,10 @@
 using BrivaTo.MAMBA.Library.Clases.Modelos.Ayudantes;
 using BrivaTo.MAMBA.Library.Clases.Modelos.Constantes;
-using BrivaTo.MAMBA.Library.Clases.Modelos.Personalizados;
 using BrivaTo.MAMBA.Library.Interfaces;
 using BrivaTo.MAMBA.Utilities.Clases.Modelos;
 using BrivaTo.MAMBA.Utilities.Clases.Modelos.Atributos;
 using BrivaTo.MAMBA.Utilities.Clases.Modelos.Base;
 using BrivaTo.MAMBA.Utilities.Clases.Modelos.Eventos;
-using BrivaTo.MAMBA.Utilities.DatosGeolocalizados;
 using BrivaTo.MAMBA.Utilities.Recursos;
 using NLog;
 using Newtonsoft.Json;
@@ -167,9 +165,9 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
             TareaAsíncrona tareaAsíncrona = new TareaAsíncrona(
                 Documento,
                 tipoDeTarea: TipoDeTareaAsíncrona.Limpieza,
-                descripciónDeLaTarea: Resources.MAMBAlibrary_Mementor_DatosGenerales_InformacionesTécnicasVaciadas,
-                canalizableAPI: true,
-                maximoAConseguir: InformacionesTécnicas.Count);
+                descripción: Resources.MAMBAlibrary_Mementor_DatosGenerales_InformacionesTécnicasVaciadas,
+                mostrarBotónDeCancelación: true,
+                iteracionesTotales: InformacionesTécnicas.Count);
 
             tareaAsíncrona.Tarea = new Task(() =>
             {

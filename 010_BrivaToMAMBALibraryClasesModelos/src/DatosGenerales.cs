@@ -9,8 +9,6 @@ using BrivaTo.MAMBA.Library.Clases.Base;
 using BrivaTo.MAMBA.Library.Clases.Modelos.Atributos;
 using BrivaTo.MAMBA.Library.Clases.Modelos.Constantes;
 using BrivaTo.MAMBA.Library.Interfaces;
-using BrivaTo.MAMBA.Library.Resources;
-using BrivaTo.MAMBA.Utilities.Clases.Extensions;
 using BrivaTo.MAMBA.Utilities.Clases.Modelos.Atributos;
 using BrivaTo.MAMBA.Utilities.Clases.Modelos.Base;
 using BrivaTo.MAMBA.Utilities.Clases.Modelos.Eventos;

@@ -3,7 +3,6 @@ using BrivaTo.MAMBA.Library.Clases.Modelos.Constantes;
 using BrivaTo.MAMBA.Library.Interfaces;
 using BrivaTo.MAMBA.Memento.Clases.Modelos;
 using BrivaTo.MAMBA.Utilities.Clases.Modelos.Base;
-using BrivaTo.MAMBA.Utilities.Extensiones.ClasesBase;
 using Newtonsoft.Json;
 using System;
 using _Resources = BrivaTo.MAMBA.Utilities.Recursos.Resources;

@@ -6,9 +6,7 @@ using BrivaTo.MAMBA.Utilities.Clases.Modelos.Atributos;
 using BrivaTo.MAMBA.Utilities.Clases.Modelos.Ayudantes;
 using BrivaTo.MAMBA.Utilities.Clases.Modelos.Base;
 using BrivaTo.MAMBA.Utilities.Clases.Modelos.Eventos;
-using BrivaTo.MAMBA.Utilities.Clases.Modelos.Exportables;
 using BrivaTo.MAMBA.Utilities.Recursos;
-using BrivaTo.MAMBA.Utilities.Recursos.ControlesDeRefresco;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;
@@ -24,10 +22,10 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
         [JsonIgnore, Browsable(false), DisponibilidadEnExportación(TipoDeValorMamba.Concepto, TiposDeObjetoDeOrdenDeIteración.Todos), NombreAMostrar("MAMBAlibrary_Atributos_Descomposición_ConceptoHijoTexto")]
         public Concepto ConceptoHijo
         {
-            get { return WiPwKP1eTh; }
+            get { return conceptoHijo; }
             set
             {
-                if (WiPwKP1eTh != value)
+                if (conceptoHijo != value)
                 {
                     // ComenzarLote reports whether this call opened the undo batch. Only the call
                     // that opened it closes it, so an edit made inside an outer batch is grouped
@@ -39,7 +37,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                     // otherwise an added unit.
                     value.Documento.DeshacerRehacer.PropiedadModificada(this, () => ConceptoHijo, string.Format(Resources.MAMBAlibrary_Mementor_Descomposición_ConceptoHijoCambiado, ConceptoHijo.ValorDeCódigoAsociadoARótuloSeleccionado, value.ValorDeCódigoAsociadoARótuloSeleccionado), ConceptoHijo.EsCapítulo ? "ModificarCapítulo" : ConceptoHijo.EsDescompuesto ? "ModificarUD" : "AgregarUD");
 
-                    WiPwKP1eTh = value;
+                    conceptoHijo = value;
 
                     value.Documento.SeHaModificado = true;
 
@@ -55,28 +53,28 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
         [DisponibilidadEnExportación(TipoDeValorMamba.FactorDeRendimiento, TiposDeObjetoDeOrdenDeIteración.Todos), NombreAMostrar("MAMBAlibrary_Atributos_Descomposición_FactorDeRendimientoTexto"), JsonIgnore, Browsable(true)]
         public decimal FactorDeRendimiento
         {
-            get { return pJlwj1QTQU; }
+            get { return factorDeRendimiento; }
             set
             {
                 // Edits are ignored when there is no parent or the parent is locked, and also when
                 // the value does not change, so no undo entry is recorded for a no-op.
-                if (pJlwj1QTQU != value && ConceptoPadre != null && ConceptoPadre.Desbloqueado)
+                if (factorDeRendimiento != value && ConceptoPadre != null && ConceptoPadre.Desbloqueado)
                 {
                     // The old value is captured before assignment so the change event can report
                     // both values.
-                    decimal factorDeRendimientoAnterior = pJlwj1QTQU;
+                    decimal factorDeRendimientoAnterior = factorDeRendimiento;
 
                     this.Documento.DeshacerRehacer.PropiedadModificada(
                         this,
                         () => FactorDeRendimiento,
-                        string.Format(Resources.MAMBAlibrary_Mementor_Descomposición_FactorDeRendimientoCambiado, ConceptoHijo.ValorDeCódigoAsociadoARótuloSeleccionado, Math.Round(pJlwj1QTQU, this.Documento.DatosGenerales.DecimalesDeFactorDeRendimiento < 0 ? 9 : this.Documento.DatosGenerales.DecimalesDeFactorDeRendimiento, ConfiguraciónDeModelo.InstanciaÚnicaDeConfiguración.RedondeoDePuntoMedioAPar ? MidpointRounding.ToEven : MidpointRounding.AwayFromZero), Math.Round(value, this.Documento.DatosGenerales.DecimalesDeFactorDeRendimiento < 0 ? 9 : this.Documento.DatosGenerales.DecimalesDeFactorDeRendimiento, ConfiguraciónDeModelo.InstanciaÚnicaDeConfiguración.RedondeoDePuntoMedioAPar ? MidpointRounding.ToEven : MidpointRounding.AwayFromZero)),
+                        string.Format(Resources.MAMBAlibrary_Mementor_Descomposición_FactorDeRendimientoCambiado, ConceptoHijo.ValorDeCódigoAsociadoARótuloSeleccionado, Math.Round(factorDeRendimiento, this.Documento.DatosGenerales.DecimalesDeFactorDeRendimiento < 0 ? 9 : this.Documento.DatosGenerales.DecimalesDeFactorDeRendimiento, ConfiguraciónDeModelo.InstanciaÚnicaDeConfiguración.RedondeoDePuntoMedioAPar ? MidpointRounding.ToEven : MidpointRounding.AwayFromZero), Math.Round(value, this.Documento.DatosGenerales.DecimalesDeFactorDeRendimiento < 0 ? 9 : this.Documento.DatosGenerales.DecimalesDeFactorDeRendimiento, ConfiguraciónDeModelo.InstanciaÚnicaDeConfiguración.RedondeoDePuntoMedioAPar ? MidpointRounding.ToEven : MidpointRounding.AwayFromZero)),
                         ConceptoPadre.EsCapítulo ? "ModificarCapítulo" : "ModificarUD");
 
-                    pJlwj1QTQU = value;
+                    factorDeRendimiento = value;
 
                     // The change event is raised after the field is updated, so handlers reading
                     // the property see the new value.
-                    edcwZbVd18?.Invoke(this, new ArgumentosDelEventoDeObjetoModificado(nameof(FactorDeRendimiento), typeof(decimal), factorDeRendimientoAnterior, pJlwj1QTQU));
+                    eventoDeCambioDeFactoORendimiento?.Invoke(this, new ArgumentosDelEventoDeObjetoModificado(nameof(FactorDeRendimiento), typeof(decimal), factorDeRendimientoAnterior, factorDeRendimiento));
 
                     this.Documento.SeHaModificado = true;
 
@@ -95,11 +93,11 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
             {
                 // With no measurements the stored yield is returned as entered; once measurements
                 // exist the yield is always derived from them and the stored field is ignored.
-                if (!Mediciones.Any()) return ImDwuDuMTS;
+                if (!Mediciones.Any()) return rendimiento;
 
                 // The stored yield is reset to zero whenever measurements exist, so a later return
                 // to an empty list starts from zero rather than from an old manual value.
-                ImDwuDuMTS = default;
+                rendimiento = default;
                 decimal medicionesDecimal = default;
 
                 // Only automatic and expression measurements count towards the yield; other
@@ -118,19 +116,19 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
             {
                 // Manual yield can only be set while there are no measurements, because the getter
                 // would otherwise ignore the stored value.
-                if (ImDwuDuMTS != value && ConceptoPadre != null && ConceptoPadre.Desbloqueado && !Mediciones.Any())
+                if (rendimiento != value && ConceptoPadre != null && ConceptoPadre.Desbloqueado && !Mediciones.Any())
                 {
-                    decimal rendimientoAnterior = ImDwuDuMTS;
+                    decimal rendimientoAnterior = rendimiento;
 
                     this.Documento.DeshacerRehacer.PropiedadModificada(
                         this,
                         () => Rendimiento,
-                        string.Format(Resources.MAMBAlibrary_Mementor_Descomposición_RendimientoCambiado, ConceptoHijo.ValorDeCódigoAsociadoARótuloSeleccionado, Math.Round(ImDwuDuMTS, this.Documento.DatosGenerales.DecimalesDeRendimiento < 0 ? 9 : this.Documento.DatosGenerales.DecimalesDeRendimiento, ConfiguraciónDeModelo.InstanciaÚnicaDeConfiguración.RedondeoDePuntoMedioAPar ? MidpointRounding.ToEven : MidpointRounding.AwayFromZero), Math.Round(value, this.Documento.DatosGenerales.DecimalesDeRendimiento < 0 ? 9 : this.Documento.DatosGenerales.DecimalesDeRendimiento, ConfiguraciónDeModelo.InstanciaÚnicaDeConfiguración.RedondeoDePuntoMedioAPar ? MidpointRounding.ToEven : MidpointRounding.AwayFromZero)),
+                        string.Format(Resources.MAMBAlibrary_Mementor_Descomposición_RendimientoCambiado, ConceptoHijo.ValorDeCódigoAsociadoARótuloSeleccionado, Math.Round(rendimiento, this.Documento.DatosGenerales.DecimalesDeRendimiento < 0 ? 9 : this.Documento.DatosGenerales.DecimalesDeRendimiento, ConfiguraciónDeModelo.InstanciaÚnicaDeConfiguración.RedondeoDePuntoMedioAPar ? MidpointRounding.ToEven : MidpointRounding.AwayFromZero), Math.Round(value, this.Documento.DatosGenerales.DecimalesDeRendimiento < 0 ? 9 : this.Documento.DatosGenerales.DecimalesDeRendimiento, ConfiguraciónDeModelo.InstanciaÚnicaDeConfiguración.RedondeoDePuntoMedioAPar ? MidpointRounding.ToEven : MidpointRounding.AwayFromZero)),
                         ConceptoPadre.EsCapítulo ? "ModificarCapítulo" : "ModificarUD");
 
-                    ImDwuDuMTS = value;
+                    rendimiento = value;
 
-                    edcwZbVd18?.Invoke(this, new ArgumentosDelEventoDeObjetoModificado(nameof(Rendimiento), typeof(decimal), rendimientoAnterior, ImDwuDuMTS));
+                    eventoDeCambioDeFactoORendimiento?.Invoke(this, new ArgumentosDelEventoDeObjetoModificado(nameof(Rendimiento), typeof(decimal), rendimientoAnterior, rendimiento));
 
                     this.Documento.SeHaModificado = true;
 
@@ -143,28 +141,28 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
         [JsonIgnore, Browsable(false), NombreAMostrar("MAMBAlibrary_Atributos_Descomposición_CódigoDePorcentajeTexto")]
         public string CódigoDePorcentaje
         {
-            get { return DvvwiSpUVn; }
+            get { return códigoDePorcentaje; }
             set
             {
-                if (DvvwiSpUVn != value && ConceptoPadre != null && ConceptoPadre.Desbloqueado)
+                if (códigoDePorcentaje != value && ConceptoPadre != null && ConceptoPadre.Desbloqueado)
                 {
                     // The percentage code edit opens its own batch so the property record and
                     // anything triggered by the change event are undone together.
-                    bool seActivóDeshacer = this.Documento.DeshacerRehacer.ComenzarLote(string.Format(Resources.MAMBAlibrary_Mementor_Descomposición_CódigoDePorcentajeCambiado, ConceptoHijo.ValorDeCódigoAsociadoARótuloSeleccionado, DvvwiSpUVn, value), ConceptoPadre.EsCapítulo ? "ModificarCapítulo" : "ModificarUD");
+                    bool seActivóDeshacer = this.Documento.DeshacerRehacer.ComenzarLote(string.Format(Resources.MAMBAlibrary_Mementor_Descomposición_CódigoDePorcentajeCambiado, ConceptoHijo.ValorDeCódigoAsociadoARótuloSeleccionado, códigoDePorcentaje, value), ConceptoPadre.EsCapítulo ? "ModificarCapítulo" : "ModificarUD");
 
-                    string códigoDePorcentajeAnterior = DvvwiSpUVn;
+                    string códigoDePorcentajeAnterior = códigoDePorcentaje;
 
                     this.Documento.DeshacerRehacer.PropiedadModificada(
                         this,
                         () => CódigoDePorcentaje,
-                        string.Format(Resources.MAMBAlibrary_Mementor_Descomposición_CódigoDePorcentajeCambiado, ConceptoHijo.ValorDeCódigoAsociadoARótuloSeleccionado, DvvwiSpUVn, value),
+                        string.Format(Resources.MAMBAlibrary_Mementor_Descomposición_CódigoDePorcentajeCambiado, ConceptoHijo.ValorDeCódigoAsociadoARótuloSeleccionado, códigoDePorcentaje, value),
                         ConceptoPadre.EsCapítulo ? "ModificarCapítulo" : "ModificarUD");
 
-                    DvvwiSpUVn = value;
+                    códigoDePorcentaje = value;
 
                     // This edit raises a different event from the one used for factor, yield and
                     // waste factor.
-                    DrNwItduRe?.Invoke(this, new ArgumentosDelEventoDeObjetoModificado(nameof(CódigoDePorcentaje), typeof(string), códigoDePorcentajeAnterior, DvvwiSpUVn));
+                    eventoDeCambioDeCódigoDePorcentaje?.Invoke(this, new ArgumentosDelEventoDeObjetoModificado(nameof(CódigoDePorcentaje), typeof(string), códigoDePorcentajeAnterior, códigoDePorcentaje));
 
                     this.Documento.SeHaModificado = true;
 
@@ -196,8 +194,8 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
         [JsonProperty("MedicionesAutomáticas")]
         public ColecciónObservableConcurrente<Medición> MedicionesAutomáticas
         {
-            get { return DCnw242iLt; }
-            private set { DCnw242iLt = value; }
+            get { return medicionesAñadidasAutomáticamente; }
+            private set { medicionesAñadidasAutomáticamente = value; }
         }
 
         /// <summary>
@@ -206,8 +204,8 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
         [JsonIgnore]
         public ColecciónObservableConcurrente<Medición> Mediciones
         {
-            get { return dZQwYZ3oHO; }
-            protected set { dZQwYZ3oHO = value; }
+            get { return mediciones; }
+            protected set { mediciones = value; }
         }
         #endregion
 
@@ -217,16 +215,16 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
         /// its parameters and comment. They require the child to implement ILíneasParamétricas.
         /// </summary>
         [JsonIgnore]
-        public ColecciónObservableConcurrente<LíneaParamétrica> LíneasParamétricas => ((ILíneasParamétricas)WiPwKP1eTh).LíneasParamétricas;
+        public ColecciónObservableConcurrente<LíneaParamétrica> LíneasParamétricas => ((ILíneasParamétricas)conceptoHijo).LíneasParamétricas;
 
         [JsonIgnore]
-        public HashSet<SentenciaParamétrica> SentenciasParamétricas => ((ILíneasParamétricas)WiPwKP1eTh).SentenciasParamétricas;
+        public HashSet<SentenciaParamétrica> SentenciasParamétricas => ((ILíneasParamétricas)conceptoHijo).SentenciasParamétricas;
 
         [JsonIgnore, Browsable(false)]
-        public string ComentarioSobreLaSelecciónDeParámetros { get => ((ILíneasParamétricas)WiPwKP1eTh).ComentarioSobreLaSelecciónDeParámetros; set => ((ILíneasParamétricas)WiPwKP1eTh).ComentarioSobreLaSelecciónDeParámetros = value; }
+        public string ComentarioSobreLaSelecciónDeParámetros { get => ((ILíneasParamétricas)conceptoHijo).ComentarioSobreLaSelecciónDeParámetros; set => ((ILíneasParamétricas)conceptoHijo).ComentarioSobreLaSelecciónDeParámetros = value; }
 
         [JsonIgnore]
-        public ColecciónObservableConcurrente<Variable> Parámetros => ((ILíneasParamétricas)WiPwKP1eTh).Parámetros;
+        public ColecciónObservableConcurrente<Variable> Parámetros => ((ILíneasParamétricas)conceptoHijo).Parámetros;
         #endregion De Parámetros - Nuevo sistema
 
         /// <summary>
@@ -245,26 +243,26 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
         [JsonIgnore, Browsable(true), NombreAMostrar("MAMBAlibrary_Atributos_Descomposición_TipoDeResiduoTexto")]
         public TipoDeResiduo? TipoDeResiduo
         {
-            get => AKrwOZ7PZV;
+            get => tipoDeResiduo;
             set
             {
-                if (AKrwOZ7PZV != value && ConceptoPadre != null && ConceptoPadre.Desbloqueado)
+                if (tipoDeResiduo != value && ConceptoPadre != null && ConceptoPadre.Desbloqueado)
                 {
                     // A waste type can only be assigned when the child is a simple or compound
                     // unit of work or a grid. Clearing it to null is allowed for any child.
-                    if (WiPwKP1eTh.Tipo == TipoDeConcepto.UnidadDeObraSimple || WiPwKP1eTh.Tipo == TipoDeConcepto.UnidadDeObraCompuesta || WiPwKP1eTh.Tipo == TipoDeConcepto.Cuadricula || !value.HasValue)
+                    if (conceptoHijo.Tipo == TipoDeConcepto.UnidadDeObraSimple || conceptoHijo.Tipo == TipoDeConcepto.UnidadDeObraCompuesta || conceptoHijo.Tipo == TipoDeConcepto.Cuadricula || !value.HasValue)
                     {
                         // The undo description includes both the child and parent codes, along
                         // with the old and new waste types.
-                        bool seActivóDeshacer = ConceptoPadre.Documento.DeshacerRehacer.ComenzarLote(string.Format(Resources.MAMBAlibrary_Mementor_Descomposición_TipoDeResiduoCambiado, WiPwKP1eTh.ValorDeCódigoAsociadoARótuloSeleccionado, ConceptoPadre.ValorDeCódigoAsociadoARótuloSeleccionado, AKrwOZ7PZV, value), "ModificarUD");
+                        bool seActivóDeshacer = ConceptoPadre.Documento.DeshacerRehacer.ComenzarLote(string.Format(Resources.MAMBAlibrary_Mementor_Descomposición_TipoDeResiduoCambiado, conceptoHijo.ValorDeCódigoAsociadoARótuloSeleccionado, ConceptoPadre.ValorDeCódigoAsociadoARótuloSeleccionado, tipoDeResiduo, value), "ModificarUD");
 
                         ConceptoPadre.Documento.DeshacerRehacer.PropiedadModificada(
                             this,
                             () => TipoDeResiduo,
-                            string.Format(Resources.MAMBAlibrary_Mementor_Descomposición_TipoDeResiduoCambiado, WiPwKP1eTh.ValorDeCódigoAsociadoARótuloSeleccionado, ConceptoPadre.ValorDeCódigoAsociadoARótuloSeleccionado, AKrwOZ7PZV, value),
+                            string.Format(Resources.MAMBAlibrary_Mementor_Descomposición_TipoDeResiduoCambiado, conceptoHijo.ValorDeCódigoAsociadoARótuloSeleccionado, ConceptoPadre.ValorDeCódigoAsociadoARótuloSeleccionado, tipoDeResiduo, value),
                             "ModificarUD");
 
-                        AKrwOZ7PZV = value;
+                        tipoDeResiduo = value;
 
                         // The document flag is set on the parent's document, the same one whose
                         // undo history records the change.
@@ -285,9 +283,9 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
             get
             {
                 // A null waste type, or a value without a matching case, yields an empty icon.
-                if (AKrwOZ7PZV.HasValue)
+                if (tipoDeResiduo.HasValue)
                 {
-                    switch (AKrwOZ7PZV.Value)
+                    switch (tipoDeResiduo.Value)
                     {
                         case TipoDeResiduo.Demolición:
                             return "";
@@ -312,24 +310,24 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
         {
             // Waste factor applies only when the child concept is simple. Otherwise it always
             // reads as 1, and the setter leaves the stored value unchanged.
-            get { return WiPwKP1eTh.EsSimple ? uDwwzhXq8f : decimal.One; }
+            get { return conceptoHijo.EsSimple ? factorDeResiduo : decimal.One; }
             set
             {
-                if (uDwwzhXq8f != value && WiPwKP1eTh.EsSimple && ConceptoPadre != null && ConceptoPadre.Desbloqueado)
+                if (factorDeResiduo != value && conceptoHijo.EsSimple && ConceptoPadre != null && ConceptoPadre.Desbloqueado)
                 {
-                    decimal factorDeResiduoAnterior = uDwwzhXq8f;
+                    decimal factorDeResiduoAnterior = factorDeResiduo;
 
                     // Waste factor values in the undo text are rounded with the yield decimals,
                     // not the factor decimals.
                     this.Documento.DeshacerRehacer.PropiedadModificada(
                         this,
                         () => FactorDeResiduo,
-                        string.Format(Resources.MAMBAlibrary_Mementor_Descomposición_FactorDeResiduoCambiado, ConceptoHijo.ValorDeCódigoAsociadoARótuloSeleccionado, ConceptoPadre.ValorDeCódigoAsociadoARótuloSeleccionado, Math.Round(uDwwzhXq8f, this.Documento.DatosGenerales.DecimalesDeRendimiento < 0 ? 9 : this.Documento.DatosGenerales.DecimalesDeRendimiento, ConfiguraciónDeModelo.InstanciaÚnicaDeConfiguración.RedondeoDePuntoMedioAPar ? MidpointRounding.ToEven : MidpointRounding.AwayFromZero), Math.Round(value, this.Documento.DatosGenerales.DecimalesDeRendimiento < 0 ? 9 : this.Documento.DatosGenerales.DecimalesDeRendimiento, ConfiguraciónDeModelo.InstanciaÚnicaDeConfiguración.RedondeoDePuntoMedioAPar ? MidpointRounding.ToEven : MidpointRounding.AwayFromZero)),
+                        string.Format(Resources.MAMBAlibrary_Mementor_Descomposición_FactorDeResiduoCambiado, ConceptoHijo.ValorDeCódigoAsociadoARótuloSeleccionado, ConceptoPadre.ValorDeCódigoAsociadoARótuloSeleccionado, Math.Round(factorDeResiduo, this.Documento.DatosGenerales.DecimalesDeRendimiento < 0 ? 9 : this.Documento.DatosGenerales.DecimalesDeRendimiento, ConfiguraciónDeModelo.InstanciaÚnicaDeConfiguración.RedondeoDePuntoMedioAPar ? MidpointRounding.ToEven : MidpointRounding.AwayFromZero), Math.Round(value, this.Documento.DatosGenerales.DecimalesDeRendimiento < 0 ? 9 : this.Documento.DatosGenerales.DecimalesDeRendimiento, ConfiguraciónDeModelo.InstanciaÚnicaDeConfiguración.RedondeoDePuntoMedioAPar ? MidpointRounding.ToEven : MidpointRounding.AwayFromZero)),
                         ConceptoPadre.EsCapítulo ? "ModificarCapítulo" : "ModificarUD");
 
-                    uDwwzhXq8f = value;
+                    factorDeResiduo = value;
 
-                    edcwZbVd18?.Invoke(this, new ArgumentosDelEventoDeObjetoModificado(nameof(FactorDeResiduo), typeof(decimal), factorDeResiduoAnterior, uDwwzhXq8f));
+                    eventoDeCambioDeFactoORendimiento?.Invoke(this, new ArgumentosDelEventoDeObjetoModificado(nameof(FactorDeResiduo), typeof(decimal), factorDeResiduoAnterior, factorDeResiduo));
 
                     this.Documento.SeHaModificado = true;
 

@@ -1,14 +1,12 @@
 using Newtonsoft.Json;
 using BrivaTo.MAMBA.Library.Clases.Modelos.Constantes;
 using BrivaTo.MAMBA.Library.Clases.Modelos.Eventos;
-using BrivaTo.MAMBA.Library.Clases.Modelos.Operaciones;
 using BrivaTo.MAMBA.Library.Interfaces;
 using BrivaTo.MAMBA.Memento;
 using BrivaTo.MAMBA.Utilities.Clases.Modelos;
 using BrivaTo.MAMBA.Utilities.Clases.Modelos.Atributos;
 using BrivaTo.MAMBA.Utilities.Clases.Modelos.Base;
 using BrivaTo.MAMBA.Utilities.Clases.Modelos.Eventos;
-using BrivaTo.MAMBA.Utilities.ComponentModel;
 using BrivaTo.MAMBA.Utilities.Recursos;
 using System;
 using System.Collections.Generic;
@@ -315,7 +313,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                     }
                     // Clearing this cached field forces Precio to be computed again before the
                     // sign comparison below.
-                    mMHwxQxQdc = null;
+                    ImporteBase = null;
                     if (Math.Sign(precioObjetivo - Precio) != signoContrarioDePrecio)
                     {
                         iteracionesPositivasAjusteDePrecio++;
@@ -385,7 +383,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
         /// </summary>
         /// <param name="certificadoCuyoValorCambia"></param>
         /// <param name="argumentos"></param>
-        private void AlCambiarValorCertificado(object certificadoCuyoValorCambia, ArgumentosDelEventoDeObjetoModificado argumentos) => feZwJGXT6Y?.Invoke(this, new ArgumentosDeValorCertificadoCambiado(certificadoCuyoValorCambia as ValorCertificado, (decimal)argumentos.ValorAnterior!, (decimal)argumentos.NuevoValor!));
+        private void AlCambiarValorCertificado(object certificadoCuyoValorCambia, ArgumentosDelEventoDeObjetoModificado argumentos) => eventoDeValorCertificadoCambiado?.Invoke(this, new ArgumentosDeValorCertificadoCambiado(certificadoCuyoValorCambia as ValorCertificado, (decimal)argumentos.ValorAnterior!, (decimal)argumentos.NuevoValor!));
         #endregion //Eventos
 
         /// <summary>

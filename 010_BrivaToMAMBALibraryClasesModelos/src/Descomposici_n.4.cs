@@ -1,7 +1,6 @@
 using BrivaTo.MAMBA.Collections.Clases.Modelos;
 using BrivaTo.MAMBA.Library.Clases.Modelos.Ayudantes;
 using BrivaTo.MAMBA.Library.Clases.Modelos.Constantes;
-using BrivaTo.MAMBA.Library.Clases.Modelos.ElementosBim;
 using BrivaTo.MAMBA.Library.Interfaces;
 using BrivaTo.MAMBA.Utilities.Clases.Modelos.Atributos;
 using BrivaTo.MAMBA.Utilities.Clases.Modelos.Ayudantes;
@@ -44,7 +43,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                         // Precio × FactorDeRendimiento is written into PorDefecto only for labels
                         // that exist in the child's production prices. For any other label, the
                         // stored value is returned unchanged.
-                        if (WiPwKP1eTh.PreciosProducción.ContainsKey(Rótulo.Guid))
+                        if (conceptoHijo.PreciosProducción.ContainsKey(Rótulo.Guid))
                             return PreciosPorRótulo[Rótulo.Guid].PorDefecto = Precio * FactorDeRendimiento;
                         else
                             return PreciosPorRótulo[Rótulo.Guid].PorDefecto;
@@ -53,7 +52,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                         // The setter undoes the factor for production-price labels. For example,
                         // 12 with a factor of 1.2 stores 10. A FactorDeRendimiento of 0 would make
                         // this division throw.
-                        if (WiPwKP1eTh?.PreciosProducción.ContainsKey(Rótulo.Guid) == true)
+                        if (conceptoHijo?.PreciosProducción.ContainsKey(Rótulo.Guid) == true)
                             PreciosPorRótulo[Rótulo.Guid].PorDefecto = (decimal)Precio / FactorDeRendimiento;
                         else
                             PreciosPorRótulo[Rótulo.Guid].PorDefecto = (decimal)Precio;
@@ -71,9 +70,9 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                     // else defaults to 1.
                     VariacionesDePrecioPorRótulo.Add(Rótulo.Guid, new ValorDinámico(() =>
                     {
-                        if (WiPwKP1eTh.PreciosProducción.TryGetValue(Rótulo.Guid, out PrecioConResiduoPorProducción PrecioConResiduo))
+                        if (conceptoHijo.PreciosProducción.TryGetValue(Rótulo.Guid, out PrecioConResiduoPorProducción PrecioConResiduo))
                             return PrecioConResiduo.VariaciónDePrecio * FactorDeResiduo;
-                        else if (WiPwKP1eTh.EsCapítulo)
+                        else if (conceptoHijo.EsCapítulo)
                             return FactorDeResiduo;
                         else return 1;
                     }, null));
@@ -115,14 +114,14 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                         // value × Rendimiento. A value that cannot be parsed counts as 0. If the
                         // child lacks the code, the stored value is shown as is.
                         InformacionesTécnicas.Add(item.CódigoIT, new ValorDinámico(
-                            () => WiPwKP1eTh.InformacionesTécnicas.TryGetValue(item.CódigoIT, out object Valor) ? InformacionesTécnicas[item.CódigoIT].PorDefecto *
+                            () => conceptoHijo.InformacionesTécnicas.TryGetValue(item.CódigoIT, out object Valor) ? InformacionesTécnicas[item.CódigoIT].PorDefecto *
                                                                                                                       (double.TryParse(Valor?.ToString(), out double Multiplicador) ? Multiplicador : 0) * Rendimiento : InformacionesTécnicas[item.CódigoIT].PorDefecto,
                             Valor =>
                             {
                                 // The setter inverts the getter. For example, a shown 30 with a
                                 // child value of 5 and a Rendimiento of 2 stores 3. If either
                                 // value is zero or does not parse, the value is stored raw.
-                                if (WiPwKP1eTh.InformacionesTécnicas.TryGetValue(item.CódigoIT, out object VAntiguo) && double.TryParse(VAntiguo?.ToString(), out double Multiplicador) && double.TryParse(Valor?.ToString(), out double Multiplicador1) && Multiplicador != 0 && Rendimiento != 0)
+                                if (conceptoHijo.InformacionesTécnicas.TryGetValue(item.CódigoIT, out object VAntiguo) && double.TryParse(VAntiguo?.ToString(), out double Multiplicador) && double.TryParse(Valor?.ToString(), out double Multiplicador1) && Multiplicador != 0 && Rendimiento != 0)
                                     InformacionesTécnicas[item.CódigoIT].PorDefecto = Multiplicador1 / (Multiplicador * (double)Rendimiento);
                                 else
                                     InformacionesTécnicas[item.CódigoIT].PorDefecto = Valor;
@@ -130,7 +129,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                             ));
                         // This companion key holds the original value: Rendimiento when the child
                         // has the code, otherwise the default of the technical information.
-                        InformacionesTécnicas.Add(item.CódigoIT + ParámetrosDelSistema.SufijoClaveValorOriginalParaValoresDinámicos, new ValorDinámico(() => WiPwKP1eTh.InformacionesTécnicas.TryGetValue(item.CódigoIT, out object Valor) ? Rendimiento.ToString() : item.VDefecto ?? "", null));
+                        InformacionesTécnicas.Add(item.CódigoIT + ParámetrosDelSistema.SufijoClaveValorOriginalParaValoresDinámicos, new ValorDinámico(() => conceptoHijo.InformacionesTécnicas.TryGetValue(item.CódigoIT, out object Valor) ? Rendimiento.ToString() : item.VDefecto ?? "", null));
                     }
                 }
             }
@@ -236,13 +235,13 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                     // Descomposición_CollectionChanged.
                     PreciosPorRótulo.Add(Rótulo.Guid, new ValorDinámico(() =>
                     {
-                        if (WiPwKP1eTh.PreciosProducción.ContainsKey(Rótulo.Guid))
+                        if (conceptoHijo.PreciosProducción.ContainsKey(Rótulo.Guid))
                             return PreciosPorRótulo[Rótulo.Guid].PorDefecto = Precio * FactorDeRendimiento;
                         else
                             return PreciosPorRótulo[Rótulo.Guid].PorDefecto;
                     }, Precio =>
                     {
-                        if (WiPwKP1eTh?.PreciosProducción.ContainsKey(Rótulo.Guid) == true)
+                        if (conceptoHijo?.PreciosProducción.ContainsKey(Rótulo.Guid) == true)
                             PreciosPorRótulo[Rótulo.Guid].PorDefecto = (decimal)Precio / FactorDeRendimiento;
                         else
                             PreciosPorRótulo[Rótulo.Guid].PorDefecto = (decimal)Precio;
@@ -255,9 +254,9 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                     }, null));
                     VariacionesDePrecioPorRótulo.Add(Rótulo.Guid, new ValorDinámico(() =>
                     {
-                        if (WiPwKP1eTh.PreciosProducción.TryGetValue(Rótulo.Guid, out PrecioConResiduoPorProducción PrecioConResiduo))
+                        if (conceptoHijo.PreciosProducción.TryGetValue(Rótulo.Guid, out PrecioConResiduoPorProducción PrecioConResiduo))
                             return PrecioConResiduo.VariaciónDePrecio * FactorDeResiduo;
-                        else if (WiPwKP1eTh.EsCapítulo)
+                        else if (conceptoHijo.EsCapítulo)
                             return FactorDeResiduo;
                         else return 1;
                     }, null));
@@ -272,17 +271,17 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                     {
                         InformaciónTécnica.EventoDeCódigoCambiado += ObjetoITModificado_Código;
                         InformacionesTécnicas.Add(InformaciónTécnica.CódigoIT, new ValorDinámico(
-                            () => WiPwKP1eTh.InformacionesTécnicas.TryGetValue(InformaciónTécnica.CódigoIT, out object Valor) ? InformacionesTécnicas[InformaciónTécnica.CódigoIT].PorDefecto *
+                            () => conceptoHijo.InformacionesTécnicas.TryGetValue(InformaciónTécnica.CódigoIT, out object Valor) ? InformacionesTécnicas[InformaciónTécnica.CódigoIT].PorDefecto *
                                                                                                                       (double.TryParse(Valor?.ToString(), out double Multiplicador) ? Multiplicador : 0) * Rendimiento : InformacionesTécnicas[InformaciónTécnica.CódigoIT].PorDefecto,
                             Valor =>
                             {
-                                if (WiPwKP1eTh.InformacionesTécnicas.TryGetValue(InformaciónTécnica.CódigoIT, out object VAntiguo) && double.TryParse(VAntiguo?.ToString(), out double Multiplicador) && double.TryParse(Valor?.ToString(), out double Multiplicador1) && Multiplicador != 0 && Rendimiento != 0)
+                                if (conceptoHijo.InformacionesTécnicas.TryGetValue(InformaciónTécnica.CódigoIT, out object VAntiguo) && double.TryParse(VAntiguo?.ToString(), out double Multiplicador) && double.TryParse(Valor?.ToString(), out double Multiplicador1) && Multiplicador != 0 && Rendimiento != 0)
                                     InformacionesTécnicas[InformaciónTécnica.CódigoIT].PorDefecto = Multiplicador1 / (Multiplicador * (double)Rendimiento);
                                 else
                                     InformacionesTécnicas[InformaciónTécnica.CódigoIT].PorDefecto = Valor;
                             }
                             ));
-                        InformacionesTécnicas.Add(InformaciónTécnica.CódigoIT + ParámetrosDelSistema.SufijoClaveValorOriginalParaValoresDinámicos, new ValorDinámico(() => WiPwKP1eTh.InformacionesTécnicas.TryGetValue(InformaciónTécnica.CódigoIT, out object Valor) ? Rendimiento.ToString() : InformaciónTécnica.VDefecto ?? "", null));
+                        InformacionesTécnicas.Add(InformaciónTécnica.CódigoIT + ParámetrosDelSistema.SufijoClaveValorOriginalParaValoresDinámicos, new ValorDinámico(() => conceptoHijo.InformacionesTécnicas.TryGetValue(InformaciónTécnica.CódigoIT, out object Valor) ? Rendimiento.ToString() : InformaciónTécnica.VDefecto ?? "", null));
                     }
                 }
             }
@@ -323,7 +322,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
             // must have a parent.
             bool HaSidoNecesarioCrearLote = Documento.DeshacerRehacer.ComenzarLote(string.Format(Resources.MAMBAlibrary_Mementor_Concepto_Clonado, ConceptoHijo.ValorDeCódigoAsociadoARótuloSeleccionado), ConceptoPadre.EsCapítulo ? "Capítulo" : "Línea de Descomposición");
             Concepto ConceptoClonado = ConceptoHijo.Clonar(Documento, añadirConceptosADocumento, clonarDefiniciónParamétrica, reutilizarConceptosExistentes, clonarDescomposicionesAnidadas, clonarLíneasDeMedición);
-            Descomposición DescomposiciónClonada = new(conceptoPadre ?? ConceptoPadre, ConceptoClonado, pJlwj1QTQU, ImDwuDuMTS, DvvwiSpUVn, Expandida) { AKrwOZ7PZV = TipoDeResiduo, uDwwzhXq8f = FactorDeResiduo };
+            Descomposición DescomposiciónClonada = new(conceptoPadre ?? ConceptoPadre, ConceptoClonado, factorDeRendimiento, rendimiento, códigoDePorcentaje, Expandida) { tipoDeResiduo = TipoDeResiduo, factorDeResiduo = FactorDeResiduo };
             if (clonarLíneasDeMedición)
             {
                 // The handler is detached while measurements are rebuilt, so that bulk additions

@@ -6,30 +6,14 @@ using System.Collections.Specialized;
 using System.Linq;
 using System.Text;
 using BrivaTo.MAMBA.Collections.Clases.Modelos;
-using BrivaTo.MAMBA.GeoUtility.Clases.Modelos;
-using BrivaTo.MAMBA.Library.Clases.Modelos.Base;
 using BrivaTo.MAMBA.Library.Clases.Modelos.Constantes;
-using BrivaTo.MAMBA.Library.Clases.Modelos.RepresentacionesComprimidas;
-using BrivaTo.MAMBA.Library.Clases.Modelos.Técnicas.MétodoDeKruskal;
-using BrivaTo.MAMBA.Library.Clases.Utilidades;
 using BrivaTo.MAMBA.Library.Interfaces;
-using BrivaTo.MAMBA.MReglaDeMedición;
-using BrivaTo.MAMBA.MReglaDeMedición.Clases.Modelos;
-using BrivaTo.MAMBA.MReglaDeMedición.Constantes;
 using BrivaTo.MAMBA.Utilities.Clases.Modelos.Atributos;
 using BrivaTo.MAMBA.Utilities.Clases.Modelos.Base;
 using BrivaTo.MAMBA.Utilities.Clases.Modelos.Eventos;
 using BrivaTo.MAMBA.Utilities.Recursos;
-using BrivaTo.MAMBA.Utilidades;
-using BrivaTo.MAMBA.Library.Clases.Modelos.Documentos.Formatos;
 using Newtonsoft.Json;
-using static BrivaTo.MAMBA.Library.Clases.Utilidades.Métodos;
-using static BrivaTo.MAMBA.MReglaDeMedición.Métodos;
-using BrivaTo.MAMBA.Utilities.Converters;
-using BrivaTo.MAMBA.Library.Clases.Modelos.Documentos.Formateadores;
-using BrivaTo.MAMBA.Library.Clases.Modelos.Técnicas.MétodoDeKruskal.Métodos;
 using BrivaTo.MAMBA.Parser;
-using MAMBAlibrary;
 
 namespace BrivaTo.MAMBA.Library.Clases.Modelos
 {

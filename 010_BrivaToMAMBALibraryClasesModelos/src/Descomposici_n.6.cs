@@ -315,7 +315,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                 {
                     // A value stored directly on this line takes precedence over any recursive
                     // calculation.
-                    ParDeInformaciónTécnica parDeInformaciónTécnicaEncontrado = WiPwKP1eTh.ParesDeDatosDeInformaciónTécnica.FirstOrDefault(parDeInformaciónTécnica => parDeInformaciónTécnica.IT == informaciónTécnica.CódigoIT);
+                    ParDeInformaciónTécnica parDeInformaciónTécnicaEncontrado = conceptoHijo.ParesDeDatosDeInformaciónTécnica.FirstOrDefault(parDeInformaciónTécnica => parDeInformaciónTécnica.IT == informaciónTécnica.CódigoIT);
 
                     if (parDeInformaciónTécnicaEncontrado != null)
                         resultadoDevuelto = parDeInformaciónTécnicaEncontrado.Valor;
@@ -400,7 +400,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
             // The static descriptors are followed by one read-only descriptor per technical
             // information key. Each is shown under the technical information category and
             // formatted with the magnitude template.
-            var oDescriptor = zbHw6Wbx21.Concat(InformacionesTécnicas.Select(e => new DescriptorDePropiedadPersonalizado(e.Key, e.Key.GetType(), typeof(Descomposición), this, e.Key, new Attribute[] { new CategoryAttribute("MAMBAlibrary_Atributos_Descomposición_CategoryInformacionesTécnicas"), new NombreAMostrarAttribute(e.Key), new DescriptionAttribute(string.Format(Resources.MAMBAlibrary_Atributos_Descomposición_InformaciónTécnica, e.Key.Trim())), new ReadOnlyAttribute(true), new DisplayFormatAttribute() { DataFormatString = ConfiguraciónDeModelo.InstanciaÚnicaDeConfiguración.PlantillaTextual + ConfiguraciónDeModelo.InstanciaÚnicaDeConfiguración.CadenaDeFormatoParaMagnitudes, ApplyFormatInEditMode = true }, new MAMBAlibrary_Atributos_Extensiones_ClaveDeConfiguracionVisualizacionPropiedadesBim(e.Key) }))).ToArray();
+            var oDescriptor = _descriptoresPersonalizados.Concat(InformacionesTécnicas.Select(e => new DescriptorDePropiedadPersonalizado(e.Key, e.Key.GetType(), typeof(Descomposición), this, e.Key, new Attribute[] { new CategoryAttribute("MAMBAlibrary_Atributos_Descomposición_CategoryInformacionesTécnicas"), new NombreAMostrarAttribute(e.Key), new DescriptionAttribute(string.Format(Resources.MAMBAlibrary_Atributos_Descomposición_InformaciónTécnica, e.Key.Trim())), new ReadOnlyAttribute(true), new DisplayFormatAttribute() { DataFormatString = ConfiguraciónDeModelo.InstanciaÚnicaDeConfiguración.PlantillaTextual + ConfiguraciónDeModelo.InstanciaÚnicaDeConfiguración.CadenaDeFormatoParaMagnitudes, ApplyFormatInEditMode = true }, new MAMBAlibrary_Atributos_Extensiones_ClaveDeConfiguracionVisualizacionPropiedadesBim(e.Key) }))).ToArray();
 
             return new PropertyDescriptorCollection(oDescriptor);
         }
@@ -502,7 +502,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
             // Manual and automatic measurement collections start empty, while Mediciones and
             // TipoDeResiduo start null. Code reading them before they are populated must allow for
             // null.
-            Nqmw0pr2a1 = false;
+            expandida = false;
             Estado = EstadoDeDescomposición.Indefinido;
             PreciosPorRótulo = new ObjetoExpansible();
             ImportesPorRótulo = new ObjetoExpansible();
@@ -511,7 +511,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
             MedicionesAutomáticas = new ColecciónObservableConcurrente<Medición>();
             Mediciones = null;
             TipoDeResiduo = null;
-            uDwwzhXq8f = 0;
+            factorDeResiduo = 0;
             oCwwMINTJ8 = false;
             ValoresCertificados = new ColecciónObservableConcurrente<ValorCertificado>();
             // The automation indicators are bound to this line from construction.

@@ -45,10 +45,10 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                 argentino = 0;
             #endregion
 
-            nm0w3RMSTa = conceptoPadre;
-            WiPwKP1eTh = conceptoHijo;
-            pJlwj1QTQU = españolito;
-            ImDwuDuMTS = argentino;
+            conceptoPadre = conceptoPadre;
+            conceptoHijo = conceptoHijo;
+            factorDeRendimiento = españolito;
+            rendimiento = argentino;
             PreciosPorRótulo = new ObjetoExpansible();
             ImportesPorRótulo = new ObjetoExpansible();
             VariacionesDePrecioPorRótulo = new ObjetoExpansible();
@@ -61,13 +61,13 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
             // empty.
             Mediciones = null;
             #endregion
-            DvvwiSpUVn = códigoDePorcentaje;
-            Nqmw0pr2a1 = expandida;
+            códigoDePorcentaje = códigoDePorcentaje;
+            expandida = expandida;
 
             // A new breakdown line starts undefined, with no residue type and not certified.
             Estado = EstadoDeDescomposición.Indefinido;
             TipoDeResiduo = null;
-            uDwwzhXq8f = 0;
+            factorDeResiduo = 0;
             #region Certificado
             oCwwMINTJ8 = false;
             ValoresCertificados = new ColecciónObservableConcurrente<ValorCertificado>();
@@ -91,10 +91,10 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
         /// </summary>
         public Descomposición(Concepto conceptoPadre, Concepto conceptoHijo, decimal factor, decimal rendimiento, string códigoDePorcentaje, bool expandida = false)
         {
-            nm0w3RMSTa = conceptoPadre;
-            WiPwKP1eTh = conceptoHijo;
-            pJlwj1QTQU = factor;
-            ImDwuDuMTS = rendimiento;
+            conceptoPadre = conceptoPadre;
+            conceptoHijo = conceptoHijo;
+            factorDeRendimiento = factor;
+            rendimiento = rendimiento;
             PreciosPorRótulo = new ObjetoExpansible();
             ImportesPorRótulo = new ObjetoExpansible();
             VariacionesDePrecioPorRótulo = new ObjetoExpansible();
@@ -105,12 +105,12 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
             #region Optimización
             Mediciones = null;
             #endregion
-            DvvwiSpUVn = códigoDePorcentaje;
-            Nqmw0pr2a1 = expandida;
+            códigoDePorcentaje = códigoDePorcentaje;
+            expandida = expandida;
 
             Estado = EstadoDeDescomposición.Indefinido;
             TipoDeResiduo = null;
-            uDwwzhXq8f = 0;
+            factorDeResiduo = 0;
             #region Certificado
             oCwwMINTJ8 = false;
             ValoresCertificados = new ColecciónObservableConcurrente<ValorCertificado>();
@@ -128,11 +128,11 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
 
         static Descomposición()
         {
-            Agfw9pvBVk = LogManager.GetCurrentClassLogger();
+            Logger = LogManager.GetCurrentClassLogger();
             // Built once per type: one descriptor per public property, read from its attributes. A
             // property without Browsable counts as hidden, one without a public setter counts as
             // read-only, and one without Display order sorts last at int.MaxValue.
-            zbHw6Wbx21 = new System.Collections.Concurrent.ConcurrentBag<DescriptorDePropiedadPersonalizado>(typeof(Descomposición).GetProperties().Select(cualquierInformaciónDePropiedad => new DescriptorDePropiedadPersonalizado(null, cualquierInformaciónDePropiedad.Name, (cualquierInformaciónDePropiedad.GetCustomAttribute(typeof(DisplayNameAttribute)) as DisplayNameAttribute)?.DisplayName, (cualquierInformaciónDePropiedad.GetCustomAttribute(typeof(DescriptionAttribute)) as DescriptionAttribute)?.Description, (cualquierInformaciónDePropiedad.GetCustomAttribute(typeof(CategoryAttribute)) as CategoryAttribute)?.Category, (cualquierInformaciónDePropiedad.GetCustomAttribute(typeof(BrowsableAttribute)) as BrowsableAttribute)?.Browsable ?? false, cualquierInformaciónDePropiedad.CanWrite && (cualquierInformaciónDePropiedad.GetSetMethod() != null), (cualquierInformaciónDePropiedad.GetCustomAttribute(typeof(System.ComponentModel.DataAnnotations.DisplayAttribute)) as System.ComponentModel.DataAnnotations.DisplayAttribute)?.Order ?? int.MaxValue, cualquierInformaciónDePropiedad.PropertyType, (cualquierInformaciónDePropiedad.GetCustomAttribute(typeof(AlturaVariableAttribute)) as AlturaVariableAttribute)?.RequiereAlturaVariable ?? false, cualquierInformaciónDePropiedad.GetCustomAttribute(typeof(DisponibilidadEnExportaciónAttribute)) as DisponibilidadEnExportaciónAttribute, null)));
+            _descriptoresPersonalizados = new System.Collections.Concurrent.ConcurrentBag<DescriptorDePropiedadPersonalizado>(typeof(Descomposición).GetProperties().Select(cualquierInformaciónDePropiedad => new DescriptorDePropiedadPersonalizado(null, cualquierInformaciónDePropiedad.Name, (cualquierInformaciónDePropiedad.GetCustomAttribute(typeof(DisplayNameAttribute)) as DisplayNameAttribute)?.DisplayName, (cualquierInformaciónDePropiedad.GetCustomAttribute(typeof(DescriptionAttribute)) as DescriptionAttribute)?.Description, (cualquierInformaciónDePropiedad.GetCustomAttribute(typeof(CategoryAttribute)) as CategoryAttribute)?.Category, (cualquierInformaciónDePropiedad.GetCustomAttribute(typeof(BrowsableAttribute)) as BrowsableAttribute)?.Browsable ?? false, cualquierInformaciónDePropiedad.CanWrite && (cualquierInformaciónDePropiedad.GetSetMethod() != null), (cualquierInformaciónDePropiedad.GetCustomAttribute(typeof(System.ComponentModel.DataAnnotations.DisplayAttribute)) as System.ComponentModel.DataAnnotations.DisplayAttribute)?.Order ?? int.MaxValue, cualquierInformaciónDePropiedad.PropertyType, (cualquierInformaciónDePropiedad.GetCustomAttribute(typeof(AlturaVariableAttribute)) as AlturaVariableAttribute)?.RequiereAlturaVariable ?? false, cualquierInformaciónDePropiedad.GetCustomAttribute(typeof(DisponibilidadEnExportaciónAttribute)) as DisponibilidadEnExportaciónAttribute, null)));
         }
 
         #endregion Constructores

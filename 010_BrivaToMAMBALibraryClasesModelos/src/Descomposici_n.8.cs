@@ -1,9 +1,6 @@
 using BrivaTo.MAMBA.Collections.Clases.Modelos;
 using BrivaTo.MAMBA.Library.Clases.Modelos.Atributos;
 using BrivaTo.MAMBA.Library.Clases.Modelos.Constantes;
-using BrivaTo.MAMBA.Library.Clases.Modelos.Recursos;
-using BrivaTo.MAMBA.Library.Clases.Servicios;
-using BrivaTo.MAMBA.Library.Clases.Servicios.Parser;
 using BrivaTo.MAMBA.Library.Interfaces;
 using BrivaTo.MAMBA.Memento.Clases.Modelos;
 using BrivaTo.MAMBA.Utilities.Clases.Modelos.Atributos;

@@ -6,7 +6,6 @@ using System.ComponentModel;
 using System.Linq;
 using System.Linq.Expressions;
 using BrivaTo.MAMBA.Collections.Clases.Modelos;
-using BrivaTo.MAMBA.Library.Clases.Auxiliares;
 using BrivaTo.MAMBA.Library.Clases.Base;
 using BrivaTo.MAMBA.Library.Clases.Modelos.Atributos;
 using BrivaTo.MAMBA.Library.Clases.Modelos.Constantes;
@@ -119,10 +118,10 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
 			private ObjetoExpansible notasSobreMediciones;
 
 			[JsonProperty(PropertyName = "tipoDeResiduo")]
-			internal TipoDeResiduo? TipoDeResiduo;
+			internal TipoDeResiduo? tipoDeResiduo;
 
 			[JsonProperty(PropertyName = "factorDeResiduo")]
-			internal decimal FactorDeResiduo;
+			internal decimal factorDeResiduo;
 
 			/// <summary>
 			/// Waste quantities are kept apart from the factor so the amount before the waste
@@ -154,6 +153,16 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
 			private decimal importeDeFechaValorada;
 			
 			private IndicadoresDeAutomatización indicadoresDeAutomatización;
+
+			private ColecciónObservableConcurrente<Medición> uMkwHn7Kgw;
+
+			private ObjetoExpansible dvPwa276QA;
+
+			private decimal? dqThFfKGrl, Hk2hDI4LOi;
+
+			private decimal M1EhnyPnnf, aBdhCr7VUK, kj7hSmRGrZ, uWXhm4oPw0, uT8hePj8k8;
+
+			private bool oCwwMINTJ8;
 
 			#endregion Otros campos
 			

@@ -4,7 +4,6 @@ using BrivaTo.MAMBA.Library.Clases.Base;
 using BrivaTo.MAMBA.Library.Clases.Modelos.Constantes;
 using BrivaTo.MAMBA.Library.Clases.Modelos.Ayudantes;
 using BrivaTo.MAMBA.Library.Interfaces;
-using BrivaTo.MAMBA.Library.Logic;
 using DocumentFormat.OpenXml;
 using DocumentFormat.OpenXml.Packaging;
 using System;
@@ -64,7 +63,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                 new List<PropiedadDeObjetoDeExportación>();
             // The selectable properties of nested objects are collected by the base class into a
             // fresh list, which then replaces Propiedades.
-            ObtenerPropiedadesSeleccionablesDeObjetosAnidados(ref PropiedadesSeleccionablesDeObjetosAnidados);
+            ObtenerListadoPlanoDePropiedades(ref PropiedadesSeleccionablesDeObjetosAnidados);
             Propiedades = PropiedadesSeleccionablesDeObjetosAnidados;
         }
 
@@ -160,7 +159,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                     cualquierPropiedad.TiposALosQuePertenece.Contains(TiposDeObjetoDeOrdenDeIteración.Todos)));
             List<PropiedadDeObjetoDeExportación> PropiedadesSeleccionablesDeObjetosAnidados =
                 new List<PropiedadDeObjetoDeExportación>();
-            ObtenerPropiedadesSeleccionablesDeObjetosAnidados(ref PropiedadesSeleccionablesDeObjetosAnidados);
+            ObtenerListadoPlanoDePropiedades(ref PropiedadesSeleccionablesDeObjetosAnidados);
             InstanciaÚnica.Propiedades.Clear();
             InstanciaÚnica.Propiedades.AddRange(PropiedadesSeleccionablesDeObjetosAnidados);
         }

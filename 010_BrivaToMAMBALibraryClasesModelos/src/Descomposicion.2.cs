@@ -1,16 +1,12 @@
-using BrivaTo.MAMBA.Library.Clases.Excepciones;
 using BrivaTo.MAMBA.Library.Clases.Modelos.Constantes;
-using BrivaTo.MAMBA.Library.Clases.Modelos.Datos;
-using BrivaTo.MAMBA.Library.Coleccionables.Ejecutables.Ordenes;
-using BrivaTo.MAMBA.Utilities.Modelos.Base;
+using BrivaTo.MAMBA.Utilities.Clases.Modelos.Base;
+using BrivaTo.MAMBA.Library.Clases.Modelos.Ayudantes;
 using BrivaTo.MAMBA.Utilities.Clases.Modelos.Atributos;
 using BrivaTo.MAMBA.Utilities.Recursos;
 using BrivaTo.MAMBA.Library.Interfaces;
 using Newtonsoft.Json;
 using System.Collections.Generic;
 using System.Linq;
-using BrivaTo.MAMBA.Library.Clases.Modelos.Elementos.Bim;
-using BrivaTo.MAMBA.Library.Clases.Modelos.Elementos.Economicos;
 using System.Linq.Dynamic.Core;
 using System.ComponentModel;
 
@@ -403,7 +399,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
 		public ValorCertificado ObtenerValorCertificado(Certificación certificaciónAConsultar)
 		{
 			// Certifications are matched by reference, not by equality.
-			return ValoresCertificados.FirstOrDefault(f => ReferenceEquals(f.CertificaciónAsociada, certificaciónAConsultar));
+			return ValoresCertificados.FirstOrDefault(f => ReferenceEquals(f.Certificación, certificaciónAConsultar));
 		}
 
 		/// <summary>
@@ -422,7 +418,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
 				if (certificaciónAConsultarActualizada == null)
 					break;
 
-				valorCertificado = ValoresCertificados.FirstOrDefault(f => ReferenceEquals(f.CertificaciónAsociada, certificaciónAConsultarActualizada));
+				valorCertificado = ValoresCertificados.FirstOrDefault(f => ReferenceEquals(f.Certificación, certificaciónAConsultarActualizada));
 			}
 
 			return valorCertificado;

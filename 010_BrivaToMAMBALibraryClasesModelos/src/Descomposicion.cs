@@ -81,7 +81,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
 		{
 			// Certified values are serialised under "ValoresCertificados". The derived
 			// percentages, quantities and amounts are not serialised.
-			get => UAShQE3k8d; private set => UAShQE3k8d = value;
+			get => valoresCertificados; private set => valoresCertificados = value;
 		}
 		[NombreAMostrar("MAMBAlibrary_Atributos_Descomposición_PorcentajeCertificadoParcialTexto")]
 		[CategoríaAMostrar("MAMBAlibrary_Atributos_Descomposición_PorcentajeCertificadoParcialCategoría")]
@@ -209,7 +209,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
 		/// Calidad de certificación digital de la descomposición.
 		/// </summary>
 		[Browsable(false)]
-		public IndicadoresDeAutomatización CalidadBim { get => tARhyEkuvk; private set => tARhyEkuvk = value; }
+		public IndicadoresDeAutomatización CalidadBim { get => indicadoresDeAutomatización; private set => indicadoresDeAutomatización = value; }
 
 		private void AlModificarseTipoDeConcepto(object sender, ArgumentosDelEventoDeObjetoModificado argumentos)
 		{

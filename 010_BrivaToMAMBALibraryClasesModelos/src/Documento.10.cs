@@ -4,22 +4,11 @@ using System.Linq;
 using System.Threading.Tasks;
 
 using BrivaTo.MAMBA.Collections.Clases.Modelos;
-using BrivaTo.MAMBA.GeoUtility.Clases.Base;
 using BrivaTo.MAMBA.Interfaces;
 using BrivaTo.MAMBA.Library.Clases.Modelos.Constantes;
-using BrivaTo.MAMBA.Library.Clases.Procesamiento;
-using BrivaTo.MAMBA.Library.Clases.Procesamiento.BIM;
 using BrivaTo.MAMBA.Library.Interfaces;
-using BrivaTo.MAMBA.Utilities.Clases.Base;
-using BrivaTo.MAMBA.Utilities.Clases.Excepciones;
 using BrivaTo.MAMBA.Utilities.Clases.Modelos.Base;
-using BrivaTo.MAMBA.Utilities.Extensiones.Clases.Excepciones;
-using BrivaTo.MAMBA.Utilities.Helpers;
-using BrivaTo.MAMBA.Utilities.RecursosConfiguracion;
-using BrivaTo.MAMBA.Utilities.RecursosConfiguracion.Constantes;
-using BrivaTo.MAMBA.Utilities.RecursosConfiguracion.Enumeradores;
 
-using IX.StandardExtensions.Extensions.IEnumerable;
 
 using Newtonsoft.Json;
 

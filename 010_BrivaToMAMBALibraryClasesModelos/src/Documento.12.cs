@@ -78,7 +78,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
         {
             // The selection is enumerated several times, both here and inside the task, so a
             // materialized collection avoids re-running a lazy query.
-            var tareaEliminación = new TareaAsíncrona(this, TipoDeTareaAsíncrona.InterfazDeUsuario, Resources.MAMBAlibrary_Mementor_Documento_EliminaciónDeObjetos, false, nObjetosSeleccionados: objetosSeleccionados.Count());
+            var tareaEliminación = new TareaAsíncrona(this, TipoDeTareaAsíncrona.InterfazDeUsuario, Resources.MAMBAlibrary_Mementor_Documento_EliminaciónDeObjetos, false, iteracionesTotales: objetosSeleccionados.Count());
             tareaEliminación.Tarea = new Task(() =>
             {
                 #region Deshacer/rehacer
@@ -153,7 +153,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
             var rótuloDeIdentificaciónDestino = DatosGenerales.AñadirRótuloDeIdentificación(nombreDeNuevoRótulo, out _);
             #endregion
 
-            var lotePrecios = new TareaAsíncrona(this, TipoDeTareaAsíncrona.Precios, Resources.MAMBAlibrary_Tareas_Documento_DuplicadoDePrecios, false, nObjetosSeleccionados: contadorDeConceptos);
+            var lotePrecios = new TareaAsíncrona(this, TipoDeTareaAsíncrona.Precios, Resources.MAMBAlibrary_Tareas_Documento_DuplicadoDePrecios, false, iteracionesTotales: contadorDeConceptos);
             lotePrecios.Tarea = new Task(() =>
             {
                 foreach (Concepto concepto in Conceptos.ColecciónObservable)
@@ -188,7 +188,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                 // The context is captured but the loop below writes properties directly on the
                 // task thread.
                 var contextoDeSincronización = SynchronizationContext.Current ?? new SynchronizationContext();
-                var tareaModificarPropiedades = new TareaAsíncrona(this, TipoDeTareaAsíncrona.InterfazDeUsuario, Resources.MAMBAlibrary_Tareas_Documento_ModificadoDePropiedadesDeObjetos, false, nObjetosSeleccionados: colecciónDeObjetos.Count());
+                var tareaModificarPropiedades = new TareaAsíncrona(this, TipoDeTareaAsíncrona.InterfazDeUsuario, Resources.MAMBAlibrary_Tareas_Documento_ModificadoDePropiedadesDeObjetos, false, iteracionesTotales: colecciónDeObjetos.Count());
                 tareaModificarPropiedades.Tarea = new Task(() =>
                                                            {
                                                                foreach (var objeto in colecciónDeObjetos)
@@ -359,7 +359,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
             {
                 tarea = new TareaAsíncrona(this, TipoDeTareaAsíncrona.Exportación, new Task(() => Tarea_ExportaciónReglasDeMedición(reglasAExportar, nombreDeArchivo)),
                                            string.Format(Resources.MAMBAlibrary_Tareas_Documento_ExportaciónDeReglasDeMedición, reglasAExportar.Count(),
-                                                         nombreDeArchivo), false, nObjetosSeleccionados: reglasAExportar.Count());
+                                                         nombreDeArchivo), false, iteracionesTotales: reglasAExportar.Count());
                 InformaciónDeProgreso.InstanciaÚnicaDeInformaciónDeProgreso.AñadirTareaAsíncrona(tarea);
             }
 
@@ -378,7 +378,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                 // The number of rules is unknown until the bytes are parsed, so progress starts at
                 // zero.
                 tarea = new TareaAsíncrona(this, TipoDeTareaAsíncrona.Exportación, Resources.MAMBAlibrary_Tareas_Documento_ImportaciónDeReglasDeMedición,
-                                           false, nObjetosSeleccionados: 0) {Tarea = new Task(() => Tarea_ImportaciónReglasDeMedición(contextoDeSincronización, matrizLeída))};
+                                           false, iteracionesTotales: 0) {Tarea = new Task(() => Tarea_ImportaciónReglasDeMedición(contextoDeSincronización, matrizLeída))};
                 InformaciónDeProgreso.InstanciaÚnicaDeInformaciónDeProgreso.AñadirTareaAsíncrona(tarea);
             }
             else
@@ -400,7 +400,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
             {
                 tarea = new TareaAsíncrona(this, TipoDeTareaAsíncrona.Exportación, new Task(() => Tarea_ExportaciónConjuntosDeSelección(conjuntosAExportar, nombreDeArchivo)),
                                            string.Format(Resources.MAMBAlibrary_Tareas_Documento_ExportaciónDeConjuntosDeSelección, conjuntosAExportar.Count(),
-                                                         nombreDeArchivo), false, nObjetosSeleccionados: conjuntosAExportar.Count());
+                                                         nombreDeArchivo), false, iteracionesTotales: conjuntosAExportar.Count());
                 InformaciónDeProgreso.InstanciaÚnicaDeInformaciónDeProgreso.AñadirTareaAsíncrona(tarea);
             }
 

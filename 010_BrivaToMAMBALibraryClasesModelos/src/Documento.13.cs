@@ -1,16 +1,11 @@
 using BrivaTo.MAMBA.Collections.Clases.Modelos;
-using BrivaTo.MAMBA.Library.Clases.Datos.PresupuestosVisuales;
 using BrivaTo.MAMBA.Library.Clases.Modelos.Ayudantes;
 using BrivaTo.MAMBA.Library.Clases.Modelos.Certificaciones;
 using BrivaTo.MAMBA.Library.Clases.Modelos.Constantes;
 using BrivaTo.MAMBA.Library.Interfaces;
 using BrivaTo.MAMBA.Memento.Clases.Modelos;
-using BrivaTo.MAMBA.Memento.Clases.Modelos.Medios;
-using BrivaTo.MAMBA.parser;
-using BrivaTo.MAMBA.PropietarioBCF;
 using BrivaTo.MAMBA.Utilities.Clases.Modelos.Ayudantes;
 using BrivaTo.MAMBA.Utilities.Clases.Modelos.Base;
-using BrivaTo.MAMBA.Utilities.Clases.Modelos.Trazas;
 using BrivaTo.MAMBA.Utilities.Recursos;
 using ClosedXML.Excel;
 using Newtonsoft.Json;
@@ -600,7 +595,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
         {
             // The key collections are hash sets, so adding a key twice changes nothing and
             // removing an absent key is a no-op.
-            ITsComoVisiblesDescomposiciones.Add(claveDeIT);
+            conjuntoDeClaves1.Add(claveDeIT);
         }
         /// <summary>
         /// Marca un IT como invisible para el documento <see cref="Documento"/>
@@ -608,7 +603,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
         /// <param name="claveDeIT">El código del concepto Clave del IT</param>
         public void MarcarITDeDescomposicionesComoInvisible(string claveDeIT)
         {
-            _ = ITsComoVisiblesDescomposiciones.Remove(claveDeIT);
+            _ = conjuntoDeClaves1.Remove(claveDeIT);
         }
 
         /// <summary>
@@ -617,7 +612,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
         /// <returns>Una colección enumerable de las claves de los ITs marcados como visibles para el documento <see cref="Documento"/></returns>
         public System.Collections.Generic.IEnumerable<string> ObtenerClavesDeITDeDescomposicionesVisibles()
         {
-            return ITsComoVisiblesDescomposiciones;
+            return conjuntoDeClaves1;
         }
 
         /// <summary>
@@ -626,7 +621,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
         /// <param name="claveDeIT">El código del concepto Clave del IT</param>
         public void MarcarITDeConceptosComoVisible(string claveDeIT)
         {
-            ITsComoVisiblesConceptos.Add(claveDeIT);
+            conjuntoDeClaves2.Add(claveDeIT);
         }
         /// <summary>
         /// Marca un IT como invisible para el documento <see cref="Documento"/>
@@ -634,7 +629,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
         /// <param name="guidDeRótulo">El código del concepto Clave del IT</param>
         public void MarcarITDeConceptosComoInvisible(string guidDeRótulo)
         {
-            _ = ITsComoVisiblesConceptos.Remove(guidDeRótulo);
+            _ = conjuntoDeClaves2.Remove(guidDeRótulo);
         }
 
         /// <summary>
@@ -643,7 +638,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
         /// <returns>Una colección enumerable de las claves de los ITs marcados como visibles para el documento <see cref="Documento"/></returns>
         public System.Collections.Generic.IEnumerable<string> ObtenerClavesDeITDeConceptosVisibles()
         {
-            return ITsComoVisiblesConceptos;
+            return conjuntoDeClaves2;
         }
 
         /// <summary>
@@ -657,13 +652,13 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
             switch (precioVariaciónOImporte)
             {
                 case TipoDeClaveDeInformación.PrecioDeVariación:
-                    rótulosParaVariaciónDePrecioComoVisibles.Add(guidDeRótulo);
+                    conjuntoDeClaves4.Add(guidDeRótulo);
                     break;
                 case TipoDeClaveDeInformación.ImporteDeCertificación:
-                    rótulosParaImporteCertificacionComoVisibles.Add(guidDeRótulo);
+                    conjuntoDeClaves5.Add(guidDeRótulo);
                     break;
                 default:
-                    rótulosParaImporteMedicionComoVisibles.Add(guidDeRótulo);
+                    conjuntoDeClaves3.Add(guidDeRótulo);
                     break;
             }
         }
@@ -676,13 +671,13 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
             switch (precioVariaciónOImporte)
             {
                 case TipoDeClaveDeInformación.PrecioDeVariación:
-                    rótulosParaVariaciónDePrecioComoVisibles.Remove(guidDeRótulo);
+                    conjuntoDeClaves4.Remove(guidDeRótulo);
                     break;
                 case TipoDeClaveDeInformación.ImporteDeCertificación:
-                    rótulosParaImporteCertificacionComoVisibles.Remove(guidDeRótulo);
+                    conjuntoDeClaves5.Remove(guidDeRótulo);
                     break;
                 default:
-                    rótulosParaImporteMedicionComoVisibles.Remove(guidDeRótulo);
+                    conjuntoDeClaves3.Remove(guidDeRótulo);
                     break;
             }
         }
@@ -698,10 +693,10 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
             return precioVariaciónOImporte switch
             {
                 TipoDeClaveDeInformación.PrecioDeVariación =>
-                    rótulosParaVariaciónDePrecioComoVisibles,
+                    conjuntoDeClaves4,
                 TipoDeClaveDeInformación.ImporteDeCertificación =>
-                    rótulosParaImporteCertificacionComoVisibles,
-                _ => rótulosParaImporteMedicionComoVisibles
+                    conjuntoDeClaves5,
+                _ => conjuntoDeClaves3
             };
         }
 
@@ -865,7 +860,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
             }
 
             DeshacerRehacer = new Mementor(true);
-            descomposicionesRaiz = new ColecciónObservableConcurrente<Descomposición>();
+            descomposiciones = new ColecciónObservableConcurrente<Descomposición>();
             Conceptos = null;
             EstructuraDeCapítulos = null;
             Entidades = null;
@@ -891,11 +886,11 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
             ResiduosDeConstrucciónYDemolición = null;
             ResiduosDeConstrucciónYDemoliciónPorNaturaleza = null;
             Actividades = null;
-            ITsComoVisiblesDescomposiciones = new System.Collections.Generic.HashSet<string>();
-            ITsComoVisiblesConceptos = new System.Collections.Generic.HashSet<string>();
-            rótulosParaImporteMedicionComoVisibles = new System.Collections.Generic.HashSet<string>();
-            rótulosParaVariaciónDePrecioComoVisibles = new System.Collections.Generic.HashSet<string>();
-            rótulosParaImporteCertificacionComoVisibles = new System.Collections.Generic.HashSet<string>();
+            conjuntoDeClaves1 = new System.Collections.Generic.HashSet<string>();
+            conjuntoDeClaves2 = new System.Collections.Generic.HashSet<string>();
+            conjuntoDeClaves3 = new System.Collections.Generic.HashSet<string>();
+            conjuntoDeClaves4 = new System.Collections.Generic.HashSet<string>();
+            conjuntoDeClaves5 = new System.Collections.Generic.HashSet<string>();
             Incidencias = new AlmacénDeIncidencias(this);
             this.ControladorDeRefresco = new ControladorDeRefresco(this);
             DiseñoMediciones = new DiseñoColumnasMedición();
@@ -921,7 +916,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
             Entidades = new ColecciónObservableConcurrente<Entidad>();
             this.DatosGenerales = new DatosGenerales(this);
             Conceptos = new AlmacénDeConceptos(this);
-            descomposicionesRaiz = new ColecciónObservableConcurrente<Descomposición>();
+            descomposiciones = new ColecciónObservableConcurrente<Descomposición>();
 
             if (añadirConceptoRaiz)
             {
@@ -956,11 +951,11 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
             ResiduosDeConstrucciónYDemolición = null;
             ResiduosDeConstrucciónYDemoliciónPorNaturaleza = null;
             Actividades = new AlmacénDeActividades(this);
-            ITsComoVisiblesDescomposiciones = new System.Collections.Generic.HashSet<string>();
-            ITsComoVisiblesConceptos = new System.Collections.Generic.HashSet<string>();
-            rótulosParaImporteMedicionComoVisibles = new System.Collections.Generic.HashSet<string>();
-            rótulosParaVariaciónDePrecioComoVisibles = new System.Collections.Generic.HashSet<string>();
-            rótulosParaImporteCertificacionComoVisibles = new System.Collections.Generic.HashSet<string>();
+            conjuntoDeClaves1 = new System.Collections.Generic.HashSet<string>();
+            conjuntoDeClaves2 = new System.Collections.Generic.HashSet<string>();
+            conjuntoDeClaves3 = new System.Collections.Generic.HashSet<string>();
+            conjuntoDeClaves4 = new System.Collections.Generic.HashSet<string>();
+            conjuntoDeClaves5 = new System.Collections.Generic.HashSet<string>();
             Incidencias = new AlmacénDeIncidencias(this);
             this.ControladorDeRefresco = new ControladorDeRefresco(this);
             DiseñoMediciones = new DiseñoColumnasMedición();

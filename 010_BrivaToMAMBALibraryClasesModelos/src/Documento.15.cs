@@ -1,7 +1,6 @@
 using BrivaTo.MAMBA.Library.Interfaces;
 using BrivaTo.MAMBA.Utilities.Clases.Modelos;
 using BrivaTo.MAMBA.Utilities.Clases.Modelos.Ayudantes;
-using BrivaTo.MAMBA.Utilities.Clases.Modelos.Mediciones;
 using BrivaTo.MAMBA.Utilities.Recursos;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;

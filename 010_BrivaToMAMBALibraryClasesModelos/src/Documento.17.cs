@@ -5,20 +5,14 @@ using System.IO;
 using System.Linq;
 using System.Runtime.CompilerServices;
 using System.Threading.Tasks;
-using BrivaTo.MAMBA.Library.Clases.Conversores;
 using BrivaTo.MAMBA.Library.Clases.Modelos.Eventos;
 using BrivaTo.MAMBA.Library.Interfaces;
 using BrivaTo.MAMBA.Utilities;
 using BrivaTo.MAMBA.Utilities.Clases;
-using BrivaTo.MAMBA.Utilities.Clases.Comparadores;
 using BrivaTo.MAMBA.Utilities.Clases.Modelos.Base;
-using BrivaTo.MAMBA.Utilities.Clases.Modelos.Memento;
-using BrivaTo.MAMBA.Utilities.Helpers;
-using BrivaTo.MAMBA.Utilities.Interfaces.Memento;
 using BrivaTo.MAMBA.Utilities.Recursos;
 using Newtonsoft.Json;
 using NLog;
-using static BrivaTo.MAMBA.Utilities.MAMBA;
 
 namespace BrivaTo.MAMBA.Library.Clases.Modelos
 {

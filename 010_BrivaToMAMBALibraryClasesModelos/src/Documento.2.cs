@@ -1,30 +1,10 @@
-using BrivaTo.MAMBA.Collections.Clases.EventosArgumentos;
 using BrivaTo.MAMBA.Collections.Clases.Modelos;
-using BrivaTo.MAMBA.Collections.Clases.Modelos.Clasificaciones;
-using BrivaTo.MAMBA.Collections.Clases.Modelos.Depuradores;
-using BrivaTo.MAMBA.Collections.Clases.Modelos.Indexadores;
-using BrivaTo.MAMBA.Collections.Clases.Modelos.Interfaces;
-using BrivaTo.MAMBA.Collections.Clases.Ordenadores;
-using BrivaTo.MAMBA.Library.Clases.Exportadores.Diccionarios;
-using BrivaTo.MAMBA.Library.Clases.Exportadores.Informes;
-using BrivaTo.MAMBA.Library.Clases.Importadores.Certificaciones.EnBIM3D;
-using BrivaTo.MAMBA.Library.Clases.Importadores.Ficheros.Generales;
 using BrivaTo.MAMBA.Library.Clases.Modelos.Constantes;
-using BrivaTo.MAMBA.Library.Clases.PropagadoresDeExpresiones;
-using BrivaTo.MAMBA.Library.ElementosCompartidos.Constantes;
-using BrivaTo.MAMBA.Library.ElementosCompartidos.Delegates;
 using BrivaTo.MAMBA.Library.Interfaces;
 using BrivaTo.MAMBA.Utilities.Clases.Modelos.Atributos;
 using BrivaTo.MAMBA.Utilities.Clases.Modelos.Base;
-using BrivaTo.MAMBA.Utilities.Clases.Modelos.Delegates;
 using BrivaTo.MAMBA.Utilities.Clases.Modelos.Eventos;
-using BrivaTo.MAMBA.Utilities.Clases.Modelos.PropiedadesModificadas;
-using BrivaTo.MAMBA.Utilities.Extensiones;
 using BrivaTo.MAMBA.Utilities.Recursos;
-using BrivaTo.MAMBA.Utilities.Recursos.Resources;
-using IX.StandardExtensions.Comparers;
-using IX.StandardExtensions.ComponentModel;
-using IX.StandardExtensions.Extensions;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Serialization;
 using System;
@@ -32,13 +12,7 @@ using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Linq;
 using System.Linq.Expressions;
-using static BrivaTo.MAMBA.Library.Clases.Modelos.DeshacerRehacer;
-using static BrivaTo.MAMBA.Library.Clases.Utilidades.CertificacionesEnBim3d;
-using static BrivaTo.MAMBA.Library.Clases.Utilidades.SerializaciónDeMemento;
-using static BrivaTo.MAMBA.Utilities.Utilidades.DiccionarioDeStrings;
 using BrivaTo.MAMBA.Library.Clases.Modelos;
-using BrivaTo.MAMBA.Utilities.Clases.Modelos.Exportación;
-using BrivaTo.MAMBA.Library.Clases.Modelos.Recopilaciones.RecopilaciónDePropiedades;
 
 namespace BrivaTo.MAMBA.Library.Clases.Modelos
 {

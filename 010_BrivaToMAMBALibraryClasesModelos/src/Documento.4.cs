@@ -1,6 +1,4 @@
 using BrivaTo.MAMBA.Library.Clases.Modelos.Ayudantes;
-using BrivaTo.MAMBA.Library.Clases.Modelos.mBill;
-using BrivaTo.MAMBA.Library.Clases.Modelos.OpenTransformer;
 using BrivaTo.MAMBA.Library.Interfaces;
 using BrivaTo.MAMBA.Utilities.Clases.Modelos.Base;
 using BrivaTo.MAMBA.Utilities.Recursos;

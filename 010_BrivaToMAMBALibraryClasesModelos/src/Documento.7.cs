@@ -2,7 +2,6 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
 {
     #region Espacios de nombres
 
-    using BrivaTo.MAMBA.Library.Clases.Modelos.Base;
     using BrivaTo.MAMBA.Library.Clases.Modelos.Constantes;
     using BrivaTo.MAMBA.Library.Clases.Modelos.Eventos;
     using BrivaTo.MAMBA.Library.Interfaces;

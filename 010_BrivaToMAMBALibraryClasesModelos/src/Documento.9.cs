@@ -1,9 +1,5 @@
 using BrivaTo.MAMBA.Collections.Clases.Modelos;
-using BrivaTo.MAMBA.Library.Clases.Implementaciones;
-using BrivaTo.MAMBA.Library.Clases.Modelos.BC3.RegistrosSimples;
-using BrivaTo.MAMBA.Library.Clases.Recursos;
 using BrivaTo.MAMBA.Library.Interfaces;
-using BrivaTo.MAMBA.Utilities.Clases.Herramientas;
 using BrivaTo.MAMBA.Utilities.Clases.Modelos.Base;
 using Newtonsoft.Json;
 using System;
@@ -11,7 +7,6 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text;
-using BrivaTo.MAMBA.Library.Interfaces.Implementaciones;
 using BrivaTo.MAMBA.Utilities.Recursos;
 
 namespace BrivaTo.MAMBA.Library.Clases.Modelos;

@@ -1,4 +1,3 @@
-using BrivaTo.MAMBA.Library.Clases.Caché.Generacion.Interfaces;
 using BrivaTo.MAMBA.Library.Clases.Modelos.Ayudantes;
 using BrivaTo.MAMBA.Library.Clases.Modelos.Constantes;
 using BrivaTo.MAMBA.Library.Clases.Modelos.Eventos;
@@ -7,9 +6,7 @@ using BrivaTo.MAMBA.Memento.Clases.Base;
 using BrivaTo.MAMBA.Utilities.Clases.Modelos;
 using BrivaTo.MAMBA.Utilities.Clases.Modelos.Ayudantes;
 using BrivaTo.MAMBA.Utilities.Clases.Modelos.Base;
-using BrivaTo.MAMBA.Utilities.Proto.LCA;
 using BrivaTo.MAMBA.Utilities.Recursos;
-using BrivaTo.MAMBA.Utilities.Utilidades;
 using DocumentFormat.OpenXml.Drawing.Charts;
 using Newtonsoft.Json;
 using NLog;
@@ -21,13 +18,8 @@ using System.Data;
 using System.Linq;
 using System.Threading.Tasks;
 using System.Runtime.InteropServices;
-using BrivaTo.MAMBA.Library.Clases.Importadores;
-using BrivaTo.MAMBA.Utilities.Recursos.XSD;
-using BrivaTo.MAMBA.Library.Clases.Modelos.Ayudantes.Clases;
 using System.Threading;
 using Concepto = BrivaTo.MAMBA.Library.Clases.Modelos.Concepto;
-using Fuente = BrivaTo.MAMBA.Library.Clases.Modelos.Fuente;
-using Paleta = BrivaTo.MAMBA.Library.Clases.Modelos.Paleta;
 using Precio = BrivaTo.MAMBA.Library.Clases.Modelos.Precio;
 
 namespace BrivaTo.MAMBA.Library.Clases.Modelos

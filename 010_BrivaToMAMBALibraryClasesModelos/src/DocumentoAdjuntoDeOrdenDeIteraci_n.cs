@@ -4,7 +4,6 @@ using BrivaTo.MAMBA.Library.Clases.Base;
 using BrivaTo.MAMBA.Library.Clases.Modelos.Constantes;
 using BrivaTo.MAMBA.Library.Clases.Modelos.Ayudantes;
 using BrivaTo.MAMBA.Library.Interfaces;
-using BrivaTo.MAMBA.Library.Logic;
 using DocumentFormat.OpenXml;
 using DocumentFormat.OpenXml.Packaging;
 using System;
@@ -48,7 +47,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                 .ToList();
             List<PropiedadDeObjetoDeExportación> PropiedadesSeleccionablesDeObjetosAnidados =
                 new List<PropiedadDeObjetoDeExportación>();
-            ObtenerPropiedadesSeleccionablesDeObjetosAnidados(ref PropiedadesSeleccionablesDeObjetosAnidados);
+            ObtenerListadoPlanoDePropiedades(ref PropiedadesSeleccionablesDeObjetosAnidados);
             Propiedades = PropiedadesSeleccionablesDeObjetosAnidados;
         }
 

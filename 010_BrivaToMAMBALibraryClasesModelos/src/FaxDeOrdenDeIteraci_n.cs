@@ -6,11 +6,11 @@ using DocumentFormat.OpenXml.Packaging;
 using BrivaTo.MAMBA.Library.Clases.Modelos.Ayudantes;
 using BrivaTo.MAMBA.Library.Clases.Base;
 using BrivaTo.MAMBA.Library.Interfaces;
-using Recursos = BrivaTo.MAMBA.Utilities.Recursos.Resources;
 
 
 namespace BrivaTo.MAMBA.Library.Clases.Modelos
 {
+    using Recursos = BrivaTo.MAMBA.Utilities.Recursos.Resources;
     /// <summary>
     /// Representa una orden de iteración de faxes.
     /// </summary>
@@ -30,7 +30,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
             // A fresh list is filled by the base method and then assigned to Propiedades, so
             // Propiedades never shares a list with PropiedadesEnÁrbol.
             List<PropiedadDeObjetoDeExportación> propiedadesEnÁrbol = new List<PropiedadDeObjetoDeExportación>();
-            this.PoblarPropiedadDeObjetivoEnArbolDeObjetosDeExportación(ref propiedadesEnÁrbol);
+            this.ObtenerListadoPlanoDePropiedades(ref propiedadesEnÁrbol);
             this.Propiedades = propiedadesEnÁrbol;
         }
 

@@ -8,7 +8,6 @@ using System.Linq.Expressions;
 using System.Runtime.Serialization;
 using BrivaTo.MAMBA.Interfaces;
 using BrivaTo.MAMBA.Library.Clases.Modelos.Constantes;
-using BrivaTo.MAMBA.Library.Extensiones;
 using BrivaTo.MAMBA.Library.Interfaces;
 using BrivaTo.MAMBA.Utilities.Clases.Modelos.Atributos;
 using BrivaTo.MAMBA.Utilities.Clases.Modelos.Base;

@@ -439,7 +439,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                 {
                     switch (celdaALeer.DataType.Value)
                     {
-                        case CellValues.SharedString:
+                        case CellValues v when v == CellValues.SharedString:
                             // Without a shared string table, the raw index text is returned.
                             SharedStringTablePart sharedStringTablePart = documentoActual.WorkbookPart.GetPartsOfType<SharedStringTablePart>().FirstOrDefault();
                             if (sharedStringTablePart is not null)
@@ -449,20 +449,20 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                                 leido = sharedStringTablePart.SharedStringTable.ElementAt(int.Parse(leido)).InnerText;
                             }
                             break;
-                        case CellValues.Date:
+                        case CellValues v when v == CellValues.Date:
                             break;
-                        case CellValues.Number:
+                        case CellValues v when v == CellValues.Number:
                             break;
-                        case CellValues.Boolean:
+                        case CellValues v when v == CellValues.Boolean:
                             // Only the literal stored text "TRUE" becomes "true". Any other stored
                             // text gives "false".
                             leido = leido == "TRUE" ? "true" : "false";
                             break;
-                        case CellValues.Error:
+                        case CellValues v when v == CellValues.Error:
                             break;
-                        case CellValues.InlineString:
+                        case CellValues v when v == CellValues.InlineString:
                             break;
-                        case CellValues.String:
+                        case CellValues v when v == CellValues.String:
                             break;
                     }
                 }
@@ -652,7 +652,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
             workSheetPartActual.Worksheet.Save();
             if (fueEliminada)
             {
-                documentoAncestral.ReducirNumeroShared(indiceCompartido);
+                documentoAncestral.EliminarTextoDelDocumento(indiceCompartido);
             }
         }
         /// <summary>
@@ -673,7 +673,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
             workSheetPartActual.Worksheet.Save();
             if (fueEliminada)
             {
-                documentoAncestral.ReducirNumeroShared(indiceCompartido);
+                documentoAncestral.EliminarTextoDelDocumento(indiceCompartido);
             }
         }
         /// <summary>
@@ -695,15 +695,15 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
             numeroFila = ObtenerIndicesDeColumnaYFilaAPartirDeUnaReferenciaACelda(incluido)[1];
 
             Row fila;
-            if (sheetData.Elements<Row>().Where(cualquierFila => (int)cualquierFila.RowIndex == numeroFila).Count() != 0)
+            if (sheetData.Elements<Row>().Where(cualquierFila => (int)cualquierFila.RowIndex.Value == numeroFila).Count() != 0)
             {
-                fila = sheetData.Elements<Row>().Where(cualqueirFila => (int)cualqueirFila.RowIndex == numeroFila).First();
+                fila = sheetData.Elements<Row>().Where(cualqueirFila => (int)cualqueirFila.RowIndex.Value == numeroFila).First();
             }
             else
             {
                 // The new row goes before the first row with a higher index. When there is none,
                 // InsertBefore with null appends it at the end.
-                Row filaAnteriorACual = sheetData.Elements<Row>().Where(cualquierFila => (int)cualquierFila.RowIndex > numeroFila).OrderBy(cualquierFila => cualquierFila.RowIndex).FirstOrDefault();
+                Row filaAnteriorACual = sheetData.Elements<Row>().Where(cualquierFila => (int)cualquierFila.RowIndex.Value > numeroFila).OrderBy(cualquierFila => cualquierFila.RowIndex).FirstOrDefault();
                 fila = new Row() { RowIndex = (uint)numeroFila };
                 sheetData.InsertBefore(fila, filaAnteriorACual);
             }

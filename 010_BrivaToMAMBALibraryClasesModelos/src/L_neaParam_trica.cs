@@ -1,5 +1,3 @@
-using BrivaTo.MAMBA.Library.Clases.Servicios;
-using BrivaTo.MAMBA.Library.Clases.Servicios.Parser;
 using BrivaTo.MAMBA.Utilities.Clases.Modelos.Atributos;
 using BrivaTo.MAMBA.Utilities.Clases.Modelos.Base;
 using BrivaTo.MAMBA.Utilities.Clases.Modelos.Eventos;
@@ -10,7 +8,6 @@ using System.Linq;
 using BrivaTo.MAMBA.Utilities.Recursos;
 using BrivaTo.MAMBA.Library.Interfaces;
 using System.Text.RegularExpressions;
-using ConceptoDesPro.Interfaces;
 
 namespace BrivaTo.MAMBA.Library.Clases.Modelos
 {

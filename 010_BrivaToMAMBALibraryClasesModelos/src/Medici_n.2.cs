@@ -43,27 +43,27 @@ public partial class Medición : NotificaciónAVistas, ICertificable
         // when the field holds a value.
         get =>
             this.TipoDeMedición == TipoDeMedición.Normal || this.TipoDeMedición == TipoDeMedición.Expresión
-                ? this.ondse7ydYr
+                ? this.unidades
                 : null;
         set
         {
             // Writes are ignored silently when the value is unchanged or the parent concept is
             // locked; no undo entry, event or refresh is produced then.
-            if (value != this.ondse7ydYr && this.DescomposiciónAsociada.ConceptoPadre.Desbloqueado)
+            if (value != this.unidades && this.DescomposiciónAsociada.ConceptoPadre.Desbloqueado)
             {
-                var valorAnterior = this.ondse7ydYr;
+                var valorAnterior = this.unidades;
                 // The change is registered with undo/redo before the field is written, so the
-                // message receives the old value through ondse7ydYr and the new one through value.
+                // message receives the old value through unidades and the new one through value.
                 this.Documento.DeshacerRehacer.PropiedadModificada(this, () => Unidades, string.Format(
                     Resources
                         .MAMBAlibrary_Mementor_Medición_UnidadesCambiada,
                     DescomposiciónAsociada.ConceptoHijo.ValorDeCódigoAsociadoARótuloSeleccionado,
-                    this.ondse7ydYr,
+                    this.unidades,
                     value),
                     DescomposiciónAsociada.ConceptoHijo.EsCapítulo
                         ? MAMBAlibrary_Mementor_EtiquetasTiposBásicos_CapituloApariencia
                         : MAMBAlibrary_Mementor_EtiquetasTiposBásicos_EntradaApariencia);
-                this.ondse7ydYr = value;
+                this.unidades = value;
 
                 // The partial measurement is recomputed from the new units before views are
                 // notified, so views read a consistent total.
@@ -73,7 +73,7 @@ public partial class Medición : NotificaciónAVistas, ICertificable
                 this.Documento.ControladorDeRefresco.RefrescarControlesVisuales();
 
                 // Raised last, after views are refreshed, carrying the previous and new units.
-                wFah2fHwO8?.Invoke(this,
+                EventoDePropiedadModificada?.Invoke(this,
                     new ArgumentosDelEventoDeObjetoModificado(
                         nameof(Unidades),
                         typeof(decimal?),
@@ -154,12 +154,12 @@ public partial class Medición : NotificaciónAVistas, ICertificable
                         string.Format(
                             Resources.MAMBAlibrary_Mementor_Medición_ExpresiónCambiada,
                             DescomposiciónAsociada.ConceptoHijo.ValorDeCódigoAsociadoARótuloSeleccionado,
-                            O1LsQh5dvN,
+                            expresión,
                             expresiónLongitud),
                         DescomposiciónAsociada.ConceptoHijo.EsCapítulo
                             ? MAMBAlibrary_Mementor_EtiquetasTiposBásicos_CapituloApariencia
                             : MAMBAlibrary_Mementor_EtiquetasTiposBásicos_EntradaApariencia);
-                    this.O1LsQh5dvN = expresiónLongitud;
+                    this.expresión = expresiónLongitud;
                 }
 
                 // Recalculation must follow both the magnitude and the expression update, since
@@ -168,7 +168,7 @@ public partial class Medición : NotificaciónAVistas, ICertificable
                 this.Documento.SeHaModificado = true;
                 // Subscribers receive the value held before the change and the new one; the event
                 // fires before the batch is closed.
-                wFah2fHwO8?.Invoke(this,
+                EventoDePropiedadModificada?.Invoke(this,
                     new ArgumentosDelEventoDeObjetoModificado(
                         nameof(Longitud),
                         typeof(decimal?),
@@ -251,17 +251,17 @@ public partial class Medición : NotificaciónAVistas, ICertificable
                         string.Format(
                             Resources.MAMBAlibrary_Mementor_Medición_ExpresiónCambiada,
                             DescomposiciónAsociada.ConceptoHijo.ValorDeCódigoAsociadoARótuloSeleccionado,
-                            O1LsQh5dvN,
+                            expresión,
                             expresiónLongitud),
                         DescomposiciónAsociada.ConceptoHijo.EsCapítulo
                             ? MAMBAlibrary_Mementor_EtiquetasTiposBásicos_CapituloApariencia
                             : MAMBAlibrary_Mementor_EtiquetasTiposBásicos_EntradaApariencia);
-                    this.O1LsQh5dvN = expresiónLongitud;
+                    this.expresión = expresiónLongitud;
                 }
 
                 RecalcularMedición();
                 this.Documento.SeHaModificado = true;
-                wFah2fHwO8?.Invoke(this,
+                EventoDePropiedadModificada?.Invoke(this,
                     new ArgumentosDelEventoDeObjetoModificado(
                         nameof(Latitud),
                         typeof(decimal?),
@@ -342,17 +342,17 @@ public partial class Medición : NotificaciónAVistas, ICertificable
                         string.Format(
                             Resources.MAMBAlibrary_Mementor_Medición_ExpresiónCambiada,
                             DescomposiciónAsociada.ConceptoHijo.ValorDeCódigoAsociadoARótuloSeleccionado,
-                            O1LsQh5dvN,
+                            expresión,
                             expresiónLongitud),
                         DescomposiciónAsociada.ConceptoHijo.EsCapítulo
                             ? MAMBAlibrary_Mementor_EtiquetasTiposBásicos_CapituloApariencia
                             : MAMBAlibrary_Mementor_EtiquetasTiposBásicos_EntradaApariencia);
-                    this.O1LsQh5dvN = expresiónLongitud;
+                    this.expresión = expresiónLongitud;
                 }
 
                 RecalcularMedición();
                 this.Documento.SeHaModificado = true;
-                wFah2fHwO8?.Invoke(this,
+                EventoDePropiedadModificada?.Invoke(this,
                     new ArgumentosDelEventoDeObjetoModificado(
                         nameof(Altura),
                         typeof(decimal?),
@@ -385,7 +385,7 @@ public partial class Medición : NotificaciónAVistas, ICertificable
     [Display(Order = 19)]
     [DisponibilidadEnExportación(TipoDeValorMamba.Magnitudes)]
     [RefreshProperties(RefreshProperties.Repaint)]
-    public decimal? MediciónParcial => this.MhOsntLp0q;
+    public decimal? MediciónParcial => this.mediciónParcial;
 
     /// <summary>
     ///     Recupera la procedencia original del modelo.

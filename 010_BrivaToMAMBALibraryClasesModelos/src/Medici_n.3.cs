@@ -1,15 +1,10 @@
 using BrivaTo.MAMBA.Collections.Clases.Modelos;
-using BrivaTo.MAMBA.Library.Clases.Dominio;
-using BrivaTo.MAMBA.Library.Clases.Dominio.Certificaciones;
-using BrivaTo.MAMBA.Library.Clases.Interoperabilidad.BCC;
-using BrivaTo.MAMBA.Library.Clases.Interoperabilidad.Constantes;
 using BrivaTo.MAMBA.Library.Clases.Modelos.Constantes;
 using BrivaTo.MAMBA.Library.Interfaces;
 using BrivaTo.MAMBA.Utilities;
 using BrivaTo.MAMBA.Utilities.Clases.Modelos.Atributos;
 using BrivaTo.MAMBA.Utilities.Clases.Modelos.Base;
 using BrivaTo.MAMBA.Utilities.Clases.Modelos.Eventos;
-using BrivaTo.MAMBA.Utilities.Extensiones;
 using BrivaTo.MAMBA.Utilities.Recursos;
 using Newtonsoft.Json;
 using System;
@@ -43,22 +38,22 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
         {
             // BIM data is exposed only for measurement and expression lines; for any other type
             // the getter returns null even if a value is stored.
-            get => TipoDeMedición == TipoDeMedición.Medición || TipoDeMedición == TipoDeMedición.Expresión ? nZVsCOVcFh : null;
+            get => TipoDeMedición == TipoDeMedición.Medición || TipoDeMedición == TipoDeMedición.Expresión ? modeloBim : null;
             set
             {
                 // Reference comparison, so assigning an equal but distinct metadata object still
                 // records an undo step and raises the event.
-                if (ReferenceEquals(nZVsCOVcFh, value) ||
+                if (ReferenceEquals(modeloBim, value) ||
                     !DescomposiciónAsociada.ConceptoPadre.Desbloqueado) return;
 
-                var valorAnterior = nZVsCOVcFh;
+                var valorAnterior = modeloBim;
                 // The undo step is recorded before the backing field changes, so it captures the
                 // previous value.
                 Documento.DeshacerRehacer.PropiedadModificada(this, () => ModeloBim,
                     string.Format(Resources.MAMBAlibrary_Mementor_Medición_ModeloBimCambiado,
                         DescomposiciónAsociada.ConceptoHijo.ValorDeCódigoAsociadoARótuloSeleccionado),
                     DescomposiciónAsociada.ConceptoHijo.EsCapítulo ? nameof(Capítulo) : nameof(Partida));
-                nZVsCOVcFh = value;
+                modeloBim = value;
                 Documento.SeHaModificado = true;
                 // Also notifies MedicionesHijas and ModeloBim, unlike the other setters, so the
                 // parent's list of measurements refreshes.
@@ -66,7 +61,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                     nameof(DescomposiciónAsociada.MedicionesHijas), nameof(ModeloBim));
                 // The modified-object event fires last, after the document is flagged and views
                 // are notified, carrying old and new values.
-                wFah2fHwO8?.Invoke(this,
+                EventoDePropiedadModificada?.Invoke(this,
                     new ArgumentosDelEventoDeObjetoModificado(nameof(ModeloBim), typeof(MetadatosDeModeloBim),
                         valorAnterior, value));
             }
@@ -84,25 +79,25 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
         [DescripciónAMostrar("MAMBAlibrary_Atributos_Medición_CongeladaDescripción")]
         public bool Congelada
         {
-            get => UoXsyc16H2;
+            get => congelada;
             set
             {
                 // A manually generated measurement can never change its frozen state. A locked
                 // parent concept also blocks the change.
-                if (UoXsyc16H2 == value || GeneradaManualmente ||
+                if (congelada == value || GeneradaManualmente ||
                     !DescomposiciónAsociada.ConceptoPadre.Desbloqueado) return;
 
-                var legacyValue = UoXsyc16H2;
+                var legacyValue = congelada;
                 // The undo message is chosen from the state before the change. When the
                 // measurement was frozen, the message uses the unfrozen text.
                 Documento.DeshacerRehacer.PropiedadModificada(this, () => Congelada,
                     string.Format(Resources.MAMBAlibrary_Mementor_Medición_CongeladaCambiado,
-                        UoXsyc16H2
+                        congelada
                             ? Resources.MAMBAlibrary_General_Medición_Descongelada
                             : Resources.MAMBAlibrary_General_Medición_Congelada,
                         DescomposiciónAsociada.ConceptoHijo.ValorDeCódigoAsociadoARótuloSeleccionado),
                     DescomposiciónAsociada.ConceptoHijo.EsCapítulo ? nameof(Capítulo) : nameof(Partida));
-                UoXsyc16H2 = value;
+                congelada = value;
                 // While an undo/redo batch is running, the recursive recalculation from the first
                 // root decomposition is skipped. This avoids repeating it for every property
                 // change in the batch. Outside a batch, every freeze change triggers a full
@@ -112,7 +107,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                         .RecalcularEstadoDeCongelaciónDeMedicionesRecursivamente();
                 Documento.SeHaModificado = true;
                 NotificarAVistaCambioEnLaPropiedad(nameof(Documento.SeHaModificado));
-                wFah2fHwO8?.Invoke(this,
+                EventoDePropiedadModificada?.Invoke(this,
                     new ArgumentosDelEventoDeObjetoModificado(nameof(Congelada), typeof(bool), legacyValue, value));
             }
         }
@@ -134,23 +129,23 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
             // read null. Because the setter compares raw fields, assigning an empty string over
             // null still counts as a change.
             get => TipoDeMedición == TipoDeMedición.Medición || TipoDeMedición == TipoDeMedición.Expresión
-                ? wEks4lSwUm ?? string.Empty
+                ? tipoDelElementoBim ?? string.Empty
                 : null;
             set
             {
                 // Changes are ignored when the parent concept is locked; no undo step or
                 // notification is produced.
-                if (wEks4lSwUm == value || !DescomposiciónAsociada.ConceptoPadre.Desbloqueado) return;
+                if (tipoDelElementoBim == value || !DescomposiciónAsociada.ConceptoPadre.Desbloqueado) return;
 
-                var valorAnterior = wEks4lSwUm;
+                var valorAnterior = tipoDelElementoBim;
                 Documento.DeshacerRehacer.PropiedadModificada(this, () => TipoDelElementoBim,
                     string.Format(Resources.MAMBAlibrary_Mementor_Medición_TipoDelElementoBimCambiado,
                         DescomposiciónAsociada.ConceptoHijo.ValorDeCódigoAsociadoARótuloSeleccionado),
                     DescomposiciónAsociada.ConceptoHijo.EsCapítulo ? nameof(Capítulo) : nameof(Partida));
-                wEks4lSwUm = value;
+                tipoDelElementoBim = value;
                 Documento.SeHaModificado = true;
                 NotificarAVistaCambioEnLaPropiedad(nameof(Documento.SeHaModificado));
-                wFah2fHwO8?.Invoke(this,
+                EventoDePropiedadModificada?.Invoke(this,
                     new ArgumentosDelEventoDeObjetoModificado(nameof(TipoDelElementoBim), typeof(string), valorAnterior,
                         value));
             }
@@ -172,24 +167,24 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
             // Same type gating as the other BIM text fields: empty instead of null for measurement
             // and expression lines, null otherwise.
             get => TipoDeMedición == TipoDeMedición.Medición || TipoDeMedición == TipoDeMedición.Expresión
-                ? gHUsrxsvIx ?? string.Empty
+                ? nivel ?? string.Empty
                 : null;
             set
             {
-                if (gHUsrxsvIx == value || !DescomposiciónAsociada.ConceptoPadre.Desbloqueado) return;
+                if (nivel == value || !DescomposiciónAsociada.ConceptoPadre.Desbloqueado) return;
 
-                var valorAnterior = gHUsrxsvIx;
+                var valorAnterior = nivel;
                 // The undo message includes the old and new level names besides the child concept
                 // code.
                 Documento.DeshacerRehacer.PropiedadModificada(this, () => Nivel,
                     string.Format(Resources.MAMBAlibrary_Mementor_Medición_NivelCambiado,
-                        DescomposiciónAsociada.ConceptoHijo.ValorDeCódigoAsociadoARótuloSeleccionado, gHUsrxsvIx,
+                        DescomposiciónAsociada.ConceptoHijo.ValorDeCódigoAsociadoARótuloSeleccionado, nivel,
                         value),
                     DescomposiciónAsociada.ConceptoHijo.EsCapítulo ? nameof(Capítulo) : nameof(Partida));
-                gHUsrxsvIx = value;
+                nivel = value;
                 Documento.SeHaModificado = true;
                 NotificarAVistaCambioEnLaPropiedad(nameof(Documento.SeHaModificado));
-                wFah2fHwO8?.Invoke(this,
+                EventoDePropiedadModificada?.Invoke(this,
                     new ArgumentosDelEventoDeObjetoModificado(nameof(Nivel), typeof(string), valorAnterior, value));
             }
         }
@@ -210,22 +205,22 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
             // Non-BIM measurement types read an elevation of 0, whatever value is stored.
             get => TipoDeMedición != TipoDeMedición.Medición && TipoDeMedición != TipoDeMedición.Expresión
                 ? 0
-                : BQfsvtK0nf;
+                : cotaDeNivel;
             set
             {
-                if (BQfsvtK0nf == value || !DescomposiciónAsociada.ConceptoPadre.Desbloqueado) return;
+                if (cotaDeNivel == value || !DescomposiciónAsociada.ConceptoPadre.Desbloqueado) return;
 
-                var valorAnterior = BQfsvtK0nf;
+                var valorAnterior = cotaDeNivel;
                 // The undo text includes the old and new elevation values.
                 Documento.DeshacerRehacer.PropiedadModificada(this, () => CotaDeNivel,
                     string.Format(Resources.MAMBAlibrary_Mementor_Medición_CotaDeNivelCambiada,
                         DescomposiciónAsociada.ConceptoHijo.ValorDeCódigoAsociadoARótuloSeleccionado,
-                        BQfsvtK0nf, value),
+                        cotaDeNivel, value),
                     DescomposiciónAsociada.ConceptoHijo.EsCapítulo ? nameof(Capítulo) : nameof(Partida));
-                BQfsvtK0nf = value;
+                cotaDeNivel = value;
                 Documento.SeHaModificado = true;
                 NotificarAVistaCambioEnLaPropiedad(nameof(Documento.SeHaModificado));
-                wFah2fHwO8?.Invoke(this,
+                EventoDePropiedadModificada?.Invoke(this,
                     new ArgumentosDelEventoDeObjetoModificado(nameof(CotaDeNivel), typeof(decimal), valorAnterior,
                         value));
             }
@@ -246,21 +241,21 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
             // Same gating as the other BIM text fields. An empty string and null are distinct
             // stored values.
             get => TipoDeMedición == TipoDeMedición.Medición || TipoDeMedición == TipoDeMedición.Expresión
-                ? iOWsUFf3FE ?? string.Empty
+                ? códigoDeHabitación ?? string.Empty
                 : null;
             set
             {
-                if (iOWsUFf3FE == value || !DescomposiciónAsociada.ConceptoPadre.Desbloqueado) return;
+                if (códigoDeHabitación == value || !DescomposiciónAsociada.ConceptoPadre.Desbloqueado) return;
 
-                var valorAnterior = iOWsUFf3FE;
+                var valorAnterior = códigoDeHabitación;
                 Documento.DeshacerRehacer.PropiedadModificada(this, () => CódigoDeHabitación,
                     string.Format(Resources.MAMBAlibrary_Mementor_Medición_CódigoDeHabitaciónCambiado,
                         DescomposiciónAsociada.ConceptoHijo.ValorDeCódigoAsociadoARótuloSeleccionado),
                     DescomposiciónAsociada.ConceptoHijo.EsCapítulo ? nameof(Capítulo) : nameof(Partida));
-                iOWsUFf3FE = value;
+                códigoDeHabitación = value;
                 Documento.SeHaModificado = true;
                 NotificarAVistaCambioEnLaPropiedad(nameof(Documento.SeHaModificado));
-                wFah2fHwO8?.Invoke(this,
+                EventoDePropiedadModificada?.Invoke(this,
                     new ArgumentosDelEventoDeObjetoModificado(nameof(CódigoDeHabitación), typeof(string), valorAnterior,
                         value));
             }
@@ -298,22 +293,22 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
         [DisponibilidadEnExportación(TipoDeValorMamba.Booleano)]
         public bool GeneradaManualmente
         {
-            get => rGQsh5CJ0F;
+            get => generadaManualmente;
             // Only the class can set this flag. It follows the same locked-parent and undo rules
             // as the public setters.
             private set
             {
-                if (rGQsh5CJ0F == value || !DescomposiciónAsociada.ConceptoPadre.Desbloqueado) return;
+                if (generadaManualmente == value || !DescomposiciónAsociada.ConceptoPadre.Desbloqueado) return;
 
-                var valorAnterior = rGQsh5CJ0F;
+                var valorAnterior = generadaManualmente;
                 Documento.DeshacerRehacer.PropiedadModificada(this, () => GeneradaManualmente,
                     string.Format(Resources.MAMBAlibrary_Mementor_Medición_GeneradaManualmenteCambiado,
                         DescomposiciónAsociada.ConceptoHijo.ValorDeCódigoAsociadoARótuloSeleccionado),
                     DescomposiciónAsociada.ConceptoHijo.EsCapítulo ? nameof(Capítulo) : nameof(Partida));
-                rGQsh5CJ0F = value;
+                generadaManualmente = value;
                 Documento.SeHaModificado = true;
                 NotificarAVistaCambioEnLaPropiedad(nameof(Documento.SeHaModificado));
-                wFah2fHwO8?.Invoke(this, new ArgumentosDelEventoDeObjetoModificado(nameof(GeneradaManualmente),
+                EventoDePropiedadModificada?.Invoke(this, new ArgumentosDelEventoDeObjetoModificado(nameof(GeneradaManualmente),
                     typeof(bool), valorAnterior, value));
             }
         }
@@ -326,8 +321,8 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
         [Browsable(false)]
         public IList<ReglaDeMedición> ReglasQueLaGeneran
         {
-            get => GaNss1YGHO;
-            private set => GaNss1YGHO = value;
+            get => listaDeReglasDeMedición;
+            private set => listaDeReglasDeMedición = value;
         }
         /// <summary>
         /// Joins the rule codes with ";", for example "R1;R2". An empty list gives an empty string.
@@ -384,7 +379,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                     // rounded input.
                     rtUsWVVW12 = ObtenerPorcentajeCertificadoParcial(Documento.Certificaciones.CertificaciónActiva);
                     NotificarAVistaCambioEnLaPropiedad(nameof(Documento.SeHaModificado));
-                    wFah2fHwO8?.Invoke(this,
+                    EventoDePropiedadModificada?.Invoke(this,
                         new ArgumentosDelEventoDeObjetoModificado(nameof(PorcentajeCertificadoParcial), typeof(decimal),
                             valorAnterior, rtUsWVVW12));
                 }

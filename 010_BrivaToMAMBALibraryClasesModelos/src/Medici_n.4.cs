@@ -1,12 +1,10 @@
 using BrivaTo.MAMBA.Collections.Clases.Modelos;
-using BrivaTo.MAMBA.Library.Clases.Modelos.Auxiliares;
 using BrivaTo.MAMBA.Library.Clases.Modelos.Constantes;
 using BrivaTo.MAMBA.Library.Interfaces;
 using BrivaTo.MAMBA.Utilities.Clases;
 using BrivaTo.MAMBA.Utilities.Clases.Modelos.Atributos;
 using BrivaTo.MAMBA.Utilities.Clases.Modelos.Base;
 using BrivaTo.MAMBA.Utilities.Clases.Modelos.Eventos;
-using BrivaTo.MAMBA.Utilities.Clases.Modelos.Mementos.Base;
 using BrivaTo.MAMBA.Utilities.Recursos;
 using ClosedXML.Excel;
 using Newtonsoft.Json;
@@ -16,7 +14,6 @@ using System.ComponentModel;
 using System.ComponentModel.DataAnnotations;
 using System.Runtime.Serialization;
 using ColecciónConcurrente = BrivaTo.MAMBA.Collections.Clases.Modelos.ColecciónObservableConcurrente<BrivaTo.MAMBA.Library.Clases.Modelos.ValorCertificado>;
-using IMemento = BrivaTo.MAMBA.Utilities.Clases.Modelos.Mementos.Base.IMemento;
 
 namespace BrivaTo.MAMBA.Library.Clases.Modelos
 {
@@ -61,7 +58,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                         this.NotificarAVistaCambioEnLaPropiedad(nameof(this.CuantíaCertificadaParcial));
                         // Listeners get the old cached value and the value re-read from the
                         // certification, which may differ from what the caller assigned.
-                        this.wFah2fHwO8?.Invoke(this, new ArgumentosDelEventoDeObjetoModificado(nameof(this.CuantíaCertificadaParcial), typeof(decimal), vieja, this.LicsTsygCT));
+                        this.EventoDePropiedadModificada?.Invoke(this, new ArgumentosDelEventoDeObjetoModificado(nameof(this.CuantíaCertificadaParcial), typeof(decimal), vieja, this.LicsTsygCT));
                     }
                 }
             }
@@ -97,7 +94,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                         // the write, so the view and listeners see the stored result.
                         this.geTsbxA8lT = ObtenerPorcentajeCertificadoAOrigen(certificaciónActiva);
                         this.NotificarAVistaCambioEnLaPropiedad(nameof(this.PorcentajeCertificadoAOrigen));
-                        this.wFah2fHwO8?.Invoke(this, new ArgumentosDelEventoDeObjetoModificado(nameof(this.PorcentajeCertificadoAOrigen), typeof(decimal), vieja, this.geTsbxA8lT));
+                        this.EventoDePropiedadModificada?.Invoke(this, new ArgumentosDelEventoDeObjetoModificado(nameof(this.PorcentajeCertificadoAOrigen), typeof(decimal), vieja, this.geTsbxA8lT));
                     }
                 }
             }
@@ -133,7 +130,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                         // matches what CertificarCuantíaAOrigen stored.
                         this.RrksgyKNXL = this.ObtenerCuantíaCertificadaAOrigen(certificaciónActiva);
                         this.NotificarAVistaCambioEnLaPropiedad(nameof(this.CuantíaCertificadaAOrigen));
-                        this.wFah2fHwO8?.Invoke(this, new ArgumentosDelEventoDeObjetoModificado(nameof(this.CuantíaCertificadaAOrigen), typeof(decimal), vieja, this.RrksgyKNXL));
+                        this.EventoDePropiedadModificada?.Invoke(this, new ArgumentosDelEventoDeObjetoModificado(nameof(this.CuantíaCertificadaAOrigen), typeof(decimal), vieja, this.RrksgyKNXL));
                     }
                 }
             }
@@ -170,11 +167,11 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
         {
             get
             {
-                return this.UBtsPQONws;
+                return this.listaDeValoresCertificados;
             }
             private set
             {
-                this.UBtsPQONws = value;
+                this.listaDeValoresCertificados = value;
             }
         }
 
@@ -195,7 +192,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                 // of line returns null, and views can treat that as "not applicable".
                 if (this.TipoDeMedición == TipoDeMedición.Fórmula || this.TipoDeMedición == TipoDeMedición.Expresión)
                 {
-                    return this.N79sppUiGE ?? string.Empty;
+                    return this.comentarioEjemplar ?? string.Empty;
                 }
                 else
                 {
@@ -207,18 +204,18 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                 // Edits are ignored while the parent concept is locked. The undo entry must be
                 // recorded before the field changes, because PropiedadModificada captures the
                 // current value through the lambda.
-                if (this.N79sppUiGE != value && this.DescomposiciónAsociada.ConceptoPadre.Desbloqueado)
+                if (this.comentarioEjemplar != value && this.DescomposiciónAsociada.ConceptoPadre.Desbloqueado)
                 {
-                    string vieja = this.N79sppUiGE;
+                    string vieja = this.comentarioEjemplar;
                     // The undo text names the child concept's code. The shortcut hint is "Ctrl +
                     // R" for chapters and "Ctrl + M" otherwise.
                     this.Documento.DeshacerRehacer.PropiedadModificada(this, () => this.ComentarioDeEjemplar, string.Format(Resources.MAMBAlibrary_Mementor_Medición_ComentarioDeEjemplarCambiado, this.DescomposiciónAsociada.ConceptoHijo.ValorDeCódigoAsociadoARótuloSeleccionado), (this.DescomposiciónAsociada.ConceptoHijo.EsCapítulo) ? "Ctrl + R" : "Ctrl + M");
-                    this.N79sppUiGE = value;
+                    this.comentarioEjemplar = value;
                     // Marks the document as having unsaved changes before the views and listeners
                     // are notified.
                     this.Documento.SeHaModificado = true;
                     this.NotificarAVistaCambioEnLaPropiedad(nameof(this.ComentarioDeEjemplar));
-                    this.wFah2fHwO8?.Invoke(this, new ArgumentosDelEventoDeObjetoModificado(nameof(this.ComentarioDeEjemplar), typeof(string), vieja, value));
+                    this.EventoDePropiedadModificada?.Invoke(this, new ArgumentosDelEventoDeObjetoModificado(nameof(this.ComentarioDeEjemplar), typeof(string), vieja, value));
                 }
             }
         }
@@ -237,7 +234,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
             {
                 if (this.TipoDeMedición == TipoDeMedición.Fórmula || this.TipoDeMedición == TipoDeMedición.Expresión)
                 {
-                    return this.S3Us7kQKGu ?? string.Empty;
+                    return this.comentarioTipo ?? string.Empty;
                 }
                 else
                 {
@@ -249,14 +246,14 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                 // Follows the same rules as ComentarioDeEjemplar: the value must differ, the
                 // parent must be unlocked, and the undo entry is recorded before the field is
                 // overwritten.
-                if (this.S3Us7kQKGu != value && this.DescomposiciónAsociada.ConceptoPadre.Desbloqueado)
+                if (this.comentarioTipo != value && this.DescomposiciónAsociada.ConceptoPadre.Desbloqueado)
                 {
-                    string vieja = this.S3Us7kQKGu;
+                    string vieja = this.comentarioTipo;
                     this.Documento.DeshacerRehacer.PropiedadModificada(this, () => this.ComentarioDeTipo, string.Format(Resources.MAMBAlibrary_Mementor_Medición_ComentarioDeTipoCambiado, this.DescomposiciónAsociada.ConceptoHijo.ValorDeCódigoAsociadoARótuloSeleccionado), (this.DescomposiciónAsociada.ConceptoHijo.EsCapítulo) ? "Ctrl + R" : "Ctrl + M");
-                    this.S3Us7kQKGu = value;
+                    this.comentarioTipo = value;
                     this.Documento.SeHaModificado = true;
                     this.NotificarAVistaCambioEnLaPropiedad(nameof(this.ComentarioDeTipo));
-                    this.wFah2fHwO8?.Invoke(this, new ArgumentosDelEventoDeObjetoModificado(nameof(this.ComentarioDeTipo), typeof(string), vieja, value));
+                    this.EventoDePropiedadModificada?.Invoke(this, new ArgumentosDelEventoDeObjetoModificado(nameof(this.ComentarioDeTipo), typeof(string), vieja, value));
                 }
             }
         }
@@ -274,7 +271,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
             {
                 if (this.TipoDeMedición == TipoDeMedición.Fórmula || this.TipoDeMedición == TipoDeMedición.Expresión)
                 {
-                    return this.PWgsqjXjeB ?? string.Empty;
+                    return this.fase ?? string.Empty;
                 }
                 else
                 {
@@ -283,16 +280,16 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
             }
             set
             {
-                if (this.PWgsqjXjeB != value && this.DescomposiciónAsociada.ConceptoPadre.Desbloqueado)
+                if (this.fase != value && this.DescomposiciónAsociada.ConceptoPadre.Desbloqueado)
                 {
-                    string vieja = this.PWgsqjXjeB;
+                    string vieja = this.fase;
                     // The undo description also takes the old and new phase, so the previous value
                     // is passed before the field is overwritten.
-                    this.Documento.DeshacerRehacer.PropiedadModificada(this, () => this.Fase, string.Format(Resources.MAMBAlibrary_Mementor_Medición_FaseCambiada, this.DescomposiciónAsociada.ConceptoHijo.ValorDeCódigoAsociadoARótuloSeleccionado, this.PWgsqjXjeB, value), (this.DescomposiciónAsociada.ConceptoHijo.EsCapítulo) ? "Ctrl + R" : "Ctrl + M");
-                    this.PWgsqjXjeB = value;
+                    this.Documento.DeshacerRehacer.PropiedadModificada(this, () => this.Fase, string.Format(Resources.MAMBAlibrary_Mementor_Medición_FaseCambiada, this.DescomposiciónAsociada.ConceptoHijo.ValorDeCódigoAsociadoARótuloSeleccionado, this.fase, value), (this.DescomposiciónAsociada.ConceptoHijo.EsCapítulo) ? "Ctrl + R" : "Ctrl + M");
+                    this.fase = value;
                     this.Documento.SeHaModificado = true;
                     this.NotificarAVistaCambioEnLaPropiedad(nameof(this.Fase));
-                    this.wFah2fHwO8?.Invoke(this, new ArgumentosDelEventoDeObjetoModificado(nameof(this.Fase), typeof(string), vieja, value));
+                    this.EventoDePropiedadModificada?.Invoke(this, new ArgumentosDelEventoDeObjetoModificado(nameof(this.Fase), typeof(string), vieja, value));
                 }
             }
         }
@@ -310,7 +307,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
             {
                 if (this.TipoDeMedición == TipoDeMedición.Fórmula || this.TipoDeMedición == TipoDeMedición.Expresión)
                 {
-                    return this.MhZsE9OyPb ?? string.Empty;
+                    return this.opciónDeDiseño ?? string.Empty;
                 }
                 else
                 {
@@ -319,16 +316,16 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
             }
             set
             {
-                if (this.MhZsE9OyPb != value && this.DescomposiciónAsociada.ConceptoPadre.Desbloqueado)
+                if (this.opciónDeDiseño != value && this.DescomposiciónAsociada.ConceptoPadre.Desbloqueado)
                 {
-                    string vieja = this.MhZsE9OyPb;
+                    string vieja = this.opciónDeDiseño;
                     // The old design option is formatted into the undo text while the field still
                     // holds it.
-                    this.Documento.DeshacerRehacer.PropiedadModificada(this, () => this.OpciónDeDiseño, string.Format(Resources.MAMBAlibrary_Mementor_Medición_OpciónDeDiseñoCambiada, this.DescomposiciónAsociada.ConceptoHijo.ValorDeCódigoAsociadoARótuloSeleccionado, this.MhZsE9OyPb, value), (this.DescomposiciónAsociada.ConceptoHijo.EsCapítulo) ? "Ctrl + R" : "Ctrl + M");
-                    this.MhZsE9OyPb = value;
+                    this.Documento.DeshacerRehacer.PropiedadModificada(this, () => this.OpciónDeDiseño, string.Format(Resources.MAMBAlibrary_Mementor_Medición_OpciónDeDiseñoCambiada, this.DescomposiciónAsociada.ConceptoHijo.ValorDeCódigoAsociadoARótuloSeleccionado, this.opciónDeDiseño, value), (this.DescomposiciónAsociada.ConceptoHijo.EsCapítulo) ? "Ctrl + R" : "Ctrl + M");
+                    this.opciónDeDiseño = value;
                     this.Documento.SeHaModificado = true;
                     this.NotificarAVistaCambioEnLaPropiedad(nameof(this.OpciónDeDiseño));
-                    this.wFah2fHwO8?.Invoke(this, new ArgumentosDelEventoDeObjetoModificado(nameof(this.OpciónDeDiseño), typeof(string), vieja, value));
+                    this.EventoDePropiedadModificada?.Invoke(this, new ArgumentosDelEventoDeObjetoModificado(nameof(this.OpciónDeDiseño), typeof(string), vieja, value));
                 }
             }
         }
@@ -346,7 +343,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
             {
                 if (this.TipoDeMedición == TipoDeMedición.Fórmula || this.TipoDeMedición == TipoDeMedición.Expresión)
                 {
-                    return this.cm1sdV0EhM ?? string.Empty;
+                    return this.unidadRegistral ?? string.Empty;
                 }
                 else
                 {
@@ -355,16 +352,16 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
             }
             set
             {
-                if (this.cm1sdV0EhM != value && this.DescomposiciónAsociada.ConceptoPadre.Desbloqueado)
+                if (this.unidadRegistral != value && this.DescomposiciónAsociada.ConceptoPadre.Desbloqueado)
                 {
-                    string vieja = this.cm1sdV0EhM;
+                    string vieja = this.unidadRegistral;
                     // The old registry unit is formatted into the undo text while the field still
                     // holds it.
-                    this.Documento.DeshacerRehacer.PropiedadModificada(this, () => this.UnidadRegistral, string.Format(Resources.MAMBAlibrary_Mementor_Medición_UnidadRegistralCambiada, this.DescomposiciónAsociada.ConceptoHijo.ValorDeCódigoAsociadoARótuloSeleccionado, this.cm1sdV0EhM, value), (this.DescomposiciónAsociada.ConceptoHijo.EsCapítulo) ? "Ctrl + R" : "Ctrl + M");
-                    this.cm1sdV0EhM = value;
+                    this.Documento.DeshacerRehacer.PropiedadModificada(this, () => this.UnidadRegistral, string.Format(Resources.MAMBAlibrary_Mementor_Medición_UnidadRegistralCambiada, this.DescomposiciónAsociada.ConceptoHijo.ValorDeCódigoAsociadoARótuloSeleccionado, this.unidadRegistral, value), (this.DescomposiciónAsociada.ConceptoHijo.EsCapítulo) ? "Ctrl + R" : "Ctrl + M");
+                    this.unidadRegistral = value;
                     this.Documento.SeHaModificado = true;
                     this.NotificarAVistaCambioEnLaPropiedad(nameof(this.UnidadRegistral));
-                    this.wFah2fHwO8?.Invoke(this, new ArgumentosDelEventoDeObjetoModificado(nameof(this.UnidadRegistral), typeof(string), vieja, value));
+                    this.EventoDePropiedadModificada?.Invoke(this, new ArgumentosDelEventoDeObjetoModificado(nameof(this.UnidadRegistral), typeof(string), vieja, value));
                 }
             }
         }
@@ -411,10 +408,10 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
         {
             if (this.TipoDeMedición == TipoDeMedición.Expresión || this.TipoDeMedición == TipoDeMedición.Fórmula)
             {
-                decimal? vieja = this.MhOsntLp0q;
+                decimal? vieja = this.mediciónParcial;
                 // An invalid expression leaves the partial measurement null, not zero, so totals
                 // can tell an error apart from an empty result.
-                this.MhOsntLp0q = (this.EsVálidaLaExpresión(out decimal? resultado)) ? resultado : null;
+                this.mediciónParcial = (this.EsVálidaLaExpresión(out decimal? resultado)) ? resultado : null;
 
                 // Views are told about the change only when editing in the concept tree is
                 // enabled. Listeners are always notified, even when the value did not change.
@@ -423,7 +420,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                     this.NotificarAVistaCambioEnLaPropiedad(nameof(this.MediciónParcial));
                 }
 
-                this.wFah2fHwO8?.Invoke(this, new ArgumentosDelEventoDeObjetoModificado(nameof(this.MediciónParcial), typeof(decimal?), vieja, this.MhOsntLp0q));
+                this.EventoDePropiedadModificada?.Invoke(this, new ArgumentosDelEventoDeObjetoModificado(nameof(this.MediciónParcial), typeof(decimal?), vieja, this.mediciónParcial));
             }
         }
     }

@@ -8,7 +8,6 @@ using System.Text.RegularExpressions;
 using BrivaTo.MAMBA.Collections.Clases.Modelos;
 using BrivaTo.MAMBA.Library.Clases.Modelos.Constantes;
 using BrivaTo.MAMBA.Library.Clases.Modelos.Eventos;
-using BrivaTo.MAMBA.Library.Clases.Modelos.Interfaces;
 using BrivaTo.MAMBA.Library.Interfaces;
 using BrivaTo.MAMBA.Utilities.Clases.Modelos.Ayudantes;
 using BrivaTo.MAMBA.Utilities.Clases.Modelos.Atributos;
@@ -116,7 +115,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
     {
       // The event's old and new values are unboxed straight to decimal, so the sender must always
       // report them as boxed decimals. Null or any other type throws here.
-      this.jRBhYpMwSe?.Invoke(this, new ArgumentosDeValorCertificadoCambiado(sender as ValorCertificado, (decimal)e.ValorAnterior, (decimal)e.NuevoValor));
+      this.EventoDeValorCertificadoCambiado?.Invoke(this, new ArgumentosDeValorCertificadoCambiado(sender as ValorCertificado, (decimal)e.ValorAnterior, (decimal)e.NuevoValor));
     }
 
     /// <summary>
@@ -182,27 +181,27 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
       // passed, the clone stays attached to the same descomposición as the original.
       var clon = new Medición
       {
-        BQfsvtK0nf = this.BQfsvtK0nf,
-        V5hhO6LuHg = descomposiciónAsociada ?? this.DescomposiciónAsociada,
-        IYUhz7ND79 = true,
-        FaNsDk6DQG = this.TipoDeMedición,
-        DMOsFj9dXy = this.Notas?.ToString(),
-        O1LsQh5dvN = this.Expresión?.ToString(),
-        RbGsmKRJfY = this.Multiplicador,
+        cotaDeNivel = this.cotaDeNivel,
+        descomposiciónAsociada = descomposiciónAsociada ?? this.DescomposiciónAsociada,
+        desbloqueado = true,
+        tipoDeMedición = this.TipoDeMedición,
+        notas = this.Notas?.ToString(),
+        expresión = this.Expresión?.ToString(),
+        multiplicador = this.Multiplicador,
         Magnitudes = new ColecciónObservableConcurrente<decimal?> { this.Longitud, this.Latitud, this.Altura },
-        ondse7ydYr = this.Unidades,
-        MhOsntLp0q = this.MediciónParcial,
-        nZVsCOVcFh = clonarModeloBim ? this.ModeloBim : null,
-        UoXsyc16H2 = false,
-        wEks4lSwUm = this.TipoDelElementoBim?.ToString(),
-        gHUsrxsvIx = this.Nivel?.ToString(),
-        PWgsqjXjeB = this.Fase?.ToString(),
-        MhZsE9OyPb = this.OpciónDeDiseño?.ToString(),
-        cm1sdV0EhM = this.UnidadRegistral?.ToString(),
-        iOWsUFf3FE = this.CódigoDeHabitación?.ToString(),
-        N79sppUiGE = this.ComentarioDeEjemplar?.ToString(),
-        S3Us7kQKGu = this.ComentarioDeTipo?.ToString(),
-        rGQsh5CJ0F = true
+        unidades = this.Unidades,
+        mediciónParcial = this.MediciónParcial,
+        modeloBim = clonarModeloBim ? this.ModeloBim : null,
+        congelada = false,
+        tipoDelElementoBim = this.TipoDelElementoBim?.ToString(),
+        nivel = this.Nivel?.ToString(),
+        fase = this.Fase?.ToString(),
+        opciónDeDiseño = this.OpciónDeDiseño?.ToString(),
+        unidadRegistral = this.UnidadRegistral?.ToString(),
+        códigoDeHabitación = this.CódigoDeHabitación?.ToString(),
+        comentarioEjemplar = this.ComentarioDeEjemplar?.ToString(),
+        comentarioTipo = this.ComentarioDeTipo?.ToString(),
+        generadaManualmente = true
       };
 
       // These lists are copied element by element, so later edits to the clone's id lists do not
@@ -385,7 +384,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
         catch (Exception ex)
         {
           // A failed evaluation is logged and reported as invalid, and resultado stays null.
-          EJVharCYsT.Error(new LogEventInfo() { Message = string.Format(Resources.MAMBAlibrary_Logger_CualquierClase_ExcepciónEnMétodo, nameof(this.EsVálidaLaExpresión)), Properties = { { Medición_SerializarDatosDeLibro_ExcepciónError, ex }, }, });
+          registrador.Error(new LogEventInfo() { Message = string.Format(Resources.MAMBAlibrary_Logger_CualquierClase_ExcepciónEnMétodo, nameof(this.EsVálidaLaExpresión)), Properties = { { Medición_SerializarDatosDeLibro_ExcepciónError, ex }, }, });
           return false;
         }
       }

@@ -1,13 +1,9 @@
 namespace BrivaTo.MAMBA.Library.Clases.Modelos
 {
-    using Clases.Modelos.SeriesTemporales;
-    using Funciones.Auxiliares;
     using Interfaces;
     using MAMBA.Utilities.Clases;
-    using MAMBA.Utilities.Clases.Auxiliares;
     using MAMBA.Utilities.Clases.Modelos.Atributos;
     using MAMBA.Utilities.Clases.Modelos.Base;
-    using MAMBA.Utilities.Enumeraciones.LibreriaDeClases;
     using MAMBA.Utilities.Recursos;
     using Newtonsoft.Json;
     using System;
@@ -41,19 +37,19 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                 if (sonHuecos)
                 {
                     if (!this.IdentificadoresDeHuecosBim.Contains(identificadorDeElementoOHuecoBim))
-                    {   if (this.V5hhO6LuHg?.Documento != null)
+                    {   if (this.descomposiciónAsociada?.Documento != null)
                         {
                             this.IdentificadoresDeHuecosBim.Add(identificadorDeElementoOHuecoBim);
 
-                            this.V5hhO6LuHg.Documento.DeshacerRehacer.AñadirElemento(this.IdentificadoresDeHuecosBim,
+                            this.descomposiciónAsociada.Documento.DeshacerRehacer.AñadirElemento(this.IdentificadoresDeHuecosBim,
                             identificadorDeElementoOHuecoBim,
                             string.Format(
                                 Resources.MAMBAlibrary_Mementor_Medición_HuecoBimAñadido,
                                 identificadorDeElementoOHuecoBim,
-                                string.IsNullOrEmpty(this.N79sppUiGE) ?
+                                string.IsNullOrEmpty(this.comentarioEjemplar) ?
                                     string.Empty :
-                                    $" {this.N79sppUiGE} ",
-                                this.V5hhO6LuHg.ConceptoHijo.ValorDeCódigoAsociadoARótuloSeleccionado),
+                                    $" {this.comentarioEjemplar} ",
+                                this.descomposiciónAsociada.ConceptoHijo.ValorDeCódigoAsociadoARótuloSeleccionado),
                             Resources.MAMBAlibrary_Mementor_TareaMementor_Descripción);
                             this.Documento.SeHaModificado = true; 
                         }
@@ -61,19 +57,19 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                 }
                 else if (!this.IdentificadoresDeElementosBim.Contains(identificadorDeElementoOHuecoBim))
                 {
-                    if (this.V5hhO6LuHg?.Documento != null)
+                    if (this.descomposiciónAsociada?.Documento != null)
                     {
                         this.IdentificadoresDeElementosBim.Add(identificadorDeElementoOHuecoBim);
 
-                        this.V5hhO6LuHg.Documento.DeshacerRehacer.AñadirElemento(this.IdentificadoresDeElementosBim,  
+                        this.descomposiciónAsociada.Documento.DeshacerRehacer.AñadirElemento(this.IdentificadoresDeElementosBim,  
                             identificadorDeElementoOHuecoBim,
                             string.Format(
                                 Resources.MAMBAlibrary_Mementor_Medición_ElementoBimAñadido,
                                 identificadorDeElementoOHuecoBim,
-                                string.IsNullOrEmpty(this.N79sppUiGE) ?
+                                string.IsNullOrEmpty(this.comentarioEjemplar) ?
                                     string.Empty :
-                                    $" {this.N79sppUiGE} ",
-                                this.V5hhO6LuHg.ConceptoHijo.ValorDeCódigoAsociadoARótuloSeleccionado),
+                                    $" {this.comentarioEjemplar} ",
+                                this.descomposiciónAsociada.ConceptoHijo.ValorDeCódigoAsociadoARótuloSeleccionado),
                             Resources.MAMBAlibrary_Mementor_TareaMementor_Descripción);
                         this.Documento.SeHaModificado = true;
                     }
@@ -357,10 +353,10 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
         }
 
         public bool HayValorCertificado(Certificación certificaciónAConsultar) =>
-            this.ValoresCertificados.Any(valorCertificado => valorCertificado.CertificaciónAsociada == certificaciónAConsultar);
+            this.ValoresCertificados.Any(valorCertificado => valorCertificado.Certificación == certificaciónAConsultar);
         
         public ValorCertificado ObtenerValorCertificado(Certificación certificaciónAConsultar) =>
-            this.ValoresCertificados.FirstOrDefault(valorCertificado => valorCertificado.CertificaciónAsociada == certificaciónAConsultar);
+            this.ValoresCertificados.FirstOrDefault(valorCertificado => valorCertificado.Certificación == certificaciónAConsultar);
         
         /// <summary>
         /// The search starts at the period before the given one and never looks at the given period
@@ -374,7 +370,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
             {
                 valorCertificado =
                     this.ValoresCertificados.FirstOrDefault(valorCert =>
-                        valorCert.CertificaciónAsociada == certificaciónAConsultar);
+                        valorCert.Certificación == certificaciónAConsultar);
             }
 
             return valorCertificado;

@@ -5,13 +5,10 @@ using System.Reflection;
 using System.Runtime.Serialization;
 
 using BrivaTo.MAMBA.Collections.Clases.Modelos;
-using BrivaTo.MAMBA.Library.Helpers;
 using BrivaTo.MAMBA.Parser.Clases.Modelos;
 using BrivaTo.MAMBA.Utilities.Clases.Modelos.Atributos;
 using BrivaTo.MAMBA.Utilities.Clases.Modelos.Base;
-using BrivaTo.MAMBA.Utilities.Hrdw.Culturas;
 using BrivaTo.MAMBA.Utilities.Recursos;
-using BrivaTo.MAMBA.Library.Clases.Modelos.Extensiones;
 
 using ClosedXML.Excel;
 
@@ -88,42 +85,42 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
         [JsonConstructor]
         public Medición() : base()
         {
-            IYUhz7ND79 = true;
-            RbGsmKRJfY = decimal.One;
+            desbloqueado = true;
+            multiplicador = decimal.One;
             IdentificadoresDeElementosBim = new ColecciónObservableConcurrente<string> ();
             IdentificadoresDeHuecosBim = new ColecciónObservableConcurrente<string> ();
-            rGQsh5CJ0F = true;
+            generadaManualmente = true;
             ValoresCertificados = new ColecciónObservableConcurrente<ValorCertificado>();
             ReglasQueLaGeneran = new List<ReglaDeMedición>();
         }
 
         public Medición(Descomposición descomposición, string expresión, decimal unidades, IList<decimal?> magnitudes)
         {
-            V5hhO6LuHg = descomposición;
-            IYUhz7ND79 = true;
-            FaNsDk6DQG = Constantes.TipoDeMedición.LíneaNormal;
-            wEks4lSwUm = string.Empty;
-            N79sppUiGE = string.Empty;
-            S3Us7kQKGu = string.Empty;
-            DMOsFj9dXy = string.Empty;
-            O1LsQh5dvN = expresión;
-            RbGsmKRJfY = decimal.One;
-            ondse7ydYr = unidades;
+            descomposiciónAsociada = descomposición;
+            desbloqueado = true;
+            tipoDeMedición = Constantes.TipoDeMedición.LíneaNormal;
+            tipoDelElementoBim = string.Empty;
+            comentarioEjemplar = string.Empty;
+            comentarioTipo = string.Empty;
+            notas = string.Empty;
+            expresión = expresión;
+            multiplicador = decimal.One;
+            unidades = unidades;
             // The incoming magnitudes are copied into a new observable collection, so the caller's
             // list is not held; missing ones are filled by the call below.
             Magnitudes = new ColecciónObservableConcurrente<decimal?> (magnitudes);
-            gHUsrxsvIx = string.Empty;
+            nivel = string.Empty;
             // Without a level the elevation is -999, and the level name stays empty.
-            BQfsvtK0nf = -999m;
-            PWgsqjXjeB = string.Empty;
-            MhZsE9OyPb = string.Empty;
-            cm1sdV0EhM = string.Empty;
-            iOWsUFf3FE = string.Empty;
+            cotaDeNivel = -999m;
+            fase = string.Empty;
+            opciónDeDiseño = string.Empty;
+            unidadRegistral = string.Empty;
+            códigoDeHabitación = string.Empty;
             IdentificadoresDeElementosBim = new ColecciónObservableConcurrente<string> ();
             IdentificadoresDeHuecosBim = new ColecciónObservableConcurrente<string> ();
-            nZVsCOVcFh = null;
-            UoXsyc16H2 = false;
-            rGQsh5CJ0F = true;
+            modeloBim = null;
+            congelada = false;
+            generadaManualmente = true;
             ValoresCertificados = new ColecciónObservableConcurrente<ValorCertificado> ();
             ReglasQueLaGeneran = new List<ReglaDeMedición>();
 
@@ -140,28 +137,28 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
         /// </summary>
         public Medición(Descomposición descomposición, Constantes.TipoDeMedición tipo, string nombreDelTipo, string comentarioDeEjemplar, string comentarioDeTipo, string notas, string expresión, decimal multiplicador, decimal? unidades, IList<decimal?> magnitudes, ElementoBim nivel, string fase, string opciónDeDiseño, string unidadRegistral, string códigoDeHabitación, IList<ElementoBim> elementosBim, MetadatosDeModeloBim modeloBim, bool generadaManualmente)
         {
-            V5hhO6LuHg = descomposición;
-            IYUhz7ND79 = true;
-            FaNsDk6DQG = tipo;
-            wEks4lSwUm = nombreDelTipo;
-            N79sppUiGE = comentarioDeEjemplar;
-            S3Us7kQKGu = comentarioDeTipo;
-            DMOsFj9dXy = notas;
-            O1LsQh5dvN = expresión;
-            RbGsmKRJfY = multiplicador;
-            ondse7ydYr = unidades;
+            descomposiciónAsociada = descomposición;
+            desbloqueado = true;
+            tipoDeMedición = tipo;
+            tipoDelElementoBim = nombreDelTipo;
+            comentarioEjemplar = comentarioDeEjemplar;
+            comentarioTipo = comentarioDeTipo;
+            notas = notas;
+            expresión = expresión;
+            multiplicador = multiplicador;
+            unidades = unidades;
             Magnitudes = new ColecciónObservableConcurrente<decimal?> (magnitudes);
-            gHUsrxsvIx = nivel?.Nombre ?? string.Empty;
-            BQfsvtK0nf = nivel?.Elevación ?? -999m;
-            PWgsqjXjeB = fase;
-            MhZsE9OyPb = opciónDeDiseño;
-            cm1sdV0EhM = unidadRegistral;
-            iOWsUFf3FE = códigoDeHabitación;
+            nivel = nivel?.Nombre ?? string.Empty;
+            cotaDeNivel = nivel?.Elevación ?? -999m;
+            fase = fase;
+            opciónDeDiseño = opciónDeDiseño;
+            unidadRegistral = unidadRegistral;
+            códigoDeHabitación = códigoDeHabitación;
             IdentificadoresDeElementosBim = new ColecciónObservableConcurrente<string> (elementosBim.Select(cualquierElementoBim => cualquierElementoBim.Identificador));
             IdentificadoresDeHuecosBim = new ColecciónObservableConcurrente<string> ();
-            nZVsCOVcFh = modeloBim;
-            UoXsyc16H2 = false;
-            rGQsh5CJ0F = generadaManualmente;
+            modeloBim = modeloBim;
+            congelada = false;
+            generadaManualmente = generadaManualmente;
             ValoresCertificados = new ColecciónObservableConcurrente<ValorCertificado> ();
             ReglasQueLaGeneran = new List<ReglaDeMedición>();
 
@@ -171,16 +168,16 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
 
         public Medición(Descomposición descomposición, Constantes.TipoDeMedición tipo, string expresión, decimal? unidades, IList<decimal?> magnitudes, IList<ElementoBim> elementosBim, MetadatosDeModeloBim modeloBim, bool generadaManualmente)
         {
-            V5hhO6LuHg = descomposición;
-            IYUhz7ND79 = true;
-            FaNsDk6DQG = tipo;
-            DMOsFj9dXy = string.Empty;
-            O1LsQh5dvN = expresión;
-            RbGsmKRJfY = decimal.One;
-            ondse7ydYr = unidades;
+            descomposiciónAsociada = descomposición;
+            desbloqueado = true;
+            tipoDeMedición = tipo;
+            notas = string.Empty;
+            expresión = expresión;
+            multiplicador = decimal.One;
+            unidades = unidades;
             Magnitudes = new ColecciónObservableConcurrente<decimal?> (magnitudes);
-            nZVsCOVcFh = modeloBim;
-            UoXsyc16H2 = false;
+            modeloBim = modeloBim;
+            congelada = false;
             ValoresCertificados = new ColecciónObservableConcurrente<ValorCertificado> ();
 
             if (elementosBim != null && elementosBim.Any())
@@ -194,29 +191,29 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                 // Type, comments, level, phase, design option and registral unit are copied from
                 // the first element only; the rest of the list is assumed to share them.
                 TipoDelElementoBim = elementosBim.First ().Tipo;
-                N79sppUiGE = elementosBim.First().ComentarioDeEjemplar;
-                S3Us7kQKGu = elementosBim.First().ComentarioDeTipo;
+                comentarioEjemplar = elementosBim.First().ComentarioDeEjemplar;
+                comentarioTipo = elementosBim.First().ComentarioDeTipo;
                 // Unlike the other constructors, a missing level leaves the name null here rather
                 // than empty, and the elevation field is not set at all.
-                gHUsrxsvIx = elementosBim.First().Nivel?.Nombre;
-                PWgsqjXjeB = elementosBim.First().Fase;
-                MhZsE9OyPb = elementosBim.First().OpciónDeDiseño;
-                cm1sdV0EhM = elementosBim.First().UnidadRegistral;
+                nivel = elementosBim.First().Nivel?.Nombre;
+                fase = elementosBim.First().Fase;
+                opciónDeDiseño = elementosBim.First().OpciónDeDiseño;
+                unidadRegistral = elementosBim.First().UnidadRegistral;
             }
             else
             {
                 IdentificadoresDeElementosBim = new ColecciónObservableConcurrente<string> ();
                 IdentificadoresDeHuecosBim = new ColecciónObservableConcurrente<string> ();
                 TipoDelElementoBim = default;
-                N79sppUiGE = default;
-                S3Us7kQKGu = default;
-                gHUsrxsvIx = default;
-                PWgsqjXjeB = default;
-                MhZsE9OyPb = default;
-                cm1sdV0EhM = default;
+                comentarioEjemplar = default;
+                comentarioTipo = default;
+                nivel = default;
+                fase = default;
+                opciónDeDiseño = default;
+                unidadRegistral = default;
             }
 
-            rGQsh5CJ0F = generadaManualmente;
+            generadaManualmente = generadaManualmente;
             ReglasQueLaGeneran = new List<ReglaDeMedición>();
 
             AñadirMagnitudesSiFalta();
@@ -225,29 +222,29 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
 
         public Medición(Descomposición descomposición, Constantes.TipoDeMedición tipo, string nombreDelTipo, string comentarioDeEjemplar, string comentarioDeTipo, string notas, string expresión, decimal multiplicador, decimal unidades, IList<decimal?> magnitudes, ElementoBim nivel, string fase, string opciónDeDiseño, string unidadRegistral, string códigoDeHabitación, IList<string> huecosBim, MetadatosDeModeloBim modeloBim, bool generadaManualmente)
         {
-            V5hhO6LuHg = descomposición;
-            IYUhz7ND79 = true;
-            FaNsDk6DQG = tipo;
+            descomposiciónAsociada = descomposición;
+            desbloqueado = true;
+            tipoDeMedición = tipo;
             TipoDelElementoBim = nombreDelTipo;
-            N79sppUiGE = comentarioDeEjemplar;
-            S3Us7kQKGu = comentarioDeTipo;
-            DMOsFj9dXy = notas;
-            O1LsQh5dvN = expresión;
-            RbGsmKRJfY = multiplicador;
-            ondse7ydYr = unidades;
+            comentarioEjemplar = comentarioDeEjemplar;
+            comentarioTipo = comentarioDeTipo;
+            notas = notas;
+            expresión = expresión;
+            multiplicador = multiplicador;
+            unidades = unidades;
             Magnitudes = new ColecciónObservableConcurrente<decimal?> (magnitudes);
-            gHUsrxsvIx = nivel?.Nombre ?? string.Empty;
-            BQfsvtK0nf = nivel?.Elevación ?? -999m;
-            PWgsqjXjeB = fase;
-            MhZsE9OyPb = opciónDeDiseño;
-            cm1sdV0EhM = unidadRegistral;
-            iOWsUFf3FE = códigoDeHabitación;
+            nivel = nivel?.Nombre ?? string.Empty;
+            cotaDeNivel = nivel?.Elevación ?? -999m;
+            fase = fase;
+            opciónDeDiseño = opciónDeDiseño;
+            unidadRegistral = unidadRegistral;
+            códigoDeHabitación = códigoDeHabitación;
             IdentificadoresDeElementosBim = new ColecciónObservableConcurrente<string> ();
             // A null list of openings becomes an empty one so the collection is always created.
             IdentificadoresDeHuecosBim = new ColecciónObservableConcurrente<string> (huecosBim ?? new List<string> (default));
-            nZVsCOVcFh = modeloBim;
-            UoXsyc16H2 = false;
-            rGQsh5CJ0F = generadaManualmente;
+            modeloBim = modeloBim;
+            congelada = false;
+            generadaManualmente = generadaManualmente;
             ValoresCertificados = new ColecciónObservableConcurrente<ValorCertificado> ();
             ReglasQueLaGeneran = new List<ReglaDeMedición>();
 
@@ -257,28 +254,28 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
 
         public Medición(Descomposición descomposición, Constantes.TipoDeMedición tipo, string nombreDelTipo, string comentarioDeEjemplar, string comentarioDeTipo, string notas, string expresión, decimal multiplicador, decimal? unidades, IList<decimal?> magnitudes, ElementoBim nivel, string fase, string opciónDeDiseño, string unidadRegistral, string códigoDeHabitación, IList<string> idsDeElementosBim, MetadatosDeModeloBim modeloBim, bool generadaManualmente)
         {
-            V5hhO6LuHg = descomposición;
-            IYUhz7ND79 = true;
-            FaNsDk6DQG = tipo;
+            descomposiciónAsociada = descomposición;
+            desbloqueado = true;
+            tipoDeMedición = tipo;
             TipoDelElementoBim = nombreDelTipo;
-            N79sppUiGE = comentarioDeEjemplar;
-            S3Us7kQKGu = comentarioDeTipo;
-            DMOsFj9dXy = notas;
-            O1LsQh5dvN = expresión;
-            RbGsmKRJfY = multiplicador;
-            ondse7ydYr = unidades;
+            comentarioEjemplar = comentarioDeEjemplar;
+            comentarioTipo = comentarioDeTipo;
+            notas = notas;
+            expresión = expresión;
+            multiplicador = multiplicador;
+            unidades = unidades;
             Magnitudes = new ColecciónObservableConcurrente<decimal?> (magnitudes);
-            gHUsrxsvIx = nivel?.Nombre ?? string.Empty;
-            BQfsvtK0nf = nivel?.Elevación ?? -999m;
-            PWgsqjXjeB = fase;
-            MhZsE9OyPb = opciónDeDiseño;
-            cm1sdV0EhM = unidadRegistral;
-            iOWsUFf3FE = códigoDeHabitación;
+            nivel = nivel?.Nombre ?? string.Empty;
+            cotaDeNivel = nivel?.Elevación ?? -999m;
+            fase = fase;
+            opciónDeDiseño = opciónDeDiseño;
+            unidadRegistral = unidadRegistral;
+            códigoDeHabitación = códigoDeHabitación;
             IdentificadoresDeElementosBim = new ColecciónObservableConcurrente<string> (idsDeElementosBim);
             IdentificadoresDeHuecosBim = new ColecciónObservableConcurrente<string> ();
-            nZVsCOVcFh = modeloBim;
-            UoXsyc16H2 = false;
-            rGQsh5CJ0F = generadaManualmente;
+            modeloBim = modeloBim;
+            congelada = false;
+            generadaManualmente = generadaManualmente;
             ValoresCertificados = new ColecciónObservableConcurrente<ValorCertificado> ();
             ReglasQueLaGeneran = new List<ReglaDeMedición>();
 
@@ -347,7 +344,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
         public void AsignarValorACampoPrivadoDeMagnitudes(int índiceDeLaMagnitud, decimal? nuevoValor)
         { if (índiceDeLaMagnitud >= default(int) && índiceDeLaMagnitud < Magnitudes.Count) { Magnitudes[índiceDeLaMagnitud] = nuevoValor; } }
 
-        public Descomposición ObtenerDescomposición() => V5hhO6LuHg;
+        public Descomposición ObtenerDescomposición() => descomposiciónAsociada;
 
         #endregion
     }

@@ -1,5 +1,4 @@
 using BrivaTo.MAMBA.Collections.Clases.Modelos;
-using BrivaTo.MAMBA.Library.Clases.Estáticos;
 using BrivaTo.MAMBA.Library.Clases.Modelos.Atributos;
 using BrivaTo.MAMBA.Library.Clases.Modelos.Constantes;
 using BrivaTo.MAMBA.Library.Clases.Modelos.Eventos;
@@ -7,8 +6,6 @@ using BrivaTo.MAMBA.Library.Interfaces;
 using BrivaTo.MAMBA.Utilities.Clases.Modelos.Atributos;
 using BrivaTo.MAMBA.Utilities.Clases.Modelos.Base;
 using BrivaTo.MAMBA.Utilities.Clases.Modelos.Eventos;
-using BrivaTo.MAMBA.Utilities.Clases.Modelos.Excepciones;
-using BrivaTo.MAMBA.Utilities.Estáticos;
 using BrivaTo.MAMBA.Utilities.Recursos;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
@@ -192,6 +189,10 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
         /// Propagador de <see cref="ListaDeValoresCertificados"/>
         /// </summary>
         private ColecciónObservableConcurrente<ValorCertificado> listaDeValoresCertificados;
+
+        private ColecciónObservableConcurrente<string> gZpst5Dkjj, lXYswU86ux;
+
+        private decimal rtUsWVVW12, geTsbxA8lT, LicsTsygCT, RrksgyKNXL, Klhs8rgvar;
         #endregion
         #endregion
 
@@ -238,6 +239,11 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
         /// Registrador de eventos de la clase.
         /// </summary>
         private static readonly Logger registrador = LogManager.GetCurrentClassLogger();
+
+        /// <summary>
+        /// Nombres de las funciones del evaluador, que no cuentan como variables al validar una expresión.
+        /// </summary>
+        private static readonly IList<string> XHAsBRFHaF = BrivaTo.MAMBA.Parser.Clases.Modelos.Operadores.GenerarOperadores().Where(operador => operador.Símbolo.Length > 1).Select(operador => operador.Símbolo).ToList();
 
         /// <summary>
         /// Lista de propiedades a excluir de los mementos de cambio entre documentos de MAMBA.

@@ -29,7 +29,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
             // The base method populates a new list, which is assigned to Propiedades instead of
             // reusing PropiedadesEnÁrbol.
             List<PropiedadDeObjetoDeExportación> propiedadesEnÁrbol = new List<PropiedadDeObjetoDeExportación>();
-            this.PoblarPropiedadDeObjetivoEnArbolDeObjetosDeExportación(ref propiedadesEnÁrbol);
+            this.ObtenerListadoPlanoDePropiedades(ref propiedadesEnÁrbol);
             this.Propiedades = propiedadesEnÁrbol;
         }
 

@@ -15,7 +15,6 @@ using ConcurrentCollections;
 using NLog;
 using BrivaTo.MAMBA.Interfaces;
 using BrivaTo.MAMBA.Library.Clases.Modelos.Constantes;
-using BrivaTo.MAMBA.Library.Clases.Herramientas;
 using BrivaTo.MAMBA.Utilities.Clases.Modelos;
 using BrivaTo.MAMBA.Utilities.Clases.Modelos.Base;
 using BrivaTo.MAMBA.Utilities.Clases.Modelos.Ayudantes;

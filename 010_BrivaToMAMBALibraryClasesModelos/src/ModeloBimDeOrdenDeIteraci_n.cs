@@ -6,11 +6,11 @@ using DocumentFormat.OpenXml.Packaging;
 using BrivaTo.MAMBA.Library.Clases.Modelos.Ayudantes;
 using BrivaTo.MAMBA.Library.Clases.Base;
 using BrivaTo.MAMBA.Library.Interfaces;
-using Recursos = BrivaTo.MAMBA.Utilities.Recursos.Resources;
 
 
 namespace BrivaTo.MAMBA.Library.Clases.Modelos
 {
+    using Recursos = BrivaTo.MAMBA.Utilities.Recursos.Resources;
     /// <summary>
     /// Representa una orden de iteración de <see cref="MetadatosDeModeloBim"/>s.
     /// </summary>
@@ -29,7 +29,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
             // The base method fills a new list, which becomes Propiedades and is kept separate
             // from PropiedadesEnÁrbol.
             List<PropiedadDeObjetoDeExportación> propiedadesEnÁrbol = new List<PropiedadDeObjetoDeExportación>();
-            this.PoblarPropiedadDeObjetivoEnArbolDeObjetosDeExportación(ref propiedadesEnÁrbol);
+            this.ObtenerListadoPlanoDePropiedades(ref propiedadesEnÁrbol);
             this.Propiedades = propiedadesEnÁrbol;
         }
 

@@ -129,7 +129,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
             List<PropiedadDeObjetoDeExportación> PropiedadesEstructuradas = new List<PropiedadDeObjetoDeExportación>();
             // Estructuración fills the list from PropiedadesEnÁrbol, so it must run after that
             // list has been assigned.
-            Estructuración(ref PropiedadesEstructuradas);
+            ObtenerListadoPlanoDePropiedades(ref PropiedadesEstructuradas);
             Propiedades = PropiedadesEstructuradas;
         }
 

@@ -117,7 +117,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
             // it belongs to.
             PropiedadesEnÁrbol = typeof(ElementoBim).GetProperties().Where(cualquierPropiedad => cualquierPropiedad.EsUnaPropiedadDeExportación()).Select(cualquierMiembro => new PropiedadDeObjetoDeExportación(cualquierMiembro)).ToList();
             List<PropiedadDeObjetoDeExportación> PropiedadesEstructuradas = new List<PropiedadDeObjetoDeExportación>();
-            Estructuración(ref PropiedadesEstructuradas);
+            ObtenerListadoPlanoDePropiedades(ref PropiedadesEstructuradas);
             Propiedades = PropiedadesEstructuradas;
         }
 

@@ -9,7 +9,6 @@ using Newtonsoft.Json;
 using BrivaTo.MAMBA.Collections.Clases.Modelos;
 using System.Runtime.Serialization;
 using Newtonsoft.Json.Serialization;
-using BrivaTo.MAMBA.Library.Clases.Atributos;
 
 namespace BrivaTo.MAMBA.Library.Clases.Modelos
 {

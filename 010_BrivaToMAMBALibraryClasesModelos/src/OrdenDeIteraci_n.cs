@@ -1,7 +1,6 @@
 using BrivaTo.MAMBA.Collections.Clases.Modelos;
 using BrivaTo.MAMBA.Library.Clases.Modelos.Constantes;
 using BrivaTo.MAMBA.Library.Interfaces;
-using BrivaTo.MAMBA.Utilities.Clases.Utilidades;
 using Newtonsoft.Json;
 using System;
 using System.Linq;

@@ -15,7 +15,6 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
     using BrivaTo.MAMBA.Interfaces;
     using BrivaTo.MAMBA.Interfaces.Clases.Modelos;
     using BrivaTo.MAMBA.Library.Interfaces;
-    using BrivaTo.MAMBA.Library.Tipos;
 
 
     #region Sección de clases para iteraciones por favoritos
@@ -144,7 +143,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
             // properties are derived from it on the next lines.
             PropiedadesEnÁrbol = typeof(ElementoBim).GetProperties().Where(cualquierPropiedad => cualquierPropiedad.EsUnaPropiedadDeExportación()).Select(cualquierMiembro => new PropiedadDeObjetoDeExportación(cualquierMiembro, null)).ToList();
             var propiedades = new List<PropiedadDeObjetoDeExportación>();
-            ObtenerPropiedadesDeExportaciónActuales(ref propiedades);
+            ObtenerListadoPlanoDePropiedades(ref propiedades);
             Propiedades = propiedades;
         }
 
@@ -199,7 +198,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
             // the entity's own members.
             PropiedadesEnÁrbol = typeof(Entidad).GetProperties().Where(cualquierPropiedad => cualquierPropiedad.EsUnaPropiedadDeExportación()).Select(cualquierMiembro => new PropiedadDeObjetoDeExportación(cualquierMiembro, null)).ToList();
             var propiedades = new List<PropiedadDeObjetoDeExportación>();
-            ObtenerPropiedadesDeExportaciónActuales(ref propiedades);
+            ObtenerListadoPlanoDePropiedades(ref propiedades);
             Propiedades = propiedades;
         }
 
@@ -268,7 +267,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
             // than having one of their own.
             PropiedadesEnÁrbol = typeof(ElementoBim).GetProperties().Where(cualquierPropiedad => cualquierPropiedad.EsUnaPropiedadDeExportación()).Select(cualquierMiembro => new PropiedadDeObjetoDeExportación(cualquierMiembro, null)).ToList();
             var propiedades = new List<PropiedadDeObjetoDeExportación>();
-            ObtenerPropiedadesDeExportaciónActuales(ref propiedades);
+            ObtenerListadoPlanoDePropiedades(ref propiedades);
             Propiedades = propiedades;
         }
 

@@ -58,7 +58,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
             var propiedadesParaSerjsonizadas = new List<PropiedadDeObjetoDeExportación>();
             // The flattened list is filled from PropiedadesEnÁrbol, so that tree must be assigned
             // before this call.
-            JsonearÁrbolDePropiedades(ref propiedadesParaSerjsonizadas);
+            ObtenerListadoPlanoDePropiedades(ref propiedadesParaSerjsonizadas);
             Propiedades = propiedadesParaSerjsonizadas;
         }
 

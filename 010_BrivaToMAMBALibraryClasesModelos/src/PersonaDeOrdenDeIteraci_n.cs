@@ -57,7 +57,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
             var propiedadesParaSerjsonizadas = new List<PropiedadDeObjetoDeExportación>();
             // The flattened list is built from PropiedadesEnÁrbol, which therefore has to be set
             // first.
-            JsonearÁrbolDePropiedades(ref propiedadesParaSerjsonizadas);
+            ObtenerListadoPlanoDePropiedades(ref propiedadesParaSerjsonizadas);
             Propiedades = propiedadesParaSerjsonizadas;
         }
 

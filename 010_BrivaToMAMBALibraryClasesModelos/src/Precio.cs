@@ -95,7 +95,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
 
 					// The undo entry is recorded before the field changes, so it captures the
 					// previous label.
-					Concepto.Documento.DeshacerRehacer.PropiedadModificada(this, () => RótuloDeIdentificación, String.Format(Resources.MAMBAlibrary_Mementor_Precio_RótuloDeIdentificaciónCambiado, _decValorDePrecio, _clsRótuloDeIdentificación == null ? Resources.MAMBAlibrary_General_Código_Nulo : _clsRótuloDeIdentificación.Valor, value == null ? Resources.MAMBAlibrary_General_Código_Nulo : value.Valor), Concepto.EsCapítulo ? nameof(Concepto.Capítulos) : nameof(Concepto.Partidas));
+					Concepto.Documento.DeshacerRehacer.PropiedadModificada(this, () => RótuloDeIdentificación, String.Format(Resources.MAMBAlibrary_Mementor_Precio_RótuloDeIdentificaciónCambiado, _decValorDePrecio, _clsRótuloDeIdentificación == null ? Resources.MAMBAlibrary_General_Código_Nulo : _clsRótuloDeIdentificación.Valor, value == null ? Resources.MAMBAlibrary_General_Código_Nulo : value.Valor), Concepto.EsCapítulo ? "Capítulos" : "Partidas");
 
 					#endregion
 
@@ -112,7 +112,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
 						Concepto.Documento.DeshacerRehacer.FinalizarLote();
 
 						NotificarAVistaCambioEnLaPropiedad(nameof(IdentificadorDePrecio), nameof(VariaciónPorcentualRespectoDeRótuloSeleccionado));
-						Concepto.NotificarAVistaCambioEnLaPropiedad(nameof(Concepto.ValorDelPrecioAsociadoARótulo));
+						Concepto.NotificarAVistaCambioEnLaPropiedad(nameof(Concepto.PrecioAsociadoARótulo));
 
 						Concepto.Documento.ControladorDeRefresco.RefrescarControlesVisuales(false);
 					}
@@ -144,7 +144,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
 					var blnIniciado = Concepto.Documento.DeshacerRehacer.ComenzarLote
 					(
 						string.Format(Resources.MAMBAlibrary_Mementor_Precio_ValorDePrecioCambiado, Concepto.ValorDeCódigoAsociadoARótuloSeleccionado, ValorDePrecio, Concepto.Documento.DatosGenerales.Divisa, value, Concepto.Documento.DatosGenerales.Divisa),
-						Concepto.EsCapítulo ? nameof(Concepto.Capítulos) : nameof(Concepto.Partidas)
+						Concepto.EsCapítulo ? "Capítulos" : "Partidas"
 					);
 
 
@@ -152,7 +152,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
 					// needs both the old and the new value.
 					var decValorAntiguo = _decValorDePrecio;
 
-					Concepto.Documento.DeshacerRehacer.PropiedadModificada(this, () => ValorDePrecio, String.Format(Resources.MAMBAlibrary_Mementor_Precio_ValorDePrecioCambiado, Concepto.ValorDeCódigoAsociadoARótuloSeleccionado, _decValorDePrecio, Concepto.Documento.DatosGenerales.Divisa, value, Concepto.Documento.DatosGenerales.Divisa), Concepto.EsCapítulo ? nameof(Concepto.Capítulos) : nameof(Concepto.Partidas));
+					Concepto.Documento.DeshacerRehacer.PropiedadModificada(this, () => ValorDePrecio, String.Format(Resources.MAMBAlibrary_Mementor_Precio_ValorDePrecioCambiado, Concepto.ValorDeCódigoAsociadoARótuloSeleccionado, _decValorDePrecio, Concepto.Documento.DatosGenerales.Divisa, value, Concepto.Documento.DatosGenerales.Divisa), Concepto.EsCapítulo ? "Capítulos" : "Partidas");
 
 					#endregion
 
@@ -164,8 +164,8 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
 					{
 						Concepto.Documento.DeshacerRehacer.FinalizarLote();
 
-						NotificarAVistaCambioEnLaPropiedad(nameof(ValorDePrecio), nameof(IdentificadorDePrecio), nameof(VariaciónPorcentualRespectoDeRótuloSeleccionado), nameof(Concepto.ValorDelPrecioAsociadoARótulo));
-						Concepto.NotificarAVistaCambioEnLaPropiedad(nameof(Concepto.ValorDelPrecioAsociadoARótulo));
+						NotificarAVistaCambioEnLaPropiedad(nameof(ValorDePrecio), nameof(IdentificadorDePrecio), nameof(VariaciónPorcentualRespectoDeRótuloSeleccionado), nameof(Concepto.PrecioAsociadoARótulo));
+						Concepto.NotificarAVistaCambioEnLaPropiedad(nameof(Concepto.PrecioAsociadoARótulo));
 
 						Concepto.Documento.ControladorDeRefresco.RefrescarControlesVisuales(false);
 					}
@@ -227,7 +227,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
 					Concepto.Documento.DeshacerRehacer.PropiedadModificada(this,
 																		   () => Fecha,
 																		   String.Format(Resources.MAMBAlibrary_Mementor_Precio_FechaDePrecioCambiada, ValorDePrecio, _dtmFechaDePrecio.ToString("dd/MM/yyyy"), value.ToString("dd/MM/yyyy")),
-																		   Concepto.EsCapítulo ? nameof(Concepto.Capítulos) : nameof(Concepto.Partidas));
+																		   Concepto.EsCapítulo ? "Capítulos" : "Partidas");
 
 					#endregion
 

@@ -1,12 +1,9 @@
 using BrivaTo.MAMBA.Collections.Clases.Modelos;
 using BrivaTo.MAMBA.Library.Clases.Modelos.Constantes;
-using BrivaTo.MAMBA.Library.Clases.Modelos.Resolutores;
-using BrivaTo.MAMBA.Library.Extensiones;
 using BrivaTo.MAMBA.Library.Interfaces;
 using BrivaTo.MAMBA.Parser.Clases;
 using BrivaTo.MAMBA.Utilities.Clases.Modelos.Atributos;
 using BrivaTo.MAMBA.Utilities.Clases.Modelos.Base;
-using BrivaTo.MAMBA.Utilities.Clases.Modelos.Constantes;
 using Newtonsoft.Json;
 using System;
 using System.Collections;
@@ -244,9 +241,9 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
 
                     Documento?.DeshacerRehacer.PropiedadModificada(this, () => UtilizarRutaDeCapítulos, string.Format(MAMBAlibrary_Mementor_ReglaDeMedición_UtilizarRutaDeCapítulosCambiada, _Código, value));
                     _UtilizarRutaDeCapítulos = value;
-                    // A measurement that is not Correcto is marked Desactualizado. A Correcto
+                    // A measurement already taken is marked Desactualizado. A NoMedido
                     // result is left unchanged.
-                    if (FiltroBim.ResultadoDeMedición != EstadoDeMedición.Correcto)
+                    if (FiltroBim.ResultadoDeMedición != EstadoDeMedición.NoMedido)
                         FiltroBim.ResultadoDeMedición = EstadoDeMedición.Desactualizado;
                     // Setting the other flag re-enters its setter. That recursion stops because
                     // the other setter sets this flag to false only when its own value is true,
@@ -283,7 +280,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
 
                     Documento?.DeshacerRehacer.PropiedadModificada(this, () => UtilizarRutaDeBancoDePrecios, string.Format(MAMBAlibrary_Mementor_ReglaDeMedición_UtilizarRutaDeBancoDePreciosCambiada, Código, value));
                     _UtilizarRutaDeBancoDePrecios = value;
-                    if (FiltroBim.ResultadoDeMedición != EstadoDeMedición.Correcto)
+                    if (FiltroBim.ResultadoDeMedición != EstadoDeMedición.NoMedido)
                         FiltroBim.ResultadoDeMedición = EstadoDeMedición.Desactualizado;
                     if (_UtilizarRutaDeBancoDePrecios)
                         UtilizarRutaDeCapítulos = false;

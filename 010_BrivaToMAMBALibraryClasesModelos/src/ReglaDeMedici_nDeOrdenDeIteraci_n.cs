@@ -1,5 +1,4 @@
 using BrivaTo.MAMBA.Library.Clases.Base;
-using BrivaTo.MAMBA.Library.Clases.Base.ElementosDeOrdenDeIteración;
 using BrivaTo.MAMBA.Library.Clases.Modelos.Ayudantes;
 using BrivaTo.MAMBA.Library.Interfaces;
 using BrivaTo.MAMBA.Utilities.Recursos;
@@ -83,7 +82,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
             PropiedadesEnÁrbol = typeof(ReglaDeMedición).GetProperties().Where(cualquierPropiedad => cualquierPropiedad.EsUnaPropiedadDeExportación()).Select(cualquierMiembro => new PropiedadDeObjetoDeExportación(cualquierMiembro)).ToList();
 
             var ret = new List<PropiedadDeObjetoDeExportación>();
-            ProcesarArbol(ref ret);
+            ObtenerListadoPlanoDePropiedades(ref ret);
 
             Propiedades = ret;
         }

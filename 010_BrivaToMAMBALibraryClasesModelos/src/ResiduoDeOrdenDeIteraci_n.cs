@@ -39,7 +39,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
             var todasLasPropiedadesEnListado = new List<PropiedadDeObjetoDeExportación>();
             // Propiedades is filled by flattening the tree just built, so PropiedadesEnÁrbol must
             // be assigned before this call.
-            ObtenerTodasLasPropiedadesEnListado(ref todasLasPropiedadesEnListado);
+            ObtenerListadoPlanoDePropiedades(ref todasLasPropiedadesEnListado);
             Propiedades = todasLasPropiedadesEnListado;
         }
 

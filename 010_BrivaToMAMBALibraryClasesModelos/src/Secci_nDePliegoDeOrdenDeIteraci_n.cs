@@ -84,7 +84,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
             var hijos = new List<PropiedadDeObjetoDeExportación>();
             // The tree must be assigned to PropiedadesEnÁrbol before this call, since the children
             // are built from it.
-            AgregarMiembrosEnÁrbol(ref hijos);
+            ObtenerListadoPlanoDePropiedades(ref hijos);
 
             Propiedades = hijos;
 

@@ -11,7 +11,7 @@ using BrivaTo.MAMBA.Library.Clases.Modelos.Constantes;
 using BrivaTo.MAMBA.Library.Interfaces;
 using BrivaTo.MAMBA.Utilities.Clases.Modelos.Base;
 using ConcurrentCollections;
-using IX.StandardExtensions.Contracts;
+using JetBrains.Annotations;
 using ICategoríaBim = BrivaTo.MAMBA.Interfaces.ICategoríaBim;
 namespace BrivaTo.MAMBA.Library.Clases.Modelos
 {
@@ -365,7 +365,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
 			int estado = 1;
 			if (modeloBim.CargadoComoReferencia)
 			{
-				estado |= (int)TipoDeEstado.Referenciado;
+				estado |= (int)TipoDeEstado.CargadoComoReferencia;
 			}
 			_estadoPorModelosBim.AddOrUpdate(modeloBim, estado, (MetadatosDeModeloBim cualquierModelo, int cualquierValor) => estado);
 		}
@@ -1377,7 +1377,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
 			if (modeloBim != null)
 			{
 				// Referencing only changes the model state; element states are left alone.
-				ModificarEstadoDeModeloBim(modeloBim, TipoDeEstado.Referenciado, new bool?(true));
+				ModificarEstadoDeModeloBim(modeloBim, TipoDeEstado.CargadoComoReferencia, new bool?(true));
 				if (invocarEvento && this.EventoDeEstadoDeElementosBimCambiado != null)
 				{
 					this.EventoDeEstadoDeElementosBimCambiado(this, EventArgs.Empty);
@@ -1389,7 +1389,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
 		{
 			if (modeloBim != null)
 			{
-				ModificarEstadoDeModeloBim(modeloBim, TipoDeEstado.Referenciado, new bool?(false));
+				ModificarEstadoDeModeloBim(modeloBim, TipoDeEstado.CargadoComoReferencia, new bool?(false));
 				if (invocarEvento && this.EventoDeEstadoDeElementosBimCambiado != null)
 				{
 					this.EventoDeEstadoDeElementosBimCambiado(this, EventArgs.Empty);

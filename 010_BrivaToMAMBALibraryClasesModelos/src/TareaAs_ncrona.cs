@@ -350,7 +350,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
     /// <param name="frecuenciaDeActualización">
     ///    Cada cuántas iteraciones será actualizada la barra de progreso en la IU.
     /// </param>
-    public TareaAsíncrona(Documento documento, TipoDeTareaAsíncrona tipoDeTarea, string descripción, bool mostrarBotónDeCancelación, long iteracionesTotales, int frecuenciaDeActualización = 0)
+    public TareaAsíncrona(Documento documento, TipoDeTareaAsíncrona tipoDeTarea, string descripción, bool mostrarBotónDeCancelación = false, long iteracionesTotales = 0, int frecuenciaDeActualización = 0)
     {
       Documento = documento;
       TipoDeTarea = tipoDeTarea;

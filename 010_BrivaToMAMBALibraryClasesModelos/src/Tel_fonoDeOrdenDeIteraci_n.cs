@@ -49,7 +49,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
             }
         }
 
-        public override string ToString() => $"{Constantes.Encabezados.OrdenDeIteración}{Nombre}";
+        public override string ToString() => $"{Resources.MAMBAlibrary_Constantes_TipoDeObjetoDeOrdenDeIteración}: {Nombre}";
 
         static TeléfonoDeOrdenDeIteración()
         {
@@ -67,7 +67,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
 
             var hijos = new List<PropiedadDeObjetoDeExportación>();
             // Depends on PropiedadesEnÁrbol being set just above.
-            AgregarMiembrosEnÁrbol(ref hijos);
+            ObtenerListadoPlanoDePropiedades(ref hijos);
 
             Propiedades = hijos;
 

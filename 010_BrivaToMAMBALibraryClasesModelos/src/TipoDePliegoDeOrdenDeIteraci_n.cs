@@ -77,7 +77,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
 
             var hijos = new List<PropiedadDeObjetoDeExportación>();
             // Children are derived from PropiedadesEnÁrbol, so that assignment must come first.
-            AgregarMiembrosEnÁrbol(ref hijos);
+            ObtenerListadoPlanoDePropiedades(ref hijos);
 
             Propiedades = hijos;
 

@@ -115,9 +115,9 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                 Where(cualquierPropiedad => cualquierPropiedad.TiposALosQuePertenece.Contains(TiposDeObjetoDeOrdenDeIteración.Descomposición) || cualquierPropiedad.TiposALosQuePertenece.Contains(TiposDeObjetoDeOrdenDeIteración.Todos)).
                 ToList();
             var nuevasPropiedades = new List<PropiedadDeObjetoDeExportación>();
-            // Same order as above: the tree is built first because CrearPara derives the flat list
+            // Same order as above: the tree is built first because ObtenerListadoPlanoDePropiedades derives the flat list
             // from it.
-            this.CrearPara(ref nuevasPropiedades);
+            this.ObtenerListadoPlanoDePropiedades(ref nuevasPropiedades);
             this.Propiedades = nuevasPropiedades;
         }
 
@@ -134,8 +134,8 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                 Select(cualquierMiembro => new PropiedadDeObjetoDeExportación(cualquierMiembro)).
                 Where(cualquierPropiedad => cualquierPropiedad.TiposALosQuePertenece.Contains(TiposDeObjetoDeOrdenDeIteración.Descomposición) || cualquierPropiedad.TiposALosQuePertenece.Contains(TiposDeObjetoDeOrdenDeIteración.Todos)));
             var nuevasPropiedades = new List<PropiedadDeObjetoDeExportación>();
-            // CrearPara reads PropiedadesEnÁrbol, so the tree must be refilled before this call.
-            this.CrearPara(ref nuevasPropiedades);
+            // ObtenerListadoPlanoDePropiedades reads PropiedadesEnÁrbol, so the tree must be refilled before this call.
+            this.ObtenerListadoPlanoDePropiedades(ref nuevasPropiedades);
             InstanciaÚnica.Propiedades.Clear();
             InstanciaÚnica.Propiedades.AddRange(nuevasPropiedades);
         }

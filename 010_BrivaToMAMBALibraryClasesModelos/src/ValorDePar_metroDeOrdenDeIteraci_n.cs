@@ -97,7 +97,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
             var nuevasPropiedades = new List<PropiedadDeObjetoDeExportación>();
             // PropiedadesEnÁrbol is set first because CrearPara builds the flat property list from
             // it.
-            this.CrearPara(ref nuevasPropiedades);
+            this.ObtenerListadoPlanoDePropiedades(ref nuevasPropiedades);
             this.Propiedades = nuevasPropiedades;
         }
         #endregion

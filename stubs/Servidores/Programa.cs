@@ -11,6 +11,8 @@ namespace Servidores
         /// <summary>Each stand-in server by name, with the port it listens on by default.</summary>
         public static readonly Dictionary<string, Func<ServidorLocal>> Servidores = new Dictionary<string, Func<ServidorLocal>>(StringComparer.OrdinalIgnoreCase)
         {
+            { "nominatim", () => new ServidorNominatim() },
+            { "archivos", () => new ServidorDeArchivos(Environment.CurrentDirectory) },
         };
 
         public static void Main(string[] args)

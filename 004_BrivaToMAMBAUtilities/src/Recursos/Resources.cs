@@ -15,12 +15,14 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
     // con la opción /str o recompile su proyecto de VS.
     [GeneratedCode("System.Resources.Tools.StronglyTypedResourceBuilder", "17.0.0.0")]
     [DebuggerNonUserCode()]
-    public class Resources
+    public partial class Resources
     {
 
         private static System.Resources.ResourceManager resourceMan;
 
         private static System.Globalization.CultureInfo resourceCulture;
+
+        private static System.Globalization.CultureInfo L9kga1EV5 => resourceCulture;
 
         internal Resources()
         {

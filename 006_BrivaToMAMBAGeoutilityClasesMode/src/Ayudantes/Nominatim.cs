@@ -12,6 +12,11 @@ namespace BrivaTo.MAMBA.Geoutility.Clases.Modelos.Ayudantes
 
     public static class Nominatim
     {
+        /// <summary>
+        /// Dirección base del servicio de geocodificación; se puede apuntar a otro servidor (por ejemplo http://127.0.0.1:8181/).
+        /// </summary>
+        public static string DirecciónBase { get; set; } = "https://nominatim.openstreetmap.org/";
+
         public static async Task<IList<Ubicación>> ConsultarDirecciones(string palabrasClave)
         {
             var direcciones = new List<Ubicación>();
@@ -19,7 +24,7 @@ namespace BrivaTo.MAMBA.Geoutility.Clases.Modelos.Ayudantes
             // surface when the task is awaited.
             await Task.Run(() =>
             {
-                var request = (HttpWebRequest)WebRequest.Create("https://nominatim.openstreetmap.org/search?limit=5&format=json&q=" + palabrasClave);
+                var request = (HttpWebRequest)WebRequest.Create(DirecciónBase + "search?limit=5&format=json&q=" + palabrasClave);
                 // Nominatim identifies clients by User-Agent. The value is the assembly's product
                 // attribute, and First throws if the assembly has none.
                 request.UserAgent = (Assembly.GetExecutingAssembly().GetCustomAttributes(typeof(AssemblyProductAttribute), false).First() as AssemblyProductAttribute).Product;
@@ -52,7 +57,7 @@ namespace BrivaTo.MAMBA.Geoutility.Clases.Modelos.Ayudantes
             {
                 // Invariant culture keeps a dot as the decimal separator, so 19.43 is sent as
                 // "19.43" rather than "19,43" under a Spanish locale.
-                var request = (HttpWebRequest)WebRequest.Create($"http://nominatim.openstreetmap.org/reverse?format=json&lat={posición.Latitud.ToString(CultureInfo.InvariantCulture)}&lon={posición.Longitud.ToString(CultureInfo.InvariantCulture)}&zoom=18&addressdetails=1");
+                var request = (HttpWebRequest)WebRequest.Create($"{DirecciónBase}reverse?format=json&lat={posición.Latitud.ToString(CultureInfo.InvariantCulture)}&lon={posición.Longitud.ToString(CultureInfo.InvariantCulture)}&zoom=18&addressdetails=1");
                 request.UserAgent = (Assembly.GetExecutingAssembly().GetCustomAttributes(typeof(AssemblyProductAttribute), false).First() as AssemblyProductAttribute).Product;
                 request.KeepAlive = true;
 

@@ -1,9 +1,4 @@
-using BrivaTo.MAMBA.Library.Clases.Excepciones;
-using BrivaTo.MAMBA.Library.Clases.Modelos.Comunes;
-using BrivaTo.MAMBA.Library.Clases.Modelos.Standard;
-using BrivaTo.MAMBA.Library.Clases.Modelos.Standard.Interfaces;
 using BrivaTo.MAMBA.Utilities.Recursos;
-using BrivaTo.MAMBA.Utilities.Utils;
 using DocumentFormat.OpenXml.Wordprocessing;
 
 using System.Collections.Concurrent;

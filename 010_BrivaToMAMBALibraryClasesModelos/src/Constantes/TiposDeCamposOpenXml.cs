@@ -1,5 +1,4 @@
 using BrivaTo.MAMBA.Utilities.Recursos;
-using BrivaTo.MAMBA.Utilities.Utils;
 
 using System.Collections.Concurrent;
 

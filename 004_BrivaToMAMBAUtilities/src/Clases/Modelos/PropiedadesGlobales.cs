@@ -46,5 +46,10 @@ namespace BrivaTo.MAMBA.Utilities.Clases.Modelos
                 fIntentarConvertirParámetrosAValoresNuméricos = value;
             }
         }
+
+        /// <summary>
+        /// Dirección del servidor web de cuya cabecera Date lee MétodosEstáticos.ObtenerHoraActual la hora actual (por defecto, el servidor de este equipo).
+        /// </summary>
+        public static string RutaDeHoraActual { get; set; } = "http://127.0.0.1:8282/";
     }
 }

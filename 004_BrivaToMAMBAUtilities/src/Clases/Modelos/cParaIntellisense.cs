@@ -3,7 +3,7 @@ using BrivaTo.MAMBA.Utilities.Clases.Modelos.Eventos;
 
 namespace BrivaTo.MAMBA.Utilities.Clases.Modelos
 {
-    public static class Delegados
+    namespace Delegados
     {
         /// <summary>
         /// Progress callback receiving a text, the current and total iteration counts as 64-bit

@@ -629,7 +629,7 @@ namespace BrivaTo.MAMBA.Desktop.Clases.Modelos
 		
 
 		//MÉTODOS DE INSTANCIA PÚBLICOS
-		public bool GuardarEspacioDeTrabajo(ControlDeGestorDeVentanasDeDocumento controlDeDocumento, bool esTemporal)
+		public bool GuardarEspacioDeTrabajo(ControlDeGestorDeVentanasDeDocumento controlDeDocumento, bool esTemporal = false)
 		{
 			//GUARDO LA CONFIGURACIÓN
 			Guardar(controlDeDocumento, esTemporal);
@@ -647,7 +647,7 @@ namespace BrivaTo.MAMBA.Desktop.Clases.Modelos
 			return true;
 		}
 
-		public static bool GuardarEspacioDeTrabajo(ControlDeVentanasAcoplables controlGestorVentanasPrincipal, bool esTemporal)
+		public static bool GuardarEspacioDeTrabajo(ControlDeVentanasAcoplables controlGestorVentanasPrincipal, bool esTemporal = false)
 		{
 			// The main window always works on the reserved main workspace, whatever instance the
 			// caller holds.

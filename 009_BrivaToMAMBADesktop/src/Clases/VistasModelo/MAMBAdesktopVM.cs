@@ -35,7 +35,6 @@ using NLog;
 
 using BrivaTo.MAMBA.Desktop.Recursos.Xaml;
 using BrivaTo.MAMBA.Desktop.Clases.Vistas;
-using BrivaTo.MAMBA.Desktop.Clases.Vistas.Modelos;
 using BrivaTo.MAMBA.Desktop.Clases.Modelos;
 using BrivaTo.MAMBA.Desktop.Recursos;
 using Resources = BrivaTo.MAMBA.Desktop.Recursos.Resources;
@@ -88,6 +87,11 @@ namespace BrivaTo.MAMBA.Desktop.Clases.VistasModelo
         #region Propiedades
 
         public ConcurrentDictionary<Documento, ControlDeGestorDeVentanasDeDocumento> DiccionarioDeControlesDeDocumento { get; set; }
+
+        /// <summary>
+        /// El visor 3D de la ventana de cada documento abierto.
+        /// </summary>
+        private IDictionary<Documento, VisualizadorIfc> diccionarioDeVisualizadores3D => DiccionarioDeControlesDeDocumento.ToDictionary(par => par.Key, par => par.Value.ControlPersonalizadoModelosBim);
 
         public ConcurrentDictionary<Documento, EspacioDeTrabajo> EspaciosDeTrabajoTemporalesDeCadaDocumento { get; set; }
 

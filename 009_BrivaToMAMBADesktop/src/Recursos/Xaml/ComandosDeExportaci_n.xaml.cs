@@ -26,7 +26,7 @@ namespace BrivaTo.MAMBA.Desktop.Recursos.Xaml
                 // request address as given.
                 System.Net.Http.HttpClient _http = new();
 
-                string ClaveDeLicenciaS10 = ConfiguraciónDeCredenciales.InstanciaÚnicaDeConfiguración.ClaveDeLicencia;
+                var ClaveDeLicenciaS10 = ConfiguraciónDeCredenciales.InstanciaÚnicaDeConfiguración.ClaveDeLicencia;
                 string CodigoDeLicenciaS10 = ConfiguraciónDeCredenciales.InstanciaÚnicaDeConfiguración.CódigoDeLicencia;
 
                 _http.BaseAddress = new Uri("https://api.licencias.example/licenses/canUseS10/codigoLicencia=" + CodigoDeLicenciaS10);

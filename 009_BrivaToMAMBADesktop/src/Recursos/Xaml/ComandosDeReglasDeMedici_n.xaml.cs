@@ -3,7 +3,6 @@ using BrivaTo.MAMBA.Desktop.Clases.VistasModelo;
 using BrivaTo.MAMBA.Library.Clases.Modelos;
 using BrivaTo.MAMBA.Utilities.Clases.Modelos.Eventos;
 using IX.Observable;
-using System.Runtime.Remoting.Messaging;
 using System.Windows;
 using System.Windows.Controls;
 

@@ -1,5 +1,4 @@
 using BrivaTo.MAMBA.Desktop.Clases.VistasModelo;
-using BrivaTo.MAMBA.Desktop.Ventanas;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;

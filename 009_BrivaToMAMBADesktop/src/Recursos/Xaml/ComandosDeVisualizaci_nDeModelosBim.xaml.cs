@@ -1,5 +1,4 @@
 using BrivaTo.MAMBA.Desktop.Clases.VistasModelo;
-using BrivaTo.MAMBA.Desktop.Interfaces;
 using BrivaTo.MAMBA.Interfaces;
 using BrivaTo.MAMBA.Library.Clases.Modelos;
 using BrivaTo.MAMBA.Shared.Clases.Modelos;

@@ -1,5 +1,6 @@
 using BrivaTo.MAMBA.Shared.Clases.Modelos;
 using BrivaTo.MAMBA.Shared.Clases.VistasModelo;
+using BrivaTo.MAMBA.Library.Clases.Modelos.Atributos;
 using System.Linq;
 using System.Windows;
 using System.Windows.Controls;

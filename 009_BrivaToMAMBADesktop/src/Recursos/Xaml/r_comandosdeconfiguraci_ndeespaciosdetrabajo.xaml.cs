@@ -1,6 +1,3 @@
-using BrivaTo.MAMBA.Desktop.Clases.Utilidades;
-using BrivaTo.MAMBA.Desktop.Clases.Modelos.Mamba;
-using BrivaTo.MAMBA.Desktop.Recursos.Dependencias;
 using BrivaTo.MAMBA.Library.Clases.Modelos;
 using BrivaTo.MAMBA.Library.Clases.Recursos;
 using BrivaTo.MAMBA.Library.Clases.Utilidades;
@@ -16,7 +13,6 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Resources;
 using WC = System.Windows.Controls;
-using btb = BrivaTo.MAMBA.Desktop.Clases.Utilidades.GeneradorDeTareas;
 using Stopwatch = System.Diagnostics.Stopwatch;
 using VistaModeloBase = BrivaTo.MAMBA.Shared.Clases.VistasModelo.VistaModeloBase;
 using System.Windows.Automation;

@@ -1,16 +1,12 @@
-using BrivaTo.MAMBA.Desktop.Clases.Utilidades;
 using System.Windows;
 using System.Windows.Controls;
-using btb = BrivaTo.MAMBA.Desktop.Clases.Utilidades.GeneradorDeTareas;
 using WC = System.Windows.Controls;
 using BrivaTo.MAMBA.Collections.Clases.Modelos;
-using BrivaTo.MAMBA.Desktop.Clases.Modelos.Mamba;
 using BrivaTo.MAMBA.Library.Clases.Modelos;
 using BrivaTo.MAMBA.Library.Clases.Utilidades;
 using BrivaTo.MAMBA.Shared.Clases.Modelos;
 using BrivaTo.MAMBA.Shared.Recursos.Xaml;
 using IX.Observable;
-using Syncfusion.UI.Xaml.Grid.ConditionalFormatting;
 using Syncfusion.Windows.Tools;
 using Syncfusion.Windows.Tools.Controls;
 using IX.StandardExtensions;

@@ -1,4 +1,3 @@
-using BrivaTo.MAMBA.Desktop.Clases.Utilidades;
 using BrivaTo.MAMBA.Library.Clases.Recursos;
 using BrivaTo.MAMBA.Library.Clases.Utilidades;
 using BrivaTo.MAMBA.Shared.Clases.Modelos;
@@ -12,14 +11,12 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Controls.Primitives;
 using System.Windows.Input;
-using btb = BrivaTo.MAMBA.Desktop.Clases.Utilidades.GeneradorDeTareas;
 using WC = System.Windows.Controls;
 using VistaModeloBase = BrivaTo.MAMBA.Shared.Clases.VistasModelo.VistaModeloBase;
 using BrivaTo.MAMBA.Shared.Clases.Utilidades;
 using BrivaTo.MAMBA.Library.Clases.Modelos.BIM;
 using Syncfusion.Windows.Shared;
 using Stopwatch = System.Diagnostics.Stopwatch;
-using BrivaTo.MAMBA.Desktop.Clases.Modelos.Mamba;
 
 namespace BrivaTo.MAMBA.Desktop.Recursos.Xaml
 {

@@ -1,5 +1,3 @@
-using BrivaTo.MAMBA.Desktop.Clases.Utilidades;
-using BrivaTo.MAMBA.Desktop.Clases.Modelos.Mamba;
 using BrivaTo.MAMBA.Library.Clases.Modelos;
 using BrivaTo.MAMBA.Library.Clases.Recursos;
 using BrivaTo.MAMBA.Shared.Clases.Modelos;
@@ -8,7 +6,6 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
 using BrivaTo.MAMBA.Shared.Recursos.Xaml;
-using btb = BrivaTo.MAMBA.Desktop.Clases.Utilidades.GeneradorDeTareas;
 
 namespace BrivaTo.MAMBA.Desktop.Recursos.Xaml
 {

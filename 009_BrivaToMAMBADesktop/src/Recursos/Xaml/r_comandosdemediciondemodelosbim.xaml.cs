@@ -1,4 +1,3 @@
-using BrivaTo.MAMBA.Desktop.Clases.Utilidades;
 using BrivaTo.MAMBA.Library.Clases.Utilidades;
 using BrivaTo.MAMBA.Library.Utilidades;
 using BrivaTo.MAMBA.Shared.Clases.Modelos;
@@ -6,9 +5,7 @@ using BrivaTo.MAMBA.Shared.Interfaces;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Controls.Primitives;
-using btb = BrivaTo.MAMBA.Desktop.Clases.Utilidades.GeneradorDeTareas;
 using WC = System.Windows.Controls;
-using BrivaTo.MAMBA.Desktop.Clases.Modelos.Mamba;
 using BrivaTo.MAMBA.Library.Clases.Modelos;
 using BrivaTo.MAMBA.Shared.Clases.Recursos;
 using BrivaTo.MAMBA.Shared.Clases.Utilidades;

@@ -1,5 +1,3 @@
-using BrivaTo.MAMBA.Desktop.Clases.Utilidades;
-using BrivaTo.MAMBA.Desktop.Clases.Modelos.Mamba;
 using BrivaTo.MAMBA.Library.Clases.Modelos;
 using BrivaTo.MAMBA.Library.Clases.Recursos;
 using BrivaTo.MAMBA.Library.Clases.Utilidades;
@@ -13,7 +11,6 @@ using System.Collections.Specialized;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Controls.Primitives;
-using btb = BrivaTo.MAMBA.Desktop.Clases.Utilidades.GeneradorDeTareas;
 using VistaModeloBase = BrivaTo.MAMBA.Shared.Clases.VistasModelo.VistaModeloBase;
 
 namespace BrivaTo.MAMBA.Desktop.Recursos.Xaml

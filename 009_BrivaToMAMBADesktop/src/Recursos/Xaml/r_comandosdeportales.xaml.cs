@@ -1,8 +1,5 @@
-using BrivaTo.MAMBA.Desktop.Clases.Utilidades;
 using BrivaTo.MAMBA.Shared.Interfaces;
 using Syncfusion.Windows.Shared;
-using btb = BrivaTo.MAMBA.Desktop.Clases.Utilidades.GeneradorDeTareas;
-using BrivaTo.MAMBA.Desktop.Clases.Modelos.Mamba;
 
 namespace BrivaTo.MAMBA.Desktop.Recursos.Xaml
 {

@@ -359,12 +359,11 @@ namespace BrivaTo.MAMBA.Utilities.Clases.Modelos.Ayudantes
             string parteEnteraEnPalabras = (valor < 0 ? "menos " : string.Empty) + ConvertirNúmeroEnPalabras(parteEntera);
             string fraccionDecimalEnPalabras = string.Empty;
 
-            // When both currency names are given, a trailing 's' is dropped from the spelled
-            // number before the currency name is added. With no currency, the words are left
-            // untouched.
+            // When both currency names are given, a trailing "uno" loses its 'o' before the
+            // currency name ("veintiun euros"). With no currency, the words are left untouched.
             if (string.IsNullOrEmpty(divisaSingular) == false &&
                 string.IsNullOrEmpty(divisaPlural) == false &&
-                parteEnteraEnPalabras.EndsWith("s"))
+                parteEnteraEnPalabras.EndsWith(MAMBAlibrary.Unanota))
                 parteEnteraEnPalabras = parteEnteraEnPalabras.Substring(0, parteEnteraEnPalabras.Length - 1);
 
             // A fraction that rounds to zero adds nothing, so 7.001 is spelled like 7.
@@ -374,7 +373,7 @@ namespace BrivaTo.MAMBA.Utilities.Clases.Modelos.Ayudantes
 
                 if (string.IsNullOrEmpty(fracciónDeDivisaSingular) == false &&
                     string.IsNullOrEmpty(fracciónDeDivisaPlural) == false &&
-                    fraccionDecimalEnPalabras.EndsWith("s"))
+                    fraccionDecimalEnPalabras.EndsWith(MAMBAlibrary.Unanota))
                     fraccionDecimalEnPalabras = fraccionDecimalEnPalabras.Substring(0, fraccionDecimalEnPalabras.Length - 1);
             }
 

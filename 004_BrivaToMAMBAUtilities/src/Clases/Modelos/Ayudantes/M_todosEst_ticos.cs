@@ -186,7 +186,7 @@ namespace BrivaTo.MAMBA.Utilities.Clases.Modelos.Ayudantes
         {
             try
             {
-                string rutaPágina = "http://www.google.com";
+                string rutaPágina = PropiedadesGlobales.RutaDeHoraActual;
                 using (WebResponse objrespuesta = WebRequest.Create(rutaPágina).GetResponse())
                 {
                     // Parses the HTTP Date header as UTC. The result comes back adjusted to local

@@ -352,9 +352,8 @@ namespace BrivaTo.MAMBA.Bcf.Clases.Modelos
             {
                 try
                 {
-                    // FileMode.Open with default access opens the file for read and write, so a
-                    // read-only file or one locked by another process fails and returns false.
-                    using (FileStream str = new FileStream(ruta, FileMode.Open))
+                    // The file is opened for reading only, so a read-only file loads too.
+                    using (FileStream str = new FileStream(ruta, FileMode.Open, FileAccess.Read))
                     {
                         incidencia = Deserialize(str);
                     }

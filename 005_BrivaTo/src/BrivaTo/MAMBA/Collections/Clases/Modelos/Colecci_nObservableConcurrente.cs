@@ -686,6 +686,13 @@ namespace BrivaTo.MAMBA.Collections.Clases.Modelos
             return GetEnumerator();
         }
         /// <summary>
+        /// Crea una nueva instancia vacía de la clase <see cref="ColecciónObservableConcurrente{T}"/>.
+        /// </summary>
+        public ColecciónObservableConcurrente() : this(Enumerable.Empty<T>())
+        {
+        }
+
+        /// <summary>
         /// Crea una nueva instancia de la clase <see cref="ColecciónObservableConcurrente{T}"/>.
         /// </summary>
         /// <param name="enumeración">La enumeración a referenciar.</param>

@@ -8,6 +8,7 @@ using BrivaTo.MAMBA.Library.Clases.Modelos.Ayudantes;
 using BrivaTo.MAMBA.Library.Interfaces;
 using BrivaTo.MAMBA.Utilities.Clases.Modelos.Base;
 using Newtonsoft.Json;
+using Constantes = BrivaTo.MAMBA.Library.Clases.Modelos.Constantes;
 
 namespace BrivaTo.MAMBA.Library.Clases.Base
 {

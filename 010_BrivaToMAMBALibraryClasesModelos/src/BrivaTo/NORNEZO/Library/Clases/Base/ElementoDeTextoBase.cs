@@ -1,7 +1,7 @@
-using BrivaTo.NORNEZO.Utilities.Clases.Modelos.Base;
+using BrivaTo.MAMBA.Utilities.Clases.Modelos.Base;
 using System;
 
-namespace BrivaTo.NORNEZO.Library.Clases.Base
+namespace BrivaTo.MAMBA.Library.Clases.Base
 {
     public class ElementoDeTextoBase : NotificaciónAVistas
     {

@@ -1,0 +1,59 @@
+namespace BrivaTo.MAMBA.Ifc.Recursos
+{
+    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Resources.Tools.StronglyTypedResourceBuilder", "17.0.0.0")]
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+    internal class Resources
+    {
+
+        private static global::System.Resources.ResourceManager resourceMan;
+
+        private static global::System.Globalization.CultureInfo resourceCulture;
+
+        internal Resources()
+        {
+        }
+
+        [global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Advanced)]
+        internal static global::System.Resources.ResourceManager ResourceManager
+        {
+            get
+            {
+                if ((resourceMan == null))
+                {
+                    global::System.Resources.ResourceManager temp = new global::System.Resources.ResourceManager("BrivaTo.MAMBA.Ifc.Recursos.Resources", typeof(Resources).Assembly);
+                    resourceMan = temp;
+                }
+                return resourceMan;
+            }
+        }
+
+        [global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Advanced)]
+        internal static global::System.Globalization.CultureInfo Culture
+        {
+            get
+            {
+                return resourceCulture;
+            }
+            set
+            {
+                resourceCulture = value;
+            }
+        }
+
+        internal static string MAMBAifc_General_CualquierClase_SinDefinir
+        {
+            get
+            {
+                return ResourceManager.GetString("MAMBAifc_General_CualquierClase_SinDefinir", resourceCulture);
+            }
+        }
+
+        internal static string MAMBAifc_Logger_ElementoIfc_DuplicatedGuid
+        {
+            get
+            {
+                return ResourceManager.GetString("MAMBAifc_Logger_ElementoIfc_DuplicatedGuid", resourceCulture);
+            }
+        }
+    }
+}

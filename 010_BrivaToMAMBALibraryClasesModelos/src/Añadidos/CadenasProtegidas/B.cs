@@ -1,0 +1,64 @@
+// Stand-in: the obfuscator's table accessor B behind LangExtensionsCs.u4eFv3Fm2Y (literals in ElementoBim).
+// It holds no table: every accessor gives 0, which the decoder stand-in turns into the placeholder key.
+public static class B
+{
+	public static int BmTxl2bLvZ3AtT4WMsy1() => 0;
+	public static int Cm0F8btFTAVpzfzj4cKD() => 0;
+	public static int DQhdS1fAAmM77ikfo2OD() => 0;
+	public static int FjUCUjVvMgrRUkp0DSMZ() => 0;
+	public static int ITrG8s4l2go2gjxZfc4w() => 0;
+	public static int JyGkrHopi1Wf2sDaD7Fo() => 0;
+	public static int K9sIX7WhZeJDuvsW3stM() => 0;
+	public static int KzWQYwrRPesN3hQ9TDL9() => 0;
+	public static int L1aGjGxaMLVOwActTH5v() => 0;
+	public static int LX26LmZ5cDoS1Eu8giV2() => 0;
+	public static int Lca0V0DmlslkAVo8Z3PF() => 0;
+	public static int MI9TjN57GOmdzw0Rb0IG() => 0;
+	public static int NTThrVD34JU8jEKTQjpr() => 0;
+	public static int NlVTKeUIFIQomLA9QErJ() => 0;
+	public static int Nyu256NgbEb22qnlKlp7() => 0;
+	public static int PzfR0U7A9qeaz81rWVuE() => 0;
+	public static int RtHRbRFW8mk8PugHLEle() => 0;
+	public static int SvZjwakkBMWCPAAEqE19() => 0;
+	public static int UD32wZANr3NKYlrAp6jt() => 0;
+	public static int VyCaj1HXXXWfZfQJNF7c() => 0;
+	public static int WySaez3Kxo1Y2xbyCAev() => 0;
+	public static int XgjhON4tYATBY2oxW068() => 0;
+	public static int Y9ycYXNkw5UavCJjEftS() => 0;
+	public static int a368U29zR8YHv0uPNOMK() => 0;
+	public static int a5gvbRY5qePwnMpOUfoi() => 0;
+	public static int aNdfDuOjmks2NLq4Mw0R() => 0;
+	public static int baRbXq1RpXIoAHIz5WJZ() => 0;
+	public static int bsCin7Vx4plAk0StiESL() => 0;
+	public static int c1wT4YLPbhcnVYDeWNk4() => 0;
+	public static int clXoRUYgssCnldnseYCU() => 0;
+	public static int egWKFxmE1t5CXCf4AmuE() => 0;
+	public static int egofYqusHihE4VKPi6Wd() => 0;
+	public static int fOFGdScT9mg2fsszTJu8() => 0;
+	public static int fkJkzwMA8g2rOFMvaQyc() => 0;
+	public static int fmdyEhiToHQEXFOd42O2() => 0;
+	public static int gwN6FORWndKuB74iWTnR() => 0;
+	public static int iOTV8MdfnwRPFxoilYzQ() => 0;
+	public static int iP9pvC45wUam0yShjPmu() => 0;
+	public static int jDFwlBjaJp68alX8O8eT() => 0;
+	public static int jSFFgAtWwohxetAPvwIN() => 0;
+	public static int kw6XnqBGO4FewNfkdXQt() => 0;
+	public static int mllXgRgyGAkOmUAbS7xn() => 0;
+	public static int oFlX614Zg6D7pdrt39zB() => 0;
+	public static int oGLOmkE6wSiYDuAHJrsi() => 0;
+	public static int oqJ7CbYzjD2Qsc0NiJkX() => 0;
+	public static int qBHmY0tnBIIIMhMGMchM() => 0;
+	public static int qcpim3NoQQ0me5yQMEKG() => 0;
+	public static int rl7rCh5Ziqa9jul0Oiam() => 0;
+	public static int spHVxxn48A7VIh2oGggf() => 0;
+	public static int tdc9oKbZnnc7WlQNZGri() => 0;
+	public static int viq1oAWsf7brGMeqEbyo() => 0;
+	public static int xRbK4XmxSzVzOrz0foB9() => 0;
+	public static int xytniDhv1t6KnDtCN2Fi() => 0;
+	public static int yETD37oS2rxJMXHKH8v3() => 0;
+	public static int yPZbxSDGMOKqV4k28NxH() => 0;
+	public static int yvHgF9PMWXhore8PNEyw() => 0;
+	public static int yz8XYMLJ3mANyz3tEqtY() => 0;
+	public static int z0kJETrsOPOQ9NokE46X() => 0;
+	public static int zZAa7fcnGV1BcvTpCiD() => 0;
+}
