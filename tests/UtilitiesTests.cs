@@ -28,6 +28,13 @@ namespace BrivaTo.MAMBA.Tests
         }
 
         [Fact]
+        public void APalabrasConDivisaAcortaUnoYEligeSingularOPlural()
+        {
+            Assert.Equal("veintiun euros, un céntimo", 21.01m.APalabras("Euro", "Euros", "Céntimo", "Céntimos"));
+            Assert.Equal("dos euros, veinte céntimos", 2.2m.APalabras("Euro", "Euros", "Céntimo", "Céntimos"));
+        }
+
+        [Fact]
         public void LosRecursosOcultosLeenVacíoYLosDemásSuTexto()
         {
             Assert.Equal(string.Empty, Resources.MAMBAbcf_Atributos_Comentario_AutorDescripción);

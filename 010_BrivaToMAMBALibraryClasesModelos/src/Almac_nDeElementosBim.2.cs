@@ -28,7 +28,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
         {
             // TryRemove makes this idempotent. If the set was already removed, or never indexed,
             // nothing is unsubscribed and nothing is processed.
-            if (v0jSnawQck.TryRemove(c, out ConcurrentDictionary<IdentificadorDeElementoBim, ConcurrentHashSet<ElementoBim>> l))
+            if (_ElementosPorConjuntoDeSelección.TryRemove(c, out ConcurrentDictionary<IdentificadorDeElementoBim, ConcurrentHashSet<ElementoBim>> l))
             {
                 // Parallelism is only used when the machine has at least the configured minimum
                 // number of cores. The sequential branch has to do the same work so results do not
@@ -62,7 +62,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
         /// </summary>
         private void ProcesarEliminaciónDeCVL(IContenedorDeFiltroBim c)
         {
-            if (u2XSyUs2J9.TryRemove(c, out ConcurrentDictionary<IdentificadorDeElementoBim, ElementoBim> d))
+            if (_ElementoPorConceptoVinculado.TryRemove(c, out ConcurrentDictionary<IdentificadorDeElementoBim, ElementoBim> d))
             {
                 c.FiltroBim.EventoDeRefrescoDeElementosBIM -= EliminarElementosDeCVLPorUpdateDeFiltroBim;
             }
@@ -79,7 +79,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
             {
                 List<ReglaDeMedición> ListaDeReglasDeMedición = d.NewItems?.OfType<ReglaDeMedición>().ToList();
 
-                TareaAsíncrona TareaAppModel = new TareaAsíncrona(Kvnm2wI2E7, TipoDeTareaAsíncrona.ModelosBim, Resources.MAMBAlibrary_Tareas_AlmacénDeObjetosBim_AdiciónDeReglasDeMedición);
+                TareaAsíncrona TareaAppModel = new TareaAsíncrona(_ancestro, TipoDeTareaAsíncrona.ModelosBim, Resources.MAMBAlibrary_Tareas_AlmacénDeObjetosBim_AdiciónDeReglasDeMedición);
                 TareaAppModel.Tarea = new Task(() =>
                 {
                     foreach (ReglaDeMedición ReglaDeMedición in ListaDeReglasDeMedición)
@@ -150,7 +150,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
             {
                 List<ReglaDeMedición> ListaDeReglasDeMedición = d.OldItems?.OfType<ReglaDeMedición>().ToList();
 
-                TareaAsíncrona TareaAppModel = new TareaAsíncrona(Kvnm2wI2E7, TipoDeTareaAsíncrona.ModelosBim, Resources.MAMBAlibrary_Tareas_AlmacénDeObjetosBim_EliminaciónDeReglasDeMedición);
+                TareaAsíncrona TareaAppModel = new TareaAsíncrona(_ancestro, TipoDeTareaAsíncrona.ModelosBim, Resources.MAMBAlibrary_Tareas_AlmacénDeObjetosBim_EliminaciónDeReglasDeMedición);
                 // An async lambda passed to new Task gives a Task that completes at the first
                 // await, not when all removals finish. Whoever waits on TareaAppModel.Tarea does
                 // not wait for the whole loop.
@@ -162,10 +162,10 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                         {
                             if (ElementoDeReglaDeMediciónRelacionado.RelaciónConModelo == RelaciónDeModelo.Soporte || ElementoDeReglaDeMediciónRelacionado.ElementoBim != null && ElementoDeReglaDeMediciónRelacionado.ElementoBim.Referencia != null && ElementoDeReglaDeMediciónRelacionado.ElementoBim.Tipo.Soporte)
                             {
-                                if (!eYNSe8jejM.TryGetValue(ElementoDeReglaDeMediciónRelacionado.ElementoBim.Modelo, out ConcurrentDictionary<string, ConcurrentHashSet<ElementoBim>> l))
+                                if (!_ElementosPorRegla.TryGetValue(ElementoDeReglaDeMediciónRelacionado.ElementoBim.Modelo, out ConcurrentDictionary<string, ConcurrentHashSet<ElementoBim>> l))
                                 {
                                     l = new ConcurrentDictionary<string, ConcurrentHashSet<ElementoBim>>();
-                                    eYNSe8jejM.TryAdd(ElementoDeReglaDeMediciónRelacionado.ElementoBim.Modelo, l);
+                                    _ElementosPorRegla.TryAdd(ElementoDeReglaDeMediciónRelacionado.ElementoBim.Modelo, l);
                                 }
 
                                 ConcurrentHashSet<ElementoBim> ListaDeElementosBim;
@@ -200,13 +200,13 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                 // copy of the main index, so with no rules every loaded element counts as unruled.
                 // The per-model outer dictionary is copied, but the element sets inside it are
                 // shared with the main index.
-                H9PSSx2Upj.Clear();
-                iDySmIQgSE.Clear();
-                eYNSe8jejM.Clear();
+                _ReglasDeMediciónPorIdElemento.Clear();
+                _ElementosPorReglaDeMedición.Clear();
+                _ElementosPorRegla.Clear();
 
-                foreach (KeyValuePair<MetadatosDeModeloBim, ConcurrentDictionary<string, ConcurrentHashSet<ElementoBim>>> ElementoDeModelo in LlXmaELTuu)
+                foreach (KeyValuePair<MetadatosDeModeloBim, ConcurrentDictionary<string, ConcurrentHashSet<ElementoBim>>> ElementoDeModelo in _ElementosPorModelo)
                 {
-                    eYNSe8jejM.TryAdd(ElementoDeModelo.Key, new ConcurrentDictionary<string, ConcurrentHashSet<ElementoBim>>(ElementoDeModelo.Value));
+                    _ElementosPorRegla.TryAdd(ElementoDeModelo.Key, new ConcurrentDictionary<string, ConcurrentHashSet<ElementoBim>>(ElementoDeModelo.Value));
                 }
             }
         }
@@ -226,7 +226,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
             {
                 List<ConjuntoDeSelección> ListaDeConjuntosDeSelección = d.NewItems?.OfType<ConjuntoDeSelección>().ToList();
 
-                TareaAsíncrona TareaAppModel = new TareaAsíncrona(Kvnm2wI2E7, TipoDeTareaAsíncrona.ModelosBim, Resources.MAMBAlibrary_Tareas_AlmacénDeObjetosBim_AdiciónDeConjuntosDeSelección);
+                TareaAsíncrona TareaAppModel = new TareaAsíncrona(_ancestro, TipoDeTareaAsíncrona.ModelosBim, Resources.MAMBAlibrary_Tareas_AlmacénDeObjetosBim_AdiciónDeConjuntosDeSelección);
                 TareaAppModel.Tarea = new Task(() =>
                 {
                     foreach (ConjuntoDeSelección ConjuntoDeSelección in ListaDeConjuntosDeSelección)
@@ -243,7 +243,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
             {
                 List<ConjuntoDeSelección> ListaDeConjuntosDeSelección = d.OldItems?.OfType<ConjuntoDeSelección>().ToList();
 
-                TareaAsíncrona TareaAppModel = new TareaAsíncrona(Kvnm2wI2E7, TipoDeTareaAsíncrona.ModelosBim, Resources.MAMBAlibrary_Tareas_AlmacénDeObjetosBim_EliminaciónDeConjuntoDeSelección);
+                TareaAsíncrona TareaAppModel = new TareaAsíncrona(_ancestro, TipoDeTareaAsíncrona.ModelosBim, Resources.MAMBAlibrary_Tareas_AlmacénDeObjetosBim_EliminaciónDeConjuntoDeSelección);
                 TareaAppModel.Tarea = new Task(() =>
                 {
                     foreach (ConjuntoDeSelección ConjuntoDeSelección in ListaDeConjuntosDeSelección)
@@ -258,8 +258,8 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
             {
                 // On Reset both selection-set indexes are emptied, but filter event handlers stay
                 // attached to the sets.
-                i2dSC4RVKA.Clear();
-                v0jSnawQck.Clear();
+                _ConjuntosDeSelecciónPorIdElemento.Clear();
+                _ElementosPorConjuntoDeSelección.Clear();
             }
         }
 
@@ -274,7 +274,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
             {
                 List<ConceptoVinculado> ListaDeConceptosVinculados = d.NewItems?.OfType<ConceptoVinculado>().ToList();
 
-                TareaAsíncrona TareaAppModel = new TareaAsíncrona(Kvnm2wI2E7, TipoDeTareaAsíncrona.ModelosBim, Resources.MAMBAlibrary_Tareas_AlmacénDeObjetosBim_AdiciónDeConceptoVinculado);
+                TareaAsíncrona TareaAppModel = new TareaAsíncrona(_ancestro, TipoDeTareaAsíncrona.ModelosBim, Resources.MAMBAlibrary_Tareas_AlmacénDeObjetosBim_AdiciónDeConceptoVinculado);
                 TareaAppModel.Tarea = new Task(() =>
                 {
                     foreach (ConceptoVinculado Elemento in ListaDeConceptosVinculados)
@@ -293,7 +293,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
             {
                 List<ConceptoVinculado> ListaDeConceptosVinculados = d.OldItems?.OfType<ConceptoVinculado>().ToList();
 
-                TareaAsíncrona TareaAppModel = new TareaAsíncrona(Kvnm2wI2E7, TipoDeTareaAsíncrona.ModelosBim, Resources.MAMBAlibrary_Tareas_AlmacénDeObjetosBim_EliminaciónDeConceptoVinculado);
+                TareaAsíncrona TareaAppModel = new TareaAsíncrona(_ancestro, TipoDeTareaAsíncrona.ModelosBim, Resources.MAMBAlibrary_Tareas_AlmacénDeObjetosBim_EliminaciónDeConceptoVinculado);
                 TareaAppModel.Tarea = new Task(() =>
                 {
                     foreach (ConceptoVinculado Elemento in ListaDeConceptosVinculados)
@@ -310,7 +310,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
             {
                 // On Reset the linked-concept index is emptied, but the event subscriptions made
                 // on Add are kept.
-                u2XSyUs2J9.Clear();
+                _ElementoPorConceptoVinculado.Clear();
             }
         }
 
@@ -321,42 +321,42 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
         {
             // The same out variable is reused for both removals, because only removing the entries
             // matters here, not their values.
-            H9PSSx2Upj.TryRemove(c.IdentificadorUniversal, out ConcurrentHashSet<IContenedorDeFiltroBim> ConjuntoDeSeleccionesRelacionadas);
+            _ReglasDeMediciónPorIdElemento.TryRemove(c.IdentificadorUniversal, out ConcurrentHashSet<IContenedorDeFiltroBim> ConjuntoDeSeleccionesRelacionadas);
 
-            i2dSC4RVKA.TryRemove(c.IdentificadorUniversal, out ConjuntoDeSeleccionesRelacionadas);
+            _ConjuntosDeSelecciónPorIdElemento.TryRemove(c.IdentificadorUniversal, out ConjuntoDeSeleccionesRelacionadas);
 
             // The element's universal identifier is removed from every per-container dictionary.
             // Each dictionary is concurrent, so the parallel removals do not need extra locking.
             if (Environment.ProcessorCount >= ConfiguraciónDeModelo.InstanciaÚnicaDeConfiguración.NúmeroMínimoDeCoresParalelismo)
             {
-                Parallel.ForEach(iDySmIQgSE, d =>
+                Parallel.ForEach(_ElementosPorReglaDeMedición, d =>
                 {
                     d.Value.TryRemove(c.IdentificadorUniversal, out _);
                 });
 
-                Parallel.ForEach(v0jSnawQck, d =>
+                Parallel.ForEach(_ElementosPorConjuntoDeSelección, d =>
                 {
                     d.Value.TryRemove(c.IdentificadorUniversal, out _);
                 });
 
-                Parallel.ForEach(u2XSyUs2J9, d =>
+                Parallel.ForEach(_ElementoPorConceptoVinculado, d =>
                 {
                     d.Value.TryRemove(c.IdentificadorUniversal, out _);
                 });
             }
             else
             {
-                foreach (KeyValuePair<IContenedorDeFiltroBim, ConcurrentDictionary<IdentificadorDeElementoBim, ConcurrentHashSet<ElementoBim>>> Elemento in iDySmIQgSE)
+                foreach (KeyValuePair<IContenedorDeFiltroBim, ConcurrentDictionary<IdentificadorDeElementoBim, ConcurrentHashSet<ElementoBim>>> Elemento in _ElementosPorReglaDeMedición)
                 {
                     Elemento.Value.TryRemove(c.IdentificadorUniversal, out _);
                 }
 
-                foreach (KeyValuePair<IContenedorDeFiltroBim, ConcurrentDictionary<IdentificadorDeElementoBim, ConcurrentHashSet<ElementoBim>>> Elemento in v0jSnawQck)
+                foreach (KeyValuePair<IContenedorDeFiltroBim, ConcurrentDictionary<IdentificadorDeElementoBim, ConcurrentHashSet<ElementoBim>>> Elemento in _ElementosPorConjuntoDeSelección)
                 {
                     Elemento.Value.TryRemove(c.IdentificadorUniversal, out _);
                 }
 
-                foreach (KeyValuePair<IContenedorDeFiltroBim, ConcurrentDictionary<IdentificadorDeElementoBim, ElementoBim>> Elemento in u2XSyUs2J9)
+                foreach (KeyValuePair<IContenedorDeFiltroBim, ConcurrentDictionary<IdentificadorDeElementoBim, ElementoBim>> Elemento in _ElementoPorConceptoVinculado)
                 {
                     Elemento.Value.TryRemove(c.IdentificadorUniversal, out _);
                 }
@@ -374,7 +374,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
         {
             // The result is evaluated lazily over the live concurrent dictionaries. It can reflect
             // changes made while it is being enumerated.
-            return LlXmaELTuu.SelectMany(e => e.Value.SelectMany(f => f.Value));
+            return _ElementosPorModelo.SelectMany(e => e.Value.SelectMany(f => f.Value));
         }
 
         /// <summary>
@@ -386,7 +386,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
 
             // The model lookup result is kept in a variable and returned. On a miss, elementos is
             // null, not an empty sequence.
-            if (ParoDeModeloEncontrado = LlXmaELTuu.TryGetValue(modeloBim, out ConcurrentDictionary<string, ConcurrentHashSet<ElementoBim>> ListasDeElementosBimPorIdentificador))
+            if (ParoDeModeloEncontrado = _ElementosPorModelo.TryGetValue(modeloBim, out ConcurrentDictionary<string, ConcurrentHashSet<ElementoBim>> ListasDeElementosBimPorIdentificador))
             {
                 elementos = ListasDeElementosBimPorIdentificador.SelectMany(e => e.Value);
             }
@@ -442,7 +442,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
             {
                 // Models missing from the main index are skipped silently, so they add nothing to
                 // the result.
-                if (LlXmaELTuu.ContainsKey(Modelo.Key))
+                if (_ElementosPorModelo.ContainsKey(Modelo.Key))
                 {
                     if (Environment.ProcessorCount >= ConfiguraciónDeModelo.InstanciaÚnicaDeConfiguración.NúmeroMínimoDeCoresParalelismo)
                     {
@@ -485,7 +485,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
         public IEnumerable<ElementoBim> ObtenerElementosNoReglados()
         {
             // The parallel query gives no ordering guarantee. Null entries are filtered out.
-            return eYNSe8jejM.SelectMany(e => e.Value.Values).AsParallel().SelectMany(f => f).Where(e => e != null);
+            return _ElementosPorRegla.SelectMany(e => e.Value.Values).AsParallel().SelectMany(f => f).Where(e => e != null);
         }
 
         /// <summary>
@@ -503,7 +503,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
         {
             elementos = new ConcurrentHashSet<ElementoBim>();
 
-            foreach (ConcurrentDictionary<string, ConcurrentHashSet<ElementoBim>> DiccionarioDeListasDeElementosBimPorModeloBim in LlXmaELTuu.Values)
+            foreach (ConcurrentDictionary<string, ConcurrentHashSet<ElementoBim>> DiccionarioDeListasDeElementosBimPorModeloBim in _ElementosPorModelo.Values)
             {
                 if (DiccionarioDeListasDeElementosBimPorModeloBim.TryGetValue(identificador, out ConcurrentHashSet<ElementoBim> ListaDeElementosBim))
                 {
@@ -524,7 +524,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
         {
             elementos = null;
 
-            return !string.IsNullOrEmpty(identificador) && LlXmaELTuu.TryGetValue(modeloBim, out ConcurrentDictionary<string, ConcurrentHashSet<ElementoBim>> DiccionarioDeListasDeElementosBimPorModeloBim) && DiccionarioDeListasDeElementosBimPorModeloBim.TryGetValue(identificador, out elementos);
+            return !string.IsNullOrEmpty(identificador) && _ElementosPorModelo.TryGetValue(modeloBim, out ConcurrentDictionary<string, ConcurrentHashSet<ElementoBim>> DiccionarioDeListasDeElementosBimPorModeloBim) && DiccionarioDeListasDeElementosBimPorModeloBim.TryGetValue(identificador, out elementos);
         }
     }
 }

@@ -46,80 +46,80 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
             // The flag is only ever set to true in this file; nothing shown resets it.
             ProcesandoAlmacénDeElementosBim = true;
             // Añadir metadatos del modelo si no existe aún
-            if (!this.GDimYbQjmw.ContainsKey(modeloBim))
-                this.GDimYbQjmw.TryAdd(modeloBim, null);
+            if (!this._MetadatosDeModelosBim.ContainsKey(modeloBim))
+                this._MetadatosDeModelosBim.TryAdd(modeloBim, null);
             // Añadir o actualizar el elemento raíz del diccionario si es necesario
             if (elementoOriginal.Modelo.ElementoBimRaíz == elementoOriginal)
-                this.GDimYbQjmw.AddOrUpdate(modeloBim, nuevoElementoBim, (m, e) => nuevoElementoBim);
+                this._MetadatosDeModelosBim.AddOrUpdate(modeloBim, nuevoElementoBim, (m, e) => nuevoElementoBim);
             // Añadir metadatos del modelo a la colección de elementos si no existe aún
-            if (!this.LlXmaELTuu.ContainsKey(modeloBim))
-                this.LlXmaELTuu.TryAdd(modeloBim, new ConcurrentDictionary<string, ConcurrentHashSet<ElementoBim>>());
+            if (!this._ElementosPorModelo.ContainsKey(modeloBim))
+                this._ElementosPorModelo.TryAdd(modeloBim, new ConcurrentDictionary<string, ConcurrentHashSet<ElementoBim>>());
             // Comprobar si el modelo BIM contiene el elemento
-            if (this.LlXmaELTuu.TryGetValue(modeloBim, out ConcurrentDictionary<string, ConcurrentHashSet<ElementoBim>> elementosDeModelo))
+            if (this._ElementosPorModelo.TryGetValue(modeloBim, out ConcurrentDictionary<string, ConcurrentHashSet<ElementoBim>> elementosDeModelo))
                 if (elementosDeModelo.TryGetValue(nuevoElementoBim.Identificador, out ConcurrentHashSet<ElementoBim> elementos))
                     elementos.Add(nuevoElementoBim);
                 else
                     elementosDeModelo.TryAdd(nuevoElementoBim.Identificador, new ConcurrentHashSet<ElementoBim>() { nuevoElementoBim });
             // Si es un hueco añadirlo a la colección de huecos por modelo
             // Añadir metadatos del modelo a la colección de huecos si no existe aún
-            if (!this.WLimOI5Zgk.ContainsKey(modeloBim))
-                this.WLimOI5Zgk.TryAdd(modeloBim, new ConcurrentDictionary<string, ConcurrentHashSet<ElementoBim>>());
+            if (!this._HuecosPorModelo.ContainsKey(modeloBim))
+                this._HuecosPorModelo.TryAdd(modeloBim, new ConcurrentDictionary<string, ConcurrentHashSet<ElementoBim>>());
             // Every per-model collection is created before the related-element checks, so a model
             // gets empty opening, level, space and material entries even when none of its elements
             // qualify, and the queries below then report the model as existing.
             if (elementoOriginal.Modelo.ObtenerHuecos(elementoOriginal.Identificador, out IList<IElementoBim> elementosRelacionados))
-                if (this.WLimOI5Zgk.TryGetValue(modeloBim, out ConcurrentDictionary<string, ConcurrentHashSet<ElementoBim>> huecosDeModelo))
+                if (this._HuecosPorModelo.TryGetValue(modeloBim, out ConcurrentDictionary<string, ConcurrentHashSet<ElementoBim>> huecosDeModelo))
                     if (huecosDeModelo.TryGetValue(nuevoElementoBim.Identificador, out ConcurrentHashSet<ElementoBim> huecosPorCategoría))
                         huecosPorCategoría.Add(nuevoElementoBim);
                     else
                         huecosDeModelo.TryAdd(nuevoElementoBim.Identificador, new ConcurrentHashSet<ElementoBim>() { nuevoElementoBim });
             // Si es un nivel añadirlo a la colección de niveles por modelo
             // Añadir metadatos del modelo a la colección de niveles si no existe aún
-            if (!this.TGXmzAXyIC.ContainsKey(modeloBim))
-                this.TGXmzAXyIC.TryAdd(modeloBim, new ConcurrentDictionary<string, ConcurrentHashSet<ElementoBim>>());
+            if (!this._NivelesPorModelo.ContainsKey(modeloBim))
+                this._NivelesPorModelo.TryAdd(modeloBim, new ConcurrentDictionary<string, ConcurrentHashSet<ElementoBim>>());
 
             // The list filled by the openings lookup is passed by ref to the levels and spaces
             // lookups, so each call may overwrite what the previous one left; only the returned
             // bool decides whether the element is stored here.
             if (elementoOriginal.Modelo.ObtenerNiveles(elementoOriginal.Identificador, ref elementosRelacionados))
-                if (this.TGXmzAXyIC.TryGetValue(modeloBim, out ConcurrentDictionary<string, ConcurrentHashSet<ElementoBim>> nivelesDeModelo))
+                if (this._NivelesPorModelo.TryGetValue(modeloBim, out ConcurrentDictionary<string, ConcurrentHashSet<ElementoBim>> nivelesDeModelo))
                     if (nivelesDeModelo.TryGetValue(nuevoElementoBim.Identificador, out ConcurrentHashSet<ElementoBim> nivelesPorCategoría))
                         nivelesPorCategoría.Add(nuevoElementoBim);
                     else
                         nivelesDeModelo.TryAdd(nuevoElementoBim.Identificador, new ConcurrentHashSet<ElementoBim>() { nuevoElementoBim });
             // Si es un espacio añadirlo a la colección de espacios por modelo
             // Añadir metadatos del modelo a la colección de espacios si no existe aún
-            if (!this.fwHSDaGvVj.ContainsKey(modeloBim))
-                this.fwHSDaGvVj.TryAdd(modeloBim, new ConcurrentDictionary<string, ConcurrentHashSet<ElementoBim>>());
+            if (!this._EspaciosPorModelo.ContainsKey(modeloBim))
+                this._EspaciosPorModelo.TryAdd(modeloBim, new ConcurrentDictionary<string, ConcurrentHashSet<ElementoBim>>());
             // Each of these collections is keyed by the element identifier, so an element is
             // stored under its own identifier and several elements sharing an identifier end up in
             // the same set.
             if (elementoOriginal.Modelo.ObtenerEspacios(elementoOriginal.Identificador, ref elementosRelacionados))
-                if (this.fwHSDaGvVj.TryGetValue(modeloBim, out ConcurrentDictionary<string, ConcurrentHashSet<ElementoBim>> espaciosDeModelo))
+                if (this._EspaciosPorModelo.TryGetValue(modeloBim, out ConcurrentDictionary<string, ConcurrentHashSet<ElementoBim>> espaciosDeModelo))
                     if (espaciosDeModelo.TryGetValue(nuevoElementoBim.Identificador, out ConcurrentHashSet<ElementoBim> espaciosDeCategoría))
                         espaciosDeCategoría.Add(nuevoElementoBim);
                     else
                         espaciosDeModelo.TryAdd(nuevoElementoBim.Identificador, new ConcurrentHashSet<ElementoBim> { nuevoElementoBim });
             // Si es un material añadirlo a la colección de materiales por modelo
             // Añadir metadatos del modelo a la colección de materiales si no existe aún
-            if (!this.beXSFJPmXw.ContainsKey(modeloBim))
-                this.beXSFJPmXw.TryAdd(modeloBim, new ConcurrentDictionary<string, ElementoBim>());
+            if (!this._MaterialesPorModelo.ContainsKey(modeloBim))
+                this._MaterialesPorModelo.TryAdd(modeloBim, new ConcurrentDictionary<string, ElementoBim>());
             // Materials keep a single element per identifier; TryAdd keeps the first one stored
             // and ignores later ones with the same identifier.
             if (elementoOriginal.Modelo.ObtenerMaterial(elementoOriginal.Identificador, out IElementoBim material))
-                if (this.beXSFJPmXw.TryGetValue(modeloBim, out ConcurrentDictionary<string, ElementoBim> materialesDeModelo))
+                if (this._MaterialesPorModelo.TryGetValue(modeloBim, out ConcurrentDictionary<string, ElementoBim> materialesDeModelo))
                     materialesDeModelo.TryAdd(nuevoElementoBim.Identificador, nuevoElementoBim);
             // Añadir metadatos del modelo a la colección de categorías si no existe aún
-            if (!this.yFnSQusvwF.ContainsKey(modeloBim))
-                this.yFnSQusvwF.TryAdd(modeloBim, new ConcurrentDictionary<string, ICategoríaBim>());
+            if (!this._CategoríasPorModelo.ContainsKey(modeloBim))
+                this._CategoríasPorModelo.TryAdd(modeloBim, new ConcurrentDictionary<string, ICategoríaBim>());
             // Añadir el elemento a la colección de categorías del modelo, si no existe aún
-            if (this.yFnSQusvwF.TryGetValue(modeloBim, out ConcurrentDictionary<string, ICategoríaBim> categoríasDeModelo))
+            if (this._CategoríasPorModelo.TryGetValue(modeloBim, out ConcurrentDictionary<string, ICategoríaBim> categoríasDeModelo))
                 categoríasDeModelo.TryAdd(elementoOriginal.Categoría.Nombre, elementoOriginal.Categoría);
             // Añadir metadatos del modelo a la colección de elementos por familia si no existe aún
-            if (!this.eYNSe8jejM.ContainsKey(modeloBim))
-                this.eYNSe8jejM.TryAdd(modeloBim, new ConcurrentDictionary<string, ConcurrentHashSet<ElementoBim>>());
+            if (!this._ElementosPorRegla.ContainsKey(modeloBim))
+                this._ElementosPorRegla.TryAdd(modeloBim, new ConcurrentDictionary<string, ConcurrentHashSet<ElementoBim>>());
             // Añadir el elemento a la colección de elementos por familia del modelo, si no existe aún
-            if (this.eYNSe8jejM.TryGetValue(modeloBim, out ConcurrentDictionary<string, ConcurrentHashSet<ElementoBim>> elementosPorFamiliaDeModelo))
+            if (this._ElementosPorRegla.TryGetValue(modeloBim, out ConcurrentDictionary<string, ConcurrentHashSet<ElementoBim>> elementosPorFamiliaDeModelo))
                 if (elementosPorFamiliaDeModelo.TryGetValue(nuevoElementoBim.Identificador, out ConcurrentHashSet<ElementoBim> familiasDeCategorías))
                     familiasDeCategorías.Add(nuevoElementoBim);
                 else
@@ -147,10 +147,10 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
             if (tareaQueInvocaElMétodo?.SeHaSolicitadoCancelación == true)
                 return;
             // Añadir metadatos del modelo a la colección de categorías si no existe aún
-            if (!this.yFnSQusvwF.ContainsKey(modeloBim))
-                this.yFnSQusvwF.TryAdd(modeloBim, new ConcurrentDictionary<string, ICategoríaBim>());
+            if (!this._CategoríasPorModelo.ContainsKey(modeloBim))
+                this._CategoríasPorModelo.TryAdd(modeloBim, new ConcurrentDictionary<string, ICategoríaBim>());
             // Añadir el elemento a la colección de categorías del modelo, si no existe aún
-            if (this.yFnSQusvwF.TryGetValue(modeloBim, out ConcurrentDictionary<string, ICategoríaBim> categoríasDeModelo))
+            if (this._CategoríasPorModelo.TryGetValue(modeloBim, out ConcurrentDictionary<string, ICategoríaBim> categoríasDeModelo))
                 categoríasDeModelo.TryAdd(categoríaOriginal.Nombre, categoríaOriginal);
             // Comprobar la cantidad de recursos lógicos del sistema son los suficientes para procesar en paralelo
             if (Environment.ProcessorCount >= ConfiguraciónDeModelo.InstanciaÚnicaDeConfiguración.NúmeroMínimoDeCoresParalelismo)
@@ -211,7 +211,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
             // or prerequisite check removes the whole model instead of leaving it half stored;
             // Kvnm2wI2E7 is used as it stands.
             if (tareaQueInvocaElMétodo?.SeHaSolicitadoCancelación == true)
-                this.Kvnm2wI2E7.EliminarModeloBim(modeloBim);
+                this._ancestro.EliminarModeloBim(modeloBim);
             else
             {
                 // Actualizar el estado del modelo y notificar que se ha añadido
@@ -220,15 +220,15 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                 // listeners never see a model that is about to be removed; the model state changes
                 // first so handlers observe the processed state.
                 this.NotificarAVistaCambioEnLaPropiedad(new string[] {
-                    nameof(this.GDimYbQjmw),
-                    nameof(this.LlXmaELTuu),
-                    nameof(this.WLimOI5Zgk),
-                    nameof(this.TGXmzAXyIC),
-                    nameof(this.fwHSDaGvVj),
-                    nameof(this.eYNSe8jejM)
+                    nameof(this._MetadatosDeModelosBim),
+                    nameof(this._ElementosPorModelo),
+                    nameof(this._HuecosPorModelo),
+                    nameof(this._NivelesPorModelo),
+                    nameof(this._EspaciosPorModelo),
+                    nameof(this._ElementosPorRegla)
                 });
                 // Invocar al evento que se comporta como notificación de cambios del almacén
-                this.sYwmH1PNdQ?.Invoke(this, new ArgumentosDeEventoDeAlmacénBim(modeloBim, tareaQueInvocaElMétodo));
+                this.EventoDeEstructuraJerárquicaCompletada?.Invoke(this, new ArgumentosDeEventoDeAlmacénBim(modeloBim, tareaQueInvocaElMétodo));
             }
             // Progress is cleared on both paths, cancelled or not, because this is the outermost
             // processing call for a model.
@@ -243,7 +243,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
         {
             // Comprueba que el modelo exista en la colección de elementos y obtenga la instancia
             //     https://docs.microsoft.com/es-es/dotnet/standard/collections/thread-safe/how-to-add-and-remove-items
-            this.LlXmaELTuu.TryRemove(modeloAEliminar, out ConcurrentDictionary<string, ConcurrentHashSet<ElementoBim>> elementosDelModelo);
+            this._ElementosPorModelo.TryRemove(modeloAEliminar, out ConcurrentDictionary<string, ConcurrentHashSet<ElementoBim>> elementosDelModelo);
             // TryRemove leaves the out value null when the model was never stored, so removing an
             // unknown model skips the family cleanup and still clears the remaining collections
             // without throwing.
@@ -262,29 +262,29 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                             EliminarElementoDeLaFamiliaAsociada(elemento);
             }
             // Eliminar los elementos por familia asociados al modelo
-            this.eYNSe8jejM.TryRemove(modeloAEliminar, out ConcurrentDictionary<string, ConcurrentHashSet<ElementoBim>> colecciónEliminada);
+            this._ElementosPorRegla.TryRemove(modeloAEliminar, out ConcurrentDictionary<string, ConcurrentHashSet<ElementoBim>> colecciónEliminada);
             // Eliminar el elemento modelo raíz asociado al modelo
-            this.GDimYbQjmw.TryRemove(modeloAEliminar, out _);
+            this._MetadatosDeModelosBim.TryRemove(modeloAEliminar, out _);
 
             // Eliminar las colecciones de metadatos de modelos relacionados
-            this.WLimOI5Zgk.TryRemove(modeloAEliminar, out colecciónEliminada);
+            this._HuecosPorModelo.TryRemove(modeloAEliminar, out colecciónEliminada);
             // The openings collection is removed twice; the second call finds nothing and returns
             // false, so the outcome is the same.
-            this.TGXmzAXyIC.TryRemove(modeloAEliminar, out colecciónEliminada);
-            this.WLimOI5Zgk.TryRemove(modeloAEliminar, out colecciónEliminada);
-            this.fwHSDaGvVj.TryRemove(modeloAEliminar, out colecciónEliminada);
-            this.beXSFJPmXw.TryRemove(modeloAEliminar, out _);
-            this.yFnSQusvwF.TryRemove(modeloAEliminar, out _);
+            this._NivelesPorModelo.TryRemove(modeloAEliminar, out colecciónEliminada);
+            this._HuecosPorModelo.TryRemove(modeloAEliminar, out colecciónEliminada);
+            this._EspaciosPorModelo.TryRemove(modeloAEliminar, out colecciónEliminada);
+            this._MaterialesPorModelo.TryRemove(modeloAEliminar, out _);
+            this._CategoríasPorModelo.TryRemove(modeloAEliminar, out _);
 
             // Eliminar el modelo de la selección y notificar a la vista
             Selección.EliminarModeloDeSelección(modeloAEliminar);
             this.NotificarAVistaCambioEnLaPropiedad(new string[] {
-                nameof(this.GDimYbQjmw),
-                nameof(this.LlXmaELTuu),
-                nameof(this.WLimOI5Zgk),
-                nameof(this.TGXmzAXyIC),
-                nameof(this.fwHSDaGvVj),
-                nameof(this.eYNSe8jejM)
+                nameof(this._MetadatosDeModelosBim),
+                nameof(this._ElementosPorModelo),
+                nameof(this._HuecosPorModelo),
+                nameof(this._NivelesPorModelo),
+                nameof(this._EspaciosPorModelo),
+                nameof(this._ElementosPorRegla)
             });
         }
 
@@ -296,7 +296,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
         {
             // Models whose root element has not been processed yet hold null here, so the result
             // can contain nulls until the root arrives.
-            return this.GDimYbQjmw.Values.Select(x => x as IElementoBim);
+            return this._MetadatosDeModelosBim.Values.Select(x => x as IElementoBim);
         }
 
         /// <summary>
@@ -309,7 +309,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
         {
             // Returns true with a null root when the model is registered but its root element has
             // not been processed yet.
-            return this.GDimYbQjmw.TryGetValue(modelo, out elementoRaíz);
+            return this._MetadatosDeModelosBim.TryGetValue(modelo, out elementoRaíz);
         }
 
         /// <summary>
@@ -323,7 +323,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
         {
             // A model that is not stored yields an empty list rather than null, so callers can
             // enumerate without checking the result.
-            bool existeModelo = this.LlXmaELTuu.TryGetValue(modelo, out var elementosPorIdentificador);
+            bool existeModelo = this._ElementosPorModelo.TryGetValue(modelo, out var elementosPorIdentificador);
             if (!existeModelo)
             {
                 elementos = new List<ElementoBim>();
@@ -344,7 +344,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
             // Gathers the openings of every stored model; an element appears once per model set it
             // belongs to before Distinct.
             IList<ElementoBim> huecos = new List<ElementoBim>();
-            foreach (var kvpModelo in this.WLimOI5Zgk.Values)
+            foreach (var kvpModelo in this._HuecosPorModelo.Values)
                 huecos.AddRange(kvpModelo.SelectMany(x => x.Value));
             // Distinct is deferred, so duplicates are removed each time the result is enumerated.
             return huecos.Distinct();
@@ -360,7 +360,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
         {
             // An empty entry is created for each processed model, so true can come back with no
             // openings at all.
-            var existeModelo = this.WLimOI5Zgk.TryGetValue(modelo, out var huecosPorIdentificador);
+            var existeModelo = this._HuecosPorModelo.TryGetValue(modelo, out var huecosPorIdentificador);
             if (!existeModelo)
             {
                 huecos = new List<ElementoBim>();
@@ -382,7 +382,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
         {
             // The same rules as for openings apply: empty on a missing model, true even when the
             // model has no levels.
-            var existeModelo = this.TGXmzAXyIC.TryGetValue(modelo, out var nivelesPorIdentificador);
+            var existeModelo = this._NivelesPorModelo.TryGetValue(modelo, out var nivelesPorIdentificador);
             if (!existeModelo)
             {
                 niveles = new List<ElementoBim>();
@@ -403,7 +403,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
         {
             // The same rules as for openings apply: empty on a missing model, true even when the
             // model has no spaces.
-            var existeModelo = this.fwHSDaGvVj.TryGetValue(modelo, out var espaciosPorIdentificador);
+            var existeModelo = this._EspaciosPorModelo.TryGetValue(modelo, out var espaciosPorIdentificador);
             if (!existeModelo)
             {
                 espacios = new List<ElementoBim>();
@@ -424,7 +424,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
         {
             // The same rules as for openings apply: empty on a missing model, true even when the
             // model has no materials.
-            var existeModelo = this.beXSFJPmXw.TryGetValue(modelo, out var materialesPorIdentificador);
+            var existeModelo = this._MaterialesPorModelo.TryGetValue(modelo, out var materialesPorIdentificador);
             if (!existeModelo)
             {
                 materiales = new List<ElementoBim>();
@@ -446,7 +446,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
         {
             // Unlike the other queries, an unknown model leaves categorías null instead of an
             // empty collection, so callers must check for null or use the returned bool.
-            var existeModelo = this.yFnSQusvwF.TryGetValue(modelo, out var categoríasPorNombre);
+            var existeModelo = this._CategoríasPorModelo.TryGetValue(modelo, out var categoríasPorNombre);
             // Categories are keyed by name, so when two categories share a name only the first one
             // added is kept.
             categorías = categoríasPorNombre?.Values;
@@ -461,7 +461,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
         {
             // Returns the rules currently keyed in iDySmIQgSE; the result is not kept up to date
             // if rules are added later.
-            return this.iDySmIQgSE.Keys;
+            return this._ElementosPorReglaDeMedición.Keys;
         }
 
         /// <summary>
@@ -471,7 +471,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
         public IEnumerable<IContenedorDeFiltroBim> ObtenerReglasPorElemento(ElementoBim elemento)
         {
             // An element with no rules gets a new empty set, so callers never receive null.
-            if (!this.H9PSSx2Upj.TryGetValue(elemento.IdentificadorUniversal, out var reglas))
+            if (!this._ReglasDeMediciónPorIdElemento.TryGetValue(elemento.IdentificadorUniversal, out var reglas))
                 return new ConcurrentHashSet<IContenedorDeFiltroBim>();
             return reglas;
         }
@@ -485,7 +485,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
         {
             // An unknown rule gives an empty list; a known rule gives its elements flattened
             // across identifiers and deduplicated lazily.
-            if (!this.iDySmIQgSE.TryGetValue(regla, out var elementosPorIdentificador))
+            if (!this._ElementosPorReglaDeMedición.TryGetValue(regla, out var elementosPorIdentificador))
                 return new List<ElementoBim>();
             return elementosPorIdentificador.SelectMany(x => x.Value).Distinct();
         }

@@ -20,7 +20,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
         /// </summary>
         public AlmacénDeElementosBim(Documento documento)
         {
-            this.documentoAsociado = documento;
+            this._ancestro = documento;
 
             this.primerIndicador = false;
             this.segundoIndicador = false;
@@ -44,17 +44,17 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
 
             this.elementoPorContenedorDeFiltro = new ConcurrentDictionary<IContenedorDeFiltroBim, ConcurrentDictionary<IdentificadorDeElementoBim, ElementoBim>>();
 
-            this.Selección = new SelecciónDeElementosBim(this.documentoAsociado);
+            this.Selección = new SelecciónDeElementosBim(this._ancestro);
 
             // Subscriptions come after every index exists, because a handler may run as soon as it
             // is attached and would otherwise find null fields.
-            this.documentoAsociado.ModelosBim.CollectionChanged += ModelosBimCollectionChanged;
-            this.documentoAsociado.ReglasDeMedición.CollectionChanged += ReglaDeMediciónCollectionChanged;
-            this.documentoAsociado.ConjuntosDeSelección.CollectionChanged += ConjuntosDeSelecciónCollectionChanged;
+            this._ancestro.ModelosBim.CollectionChanged += ModelosBimCollectionChanged;
+            this._ancestro.ReglasDeMedición.CollectionChanged += ReglaDeMediciónCollectionChanged;
+            this._ancestro.ConjuntosDeSelección.CollectionChanged += ConjuntosDeSelecciónCollectionChanged;
 
             // Rules already in the document raised no add event, so their linked-concept lists are
             // hooked here; rules added later go through ReglaDeMediciónCollectionChanged.
-            foreach (ReglaDeMedición cualquierRegla in this.documentoAsociado.ReglasDeMedición)
+            foreach (ReglaDeMedición cualquierRegla in this._ancestro.ReglasDeMedición)
             {
                 cualquierRegla.ConceptosVinculados.CollectionChanged += ConceptosVinculadosCollectionChanged;
             }
@@ -66,7 +66,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
         /// </summary>
         private IEnumerable<ElementoBim> ObtenerHijos(IElementoBim cualquierElementoBim)
         {
-            if (cualquierElementoBim == null || !this.ObtenerElementos(cualquierElementoBim.Identificador, this.documentoAsociado.ObtenerModeloBim(cualquierElementoBim.Modelo), out ConcurrentHashSet<ElementoBim> cualesHijosTiene))
+            if (cualquierElementoBim == null || !this.ObtenerElementos(cualquierElementoBim.Identificador, this._ancestro.ObtenerModeloBim(cualquierElementoBim.Modelo), out ConcurrentHashSet<ElementoBim> cualesHijosTiene))
             {
                 return null;
             }
@@ -83,7 +83,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
         {
             // First throws InvalidOperationException when no selection set carries this filter's
             // identifier, so one must exist before this is called.
-            return this.documentoAsociado.ConjuntosDeSelección.First(x => x.IdentificadorDeFiltro == cualquierGrupo.Identificador);
+            return this._ancestro.ConjuntosDeSelección.First(x => x.IdentificadorDeFiltro == cualquierGrupo.Identificador);
         }
     }
 }

@@ -31,7 +31,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
             {
                 // A null argument means all rules. The result is lazy and reads the dictionaries
                 // when enumerated. An element held by several rules appears once per rule.
-                return iDySmIQgSE.Values.SelectMany(x => x.Values.SelectMany(y => y));
+                return _ElementosPorReglaDeMedición.Values.SelectMany(x => x.Values.SelectMany(y => y));
             }
 
             else
@@ -43,7 +43,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
 
                 foreach (var códigoDeReglaDeMedición in códigosDeReglasDeMedición)
                 {
-                    if (iDySmIQgSE.TryGetValue(
+                    if (_ElementosPorReglaDeMedición.TryGetValue(
                         códigoDeReglaDeMedición,
                         out var elementosPorRegla))
                     {
@@ -61,7 +61,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
         {
             // This yields one set per key. A key is created only together with an element and
             // removed when its last element goes, so empty sets are not listed.
-            return v0jSnawQck.Keys
+            return _ElementosPorConjuntoDeSelección.Keys
                 .Select(x => x.ConjuntoAsociado);
         }
 
@@ -71,7 +71,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
         /// </summary>
         public ICollection<IContenedorDeFiltroBim> ObtenerConjuntosPorElemento(ElementoBim elemento)
         {
-            if (!i2dSC4RVKA
+            if (!_ConjuntosDeSelecciónPorIdElemento
                 .TryGetValue(elemento.IdentificadorUniversal, out var conjuntos))
             {
                 return new ConcurrentHashSet<IContenedorDeFiltroBim>();
@@ -84,7 +84,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
             IContenedorDeFiltroBim conceptoVinculado)
         {
             // An unknown concept gives an empty list, never null.
-            if (!u2XSyUs2J9
+            if (!_ElementoPorConceptoVinculado
                 .TryGetValue(conceptoVinculado, out var elementos))
             {
                 return new List<ElementoBim>();
@@ -99,7 +99,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
             HashSet<ElementoBim> elementos = new HashSet<ElementoBim>();
             foreach(var conceptoVincu in conceptosVinculados)
             {
-                if(u2XSyUs2J9.TryGetValue(conceptoVincu,
+                if(_ElementoPorConceptoVinculado.TryGetValue(conceptoVincu,
                     out var elem))
                 {
                     elementos.AddRange(elem.Values);
@@ -115,7 +115,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
         {
             // Unlike ObtenerElementosPorConjunto with several sets, this one does not remove
             // duplicates.
-            if (!v0jSnawQck.TryGetValue(
+            if (!_ElementosPorConjuntoDeSelección.TryGetValue(
             conjunto,
             out var d))
             {
@@ -134,7 +134,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
 
             foreach (var códigoDeConjunto in conjuntos)
             {
-                if (v0jSnawQck.TryGetValue(
+                if (_ElementosPorConjuntoDeSelección.TryGetValue(
                     códigoDeConjunto,
                     out var elementosPorConjunto))
                 {
@@ -151,8 +151,8 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
             // This returns false, enabling the button, only when there are rules, there are
             // models, some model has TieneElementos null, and editing in the concept tree is
             // allowed. In every other case it returns true.
-            if (Kvnm2wI2E7.ReglasDeMedición.Any() && Kvnm2wI2E7.ModelosBim.Any() &&
-                Kvnm2wI2E7.ModelosBim.Any(x => x.TieneElementos == null))
+            if (_ancestro.ReglasDeMedición.Any() && _ancestro.ModelosBim.Any() &&
+                _ancestro.ModelosBim.Any(x => x.TieneElementos == null))
             {
                 return !ConfiguraciónDeModelo.InstanciaÚnicaDeConfiguración.SePermiteEdiciónEnÁrbolDeConceptos;
             }
@@ -166,7 +166,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
         {
             // Each handler is unsubscribed before it is subscribed, so repeated calls leave one
             // subscription per filter. Rules without a filter are skipped.
-            foreach (var regla in Kvnm2wI2E7.ReglasDeMedición)
+            foreach (var regla in _ancestro.ReglasDeMedición)
             {
                 if (regla.FiltroBim == null)
                     continue;
@@ -177,7 +177,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                     MétodoCallbackEventoRefrescoElementos;
             }
 
-            foreach (var conjunto in Kvnm2wI2E7.ConjuntosDeSelección)
+            foreach (var conjunto in _ancestro.ConjuntosDeSelección)
             {
                 conjunto.FiltroBim.EventoDeRefrescoDeElementosBIM -=
                     MétodoCallbackEventoRefrescoElementosConjuntos;
@@ -186,7 +186,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
             }
 
             // The cast is needed to reach FiltroBim on the visual concepts.
-            foreach (var conceptoVisual in Kvnm2wI2E7.ReglasDeMedición.SelectMany(x => x.ConceptosVisuales))
+            foreach (var conceptoVisual in _ancestro.ReglasDeMedición.SelectMany(x => x.ConceptosVisuales))
             {
                 ((IContenedorDeFiltroBim)conceptoVisual).FiltroBim.EventoDeRefrescoDeElementosBIM -=
                     MétodoCallbackEventoRefrescoElementosConceptosVinculados;
@@ -201,19 +201,19 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
             // The ContainsKey, TryAdd and TryGetValue sequence tolerates a concurrent insert. If
             // another thread adds the rule first, TryAdd returns false and TryGetValue returns the
             // dictionary that thread stored.
-            if (!iDySmIQgSE.ContainsKey(reglaAsociada))
+            if (!_ElementosPorReglaDeMedición.ContainsKey(reglaAsociada))
             {
-                iDySmIQgSE.TryAdd(reglaAsociada,
+                _ElementosPorReglaDeMedición.TryAdd(reglaAsociada,
                     new ConcurrentDictionary<IdentificadorDeElementoBim, ConcurrentHashSet<ElementoBim>>());
             }
 
-            if (!H9PSSx2Upj.ContainsKey(elementoAAñadir.IdentificadorUniversal))
+            if (!_ReglasDeMediciónPorIdElemento.ContainsKey(elementoAAñadir.IdentificadorUniversal))
             {
-                H9PSSx2Upj.TryAdd(elementoAAñadir.IdentificadorUniversal,
+                _ReglasDeMediciónPorIdElemento.TryAdd(elementoAAñadir.IdentificadorUniversal,
                     new ConcurrentHashSet<IContenedorDeFiltroBim>());
             }
 
-            if (iDySmIQgSE.TryGetValue(reglaAsociada, out var diccionario))
+            if (_ElementosPorReglaDeMedición.TryGetValue(reglaAsociada, out var diccionario))
             {
                 // TryAdd keeps the set already stored for this universal identifier under this
                 // rule. A second element with the same IdentificadorUniversal is therefore not
@@ -222,7 +222,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                     new ConcurrentHashSet<ElementoBim>() { elementoAAñadir });
             }
 
-            if (H9PSSx2Upj.TryGetValue(elementoAAñadir.IdentificadorUniversal,
+            if (_ReglasDeMediciónPorIdElemento.TryGetValue(elementoAAñadir.IdentificadorUniversal,
                     out var conjRegla))
             {
                 conjRegla.Add(reglaAsociada);
@@ -231,13 +231,13 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
             // The element now belongs to a rule, so it leaves its model's no-rule record. The
             // model entry is dropped once it is empty, so models without rule-less elements have
             // no entry.
-            if (eYNSe8jejM.TryGetValue(elementoAAñadir.Modelo, out var d))
+            if (_ElementosPorRegla.TryGetValue(elementoAAñadir.Modelo, out var d))
             {
                 if (d.TryRemove(elementoAAñadir.Identificador, out _))
                 {
                     if (d.IsEmpty)
                     {
-                        eYNSe8jejM.TryRemove(elementoAAñadir.Modelo, out _);
+                        _ElementosPorRegla.TryRemove(elementoAAñadir.Modelo, out _);
                     }
                 }
             }
@@ -246,26 +246,26 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
         public void AñadirElementoAConjuntos(IContenedorDeFiltroBim conjuntoAsociado,
             ElementoBim elementoAAñadir)
         {
-            if (!v0jSnawQck.ContainsKey(conjuntoAsociado))
+            if (!_ElementosPorConjuntoDeSelección.ContainsKey(conjuntoAsociado))
             {
-                v0jSnawQck.TryAdd(conjuntoAsociado,
+                _ElementosPorConjuntoDeSelección.TryAdd(conjuntoAsociado,
                     new ConcurrentDictionary<IdentificadorDeElementoBim, ConcurrentHashSet<ElementoBim>>());
             }
 
-            if (!i2dSC4RVKA.ContainsKey(elementoAAñadir.IdentificadorUniversal))
+            if (!_ConjuntosDeSelecciónPorIdElemento.ContainsKey(elementoAAñadir.IdentificadorUniversal))
             {
-                i2dSC4RVKA.TryAdd(elementoAAñadir.IdentificadorUniversal,
+                _ConjuntosDeSelecciónPorIdElemento.TryAdd(elementoAAñadir.IdentificadorUniversal,
                     new ConcurrentHashSet<IContenedorDeFiltroBim>());
             }
 
-            if (v0jSnawQck.TryGetValue(conjuntoAsociado,
+            if (_ElementosPorConjuntoDeSelección.TryGetValue(conjuntoAsociado,
                 out var diccionario))
             {
                 diccionario.TryAdd(elementoAAñadir.IdentificadorUniversal,
                     new ConcurrentHashSet<ElementoBim>() { elementoAAñadir });
             }
 
-            if (i2dSC4RVKA.TryGetValue(elementoAAñadir.IdentificadorUniversal,
+            if (_ConjuntosDeSelecciónPorIdElemento.TryGetValue(elementoAAñadir.IdentificadorUniversal,
                 out var d))
             {
                 d.Add(conjuntoAsociado);
@@ -278,13 +278,13 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
         {
             // Concepts hold one element per universal identifier. A repeated add keeps the first
             // element.
-            if (!u2XSyUs2J9.ContainsKey(conceptoVinculadoAsociado))
+            if (!_ElementoPorConceptoVinculado.ContainsKey(conceptoVinculadoAsociado))
             {
-                u2XSyUs2J9.TryAdd(conceptoVinculadoAsociado,
+                _ElementoPorConceptoVinculado.TryAdd(conceptoVinculadoAsociado,
                     new ConcurrentDictionary<IdentificadorDeElementoBim, ElementoBim>());
             }
 
-            if (u2XSyUs2J9.TryGetValue(conceptoVinculadoAsociado,
+            if (_ElementoPorConceptoVinculado.TryGetValue(conceptoVinculadoAsociado,
                 out var diccionario))
             {
                 diccionario.TryAdd(elementoAAñadir.IdentificadorUniversal,
@@ -297,14 +297,14 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
         {
             // The reverse entry for the element is dropped once its last rule is removed, so an
             // element with no rules has no key here.
-            if (H9PSSx2Upj.TryGetValue(elementoAEliminar.IdentificadorUniversal,
+            if (_ReglasDeMediciónPorIdElemento.TryGetValue(elementoAEliminar.IdentificadorUniversal,
                 out var conjRegla))
             {
                 if (conjRegla.TryRemove(reglaAsociada))
                 {
                     if (conjRegla.IsEmpty)
                     {
-                        H9PSSx2Upj.TryRemove(elementoAEliminar.IdentificadorUniversal,
+                        _ReglasDeMediciónPorIdElemento.TryRemove(elementoAEliminar.IdentificadorUniversal,
                             out _);
                     }
                 }
@@ -312,7 +312,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
 
             // Later steps run only if this rule really held the element. A call for an element the
             // rule never had leaves eYNSe8jejM untouched.
-            if (iDySmIQgSE.TryGetValue(reglaAsociada,
+            if (_ElementosPorReglaDeMedición.TryGetValue(reglaAsociada,
                 out var diccionario))
             {
                 if (diccionario.TryRemove(elementoAEliminar.IdentificadorUniversal,
@@ -324,7 +324,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
 
                     if (diccionario.IsEmpty)
                     {
-                        iDySmIQgSE.TryRemove(reglaAsociada, out _);
+                        _ElementosPorReglaDeMedición.TryRemove(reglaAsociada, out _);
                     }
 
                     // Both branches do the same search and differ only in whether it runs across
@@ -336,11 +336,11 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                     .NúmeroMínimoDeCoresParalelismo)
                     {
                         System.Threading.Tasks.Parallel.ForEach(
-                        iDySmIQgSE.Keys, (x, estadoParalelo) =>
+                        _ElementosPorReglaDeMedición.Keys, (x, estadoParalelo) =>
                         {
                             //this check is to ensure that the iterator does not check the itered one.
                             if (x != reglaAsociada &&
-                            iDySmIQgSE.TryGetValue(
+                            _ElementosPorReglaDeMedición.TryGetValue(
                                 x,
                                 out var diccionarioRegla))
                             {
@@ -355,10 +355,10 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                     }
                     else
                     {
-                        foreach (var x in iDySmIQgSE.Keys)
+                        foreach (var x in _ElementosPorReglaDeMedición.Keys)
                         {
                             if (x != reglaAsociada &&
-                            iDySmIQgSE.TryGetValue(
+                            _ElementosPorReglaDeMedición.TryGetValue(
                                 x,
                                 out var diccionarioRegla))
                             {
@@ -378,13 +378,13 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                     // existing set and does not add this element.
                     if (!leSigueQuedandoLasReglasAlModelo)
                     {
-                        if (!eYNSe8jejM.ContainsKey(elementoAEliminar.Modelo))
+                        if (!_ElementosPorRegla.ContainsKey(elementoAEliminar.Modelo))
                         {
-                            eYNSe8jejM.TryAdd(elementoAEliminar.Modelo,
+                            _ElementosPorRegla.TryAdd(elementoAEliminar.Modelo,
                                 new ConcurrentDictionary<string, ConcurrentHashSet<ElementoBim>>());
                         }
 
-                        if (eYNSe8jejM.TryGetValue(elementoAEliminar.Modelo,
+                        if (_ElementosPorRegla.TryGetValue(elementoAEliminar.Modelo,
                             out var d))
                         {
                             d.TryAdd(elementoAEliminar.Identificador,
@@ -398,7 +398,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
         public void EliminarElementoDeConjuntos(IContenedorDeFiltroBim conjuntoAsociado,
             ElementoBim elementoAEliminar)
         {
-            if (i2dSC4RVKA.TryGetValue(elementoAEliminar.IdentificadorUniversal,
+            if (_ConjuntosDeSelecciónPorIdElemento.TryGetValue(elementoAEliminar.IdentificadorUniversal,
                 out var conjRegla))
             {
                 // Unlike the rule removal, the emptiness checks here run even when nothing was
@@ -407,12 +407,12 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
 
                 if (conjRegla.IsEmpty)
                 {
-                    i2dSC4RVKA.TryRemove(
+                    _ConjuntosDeSelecciónPorIdElemento.TryRemove(
                         elementoAEliminar.IdentificadorUniversal, out _);
                 }
             }
 
-            if (v0jSnawQck.TryGetValue(conjuntoAsociado,
+            if (_ElementosPorConjuntoDeSelección.TryGetValue(conjuntoAsociado,
                 out var diccionario))
             {
                 diccionario.TryRemove(elementoAEliminar.IdentificadorUniversal,
@@ -420,7 +420,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
 
                 if (diccionario.IsEmpty)
                 {
-                    v0jSnawQck.TryRemove(
+                    _ElementosPorConjuntoDeSelección.TryRemove(
                         conjuntoAsociado, out _);
                 }
             }
@@ -430,7 +430,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
             IContenedorDeFiltroBim conceptoVinculadoAsociado,
             ElementoBim elementoAEliminar)
         {
-            if (u2XSyUs2J9.TryGetValue(conceptoVinculadoAsociado,
+            if (_ElementoPorConceptoVinculado.TryGetValue(conceptoVinculadoAsociado,
                 out var diccionario))
             {
                 if (diccionario.TryRemove(elementoAEliminar.IdentificadorUniversal,
@@ -438,7 +438,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                 {
                     if (diccionario.IsEmpty)
                     {
-                        u2XSyUs2J9.TryRemove(
+                        _ElementoPorConceptoVinculado.TryRemove(
                             conceptoVinculadoAsociado, out _);
                     }
                 }
@@ -466,7 +466,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
             {
                 // BIMMODEL mode fills parameters synchronously inside the worker. Every other mode
                 // uses the asynchronous IFC path.
-                if (Kvnm2wI2E7.ModoAddin == Documento.TiposDeModoAddin.BIMMODEL)
+                if (_ancestro.ModoAddin == Documento.TiposDeModoAddin.BIMMODEL)
                 {
                     RellenarParámetrosDeElementosParaUnModeloBIMMODEL(modeloAProcesar,
                         tareaDondeSeEjecutaElMétodo);
@@ -483,7 +483,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
             IEnumerable<IContenedorDeFiltroBim> conjuntosOReglasASeleccionarAlFinalizar)
         {
             // With no rules, no task is created and nothing is recalculated.
-            if (Kvnm2wI2E7.ReglasDeMedición.Any())
+            if (_ancestro.ReglasDeMedición.Any())
             {
                 // The label shows Environment.ProcessorCount. On an eight-core machine it reads
                 // "(8 threads)".

@@ -44,7 +44,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                     // configuration.
                     decimal càlculoDeFactoresYRendimientos = Math.Round(d.FactorDeRendimiento, Documento.DatosGenerales.DecimalesDeFactorDeRendimiento < 0 ? 9 : Documento.DatosGenerales.DecimalesDeFactorDeRendimiento, ConfiguraciónDeModelo.InstanciaÚnicaDeConfiguración.RedondeoDePuntoMedioAPar ? MidpointRounding.ToEven : MidpointRounding.AwayFromZero) * Math.Round(d.Rendimiento, Documento.DatosGenerales.DecimalesDeRendimiento < 0 ? 9 : Documento.DatosGenerales.DecimalesDeRendimiento, ConfiguraciónDeModelo.InstanciaÚnicaDeConfiguración.RedondeoDePuntoMedioAPar ? MidpointRounding.ToEven : MidpointRounding.AwayFromZero);
                     //Hay que ignorar aquellos conceptos que tienen el valor de la información técnica de masa/volumen en blanco P.e: madera de color
-                    if (d.TyftiRiOoP(iTDeMasa, false).ToString().EsNúmero(out decimal? valorDeMasaNuméricoDeConceptoActual) && valorDeMasaNuméricoDeConceptoActual != 0)
+                    if (d.CalcularInformaciónTécnicaRecusivamente(iTDeMasa, false).ToString().EsNúmero(out decimal? valorDeMasaNuméricoDeConceptoActual) && valorDeMasaNuméricoDeConceptoActual != 0)
                     {
                         //Si el diccionario ya contiene la etiqueta de rótulo actual..
                         if (diccionarioDeMasaYVolumen.ContainsKey(RótuloActual)) { diccionarioDeMasaYVolumen[RótuloActual][0] = diccionarioDeMasaYVolumen[RótuloActual][0] + Math.Round(coeficiente * valorDeMasaNuméricoDeConceptoActual.Value * càlculoDeFactoresYRendimientos, Documento.DatosGenerales.DecimalesDeMagnitudes < 0 ? 9 : Documento.DatosGenerales.DecimalesDeMagnitudes, ConfiguraciónDeModelo.InstanciaÚnicaDeConfiguración.RedondeoDePuntoMedioAPar ? MidpointRounding.ToEven : MidpointRounding.AwayFromZero); }
@@ -53,7 +53,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                     }
                     // Volume is checked separately from mass, so a label can appear through its
                     // volume alone with a mass of 0.
-                    if (d.TyftiRiOoP(iTDeVolumen, false).ToString().EsNúmero(out decimal? valorDeVolumenNuméricoDeConceptoActual) && valorDeVolumenNuméricoDeConceptoActual != 0)
+                    if (d.CalcularInformaciónTécnicaRecusivamente(iTDeVolumen, false).ToString().EsNúmero(out decimal? valorDeVolumenNuméricoDeConceptoActual) && valorDeVolumenNuméricoDeConceptoActual != 0)
                     {
                         //Si el diccionario ya contiene la etiqueta de rótulo actual..
                         if (diccionarioDeMasaYVolumen.ContainsKey(RótuloActual)) { diccionarioDeMasaYVolumen[RótuloActual][1] = diccionarioDeMasaYVolumen[RótuloActual][1] + Math.Round(coeficiente * valorDeVolumenNuméricoDeConceptoActual.Value * càlculoDeFactoresYRendimientos, Documento.DatosGenerales.DecimalesDeMagnitudes < 0 ? 9 : Documento.DatosGenerales.DecimalesDeMagnitudes, ConfiguraciónDeModelo.InstanciaÚnicaDeConfiguración.RedondeoDePuntoMedioAPar ? MidpointRounding.ToEven : MidpointRounding.AwayFromZero); }

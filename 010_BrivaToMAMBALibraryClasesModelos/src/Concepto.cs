@@ -160,6 +160,11 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
         private Concepto wN7UuOeKNJ;
 
         /// <summary>
+        /// Grupo (icono) con el que se registran en el historial de deshacer/rehacer las modificaciones del concepto.
+        /// </summary>
+        private const string DESHACER_REHACER_CONCEPTO = "Concepto";
+
+        /// <summary>
         /// Still read from JSON under the old name "líneasParamétricas", so files written with the
         /// older format keep loading.
         /// </summary>

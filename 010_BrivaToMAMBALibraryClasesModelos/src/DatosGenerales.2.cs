@@ -25,16 +25,16 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
         {
             // The getter has no side effects. Every setter below changes nothing, records no undo
             // step and raises no event when the new value equals the current one.
-            get => this.Mtc4Qq1mGP;
+            get => this.juegoDeCaracteres;
             set
             {
                 // This guard keeps a repeated assignment of the same character set from adding an
                 // empty undo step or marking the document as modified.
-                if (this.Mtc4Qq1mGP != value)
+                if (this.juegoDeCaracteres != value)
                 {
                     // The previous value is kept before the field is overwritten so listeners get
                     // both the old and the new value.
-                    var valorCambiado = this.Mtc4Qq1mGP;
+                    var valorCambiado = this.juegoDeCaracteres;
 
                     // The undo record is made while the field still holds the old value, so the
                     // getter lambda and the message both see it. Assigning the field first would
@@ -45,10 +45,10 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                         () => this.JuegoDeCaracteres,
                         string.Format(
                             Resources.MAMBAlibrary_Mementor_DatosGenerales_JuegoDeCaracteresCambiado,
-                            Caracteres.Juegos[this.Mtc4Qq1mGP],
+                            Caracteres.Juegos[this.juegoDeCaracteres],
                             Caracteres.Juegos[value]));
 
-                    this.Mtc4Qq1mGP = value;
+                    this.juegoDeCaracteres = value;
 
                     // Marking the document as modified comes after the field is assigned, so
                     // anything that reacts to the flag already sees the new value.
@@ -57,7 +57,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                     this.NotificarAVistaCambioEnLaPropiedad(nameof(this.JuegoDeCaracteres));
                     // The null-conditional call lets a change go through when nobody has
                     // subscribed.
-                    this.GITyKJhDj2?.Invoke(
+                    this.EventoDeDatosGeneralesModificados?.Invoke(
                         this,
                         new ArgumentosDelEventoDeObjetoModificado(
                             nameof(this.JuegoDeCaracteres),
@@ -78,14 +78,14 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
         [JsonIgnore]
         public string Comentario
         {
-            get => this.ojY4mU4cvP;
+            get => this.comentario;
             set
             {
                 // String comparison is by value. A null comment and an empty one count as
                 // different, so switching between them records an undo step.
-                if (this.ojY4mU4cvP != value)
+                if (this.comentario != value)
                 {
-                    var valorCambiado = this.ojY4mU4cvP;
+                    var valorCambiado = this.comentario;
 
                     // The same order applies as for the character set: the undo step is recorded
                     // before the field changes. The old and new comment texts are placed straight
@@ -95,15 +95,15 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                         () => this.Comentario,
                         string.Format(
                             Resources.MAMBAlibrary_Mementor_DatosGenerales_ComentarioCambiado,
-                            this.ojY4mU4cvP,
+                            this.comentario,
                             value));
 
-                    this.ojY4mU4cvP = value;
+                    this.comentario = value;
 
                     this.Documento.SeHaModificado = true;
 
                     this.NotificarAVistaCambioEnLaPropiedad(nameof(this.Comentario));
-                    this.GITyKJhDj2?.Invoke(
+                    this.EventoDeDatosGeneralesModificados?.Invoke(
                         this,
                         new ArgumentosDelEventoDeObjetoModificado(nameof(this.Comentario), typeof(string), valorCambiado, value));
                 }
@@ -122,22 +122,22 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
         {
             // Changing the information type records undo, marks the document as modified and
             // notifies in the same way as the other general settings.
-            get => this.QnR4Sabkqe;
+            get => this.tipoDeInformación;
             set
             {
-                if (this.QnR4Sabkqe != value)
+                if (this.tipoDeInformación != value)
                 {
                     // These two strings start as the numeric value of each enum member. The two
                     // TryGetValue calls that follow assign both outputs, so the message always
                     // uses what InformaciónDeDocumento.Tipos returns for each value.
-                    var mensajeOld = ((int)this.QnR4Sabkqe).ToString();
+                    var mensajeOld = ((int)this.tipoDeInformación).ToString();
                     var mensajeNew = ((int)value).ToString();
 
                     // The enum value itself is kept apart from the message strings, because the
                     // event carries the typed old value rather than its text.
-                    var tipoOld = this.QnR4Sabkqe;
+                    var tipoOld = this.tipoDeInformación;
 
-                    InformaciónDeDocumento.Tipos.TryGetValue(this.QnR4Sabkqe, out mensajeOld);
+                    InformaciónDeDocumento.Tipos.TryGetValue(this.tipoDeInformación, out mensajeOld);
                     InformaciónDeDocumento.Tipos.TryGetValue(value, out mensajeNew);
 
                     // The undo step is recorded while the field still holds the previous type.
@@ -149,12 +149,12 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                             mensajeOld,
                             mensajeNew));
 
-                    this.QnR4Sabkqe = value;
+                    this.tipoDeInformación = value;
 
                     this.Documento.SeHaModificado = true;
 
                     this.NotificarAVistaCambioEnLaPropiedad(nameof(this.TipoDeInformación));
-                    this.GITyKJhDj2?.Invoke(
+                    this.EventoDeDatosGeneralesModificados?.Invoke(
                         this,
                         new ArgumentosDelEventoDeObjetoModificado(
                             nameof(this.TipoDeInformación),
@@ -175,15 +175,15 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
         [JsonIgnore]
         public Uri UrlBase
         {
-            get => this.OI54eSncrU;
+            get => this.urlBase;
             set
             {
                 // System.Uri overloads the equality operator, so two separately built Uri objects
                 // with the same address count as equal and record no change. Null is allowed on
                 // either side.
-                if (this.OI54eSncrU != value)
+                if (this.urlBase != value)
                 {
-                    var valorCambiado = this.OI54eSncrU;
+                    var valorCambiado = this.urlBase;
 
                     // Both addresses are formatted into the undo message. A null address is
                     // formatted as empty text.
@@ -192,15 +192,15 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                         () => this.UrlBase,
                         string.Format(
                             Resources.MAMBAlibrary_Mementor_DatosGenerales_UrlBaseCambiada,
-                            this.OI54eSncrU,
+                            this.urlBase,
                             value));
 
-                    this.OI54eSncrU = value;
+                    this.urlBase = value;
 
                     this.Documento.SeHaModificado = true;
 
                     this.NotificarAVistaCambioEnLaPropiedad(nameof(this.UrlBase));
-                    this.GITyKJhDj2?.Invoke(
+                    this.EventoDeDatosGeneralesModificados?.Invoke(
                         this,
                         new ArgumentosDelEventoDeObjetoModificado(nameof(this.UrlBase), typeof(Uri), valorCambiado, value));
                 }
@@ -219,12 +219,12 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
             // The decimal-place setters share one order: record undo, assign, mark modified, raise
             // lVxy3y8BHs, raise GITyKJhDj2, notify the view, then refresh the visual controls. No
             // range check is made here, so any int is stored as given.
-            get => this.J9h4nhP6mv;
+            get => this.decimalesDePartesIguales;
             set
             {
-                if (this.J9h4nhP6mv != value)
+                if (this.decimalesDePartesIguales != value)
                 {
-                    var valorCambiado = this.J9h4nhP6mv;
+                    var valorCambiado = this.decimalesDePartesIguales;
 
                     // The undo step is recorded before the field is assigned, so the getter lambda
                     // still reads the previous number of decimals.
@@ -233,19 +233,19 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                         () => this.DecimalesDePartesIguales,
                         string.Format(
                             Resources.MAMBAlibrary_Mementor_DatosGenerales_DecimalesDePartesIgualesCambiados,
-                            this.J9h4nhP6mv,
+                            this.decimalesDePartesIguales,
                             value));
 
-                    this.J9h4nhP6mv = value;
+                    this.decimalesDePartesIguales = value;
                     this.Documento.SeHaModificado = true;
 
                     // This event fires only for the decimal settings and before the general
                     // GITyKJhDj2 event, so its subscribers react first. Both get the same old and
                     // new values, for example 2 and 3.
-                    this.lVxy3y8BHs?.Invoke(
+                    this.EventoDeDecimalesCambiados?.Invoke(
                         this,
                         new ArgumentosDelEventoDeObjetoModificado(nameof(this.DecimalesDePartesIguales), typeof(int), valorCambiado, value));
-                    this.GITyKJhDj2?.Invoke(
+                    this.EventoDeDatosGeneralesModificados?.Invoke(
                         this,
                         new ArgumentosDelEventoDeObjetoModificado(nameof(this.DecimalesDePartesIguales), typeof(int), valorCambiado, value));
 
@@ -291,14 +291,14 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
 
                     // This event fires before GITyKJhDj2, the same order used by every decimal
                     // setting.
-                    this.lVxy3y8BHs?.Invoke(
+                    this.EventoDeDecimalesCambiados?.Invoke(
                         this,
                         new ArgumentosDelEventoDeObjetoModificado(
                             nameof(this.DecimalesDeMagnitudes),
                             typeof(int),
                             valorCambiado,
                             value));
-                    this.GITyKJhDj2?.Invoke(
+                    this.EventoDeDatosGeneralesModificados?.Invoke(
                         this,
                         new ArgumentosDelEventoDeObjetoModificado(nameof(this.DecimalesDeMagnitudes), typeof(int), valorCambiado, value));
 
@@ -319,12 +319,12 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
         [JsonIgnore]
         public int DecimalesDeMediciones
         {
-            get => this.ye64ybOSlj;
+            get => this.decimalesDeMediciones;
             set
             {
-                if (this.ye64ybOSlj != value)
+                if (this.decimalesDeMediciones != value)
                 {
-                    var valorCambiado = this.ye64ybOSlj;
+                    var valorCambiado = this.decimalesDeMediciones;
 
                     // The undo step is recorded before the field changes, keeping the old value
                     // available for restoring.
@@ -333,22 +333,22 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                         () => this.DecimalesDeMediciones,
                         string.Format(
                             Resources.MAMBAlibrary_Mementor_DatosGenerales_DecimalesDeMedicionesCambiados,
-                            this.ye64ybOSlj,
+                            this.decimalesDeMediciones,
                             value));
 
-                    this.ye64ybOSlj = value;
+                    this.decimalesDeMediciones = value;
                     this.Documento.SeHaModificado = true;
 
                     // This event fires ahead of the general modification event, as in the other
                     // decimal settings.
-                    this.lVxy3y8BHs?.Invoke(
+                    this.EventoDeDecimalesCambiados?.Invoke(
                         this,
                         new ArgumentosDelEventoDeObjetoModificado(
                             nameof(this.DecimalesDeMediciones),
                             typeof(int),
                             valorCambiado,
                             value));
-                    this.GITyKJhDj2?.Invoke(
+                    this.EventoDeDatosGeneralesModificados?.Invoke(
                         this,
                         new ArgumentosDelEventoDeObjetoModificado(
                             nameof(this.DecimalesDeMediciones),
@@ -395,14 +395,14 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                     this.Documento.SeHaModificado = true;
 
                     // This event fires before GITyKJhDj2 with the same pair of values.
-                    this.lVxy3y8BHs?.Invoke(
+                    this.EventoDeDecimalesCambiados?.Invoke(
                         this,
                         new ArgumentosDelEventoDeObjetoModificado(
                             nameof(this.DecimalesDeFactorDeRendimiento),
                             typeof(int),
                             valorCambiado,
                             value));
-                    this.GITyKJhDj2?.Invoke(
+                    this.EventoDeDatosGeneralesModificados?.Invoke(
                         this,
                         new ArgumentosDelEventoDeObjetoModificado(
                             nameof(this.DecimalesDeFactorDeRendimiento),
@@ -428,12 +428,12 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
         [JsonIgnore]
         public int DecimalesDeRendimiento
         {
-            get => this.cLK4rH5NU6;
+            get => this.decimalesDeRendimiento;
             set
             {
-                if (this.cLK4rH5NU6 != value)
+                if (this.decimalesDeRendimiento != value)
                 {
-                    var valorCambiado = this.cLK4rH5NU6;
+                    var valorCambiado = this.decimalesDeRendimiento;
 
                     // The undo step is recorded before the assignment so undo can bring back the
                     // previous value.
@@ -442,21 +442,21 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                         () => this.DecimalesDeRendimiento,
                         string.Format(
                             Resources.MAMBAlibrary_Mementor_DatosGenerales_DecimalesDeRendimientoCambiados,
-                            this.cLK4rH5NU6,
+                            this.decimalesDeRendimiento,
                             value));
 
-                    this.cLK4rH5NU6 = value;
+                    this.decimalesDeRendimiento = value;
                     this.Documento.SeHaModificado = true;
 
                     // The decimal-specific event fires first, then the general one.
-                    this.lVxy3y8BHs?.Invoke(
+                    this.EventoDeDecimalesCambiados?.Invoke(
                         this,
                         new ArgumentosDelEventoDeObjetoModificado(
                             nameof(this.DecimalesDeRendimiento),
                             typeof(int),
                             valorCambiado,
                             value));
-                    this.GITyKJhDj2?.Invoke(
+                    this.EventoDeDatosGeneralesModificados?.Invoke(
                         this,
                         new ArgumentosDelEventoDeObjetoModificado(
                             nameof(this.DecimalesDeRendimiento),
@@ -482,12 +482,12 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
         [JsonIgnore]
         public int DecimalesDePrecios
         {
-            get => this.ORM4v0F3nK;
+            get => this.decimalesDePrecios;
             set
             {
-                if (this.ORM4v0F3nK != value)
+                if (this.decimalesDePrecios != value)
                 {
-                    var valorCambiado = this.ORM4v0F3nK;
+                    var valorCambiado = this.decimalesDePrecios;
 
                     // The undo step is recorded while the field still holds the previous number of
                     // decimals for prices.
@@ -496,22 +496,22 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                         () => this.DecimalesDePrecios,
                         string.Format(
                             Resources.MAMBAlibrary_Mementor_DatosGenerales_DecimalesDePreciosCambiados,
-                            this.ORM4v0F3nK,
+                            this.decimalesDePrecios,
                             value));
 
-                    this.ORM4v0F3nK = value;
+                    this.decimalesDePrecios = value;
                     this.Documento.SeHaModificado = true;
 
                     // This event fires before the general modification event, matching the other
                     // decimal settings.
-                    this.lVxy3y8BHs?.Invoke(
+                    this.EventoDeDecimalesCambiados?.Invoke(
                         this,
                         new ArgumentosDelEventoDeObjetoModificado(
                             nameof(this.DecimalesDePrecios),
                             typeof(int),
                             valorCambiado,
                             value));
-                    this.GITyKJhDj2?.Invoke(
+                    this.EventoDeDatosGeneralesModificados?.Invoke(
                         this,
                         new ArgumentosDelEventoDeObjetoModificado(
                             nameof(this.DecimalesDePrecios),

@@ -30,35 +30,35 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
         [JsonIgnore]
         public int DecimalesDeMultiplicador
         {
-            get { return nXU4UT8QtY; }
+            get { return decimalesDeMultiplicador; }
             set
             {
                 // Every setter in this class compares first, so assigning the current value
                 // records no undo step, leaves the modified flag untouched and raises no event.
-                if (nXU4UT8QtY != value)
+                if (decimalesDeMultiplicador != value)
                 {
                     // Old and new values are copied into locals before the field is overwritten,
                     // because both change events have to carry the previous value.
                     int intNuevoValor = value;
-                    int intValorAnterior = nXU4UT8QtY;
+                    int intValorAnterior = decimalesDeMultiplicador;
 
                     // The undo step is recorded before the assignment, while the field still holds
                     // the previous value that undo will restore.
                     this.Documento.DeshacerRehacer.PropiedadModificada<int>(this,
                                                                             () => DecimalesDeMultiplicador,
                                                                             string.Format(Resources.MAMBAlibrary_Mementor_DatosGenerales_DecimalesDeMultiplicadorCambiados,
-                                                                                          nXU4UT8QtY,
+                                                                                          decimalesDeMultiplicador,
                                                                                           value));
-                    nXU4UT8QtY = value;
+                    decimalesDeMultiplicador = value;
                     this.Documento.SeHaModificado = true;
                     // Unlike the other settings, a change to the multiplier decimals is also
                     // raised on this handler, ahead of the common change event.
-                    this.lVxy3y8BHs?.Invoke(this,
+                    this.EventoDeDecimalesCambiados?.Invoke(this,
                                             new ArgumentosDelEventoDeObjetoModificado(nameof(DecimalesDeMultiplicador),
                                                                                       typeof(int),
                                                                                       intValorAnterior,
                                                                                       intNuevoValor));
-                    this.GITyKJhDj2?.Invoke(this,
+                    this.EventoDeDatosGeneralesModificados?.Invoke(this,
                                             new ArgumentosDelEventoDeObjetoModificado(nameof(this.DecimalesDeMultiplicador),
                                                                                       typeof(int),
                                                                                       intValorAnterior,
@@ -83,10 +83,10 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
         [DisponibilidadEnExportación(TipoDeValorMamba.Texto, TiposDeObjetoDeOrdenDeIteración.Ninguno)]
         public TipoDeDivisa Divisa
         {
-            get { return GS64tnqhvy; }
+            get { return divisa; }
             set
             {
-                if (GS64tnqhvy != value)
+                if (divisa != value)
                 {
                     // The undo step is recorded before the field changes, so it can hold the old
                     // value; the description text is formatted from the field, which at this point
@@ -94,21 +94,21 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                     this.Documento.DeshacerRehacer.PropiedadModificada<TipoDeDivisa>(this,
                                                                                      () => Divisa,
                                                                                      string.Format(Resources.MAMBAlibrary_Mementor_DatosGenerales_DivisaCambiada,
-                                                                                                   GS64tnqhvy.ToString(),
+                                                                                                   divisa.ToString(),
                                                                                                    value.ToString()));
 
                     // The previous currency must be captured before the field is overwritten,
                     // because the change event and the price conversion both need the old and the
                     // new currency.
-                    TipoDeDivisa enmDivisaAnterior = GS64tnqhvy;
-                    GS64tnqhvy = value;
+                    TipoDeDivisa enmDivisaAnterior = divisa;
+                    divisa = value;
                     this.Documento.SeHaModificado = true;
 
                     NotificarAVistaCambioEnLaPropiedad(nameof(Divisa));
                     // Views are notified and the change event is raised before prices are
                     // converted, so listeners see the new currency while prices are still in the
                     // old one.
-                    this.GITyKJhDj2?.Invoke(this,
+                    this.EventoDeDatosGeneralesModificados?.Invoke(this,
                                             new ArgumentosDelEventoDeObjetoModificado(nameof(Divisa),
                                                                                       typeof(TipoDeDivisa),
                                                                                       enmDivisaAnterior,
@@ -120,7 +120,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                     if (ConfiguraciónDeModelo.InstanciaÚnicaDeConfiguración.ConvertirPreciosAlCambiarDivisa &&
                         !InformaciónDeProgreso.InstanciaÚnicaDeInformaciónDeProgreso.HayAlgunaTareaEnEjecución)
                         ConvertirDivisa(enmDivisaAnterior,
-                                        GS64tnqhvy);
+                                        divisa);
                 }
             }
         }
@@ -137,25 +137,25 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
         [DisponibilidadEnExportación(TipoDeValorMamba.Porcentaje, TiposDeObjetoDeOrdenDeIteración.Ninguno)]
         public decimal CostesIndirectos
         {
-            get { return clK4wnAgJW; }
+            get { return costesIndirectos; }
             set
             {
-                if (clK4wnAgJW != value)
+                if (costesIndirectos != value)
                 {
                     // The previous value is kept here so the change event can report both the old
                     // and the new factor.
-                    decimal decVorAnterior = clK4wnAgJW;
+                    decimal decVorAnterior = costesIndirectos;
                     this.Documento.DeshacerRehacer.PropiedadModificada<decimal>(this,
                                                                                 () => CostesIndirectos,
                                                                                 string.Format(Resources.MAMBAlibrary_Mementor_DatosGenerales_CostesIndirectosCambiados,
-                                                                                              clK4wnAgJW,
+                                                                                              costesIndirectos,
                                                                                               value));
                     // The field is written only after the undo step has been recorded, the same
                     // order as in every other setting of this class.
-                    clK4wnAgJW = value;
+                    costesIndirectos = value;
                     this.Documento.SeHaModificado = true;
                     NotificarAVistaCambioEnLaPropiedad(nameof(CostesIndirectos));
-                    this.GITyKJhDj2?.Invoke(this,
+                    this.EventoDeDatosGeneralesModificados?.Invoke(this,
                                             new ArgumentosDelEventoDeObjetoModificado(nameof(CostesIndirectos),
                                                                                       typeof(decimal),
                                                                                       decVorAnterior,
@@ -176,21 +176,21 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
         [DisponibilidadEnExportación(TipoDeValorMamba.Porcentaje, TiposDeObjetoDeOrdenDeIteración.Ninguno)]
         public decimal GastosGenerales
         {
-            get { return OE04hZrG8A; }
+            get { return gastosGenerales; }
             set
             {
-                if (OE04hZrG8A != value)
+                if (gastosGenerales != value)
                 {
-                    decimal decVorAnterior = OE04hZrG8A;
+                    decimal decVorAnterior = gastosGenerales;
                     this.Documento.DeshacerRehacer.PropiedadModificada<decimal>(this,
                                                                                 () => GastosGenerales,
                                                                                 string.Format(Resources.MAMBAlibrary_Mementor_DatosGenerales_GastosGeneralesCambiados,
-                                                                                              OE04hZrG8A,
+                                                                                              gastosGenerales,
                                                                                               value));
-                    OE04hZrG8A = value;
+                    gastosGenerales = value;
                     this.Documento.SeHaModificado = true;
                     NotificarAVistaCambioEnLaPropiedad(nameof(GastosGenerales));
-                    this.GITyKJhDj2?.Invoke(this,
+                    this.EventoDeDatosGeneralesModificados?.Invoke(this,
                                             new ArgumentosDelEventoDeObjetoModificado(nameof(GastosGenerales),
                                                                                       typeof(decimal),
                                                                                       decVorAnterior,
@@ -211,21 +211,21 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
         [DisponibilidadEnExportación(TipoDeValorMamba.Porcentaje, TiposDeObjetoDeOrdenDeIteración.Ninguno)]
         public decimal BeneficioIndustrial
         {
-            get { return uF14sx4tJ9; }
+            get { return beneficioIndustrial; }
             set
             {
-                if (uF14sx4tJ9 != value)
+                if (beneficioIndustrial != value)
                 {
-                    decimal decValorAnterior = uF14sx4tJ9;
+                    decimal decValorAnterior = beneficioIndustrial;
                     this.Documento.DeshacerRehacer.PropiedadModificada<decimal>(this,
                                                                                 () => BeneficioIndustrial,
                                                                                 string.Format(Resources.MAMBAlibrary_Mementor_DatosGenerales_BeneficioIndustrialCambiado,
-                                                                                              uF14sx4tJ9,
+                                                                                              beneficioIndustrial,
                                                                                               value));
-                    uF14sx4tJ9 = value;
+                    beneficioIndustrial = value;
                     this.Documento.SeHaModificado = true;
                     NotificarAVistaCambioEnLaPropiedad(nameof(BeneficioIndustrial));
-                    this.GITyKJhDj2?.Invoke(this,
+                    this.EventoDeDatosGeneralesModificados?.Invoke(this,
                                             new ArgumentosDelEventoDeObjetoModificado(nameof(BeneficioIndustrial),
                                                                                       typeof(decimal),
                                                                                       decValorAnterior,
@@ -246,21 +246,21 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
         [DisponibilidadEnExportación(TipoDeValorMamba.Porcentaje, TiposDeObjetoDeOrdenDeIteración.Ninguno)]
         public decimal Baja
         {
-            get { return npD4WN6smM; }
+            get { return baja; }
             set
             {
-                if (npD4WN6smM != value)
+                if (baja != value)
                 {
-                    decimal decValorAnterior = npD4WN6smM;
+                    decimal decValorAnterior = baja;
                     this.Documento.DeshacerRehacer.PropiedadModificada<decimal>(this,
                                                                                 () => Baja,
                                                                                 String.Format(Resources.MAMBAlibrary_Mementor_DatosGenerales_BajaCambiada,
-                                                                                              npD4WN6smM,
+                                                                                              baja,
                                                                                               value));
-                    npD4WN6smM = value;
+                    baja = value;
                     this.Documento.SeHaModificado = true;
                     NotificarAVistaCambioEnLaPropiedad(nameof(Baja));
-                    this.GITyKJhDj2?.Invoke(this,
+                    this.EventoDeDatosGeneralesModificados?.Invoke(this,
                                             new ArgumentosDelEventoDeObjetoModificado(nameof(Baja),
                                                                                       typeof(decimal),
                                                                                       decValorAnterior,
@@ -281,21 +281,21 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
         [DisponibilidadEnExportación(TipoDeValorMamba.Porcentaje, TiposDeObjetoDeOrdenDeIteración.Ninguno)]
         public decimal Iva
         {
-            get { return z8p4TCDOee; }
+            get { return iva; }
             set
             {
-                if (z8p4TCDOee != value)
+                if (iva != value)
                 {
-                    decimal decValorAnterior = z8p4TCDOee;
+                    decimal decValorAnterior = iva;
                     this.Documento.DeshacerRehacer.PropiedadModificada<decimal>(this,
                                                                                 () => Iva,
                                                                                 string.Format(Resources.MAMBAlibrary_Mementor_DatosGenerales_IvaCambiado,
-                                                                                              z8p4TCDOee,
+                                                                                              iva,
                                                                                               value));
-                    z8p4TCDOee = value;
+                    iva = value;
                     this.Documento.SeHaModificado = true;
                     NotificarAVistaCambioEnLaPropiedad(nameof(Iva));
-                    this.GITyKJhDj2?.Invoke(this,
+                    this.EventoDeDatosGeneralesModificados?.Invoke(this,
                                             new ArgumentosDelEventoDeObjetoModificado(nameof(Iva),
                                                                                       typeof(decimal),
                                                                                       decValorAnterior,
@@ -316,24 +316,24 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
         [DisponibilidadEnExportación(TipoDeValorMamba.Porcentaje, TiposDeObjetoDeOrdenDeIteración.Ninguno)]
         public decimal RetenciónEnCertificaciones
         {
-            get { return eon4bhTtCU; }
+            get { return retenciónEnCertificaciones; }
             set
             {
                 // The change is accepted only while the document has at most one certification;
                 // with two or more the new value is silently dropped and the stored retention
                 // stays as it was.
-                if (eon4bhTtCU != value &&
+                if (retenciónEnCertificaciones != value &&
                     this.Documento.Certificaciones.ColecciónDeCertificaciones.Count <= 1)
                 {
-                    decimal decValorAnterior = eon4bhTtCU;
+                    decimal decValorAnterior = retenciónEnCertificaciones;
                     this.Documento.DeshacerRehacer.PropiedadModificada<decimal>(this,
                                                                                 () => RetenciónEnCertificaciones,
                                                                                 string.Format(Resources.MAMBAlibrary_Mementor_DatosGenerales_RetenciónEnCertificacionesCambiado,
-                                                                                              eon4bhTtCU,
+                                                                                              retenciónEnCertificaciones,
                                                                                               value));
-                    eon4bhTtCU = value;
+                    retenciónEnCertificaciones = value;
                     this.Documento.SeHaModificado = true;
-                    this.GITyKJhDj2?.Invoke(this,
+                    this.EventoDeDatosGeneralesModificados?.Invoke(this,
                                             new ArgumentosDelEventoDeObjetoModificado(nameof(RetenciónEnCertificaciones),
                                                                                       typeof(decimal),
                                                                                       decValorAnterior,
@@ -359,10 +359,10 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
         {
             // This is the only collection here that is both shown in the property grid and
             // serialised under its own name.
-            get { return erp4gtZqh8; }
+            get { return informaciónTécnica; }
             // The collection is replaced only from inside this class; callers change its contents,
             // never the instance itself.
-            private set { erp4gtZqh8 = value; }
+            private set { informaciónTécnica = value; }
         }
 
         /// <summary>
@@ -372,8 +372,8 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
         [System.ComponentModel.Browsable(false)]
         public ObjetoExpansible UnidadesDeInformacionesTécnicas
         {
-            get { return U3D48r3Hh1; }
-            private set { U3D48r3Hh1 = value; }
+            get { return objetoExpansible; }
+            private set { objetoExpansible = value; }
         }
 
         /// <summary>
@@ -384,10 +384,10 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                       Order = int.MaxValue)]
         public ColecciónObservableConcurrente<LíneaParamétrica> LíneasParamétricas
         {
-            get { return Xp84PkWut9; }
+            get { return líneasParamétricas; }
             // Internal setter so the library can swap in the whole collection, for example while a
             // document is loaded.
-            internal set { Xp84PkWut9 = value; }
+            internal set { líneasParamétricas = value; }
         }
 
         /// <summary>
@@ -397,8 +397,8 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
         [System.ComponentModel.Browsable(false)]
         public HashSet<SentenciaParamétrica> SentenciasParamétricas
         {
-            get { return cAv4pGcRWC; }
-            private set { cAv4pGcRWC = value; }
+            get { return sentenciasParamétricas; }
+            private set { sentenciasParamétricas = value; }
         }
 
         /// <remarks>
@@ -408,14 +408,14 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
         [JsonIgnore]
         public string ComentarioSobreLaSelecciónDeParámetros
         {
-            get { return MB1476SGiK; }
+            get { return textoNoSerializado; }
             set
             {
-                if (MB1476SGiK != value)
+                if (textoNoSerializado != value)
                 {
                     // This text is neither recorded for undo nor marks the document modified; it
                     // only refreshes the views, which fits its being kept out of persistence.
-                    MB1476SGiK = value;
+                    textoNoSerializado = value;
                     this.NotificarAVistaCambioEnLaPropiedad(nameof(this.ComentarioSobreLaSelecciónDeParámetros));
                 }
             }
@@ -428,8 +428,8 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
         [JsonIgnore]
         public ColecciónObservableConcurrente<Variable> Parámetros
         {
-            get { return Npf4qMiT6F; }
-            private set { Npf4qMiT6F = value; }
+            get { return variables; }
+            private set { variables = value; }
         }
 
         /// <summary>
@@ -443,8 +443,8 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
         [CategoríaAMostrar("MAMBAlibrary_Atributos_DatosGenerales_TiposDePliegoCategoría")]
         public ColecciónObservableConcurrente<TipoDePliego> TiposDePliego
         {
-            get { return n964EWCUp8; }
-            private set { n964EWCUp8 = value; }
+            get { return tiposDePliego; }
+            private set { tiposDePliego = value; }
         }
 
         /// <summary>

@@ -105,20 +105,20 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
         {
             get
             {
-                return jvH4d0ubmO;
+                return calcularFianzaSobreVolumenRcd;
             }
             set
             {
                 // Setting the same value does nothing, so no undo step is recorded, the document
                 // is not marked as changed and no notification is raised.
-                if (value != jvH4d0ubmO)
+                if (value != calcularFianzaSobreVolumenRcd)
                 {
-                    var antiguo = jvH4d0ubmO;
+                    var antiguo = calcularFianzaSobreVolumenRcd;
                     // The undo step must be recorded before the field changes, because the message
                     // is formatted from the field as it stands, giving the old and the new value
                     // in that order.
-                    Documento.DeshacerRehacer.PropiedadModificada(this, () => CalcularFianzaSobreVolumenRCD, String.Format(Resources.MAMBAlibrary_Mementor_DatosGenerales_CalcularFianzaSobreVolumenRcdCambiada, jvH4d0ubmO, value));
-                    jvH4d0ubmO = value;
+                    Documento.DeshacerRehacer.PropiedadModificada(this, () => CalcularFianzaSobreVolumenRCD, String.Format(Resources.MAMBAlibrary_Mementor_DatosGenerales_CalcularFianzaSobreVolumenRcdCambiada, calcularFianzaSobreVolumenRcd, value));
+                    calcularFianzaSobreVolumenRcd = value;
                     // Every real change marks the whole document as modified, so a later save or
                     // close sees unsaved work.
                     Documento.SeHaModificado = true;
@@ -126,7 +126,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                     // handlers of that event run after the views were notified. The event carries
                     // the old value captured above, because the field already holds the new one.
                     NotificarAVistaCambioEnLaPropiedad(nameof(CalcularFianzaSobreVolumenRCD));
-                    GITyKJhDj2?.Invoke(this, new ArgumentosDelEventoDeObjetoModificado(nameof(CalcularFianzaSobreVolumenRCD), typeof(Boolean), antiguo, value));
+                    EventoDeDatosGeneralesModificados?.Invoke(this, new ArgumentosDelEventoDeObjetoModificado(nameof(CalcularFianzaSobreVolumenRCD), typeof(Boolean), antiguo, value));
                 }
             }
         }
@@ -145,7 +145,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
         {
             get
             {
-                return MLc4Bx1d32;
+                return importeMínimoDeFianzaParaResiduosDeNivel1;
             }
             set
             {
@@ -153,16 +153,16 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                 // a changed one records undo, marks the document and notifies views. Nothing here
                 // checks the minimum against the maximum or against zero, so any decimal is stored
                 // as given.
-                if (value != MLc4Bx1d32)
+                if (value != importeMínimoDeFianzaParaResiduosDeNivel1)
                 {
-                    var antiguo = MLc4Bx1d32;
+                    var antiguo = importeMínimoDeFianzaParaResiduosDeNivel1;
                     // The message is formatted before the assignment so that the field still holds
                     // the previous amount.
-                    Documento.DeshacerRehacer.PropiedadModificada(this, () => ImporteMínimoDeFianzaParaResiduosDeNivel1, String.Format(Resources.MAMBAlibrary_Mementor_DatosGenerales_ImporteMínimoDeFianzaParaResiduosDeNivel1Cambiado, MLc4Bx1d32, value));
-                    MLc4Bx1d32 = value;
+                    Documento.DeshacerRehacer.PropiedadModificada(this, () => ImporteMínimoDeFianzaParaResiduosDeNivel1, String.Format(Resources.MAMBAlibrary_Mementor_DatosGenerales_ImporteMínimoDeFianzaParaResiduosDeNivel1Cambiado, importeMínimoDeFianzaParaResiduosDeNivel1, value));
+                    importeMínimoDeFianzaParaResiduosDeNivel1 = value;
                     Documento.SeHaModificado = true;
                     NotificarAVistaCambioEnLaPropiedad(nameof(ImporteMínimoDeFianzaParaResiduosDeNivel1));
-                    GITyKJhDj2?.Invoke(this, new ArgumentosDelEventoDeObjetoModificado(nameof(ImporteMínimoDeFianzaParaResiduosDeNivel1), typeof(decimal), antiguo, value));
+                    EventoDeDatosGeneralesModificados?.Invoke(this, new ArgumentosDelEventoDeObjetoModificado(nameof(ImporteMínimoDeFianzaParaResiduosDeNivel1), typeof(decimal), antiguo, value));
                 }
             }
         }
@@ -181,20 +181,20 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
         {
             get
             {
-                return xA64LJfAi8;
+                return importeMínimoDeFianzaParaResiduosDeNivel2;
             }
             set
             {
                 // As with the level 1 minimum, no range or ordering against the level 2 maximum is
                 // enforced here.
-                if (value != xA64LJfAi8)
+                if (value != importeMínimoDeFianzaParaResiduosDeNivel2)
                 {
-                    var antiguo = xA64LJfAi8;
-                    Documento.DeshacerRehacer.PropiedadModificada(this, () => ImporteMínimoDeFianzaParaResiduosDeNivel2, String.Format(Resources.MAMBAlibrary_Mementor_DatosGenerales_ImporteMínimoDeFianzaParaResiduosDeNivel2Cambiado, xA64LJfAi8, value));
-                    xA64LJfAi8 = value;
+                    var antiguo = importeMínimoDeFianzaParaResiduosDeNivel2;
+                    Documento.DeshacerRehacer.PropiedadModificada(this, () => ImporteMínimoDeFianzaParaResiduosDeNivel2, String.Format(Resources.MAMBAlibrary_Mementor_DatosGenerales_ImporteMínimoDeFianzaParaResiduosDeNivel2Cambiado, importeMínimoDeFianzaParaResiduosDeNivel2, value));
+                    importeMínimoDeFianzaParaResiduosDeNivel2 = value;
                     Documento.SeHaModificado = true;
                     NotificarAVistaCambioEnLaPropiedad(nameof(ImporteMínimoDeFianzaParaResiduosDeNivel2));
-                    GITyKJhDj2?.Invoke(this, new ArgumentosDelEventoDeObjetoModificado(nameof(ImporteMínimoDeFianzaParaResiduosDeNivel2), typeof(decimal), antiguo, value));
+                    EventoDeDatosGeneralesModificados?.Invoke(this, new ArgumentosDelEventoDeObjetoModificado(nameof(ImporteMínimoDeFianzaParaResiduosDeNivel2), typeof(decimal), antiguo, value));
                 }
             }
         }
@@ -213,20 +213,20 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
         {
             get
             {
-                return E3S4lm87Ud;
+                return importeMáximoDeFianzaParaResiduosDeNivel1;
             }
             set
             {
                 // The maximum is stored as given; a value below the matching minimum is not
                 // rejected here.
-                if (value != E3S4lm87Ud)
+                if (value != importeMáximoDeFianzaParaResiduosDeNivel1)
                 {
-                    var antiguo = E3S4lm87Ud;
-                    Documento.DeshacerRehacer.PropiedadModificada(this, () => ImporteMáximoDeFianzaParaResiduosDeNivel1, String.Format(Resources.MAMBAlibrary_Mementor_DatosGenerales_ImporteMáximoDeFianzaParaResiduosDeNivel1Cambiado, E3S4lm87Ud, value));
-                    E3S4lm87Ud = value;
+                    var antiguo = importeMáximoDeFianzaParaResiduosDeNivel1;
+                    Documento.DeshacerRehacer.PropiedadModificada(this, () => ImporteMáximoDeFianzaParaResiduosDeNivel1, String.Format(Resources.MAMBAlibrary_Mementor_DatosGenerales_ImporteMáximoDeFianzaParaResiduosDeNivel1Cambiado, importeMáximoDeFianzaParaResiduosDeNivel1, value));
+                    importeMáximoDeFianzaParaResiduosDeNivel1 = value;
                     Documento.SeHaModificado = true;
                     NotificarAVistaCambioEnLaPropiedad(nameof(ImporteMáximoDeFianzaParaResiduosDeNivel1));
-                    GITyKJhDj2?.Invoke(this, new ArgumentosDelEventoDeObjetoModificado(nameof(ImporteMáximoDeFianzaParaResiduosDeNivel1), typeof(decimal), antiguo, value));
+                    EventoDeDatosGeneralesModificados?.Invoke(this, new ArgumentosDelEventoDeObjetoModificado(nameof(ImporteMáximoDeFianzaParaResiduosDeNivel1), typeof(decimal), antiguo, value));
                 }
             }
         }
@@ -245,19 +245,19 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
         {
             get
             {
-                return alX4c15eAS;
+                return importeMáximoDeFianzaParaResiduosDeNivel2;
             }
             set
             {
                 // The maximum is stored as given, with no check against the level 2 minimum.
-                if (value != alX4c15eAS)
+                if (value != importeMáximoDeFianzaParaResiduosDeNivel2)
                 {
-                    var antiguo = alX4c15eAS;
-                    Documento.DeshacerRehacer.PropiedadModificada(this, () => ImporteMáximoDeFianzaParaResiduosDeNivel2, String.Format(Resources.MAMBAlibrary_Mementor_DatosGenerales_ImporteMáximoDeFianzaParaResiduosDeNivel2Cambiado, alX4c15eAS, value));
-                    alX4c15eAS = value;
+                    var antiguo = importeMáximoDeFianzaParaResiduosDeNivel2;
+                    Documento.DeshacerRehacer.PropiedadModificada(this, () => ImporteMáximoDeFianzaParaResiduosDeNivel2, String.Format(Resources.MAMBAlibrary_Mementor_DatosGenerales_ImporteMáximoDeFianzaParaResiduosDeNivel2Cambiado, importeMáximoDeFianzaParaResiduosDeNivel2, value));
+                    importeMáximoDeFianzaParaResiduosDeNivel2 = value;
                     Documento.SeHaModificado = true;
                     NotificarAVistaCambioEnLaPropiedad(nameof(ImporteMáximoDeFianzaParaResiduosDeNivel2));
-                    GITyKJhDj2?.Invoke(this, new ArgumentosDelEventoDeObjetoModificado(nameof(ImporteMáximoDeFianzaParaResiduosDeNivel2), typeof(decimal), antiguo, value));
+                    EventoDeDatosGeneralesModificados?.Invoke(this, new ArgumentosDelEventoDeObjetoModificado(nameof(ImporteMáximoDeFianzaParaResiduosDeNivel2), typeof(decimal), antiguo, value));
                 }
             }
         }
@@ -295,21 +295,21 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
         {
             get
             {
-                return xmS4XEVjd4;
+                return cuantíaDeFianzaParaResiduosDeNivel1;
             }
             set
             {
                 // The amount is stored without rounding or range checks. Its unit is the one
                 // reported by UnidadDeCuantíaDeFianzaParaResiduos, which changes with the deposit
                 // mode while this number stays the same.
-                if (value != xmS4XEVjd4)
+                if (value != cuantíaDeFianzaParaResiduosDeNivel1)
                 {
-                    var antiguo = xmS4XEVjd4;
-                    Documento.DeshacerRehacer.PropiedadModificada(this, () => CuantíaDeFianzaParaResiduosDeNivel1, String.Format(Resources.MAMBAlibrary_Mementor_DatosGenerales_CuantíaDeFianzaParaResiduosDeNivel1Cambiada, xmS4XEVjd4, value));
-                    xmS4XEVjd4 = value;
+                    var antiguo = cuantíaDeFianzaParaResiduosDeNivel1;
+                    Documento.DeshacerRehacer.PropiedadModificada(this, () => CuantíaDeFianzaParaResiduosDeNivel1, String.Format(Resources.MAMBAlibrary_Mementor_DatosGenerales_CuantíaDeFianzaParaResiduosDeNivel1Cambiada, cuantíaDeFianzaParaResiduosDeNivel1, value));
+                    cuantíaDeFianzaParaResiduosDeNivel1 = value;
                     Documento.SeHaModificado = true;
                     NotificarAVistaCambioEnLaPropiedad(nameof(CuantíaDeFianzaParaResiduosDeNivel1));
-                    GITyKJhDj2?.Invoke(this, new ArgumentosDelEventoDeObjetoModificado(nameof(CuantíaDeFianzaParaResiduosDeNivel1), typeof(decimal), antiguo, value));
+                    EventoDeDatosGeneralesModificados?.Invoke(this, new ArgumentosDelEventoDeObjetoModificado(nameof(CuantíaDeFianzaParaResiduosDeNivel1), typeof(decimal), antiguo, value));
                 }
             }
         }
@@ -328,20 +328,20 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
         {
             get
             {
-                return GDV4fRCcNo;
+                return cuantíaDeFianzaParaResiduosDeNivel2;
             }
             set
             {
                 // As with level 1, switching the deposit mode does not rescale this amount; only
                 // the unit it is read in changes.
-                if (value != GDV4fRCcNo)
+                if (value != cuantíaDeFianzaParaResiduosDeNivel2)
                 {
-                    var antiguo = GDV4fRCcNo;
-                    Documento.DeshacerRehacer.PropiedadModificada(this, () => CuantíaDeFianzaParaResiduosDeNivel2, String.Format(Resources.MAMBAlibrary_Mementor_DatosGenerales_CuantíaDeFianzaParaResiduosDeNivel2Cambiada, GDV4fRCcNo, value));
-                    GDV4fRCcNo = value;
+                    var antiguo = cuantíaDeFianzaParaResiduosDeNivel2;
+                    Documento.DeshacerRehacer.PropiedadModificada(this, () => CuantíaDeFianzaParaResiduosDeNivel2, String.Format(Resources.MAMBAlibrary_Mementor_DatosGenerales_CuantíaDeFianzaParaResiduosDeNivel2Cambiada, cuantíaDeFianzaParaResiduosDeNivel2, value));
+                    cuantíaDeFianzaParaResiduosDeNivel2 = value;
                     Documento.SeHaModificado = true;
                     NotificarAVistaCambioEnLaPropiedad(nameof(CuantíaDeFianzaParaResiduosDeNivel2));
-                    GITyKJhDj2?.Invoke(this, new ArgumentosDelEventoDeObjetoModificado(nameof(CuantíaDeFianzaParaResiduosDeNivel2), typeof(decimal), antiguo, value));
+                    EventoDeDatosGeneralesModificados?.Invoke(this, new ArgumentosDelEventoDeObjetoModificado(nameof(CuantíaDeFianzaParaResiduosDeNivel2), typeof(decimal), antiguo, value));
                 }
             }
         }

@@ -35,7 +35,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
             // Every field check asks for one more element than the index it reads. Since the
             // trailing '|' element has already been dropped, this also requires a later field to
             // exist.
-            if (campos.Length > 2) KxcyY1cO4C = campos[1];
+            if (campos.Length > 2) propiedad = campos[1];
 
             if (campos.Length > 3)
             {
@@ -44,12 +44,12 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                 // version aborts the load instead of being skipped.
                 string versiónDelFormato = campos[2].Split('\\').First().Replace("-", string.Empty).Replace("/", "_");
 
-                if (VersionesFIEBDC3.Versiones.ContainsKey((Versión)Enum.Parse(typeof(Versión), versiónDelFormato))) MmVya3ySMv = (Versión)Enum.Parse(typeof(Versión), versiónDelFormato);
+                if (VersionesFIEBDC3.Versiones.ContainsKey((Versión)Enum.Parse(typeof(Versión), versiónDelFormato))) versión = (Versión)Enum.Parse(typeof(Versión), versiónDelFormato);
 
                 // The date after the first '\' is tried in several layouts, from full
                 // year-month-day down to a bare two-digit year. If none match, or no '\' is
                 // present so the version text itself is tried, today's date is used.
-                TKqyOotd4N = DateTime.TryParseExact(campos[2].Split('\\').Last(), new string[] { "yyyyMMdd", "ddMMyy", "MMyy", "yyyy", "yy" }, CultureInfo.InvariantCulture, DateTimeStyles.None, out DateTime fecha) ? fecha : DateTime.Today;
+                fecha = DateTime.TryParseExact(campos[2].Split('\\').Last(), new string[] { "yyyyMMdd", "ddMMyy", "MMyy", "yyyy", "yy" }, CultureInfo.InvariantCulture, DateTimeStyles.None, out DateTime fecha) ? fecha : DateTime.Today;
             }
 
             if (campos.Length > 4) udWyzqlSyI = campos[3];
@@ -58,7 +58,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
             {
                 // The header is the first '\' subfield. The labels come from the same field and
                 // are added only when a '\' is present.
-                JdL4DEmRrf = campos[4].Split('\\').First();
+                programaDeEmisión = campos[4].Split('\\').First();
 
                 if (campos[4].Contains('\\'))
                 {
@@ -72,37 +72,37 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
             // Optional fields are read only when the version already parsed from this record is
             // high enough. The version step must therefore run first. An unrecognised character
             // set name leaves the previous value unchanged.
-            if (MmVya3ySMv >= Versión.v1_0 && campos.Length > 6 && Caracteres.Juegos.Any(juego => juego.Value == campos[5]))
+            if (versión >= Versión.v1_0 && campos.Length > 6 && Caracteres.Juegos.Any(juego => juego.Value == campos[5]))
             {
-                Mtc4Qq1mGP = Caracteres.Juegos.First(juego => juego.Value == campos[5]).Key;
+                juegoDeCaracteres = Caracteres.Juegos.First(juego => juego.Value == campos[5]).Key;
             }
 
-            if (MmVya3ySMv >= Versión.v3_0 && campos.Length > 7) ojY4mU4cvP = campos[6];
+            if (versión >= Versión.v3_0 && campos.Length > 7) comentario = campos[6];
 
-            if (MmVya3ySMv >= Versión.v4_0)
+            if (versión >= Versión.v4_0)
             {
                 if (campos.Length > 7)
                 {
                     // A type that is not numeric or not registered in InformaciónDeDocumento.Tipos
                     // falls back to a budget.
-                    QnR4Sabkqe = int.TryParse(campos[7], NumberStyles.Any, CultureInfo.InvariantCulture, out int tipo) && InformaciónDeDocumento.Tipos.ContainsKey((TipoDeInformaciónDeDocumento)tipo) ? (TipoDeInformaciónDeDocumento)tipo : TipoDeInformaciónDeDocumento.Presupuesto;
+                    tipoDeInformación = int.TryParse(campos[7], NumberStyles.Any, CultureInfo.InvariantCulture, out int tipo) && InformaciónDeDocumento.Tipos.ContainsKey((TipoDeInformaciónDeDocumento)tipo) ? (TipoDeInformaciónDeDocumento)tipo : TipoDeInformaciónDeDocumento.Presupuesto;
                 }
 
                 // A certification needs both its code and its issue date. If either field is
                 // empty, the record is treated as a budget.
-                if (campos.Length > 9 && QnR4Sabkqe == TipoDeInformaciónDeDocumento.Certificación && (campos[8].Equals(string.Empty) || campos[9].Equals(string.Empty)))
+                if (campos.Length > 9 && tipoDeInformación == TipoDeInformaciónDeDocumento.Certificación && (campos[8].Equals(string.Empty) || campos[9].Equals(string.Empty)))
                 {
-                    QnR4Sabkqe = TipoDeInformaciónDeDocumento.Presupuesto;
+                    tipoDeInformación = TipoDeInformaciónDeDocumento.Presupuesto;
                 }
             }
 
-            if (MmVya3ySMv >= Versión.v5_0 && campos.Length > 10)
+            if (versión >= Versión.v5_0 && campos.Length > 10)
             {
                 // Only absolute http or https addresses are accepted. Anything else, including an
                 // empty field, is replaced by the fixed default address.
-                if (!Uri.TryCreate(campos[10], UriKind.Absolute, out OI54eSncrU) || (OI54eSncrU.Scheme != Uri.UriSchemeHttp && OI54eSncrU.Scheme != Uri.UriSchemeHttps))
+                if (!Uri.TryCreate(campos[10], UriKind.Absolute, out urlBase) || (urlBase.Scheme != Uri.UriSchemeHttp && urlBase.Scheme != Uri.UriSchemeHttps))
                 {
-                    OI54eSncrU = new Uri("https://anexos.example/");
+                    urlBase = new Uri("https://anexos.example/");
                 }
             }
         }
@@ -182,7 +182,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
             // current value unchanged.
             if (sbyte.TryParse(decimalesDePartesEnteras, NumberStyles.Any, CultureInfo.InvariantCulture, out sbyte sbytePorDefecto))
             {
-                J9h4nhP6mv = sbytePorDefecto >= 0 ? sbytePorDefecto : 9;
+                decimalesDePartesIguales = sbytePorDefecto >= 0 ? sbytePorDefecto : 9;
             }
 
             if (sbyte.TryParse(decimalesDePartesDecimales, NumberStyles.Any, CultureInfo.InvariantCulture, out sbytePorDefecto))
@@ -192,7 +192,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
 
             if (sbyte.TryParse(decimalDeMagnitudesAreaMedicion, NumberStyles.Any, CultureInfo.InvariantCulture, out sbytePorDefecto))
             {
-                ye64ybOSlj = sbytePorDefecto >= 0 ? sbytePorDefecto : 9;
+                decimalesDeMediciones = sbytePorDefecto >= 0 ? sbytePorDefecto : 9;
             }
 
             if (sbyte.TryParse(decimalDeMagnitudesVolumétricasMedicion, NumberStyles.Any, CultureInfo.InvariantCulture, out sbytePorDefecto))
@@ -202,23 +202,23 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
 
             // When yields give no usable count, the volume decimals are used. This makes the line
             // depend on running after the volume step.
-            cLK4rH5NU6 = sbyte.TryParse(decimalesDeRendimientos, NumberStyles.Any, CultureInfo.InvariantCulture, out sbytePorDefecto) ? (sbytePorDefecto >= 0 ? sbytePorDefecto : 9) : DM844446AG;
+            decimalesDeRendimiento = sbyte.TryParse(decimalesDeRendimientos, NumberStyles.Any, CultureInfo.InvariantCulture, out sbytePorDefecto) ? (sbytePorDefecto >= 0 ? sbytePorDefecto : 9) : DM844446AG;
 
             if (sbyte.TryParse(decimalesDeMediciones, NumberStyles.Any, CultureInfo.InvariantCulture, out sbytePorDefecto))
             {
-                ORM4v0F3nK = sbytePorDefecto >= 0 ? sbytePorDefecto : 9;
+                decimalesDePrecios = sbytePorDefecto >= 0 ? sbytePorDefecto : 9;
             }
 
-            GS64tnqhvy = divisa;
+            divisa = divisa;
 
             // Percentages are stored as fractions, so "13" becomes 0.13. Negative values are
             // stored as 0.
-            if (decimal.TryParse(gastosGenerales, NumberStyles.Any, CultureInfo.InvariantCulture, out decimal decimalPorDefecto)) clK4wnAgJW = decimalPorDefecto < 0 ? 0 : decimalPorDefecto / 100;
-            if (decimal.TryParse(beneficiosIndustriales, NumberStyles.Any, CultureInfo.InvariantCulture, out decimalPorDefecto)) OE04hZrG8A = decimalPorDefecto < 0 ? 0 : decimalPorDefecto / 100;
-            if (decimal.TryParse(bajaDelLicitador, NumberStyles.Any, CultureInfo.InvariantCulture, out decimalPorDefecto)) uF14sx4tJ9 = decimalPorDefecto < 0 ? 0 : decimalPorDefecto / 100;
+            if (decimal.TryParse(gastosGenerales, NumberStyles.Any, CultureInfo.InvariantCulture, out decimal decimalPorDefecto)) costesIndirectos = decimalPorDefecto < 0 ? 0 : decimalPorDefecto / 100;
+            if (decimal.TryParse(beneficiosIndustriales, NumberStyles.Any, CultureInfo.InvariantCulture, out decimalPorDefecto)) gastosGenerales = decimalPorDefecto < 0 ? 0 : decimalPorDefecto / 100;
+            if (decimal.TryParse(bajaDelLicitador, NumberStyles.Any, CultureInfo.InvariantCulture, out decimalPorDefecto)) beneficioIndustrial = decimalPorDefecto < 0 ? 0 : decimalPorDefecto / 100;
             // Unlike the other percentages, a negative tax is kept, so "-5" becomes -0.05.
-            if (decimal.TryParse(iva, NumberStyles.Any, CultureInfo.InvariantCulture, out decimalPorDefecto)) npD4WN6smM = decimalPorDefecto / 100;
-            if (decimal.TryParse(tipoDeRendimientoPorDefecto, NumberStyles.Any, CultureInfo.InvariantCulture, out decimalPorDefecto)) z8p4TCDOee = decimalPorDefecto < 0 ? 0 : decimalPorDefecto / 100;
+            if (decimal.TryParse(iva, NumberStyles.Any, CultureInfo.InvariantCulture, out decimalPorDefecto)) baja = decimalPorDefecto / 100;
+            if (decimal.TryParse(tipoDeRendimientoPorDefecto, NumberStyles.Any, CultureInfo.InvariantCulture, out decimalPorDefecto)) iva = decimalPorDefecto < 0 ? 0 : decimalPorDefecto / 100;
         }
 
         /// <summary>

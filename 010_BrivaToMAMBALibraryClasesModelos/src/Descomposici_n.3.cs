@@ -63,7 +63,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                     // The sign of the remaining difference is kept so that a change of sign after
                     // a pass can be counted as an overshoot; the loop below stops once those sign
                     // changes reach the configured maximum.
-                    int signoContrarioDePrecio = Math.Sign(precioObjetivo - kb9thRgnbC(rótulo ?? Documento.RótuloDeIdentificaciónSeleccionado));
+                    int signoContrarioDePrecio = Math.Sign(precioObjetivo - CalcularPrecio(rótulo ?? Documento.RótuloDeIdentificaciónSeleccionado));
                     // Only the passes that publish progress are counted toward the iteration
                     // limit, so nested calls with publicarProgreso false are bounded only by the
                     // reroundings and by the sign-change limit.
@@ -71,7 +71,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                     /// Realiza la operación en cada iteración mientras que el precio sea distinto de cero en la representación de calculo actual.
                     /// - No consideramos válido asumir como resuelto el ajuste redondeando el resultado final para mostrar. Dejamos este control a la expresión que invoca a este método.
                     /// - El control de iteraciones es preventivo en caso de que no se llegue al valor deseado en un número excesivo de iteraciones.
-                    while (Math.Round(kb9thRgnbC(rótulo ?? Documento.RótuloDeIdentificaciónSeleccionado), Documento.DatosGenerales.DecimalesDePrecios < 0 ? 9 : Documento.DatosGenerales.DecimalesDePrecios, ConfiguraciónDeModelo.InstanciaÚnicaDeConfiguración!.RedondeoDePuntoMedioAPar ? MidpointRounding.ToEven : MidpointRounding.AwayFromZero) != Math.Round(precioObjetivo, Documento.DatosGenerales.DecimalesDePrecios < 0 ? 9 : Documento.DatosGenerales.DecimalesDePrecios, ConfiguraciónDeModelo.InstanciaÚnicaDeConfiguración!.RedondeoDePuntoMedioAPar ? MidpointRounding.ToEven : MidpointRounding.AwayFromZero)
+                    while (Math.Round(CalcularPrecio(rótulo ?? Documento.RótuloDeIdentificaciónSeleccionado), Documento.DatosGenerales.DecimalesDePrecios < 0 ? 9 : Documento.DatosGenerales.DecimalesDePrecios, ConfiguraciónDeModelo.InstanciaÚnicaDeConfiguración!.RedondeoDePuntoMedioAPar ? MidpointRounding.ToEven : MidpointRounding.AwayFromZero) != Math.Round(precioObjetivo, Documento.DatosGenerales.DecimalesDePrecios < 0 ? 9 : Documento.DatosGenerales.DecimalesDePrecios, ConfiguraciónDeModelo.InstanciaÚnicaDeConfiguración!.RedondeoDePuntoMedioAPar ? MidpointRounding.ToEven : MidpointRounding.AwayFromZero)
                     && iteracionesPositivasAjusteDePrecio < ConfiguraciónDeModelo.InstanciaÚnicaDeConfiguración!.NúmeroMáximoDeInversionesDeSignoEnOperacionesDeAjusteDePrecios
                     && iteracionesAjusteDePrecio < ConfiguraciónDeModelo.InstanciaÚnicaDeConfiguración!.NúmeroMáximoDeIteracionesEnOperacionesDeAjusteDePrecios)
                     {
@@ -83,23 +83,23 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                         {
                             // Only the outermost call reports progress; nested calls receive
                             // false, so the progress bar counts top-level passes only.
-                            tareaAsíncrona.IncrementarIteraciónActual(string.Format(Resources.MAMBAlibrary_BarraDeEstado_Descomposición_AjustandoPrecio, ConceptoHijo.ValorDeCódigoAsociadoARótuloSeleccionado, kb9thRgnbC(rótulo ?? Documento.RótuloDeIdentificaciónSeleccionado).ToString("N" + (Documento.DatosGenerales.DecimalesDePrecios < 0 ? 9 : Documento.DatosGenerales.DecimalesDePrecios)), Documento.DatosGenerales.Divisa));
+                            tareaAsíncrona.IncrementarIteraciónActual(string.Format(Resources.MAMBAlibrary_BarraDeEstado_Descomposición_AjustandoPrecio, ConceptoHijo.ValorDeCódigoAsociadoARótuloSeleccionado, CalcularPrecio(rótulo ?? Documento.RótuloDeIdentificaciónSeleccionado).ToString("N" + (Documento.DatosGenerales.DecimalesDePrecios < 0 ? 9 : Documento.DatosGenerales.DecimalesDePrecios)), Documento.DatosGenerales.Divisa));
                             iteracionesAjusteDePrecio++;
                         }
                         /// Obtiene las descomposiciones anidadas en orden descendente por importe. Deben de ser descomposiciones cuyo concepto hijo sea descompuesto o simple de mano de obra, maquinaria o materiales y deben incluir las reclasificaciones.
                         /// - No se puede ajustar precios en conceptos que tengan valores paramétricos en los campos de precios.
                         ConcurrentCollections.ConcurrentHashSet<Descomposición> descomposiciones = new();
-                        decimal precioDeRendtotal = kb9thRgnbC(rótulo ?? Documento.RótuloDeIdentificaciónSeleccionado, false);
-                        // The factor scales only the part of the price that kb9thRgnbC(..., false)
+                        decimal precioDeRendtotal = CalcularPrecio(rótulo ?? Documento.RótuloDeIdentificaciónSeleccionado, false);
+                        // The factor scales only the part of the price that CalcularPrecio(..., false)
                         // returns and keeps the rest fixed. Example: current price 120 with 100
                         // from that part, target 150 gives (150 - 20) / 100 = 1.3, so that part
                         // moves to 130 and the total reaches 150.
-                        var factorDeAjuste = (double)(precioObjetivo - (kb9thRgnbC(rótulo ?? Documento.RótuloDeIdentificaciónSeleccionado) - precioDeRendtotal)) / (double)precioDeRendtotal;
-                        signoContrarioDePrecio = Math.Sign(precioObjetivo - kb9thRgnbC(rótulo ?? Documento.RótuloDeIdentificaciónSeleccionado));
+                        var factorDeAjuste = (double)(precioObjetivo - (CalcularPrecio(rótulo ?? Documento.RótuloDeIdentificaciónSeleccionado) - precioDeRendtotal)) / (double)precioDeRendtotal;
+                        signoContrarioDePrecio = Math.Sign(precioObjetivo - CalcularPrecio(rótulo ?? Documento.RótuloDeIdentificaciónSeleccionado));
                         /// - Si el factor de ajuste es negativo o no es un número válido, se informa del error y no se contempla el ajuste de precio.
                         if (factorDeAjuste < 0)
                         {
-                            InformaciónDeProgreso.InstanciaÚnicaDeInformaciónDeProgreso.PublicarMensajeEnBarraDeEstado(string.Format(Resources.MAMBAlibrary_BarraDeEstado_Descomposición_ErrorEnAjusteDePrecios1, ConceptoHijo.ValorDeCódigoAsociadoARótuloSeleccionado, kb9thRgnbC(rótulo ?? Documento.RótuloDeIdentificaciónSeleccionado), precioObjetivo, precioDeRendtotal, Documento.DatosGenerales.Divisa), 3000);
+                            InformaciónDeProgreso.InstanciaÚnicaDeInformaciónDeProgreso.PublicarMensajeEnBarraDeEstado(string.Format(Resources.MAMBAlibrary_BarraDeEstado_Descomposición_ErrorEnAjusteDePrecios1, ConceptoHijo.ValorDeCódigoAsociadoARótuloSeleccionado, CalcularPrecio(rótulo ?? Documento.RótuloDeIdentificaciónSeleccionado), precioObjetivo, precioDeRendtotal, Documento.DatosGenerales.Divisa), 3000);
                             return;
                         }
                         // A zero value of precioDeRendtotal makes the division yield NaN or
@@ -107,7 +107,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                         // stops a line with no adjustable part.
                         if (double.IsNaN(factorDeAjuste) || double.IsPositiveInfinity(factorDeAjuste) || double.IsNegativeInfinity(factorDeAjuste))
                         {
-                            InformaciónDeProgreso.InstanciaÚnicaDeInformaciónDeProgreso.PublicarMensajeEnBarraDeEstado(string.Format(Resources.MAMBAlibrary_BarraDeEstado_Descomposición_ErrorEnAjusteDePrecios2, ConceptoHijo.ValorDeCódigoAsociadoARótuloSeleccionado, kb9thRgnbC(rótulo ?? Documento.RótuloDeIdentificaciónSeleccionado), precioObjetivo, precioDeRendtotal, Documento.DatosGenerales.Divisa), 3000);
+                            InformaciónDeProgreso.InstanciaÚnicaDeInformaciónDeProgreso.PublicarMensajeEnBarraDeEstado(string.Format(Resources.MAMBAlibrary_BarraDeEstado_Descomposición_ErrorEnAjusteDePrecios2, ConceptoHijo.ValorDeCódigoAsociadoARótuloSeleccionado, CalcularPrecio(rótulo ?? Documento.RótuloDeIdentificaciónSeleccionado), precioObjetivo, precioDeRendtotal, Documento.DatosGenerales.Divisa), 3000);
                             return;
                         }
                         // When converting to a lump sum, only the "Delimitador" type is passed and
@@ -119,7 +119,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                             // The total is read before any child is flattened, because every child
                             // price is scaled by precioObjetivo / precioBackup. Example: a total
                             // of 200 and a target of 250 multiply each child by 1.25.
-                            decimal precioBackup = kb9thRgnbC(rótulo ?? Documento.RótuloDeIdentificaciónSeleccionado);
+                            decimal precioBackup = CalcularPrecio(rótulo ?? Documento.RótuloDeIdentificaciónSeleccionado);
                             /// Elimina de la lista los conceptos hijo que no sean descompuestos.
                             for (int i = descomposiciones.Count - 1; i >= 0; i--)
                             {
@@ -138,8 +138,8 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                                 Parallel.ForEach(descomposiciones, descomposición =>
                                 {
                                     /// Obtiene el valor del precio en las distintas rotulaciones del concepto hijo.
-                                    List<decimal> valoresPrecioRotuladosPreajuste = Documento.DatosGenerales.RótulosDeIdentificación.Select(r => descomposición.kb9thRgnbC(r ?? Documento.RótuloDeIdentificaciónSeleccionado)).ToList();
-                                    decimal valorPrecioPreajustePaístabajo = descomposición.kb9thRgnbC(rótulo ?? descomposición.Documento.RótuloDeIdentificaciónSeleccionado);
+                                    List<decimal> valoresPrecioRotuladosPreajuste = Documento.DatosGenerales.RótulosDeIdentificación.Select(r => descomposición.CalcularPrecio(r ?? Documento.RótuloDeIdentificaciónSeleccionado)).ToList();
+                                    decimal valorPrecioPreajustePaístabajo = descomposición.CalcularPrecio(rótulo ?? descomposición.Documento.RótuloDeIdentificaciónSeleccionado);
                                     /// Vacía la descomposición del concepto hijo y le asigna, para cada rotulación, el precio previo al ajuste.
                                     descomposición.ConceptoHijo.VaciarDescomposición();
                                     // Without labels a single unlabeled price is stored; with
@@ -159,7 +159,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                                     // direct price, then scaled and rounded to the document's
                                     // price decimals.
                                     if (precio != null)
-                                        precio.ValorDePrecio = Math.Round(descomposición.kb9thRgnbC(rótulo ?? Documento.RótuloDeIdentificaciónSeleccionado) * precioObjetivo / precioBackup, Documento.DatosGenerales.DecimalesDePrecios < 0 ? 9 : Documento.DatosGenerales.DecimalesDePrecios, ConfiguraciónDeModelo.InstanciaÚnicaDeConfiguración!.RedondeoDePuntoMedioAPar ? MidpointRounding.ToEven : MidpointRounding.AwayFromZero);
+                                        precio.ValorDePrecio = Math.Round(descomposición.CalcularPrecio(rótulo ?? Documento.RótuloDeIdentificaciónSeleccionado) * precioObjetivo / precioBackup, Documento.DatosGenerales.DecimalesDePrecios < 0 ? 9 : Documento.DatosGenerales.DecimalesDePrecios, ConfiguraciónDeModelo.InstanciaÚnicaDeConfiguración!.RedondeoDePuntoMedioAPar ? MidpointRounding.ToEven : MidpointRounding.AwayFromZero);
                                 });
                             }
                             else
@@ -167,8 +167,8 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                                 foreach (Descomposición descomposición in descomposiciones)
                                 {
                                     /// Obtiene el valor del precio en las distintas rotulaciones del concepto hijo.
-                                    List<decimal> valoresPrecioRotuladosPreajuste = Documento.DatosGenerales.RótulosDeIdentificación.Select(r => descomposición.kb9thRgnbC(r ?? Documento.RótuloDeIdentificaciónSeleccionado)).ToList();
-                                    decimal valorPrecioPreajustePaístabajo = descomposición.kb9thRgnbC(rótulo ?? descomposición.Documento.RótuloDeIdentificaciónSeleccionado);
+                                    List<decimal> valoresPrecioRotuladosPreajuste = Documento.DatosGenerales.RótulosDeIdentificación.Select(r => descomposición.CalcularPrecio(r ?? Documento.RótuloDeIdentificaciónSeleccionado)).ToList();
+                                    decimal valorPrecioPreajustePaístabajo = descomposición.CalcularPrecio(rótulo ?? descomposición.Documento.RótuloDeIdentificaciónSeleccionado);
                                     /// Vacía la descomposición del concepto hijo y le asigna, para cada rotulación, el precio previo al ajuste.
                                     descomposición.ConceptoHijo.VaciarDescomposición();
                                     if (Documento.DatosGenerales.RótulosDeIdentificación.Any())
@@ -182,7 +182,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                                         descomposición.ConceptoHijo.AñadirPrecio(null, valorPrecioPreajustePaístabajo, DateTime.Now, false);
                                     Precio precio = descomposición.ConceptoHijo.ObtenerPrecio(rótulo ?? descomposición.Documento.RótuloDeIdentificaciónSeleccionado);
                                     if (precio != null)
-                                        precio.ValorDePrecio = Math.Round(descomposición.kb9thRgnbC(rótulo ?? Documento.RótuloDeIdentificaciónSeleccionado) * precioObjetivo / precioBackup, Documento.DatosGenerales.DecimalesDePrecios < 0 ? 9 : Documento.DatosGenerales.DecimalesDePrecios, ConfiguraciónDeModelo.InstanciaÚnicaDeConfiguración!.RedondeoDePuntoMedioAPar ? MidpointRounding.ToEven : MidpointRounding.AwayFromZero);
+                                        precio.ValorDePrecio = Math.Round(descomposición.CalcularPrecio(rótulo ?? Documento.RótuloDeIdentificaciónSeleccionado) * precioObjetivo / precioBackup, Documento.DatosGenerales.DecimalesDePrecios < 0 ? 9 : Documento.DatosGenerales.DecimalesDePrecios, ConfiguraciónDeModelo.InstanciaÚnicaDeConfiguración!.RedondeoDePuntoMedioAPar ? MidpointRounding.ToEven : MidpointRounding.AwayFromZero);
                                 }
                             }
                         }
@@ -191,7 +191,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                             /// Si el número de CPU es superior al parametrizado mínimo, obtiene en paralelo la nueva precio ajustado para la descomposición seleccionada y las subdescomposiciones anidadas.
                             if (Environment.ProcessorCount >= ConfiguraciónDeModelo.InstanciaÚnicaDeConfiguración!.NúmeroMínimoDeCoresParalelismo)
                                 /// El objeto de referencia de la tarea asíncrona se mantiene porque las invocaciones anidadas están relacionadas con la misma barra de progreso.
-                                Parallel.ForEach(descomposiciones, descomposición => descomposición.AjustarPrecioDeDescomposición(contextoDeSincronización, tareaAsíncrona, descomposición.kb9thRgnbC(rótulo ?? Documento.RótuloDeIdentificaciónSeleccionado) * (decimal)factorDeAjuste, false, rótulo));
+                                Parallel.ForEach(descomposiciones, descomposición => descomposición.AjustarPrecioDeDescomposición(contextoDeSincronización, tareaAsíncrona, descomposición.CalcularPrecio(rótulo ?? Documento.RótuloDeIdentificaciónSeleccionado) * (decimal)factorDeAjuste, false, rótulo));
                             /// En caso contrario, obtiene secuencial la nueva precio ajustado para la descomposición seleccionada y las subdescomposiciones anidadas.
                             else
                             {
@@ -200,12 +200,12 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                                     // Each child receives its own price multiplied by the common
                                     // factor, so children keep their relative weight within the
                                     // line.
-                                    descomposición.AjustarPrecioDeDescomposición(contextoDeSincronización, tareaAsíncrona, descomposición.kb9thRgnbC(rótulo ?? Documento.RótuloDeIdentificaciónSeleccionado) * (decimal)factorDeAjuste, false, rótulo);
+                                    descomposición.AjustarPrecioDeDescomposición(contextoDeSincronización, tareaAsíncrona, descomposición.CalcularPrecio(rótulo ?? Documento.RótuloDeIdentificaciónSeleccionado) * (decimal)factorDeAjuste, false, rótulo);
                                 }
                             }
                         }
                         /// - Se realizan iteraciones correctoras del precio si el signo de la diferencia respecto al queridio ha invertido en alguna de las descomposiciones recalculadas.
-                        if (Math.Sign(precioObjetivo - kb9thRgnbC(rótulo ?? Documento.RótuloDeIdentificaciónSeleccionado)) != signoContrarioDePrecio)
+                        if (Math.Sign(precioObjetivo - CalcularPrecio(rótulo ?? Documento.RótuloDeIdentificaciónSeleccionado)) != signoContrarioDePrecio)
                         {
                             // Each pass whose result crosses the target counts as one sign change,
                             // and this count is the second way the loop can end besides matching
@@ -269,7 +269,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                     /// Obtiene las descomposiciones anidadas en orden descendente por importe. Deben de ser descomposiciones cuyo concepto hijo sea descompuesto o simple de mano de obra, maquinaria o materiales y deben incluir las reclasificaciones.
                     /// - No se puede ajustar precios en conceptos que tengan valores paramétricos en los campos de precios.
                     ConcurrentCollections.ConcurrentHashSet<Descomposición> descomposiciones = new();
-                    decimal precioDeRendtotal = kb9thRgnbC(Documento.RótuloDeIdentificaciónSeleccionado, false);
+                    decimal precioDeRendtotal = CalcularPrecio(Documento.RótuloDeIdentificaciónSeleccionado, false);
                     // This is the same split as in the price method: the fixed part is the current
                     // price minus the adjustable part, and only the adjustable part is scaled.
                     var factorDeAjuste = (double)(precioObjetivo - (Precio - precioDeRendtotal)) / (double)precioDeRendtotal;

@@ -402,7 +402,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
 					// refresh this value by itself.
 					if (!this.ImporteBase.HasValue)
 					{
-						this.ImporteBase = this.ObtenerPrecioEnFunciónDelRótulo(this.Documento.RótuloDeIdentificaciónSeleccionado, true);
+						this.ImporteBase = this.CalcularPrecio(this.Documento.RótuloDeIdentificaciónSeleccionado, true);
 						if (!this.ImporteBase.HasValue) this.ImporteBase = 0;
 					}
 					return this.ImporteBase.Value;

@@ -55,7 +55,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                         // A rule with elemental linked concepts but no BIM elements for them is
                         // logged with its code and counts, then reset to not measured like the
                         // others.
-                        Basgg5b6Sd.Warn(new LogEventInfo
+                        Registro.Warn(new LogEventInfo
                         {
                             Message = string.Format(Resources.MAMBAlibrary_Logger_Documento_AdvertenciaReglaMuyRestringida, regla.Código,
                                                                  regla.NúmeroElementosBimQueCumplenLasCondiciones, regla.ConceptosVinculados.Count),
@@ -383,7 +383,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
             }
             else
             {
-                Basgg5b6Sd.Warn(Resources.MAMBAlibrary_Logger_Documento_ErrorImportandoReglas);
+                Registro.Warn(Resources.MAMBAlibrary_Logger_Documento_ErrorImportandoReglas);
                 InformaciónDeProgreso.InstanciaÚnicaDeInformaciónDeProgreso.PublicarMensajeEnBarraDeEstado(Resources.MAMBAlibrary_BarraDeEstado_Documento_ErrorImportandoReglas, 3000);
             }
 

@@ -94,7 +94,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                 InformaciónDeProgreso.InstanciaÚnicaDeInformaciónDeProgreso.AñadirTareaAsíncrona(tareaImportación);
             } else
             {
-                Registrador.Warn(Resources.MAMBAlibrary_Logger_Documento_ErrorImportandoConjuntos);
+                Registro.Warn(Resources.MAMBAlibrary_Logger_Documento_ErrorImportandoConjuntos);
 
                 InformaciónDeProgreso.InstanciaÚnicaDeInformaciónDeProgreso.PublicarMensajeEnBarraDeEstado(
                     Resources.MAMBAlibrary_BarraDeEstado_Documento_ErrorImportandoConjuntos, 3000);
@@ -968,7 +968,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
         /// </summary>
         static Documento()
         {
-            Registrador = NLog.LogManager.GetCurrentClassLogger();
+            Registro = NLog.LogManager.GetCurrentClassLogger();
         }
     }
 }

@@ -44,7 +44,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                 // lock keeps two threads from both seeing it empty and adding two roots.
                 lock (this.descomposiciónRaiz)
                 {
-                    if (!this.descomposiciónRaiz.Any())
+                    if (!this.descomposiciones.Any())
                     {
                         // The cached root chapter is preferred; otherwise the first concept
                         // flagged as root is used. With neither, nothing is added.
@@ -53,7 +53,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                         {
                             // The root entry has no parent, factor and quantity of 1 and an empty
                             // code, so the tree starts at the root chapter itself.
-                            this.descomposiciónRaiz.Add(
+                            this.descomposiciones.Add(
                                 new Descomposición(null, capítuloRaiz, 1, 1, string.Empty, true));
 
                             // The tree changed shape, so the visual controls are refreshed with
@@ -61,7 +61,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                             this.ControladorDeRefresco.RefrescarControlesVisuales(true);
                         }
                     }
-                    return this.descomposiciónRaiz;
+                    return this.descomposiciones;
                 }
             }
         }
@@ -72,12 +72,12 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
         [JsonIgnore]
         public Concepto ConceptoSeleccionado
         {
-            get => this.conceptoSeleccionado;
+            get => this.conceptoActual;
             set
             {
-                if (this.conceptoSeleccionado != value)
+                if (this.conceptoActual != value)
                 {
-                    this.conceptoSeleccionado = value;
+                    this.conceptoActual = value;
 
                     this.NotificarAVistaCambioEnLaPropiedad(nameof(ConceptoSeleccionado));
                 }
@@ -90,12 +90,12 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
         [JsonIgnore]
         public bool PuedeAñadirseUnaLíneaParamétricaAlConceptoSeleccionado
         {
-            get => this.puedeAñadirseUnaLíneaParamétricaAlConceptoSeleccionado;
+            get => this.indicadorDeEstado1;
             set
             {
-                if (this.puedeAñadirseUnaLíneaParamétricaAlConceptoSeleccionado != value)
+                if (this.indicadorDeEstado1 != value)
                 {
-                    this.puedeAñadirseUnaLíneaParamétricaAlConceptoSeleccionado = value;
+                    this.indicadorDeEstado1 = value;
 
                     this.NotificarAVistaCambioEnLaPropiedad(nameof(PuedeAñadirseUnaLíneaParamétricaAlConceptoSeleccionado));
                 }
@@ -108,12 +108,12 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
         [JsonIgnore]
         public bool PuedeEliminarseUnaLíneaParamétricaDelConceptoSeleccionado
         {
-            get => this.puedeEliminarseUnaLíneaParamétricaDelConceptoSeleccionado;
+            get => this.indicadorDeEstado2;
             set
             {
-                if (this.puedeEliminarseUnaLíneaParamétricaDelConceptoSeleccionado != value)
+                if (this.indicadorDeEstado2 != value)
                 {
-                    this.puedeEliminarseUnaLíneaParamétricaDelConceptoSeleccionado = value;
+                    this.indicadorDeEstado2 = value;
 
                     this.NotificarAVistaCambioEnLaPropiedad(nameof(PuedeEliminarseUnaLíneaParamétricaDelConceptoSeleccionado));
                 }
@@ -129,9 +129,9 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
         {
             get
             {
-                if (this.objetoSeleccionado != null && this.objetoSeleccionado.Any())
+                if (this.listaDeObjetos != null && this.listaDeObjetos.Any())
                 {
-                    return this.objetoSeleccionado;
+                    return this.listaDeObjetos;
                 }
                 else
                 {
@@ -147,7 +147,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
             }
             set
             {
-                var objetoSeleccionado = this.objetoSeleccionado;
+                var objetoSeleccionado = this.listaDeObjetos;
                 if (value != null || objetoSeleccionado != null)
                 {
                     // Null-aware comparison: a change is detected when exactly one side is null,
@@ -161,14 +161,14 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                         // A copy is stored so later changes to the caller's sequence do not alter
                         // the selection, and the old value kept above can still be reported as the
                         // previous selection.
-                        this.objetoSeleccionado = value?.ToList();
+                        this.listaDeObjetos = value?.ToList();
 
-                        if (this.objetoSeleccionado != null && this.objetoSeleccionado.Any())
+                        if (this.listaDeObjetos != null && this.listaDeObjetos.Any())
                         {
                             // The type of the first item decides how the whole selection is
                             // treated; items of other types later in the list are skipped by the
                             // OfType filters.
-                            if (this.objetoSeleccionado.First() is Descomposición descomposiciónSeleccionada)
+                            if (this.listaDeObjetos.First() is Descomposición descomposiciónSeleccionada)
                             {
                                 this.ConceptoSeleccionado = descomposiciónSeleccionada.ConceptoHijo;
 
@@ -177,7 +177,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                                 // A set is used so nested breakdowns reached from several selected
                                 // items are selected only once in the BIM model.
                                 var modelosBimSeleccionados = new HashSet<Descomposición>();
-                                foreach (var descomposición in this.objetoSeleccionado.OfType<Descomposición>())
+                                foreach (var descomposición in this.listaDeObjetos.OfType<Descomposición>())
                                 {
                                     descomposición.ObtenerDescomposicionesAnidadasRecursivamente(ref modelosBimSeleccionados, true);
                                 }
@@ -186,17 +186,17 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                                     modelosBimSeleccionados,
                                     true, false, true);
                             }
-                            else if (this.objetoSeleccionado.First() is Concepto conceptoSeleccionado)
+                            else if (this.listaDeObjetos.First() is Concepto conceptoSeleccionado)
                             {
                                 this.ConceptoSeleccionado = conceptoSeleccionado;
 
                                 this.HayUnaEntidadSeleccionada = false;
 
                                 this.AlmacénDeElementosBim.Selección.ModificarSelección(
-                                    this.objetoSeleccionado.OfType<Concepto>().SelectMany(p => p.Descomposiciones),
+                                    this.listaDeObjetos.OfType<Concepto>().SelectMany(p => p.Descomposiciones),
                                     true, false, true);
                             }
-                            else if (this.objetoSeleccionado.First() is Entidad)
+                            else if (this.listaDeObjetos.First() is Entidad)
                             {
                                 this.ConceptoSeleccionado = null;
 
@@ -206,7 +206,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                                 // concept of their concepts, excluding the root, whose breakdowns
                                 // would select the whole model.
                                 var ascendientesRecursivos = new HashSet<Concepto>();
-                                foreach (var entidad in this.objetoSeleccionado.OfType<Entidad>().SelectMany(p => p.Conceptos))
+                                foreach (var entidad in this.listaDeObjetos.OfType<Entidad>().SelectMany(p => p.Conceptos))
                                 {
                                     entidad.ObtenerAscendientesRecursivamente(ref ascendientesRecursivos);
                                 }
@@ -215,24 +215,24 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                                     ascendientesRecursivos.Where(p => !p.EsRaíz).SelectMany(p => p.Descomposiciones),
                                     true, false, true);
                             }
-                            else if (this.objetoSeleccionado.First() is Medición)
+                            else if (this.listaDeObjetos.First() is Medición)
                             {
                                 this.ConceptoSeleccionado = null;
 
                                 this.HayUnaEntidadSeleccionada = false;
 
                                 this.AlmacénDeElementosBim.Selección.ModificarSelección(
-                                    this.objetoSeleccionado.OfType<Medición>(),
+                                    this.listaDeObjetos.OfType<Medición>(),
                                     true, false, true);
                             }
-                            else if (this.objetoSeleccionado.First() is Certificación)
+                            else if (this.listaDeObjetos.First() is Certificación)
                             {
                                 this.ConceptoSeleccionado = null;
 
                                 this.HayUnaEntidadSeleccionada = false;
 
                                 this.AlmacénDeElementosBim.Selección.ModificarSelección(
-                                    this.objetoSeleccionado.OfType<Certificación>(),
+                                    this.listaDeObjetos.OfType<Certificación>(),
                                     true, false, true);
                             }
                             else
@@ -284,7 +284,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                             nameof(this.ObjetoSeleccionado),
                             typeof(IEnumerable<Object>),
                             objetoSeleccionado,
-                            this.objetoSeleccionado));
+                            this.listaDeObjetos));
 
                         this.NotificarAVistaCambioEnLaPropiedad(nameof(ObjetoSeleccionado));
 
@@ -374,12 +374,12 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
         [JsonIgnore]
         public bool HayUnaEntidadSeleccionada
         {
-            get => this.hayUnaEntidadSeleccionada;
+            get => this.indicadorDeEstado3;
             set
             {
-                if (this.hayUnaEntidadSeleccionada != value)
+                if (this.indicadorDeEstado3 != value)
                 {
-                    this.hayUnaEntidadSeleccionada = value;
+                    this.indicadorDeEstado3 = value;
 
                     this.NotificarAVistaCambioEnLaPropiedad(nameof(HayUnaEntidadSeleccionada));
                 }
@@ -391,12 +391,12 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
         [JsonIgnore]
         public bool ÁrbolDeDescomposiciónVisible
         {
-            get => this.árbolDeDescomposiciónVisible;
+            get => this.indicadorDeEstado4;
             set
             {
-                if (this.árbolDeDescomposiciónVisible != value)
+                if (this.indicadorDeEstado4 != value)
                 {
-                    this.árbolDeDescomposiciónVisible = value;
+                    this.indicadorDeEstado4 = value;
                     this.NotificarAVistaCambioEnLaPropiedad(nameof(ÁrbolDeDescomposiciónVisible));
                 }
             }
@@ -405,12 +405,12 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
         [JsonIgnore]
         public bool ListadoDeConceptosVisible
         {
-            get => this.listadoDeConceptosVisible;
+            get => this.indicadorDeEstado5;
             set
             {
-                if (this.listadoDeConceptosVisible != value)
+                if (this.indicadorDeEstado5 != value)
                 {
-                    this.listadoDeConceptosVisible = value;
+                    this.indicadorDeEstado5 = value;
                     this.NotificarAVistaCambioEnLaPropiedad(nameof(ListadoDeConceptosVisible));
                 }
             }
@@ -419,12 +419,12 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
         [JsonIgnore]
         public bool ListadoDeEntidadesVisible
         {
-            get => this.listadoDeEntidadesVisible;
+            get => this.indicadorDeEstado6;
             set
             {
-                if (this.listadoDeEntidadesVisible != value)
+                if (this.indicadorDeEstado6 != value)
                 {
-                    this.listadoDeEntidadesVisible = value;
+                    this.indicadorDeEstado6 = value;
                     this.NotificarAVistaCambioEnLaPropiedad(nameof(ListadoDeEntidadesVisible));
                 }
             }
@@ -433,12 +433,12 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
         [JsonIgnore]
         public bool ListadoDeMedicionesVisible
         {
-            get => this.listadoDeMedicionesVisible;
+            get => this.indicadorDeEstado7;
             set
             {
-                if (this.listadoDeMedicionesVisible != value)
+                if (this.indicadorDeEstado7 != value)
                 {
-                    this.listadoDeMedicionesVisible = value;
+                    this.indicadorDeEstado7 = value;
                     this.NotificarAVistaCambioEnLaPropiedad(nameof(ListadoDeMedicionesVisible));
                 }
             }
@@ -447,12 +447,12 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
         [JsonIgnore]
         public bool ReglasDeMediciónVisible
         {
-            get => this.reglasDeMediciónVisible;
+            get => this.indicadorDeEstado8;
             set
             {
-                if (this.reglasDeMediciónVisible != value)
+                if (this.indicadorDeEstado8 != value)
                 {
-                    this.reglasDeMediciónVisible = value;
+                    this.indicadorDeEstado8 = value;
                     this.NotificarAVistaCambioEnLaPropiedad(nameof(ReglasDeMediciónVisible));
                 }
             }
@@ -461,12 +461,12 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
         [JsonIgnore]
         public bool ConjuntosDeSelecciónVisible
         {
-            get => this.conjuntosDeSelecciónVisible;
+            get => this.indicadorDeEstado9;
             set
             {
-                if (this.conjuntosDeSelecciónVisible != value)
+                if (this.indicadorDeEstado9 != value)
                 {
-                    this.conjuntosDeSelecciónVisible = value;
+                    this.indicadorDeEstado9 = value;
                     this.NotificarAVistaCambioEnLaPropiedad(nameof(ConjuntosDeSelecciónVisible));
                 }
             }
@@ -475,12 +475,12 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
         [JsonIgnore]
         public bool ModelosBIMVisible
         {
-            get => this.modelosBIMVisible;
+            get => this.indicadorDeEstado10;
             set
             {
-                if (this.modelosBIMVisible != value)
+                if (this.indicadorDeEstado10 != value)
                 {
-                    this.modelosBIMVisible = value;
+                    this.indicadorDeEstado10 = value;
                     this.NotificarAVistaCambioEnLaPropiedad(nameof(ModelosBIMVisible));
                 }
             }
@@ -489,12 +489,12 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
         [JsonIgnore]
         public bool ListadoDeCertificacionesVisible
         {
-            get => this.listadoDeCertificacionesVisible;
+            get => this.indicadorDeEstado11;
             set
             {
-                if (this.listadoDeCertificacionesVisible != value)
+                if (this.indicadorDeEstado11 != value)
                 {
-                    this.listadoDeCertificacionesVisible = value;
+                    this.indicadorDeEstado11 = value;
                     this.NotificarAVistaCambioEnLaPropiedad(nameof(ListadoDeCertificacionesVisible));
                 }
             }
@@ -503,12 +503,12 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
         [JsonIgnore]
         public bool VistaDeImpresiónVisible
         {
-            get => this.vistaDeImpresiónVisible;
+            get => this.indicadorDeEstado12;
             set
             {
-                if (this.vistaDeImpresiónVisible != value)
+                if (this.indicadorDeEstado12 != value)
                 {
-                    this.vistaDeImpresiónVisible = value;
+                    this.indicadorDeEstado12 = value;
                     this.NotificarAVistaCambioEnLaPropiedad(nameof(VistaDeImpresiónVisible));
                 }
             }
@@ -517,12 +517,12 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
         [JsonIgnore]
         public bool ListadoDeActividadesVisible
         {
-            get => this.listadoDeActividadesVisible;
+            get => this.indicadorDeEstado13;
             set
             {
-                if (this.listadoDeActividadesVisible != value)
+                if (this.indicadorDeEstado13 != value)
                 {
-                    this.listadoDeActividadesVisible = value;
+                    this.indicadorDeEstado13 = value;
                     this.NotificarAVistaCambioEnLaPropiedad(nameof(ListadoDeActividadesVisible));
                 }
             }
@@ -531,12 +531,12 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
         [JsonIgnore]
         public bool ListadoDeIncidenciasVisible
         {
-            get => this.listadoDeIncidenciasVisible;
+            get => this.indicadorDeEstado14;
             set
             {
-                if (this.listadoDeIncidenciasVisible != value)
+                if (this.indicadorDeEstado14 != value)
                 {
-                    this.listadoDeIncidenciasVisible = value;
+                    this.indicadorDeEstado14 = value;
                     this.NotificarAVistaCambioEnLaPropiedad(nameof(ListadoDeIncidenciasVisible));
                 }
             }
@@ -697,13 +697,13 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
         [JsonIgnore]
         public PlantillaDeInforme PlantillaDeDocumentoActiva
         {
-            get => this.plantillaDeDocumentoActiva;
+            get => this.plantillaDeInforme;
             set
             {
-                if (value != this.plantillaDeDocumentoActiva)
+                if (value != this.plantillaDeInforme)
                 {
-                    var plantillaOriginal = this.plantillaDeDocumentoActiva;
-                    this.plantillaDeDocumentoActiva = value;
+                    var plantillaOriginal = this.plantillaDeInforme;
+                    this.plantillaDeInforme = value;
 
                     // The event is raised with the configuration instance as the sender, not the
                     // document. The active template also does not mark the document as modified or
@@ -712,7 +712,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                         nameof(this.PlantillaDeDocumentoActiva),
                         typeof(PlantillaDeInforme),
                         plantillaOriginal,
-                        this.plantillaDeDocumentoActiva));
+                        this.plantillaDeInforme));
 
                     this.NotificarAVistaCambioEnLaPropiedad(nameof(this.PlantillaDeDocumentoActiva));
                 }

@@ -71,7 +71,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
             // Records with an empty key cannot be attached to anything, so they are only logged.
             if (grupoDeRegistros.Key.Equals(string.Empty))
             {
-                Basgg5b6Sd.Warn(new LogEventInfo { Message = BrivaTo.MAMBA.Utilities.Recursos.Resources.MAMBAlibrary_Logger_Documento_ErrorRegistrosConClaveVacia, Properties = { { BrivaTo.MAMBA.Utilities.Recursos.Resources.MAMBAlibrary_General_Documento_Registro, string.Join(Environment.NewLine, grupoDeRegistros) } } });
+                Registro.Warn(new LogEventInfo { Message = BrivaTo.MAMBA.Utilities.Recursos.Resources.MAMBAlibrary_Logger_Documento_ErrorRegistrosConClaveVacia, Properties = { { BrivaTo.MAMBA.Utilities.Recursos.Resources.MAMBAlibrary_General_Documento_Registro, string.Join(Environment.NewLine, grupoDeRegistros) } } });
                 return;
             }
 
@@ -79,7 +79,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
             // only when the group contains an "M|" record.
             if (!grupoDeRegistros.Any(n => n.StartsWith(@"D|")))
             {
-                Basgg5b6Sd.Warn(new LogEventInfo { Message = BrivaTo.MAMBA.Utilities.Recursos.Resources.MAMBAlibrary_Logger_Documento_ErrorRegistrosHuérfanos, Properties = { { BrivaTo.MAMBA.Utilities.Recursos.Resources.MAMBAlibrary_General_Documento_Registro, string.Join(Environment.NewLine, grupoDeRegistros) } } });
+                Registro.Warn(new LogEventInfo { Message = BrivaTo.MAMBA.Utilities.Recursos.Resources.MAMBAlibrary_Logger_Documento_ErrorRegistrosHuérfanos, Properties = { { BrivaTo.MAMBA.Utilities.Recursos.Resources.MAMBAlibrary_General_Documento_Registro, string.Join(Environment.NewLine, grupoDeRegistros) } } });
                 if (grupoDeRegistros.Any(n => n.StartsWith(@"M|")))
                 {
                     registrosIDCompletamenteHuerfanos.AddRange(grupoDeRegistros.Select(n => n));
@@ -138,7 +138,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                 Entidades.Add(nuevaEntidad);
                 return;
             }
-            Basgg5b6Sd.Warn(new LogEventInfo { Message = BrivaTo.MAMBA.Utilities.Recursos.Resources.MAMBAlibrary_Logger_Documento_ErrorEntidadDuplicada, Properties = { { BrivaTo.MAMBA.Utilities.Recursos.Resources.MAMBAlibrary_General_Documento_Entidad, nuevaEntidad } } });
+            Registro.Warn(new LogEventInfo { Message = BrivaTo.MAMBA.Utilities.Recursos.Resources.MAMBAlibrary_Logger_Documento_ErrorEntidadDuplicada, Properties = { { BrivaTo.MAMBA.Utilities.Recursos.Resources.MAMBAlibrary_General_Documento_Entidad, nuevaEntidad } } });
         }
 
         /// <summary>
@@ -168,7 +168,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
             // logged.
             if (!Conceptos.Añadir(nuevoConcepto))
             {
-                Basgg5b6Sd.Warn(new LogEventInfo { Message = string.Format(BrivaTo.MAMBA.Utilities.Recursos.Resources.MAMBAlibrary_Logger_Documento_ErrorConceptoDuplicado, nuevoConcepto.ValorDeCódigoAsociadoARótuloSeleccionado), Properties = { { BrivaTo.MAMBA.Utilities.Recursos.Resources.MAMBAlibrary_General_Documento_Concepto, nuevoConcepto } } });
+                Registro.Warn(new LogEventInfo { Message = string.Format(BrivaTo.MAMBA.Utilities.Recursos.Resources.MAMBAlibrary_Logger_Documento_ErrorConceptoDuplicado, nuevoConcepto.ValorDeCódigoAsociadoARótuloSeleccionado), Properties = { { BrivaTo.MAMBA.Utilities.Recursos.Resources.MAMBAlibrary_General_Documento_Concepto, nuevoConcepto } } });
             }
         }
 
@@ -190,7 +190,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                 camposD1.Count == 3 && string.IsNullOrEmpty(camposD1[1]) && string.IsNullOrEmpty(camposD1.Last()))
             {
                 subcamposCReceta = new List<string>();
-                Basgg5b6Sd.Warn(new LogEventInfo { Message = string.Format(BrivaTo.MAMBA.Utilities.Recursos.Resources.MAMBAlibrary_Logger_Documento_ErrorRegistroTipoD, kvp.Key, Environment.NewLine, rawD1), Properties = { { BrivaTo.MAMBA.Utilities.Recursos.Resources.MAMBAlibrary_General_Documento_Registro, string.Join(Environment.NewLine, kvp.Value) } } });
+                Registro.Warn(new LogEventInfo { Message = string.Format(BrivaTo.MAMBA.Utilities.Recursos.Resources.MAMBAlibrary_Logger_Documento_ErrorRegistroTipoD, kvp.Key, Environment.NewLine, rawD1), Properties = { { BrivaTo.MAMBA.Utilities.Recursos.Resources.MAMBAlibrary_General_Documento_Registro, string.Join(Environment.NewLine, kvp.Value) } } });
             }
             else
             {
@@ -233,7 +233,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                 m: kvp.Value.FirstOrDefault(n => n.StartsWith(@"M|")));
             if (!Conceptos.Añadir(nuevoConcepto))
             {
-                Basgg5b6Sd.Warn(new LogEventInfo { Message = string.Format(BrivaTo.MAMBA.Utilities.Recursos.Resources.MAMBAlibrary_Logger_Documento_ErrorConceptoDuplicado, nuevoConcepto.ValorDeCódigoAsociadoARótuloSeleccionado), Properties = { { BrivaTo.MAMBA.Utilities.Recursos.Resources.MAMBAlibrary_General_Documento_Concepto, nuevoConcepto } } });
+                Registro.Warn(new LogEventInfo { Message = string.Format(BrivaTo.MAMBA.Utilities.Recursos.Resources.MAMBAlibrary_Logger_Documento_ErrorConceptoDuplicado, nuevoConcepto.ValorDeCódigoAsociadoARótuloSeleccionado), Properties = { { BrivaTo.MAMBA.Utilities.Recursos.Resources.MAMBAlibrary_General_Documento_Concepto, nuevoConcepto } } });
             }
             // The key is removed even when the concept was a duplicate, so compounds that depend
             // on it stop being deferred on later passes.

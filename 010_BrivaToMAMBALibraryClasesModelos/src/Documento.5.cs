@@ -42,7 +42,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
             else if (camposDelRegistroRCA.Count<3)
             {
                 listaDeMediciones=new List<string>();
-                Basgg5b6Sd.Warn(new LogEventInfo
+                Registro.Warn(new LogEventInfo
                 {
                     Message=
                         string.Format(
@@ -62,19 +62,19 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                                &&!string.IsNullOrEmpty(camposDelRegistroRCA[3])
                                &&Regex.IsMatch(
                                    camposDelRegistroRCA[3],
-                                   TipoBase1.TbfvuIFvgEW598kyhCRI.Dx5LnoFvbQWwqL4qPwpQ.u4eFv3Fm2Y2(15556))?camposDelRegistroRCA[3].ObtenerCampos(
+                                   TbfvuIFvgEW598kyhCRI.Dx5LnoFvbQWwqL4qPwpQ.u4eFv3Fm2Y2(15556))?camposDelRegistroRCA[3].ObtenerCampos(
                                    '\\').Where((campo, índice)
                                                    => índice>0
                                                      &&Regex.IsMatch(
                                                          campo,
-                                                         TipoBase1.TbfvuIFvgEW598kyhCRI.Dx5LnoFvbQWwqL4qPwpQ.u4eFv3Fm2Y2(
+                                                         TbfvuIFvgEW598kyhCRI.Dx5LnoFvbQWwqL4qPwpQ.u4eFv3Fm2Y2(
                                                              -2129555697122449401)))
                                        .ToList():camposDelRegistroRCA[2].ObtenerCampos(
                                            '\\').Where((campo, índice)
                                                            => índice>0
                                                              &&Regex.IsMatch(
                                                                  campo,
-                                                                 TipoBase1.TbfvuIFvgEW598kyhCRI.Dx5LnoFvbQWwqL4qPwpQ.u4eFv3Fm2Y2(
+                                                                 TbfvuIFvgEW598kyhCRI.Dx5LnoFvbQWwqL4qPwpQ.u4eFv3Fm2Y2(
                                                                      -2129555697122449401)))
                                                .ToList();
             }
@@ -143,10 +143,10 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                                 null,
                                 false,
                                 false,
-                                TipoBase1.TbfvuIFvgEW598kyhCRI.Dx5LnoFvbQWwqL4qPwpQ.u4eFv3Fm2Y2(
+                                TbfvuIFvgEW598kyhCRI.Dx5LnoFvbQWwqL4qPwpQ.u4eFv3Fm2Y2(
                                     14122),
                                 nuevoCapítulo.Resumen,
-                                TipoBase1.TbfvuIFvgEW598kyhCRI.Dx5LnoFvbQWwqL4qPwpQ.u4eFv3Fm2Y2(2370),
+                                TbfvuIFvgEW598kyhCRI.Dx5LnoFvbQWwqL4qPwpQ.u4eFv3Fm2Y2(2370),
                                 nuevoCapítulo.Descripción);
                         conceptoUnitario.Precios.First().ValorDePrecio=precios.First(
                             precio
@@ -164,13 +164,13 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
             }
             else
             {
-                Basgg5b6Sd.Warn(new LogEventInfo
+                Registro.Warn(new LogEventInfo
                 {
                     Message=
                         string.Format(
                             Resources.MAMBAlibrary_Logger_Documento_ErrorCapítuloDuplicado, 
                             nuevoCapítulo.ValorDeCódigoAsociadoARótuloSeleccionado), 
-                    Properties={ { TipoBase1.TbfvuIFvgEW598kyhCRI.Dx5LnoFvbQWwqL4qPwpQ.u4eFv3Fm2Y2(
+                    Properties={ { TbfvuIFvgEW598kyhCRI.Dx5LnoFvbQWwqL4qPwpQ.u4eFv3Fm2Y2(
                                        23986), nuevoCapítulo } }
                 });
             }
@@ -185,7 +185,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                 tareaAsíncrona?.IncrementarIteraciónActual($"{string.Format(Resources.MAMBAlibrary_BarraDeEstado_Documento_MidiendoConcepto, tareaAsíncrona.IteraciónActual, tareaAsíncrona.IteracionesTotales)}");
             }
             string códigoDeConceptoDelPadre=registro.Split('|')[1].Split('\\').Last().Replace(
-                TipoBase1.TbfvuIFvgEW598kyhCRI.Dx5LnoFvbQWwqL4qPwpQ.u4eFv3Fm2Y2(15406),
+                TbfvuIFvgEW598kyhCRI.Dx5LnoFvbQWwqL4qPwpQ.u4eFv3Fm2Y2(15406),
                 string.Empty);
             if(Conceptos.IntentarObtenerConcepto(códigoDeConceptoDelPadre, out Concepto? conceptoDelPadre))
             {
@@ -193,7 +193,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
             }
             else
             {
-                Basgg5b6Sd.Warn(new LogEventInfo
+                Registro.Warn(new LogEventInfo
                 {
                     Message=
                         string.Format(
@@ -225,8 +225,8 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                     }
                     códigoDelConcepto.Valor=códigoModificado;
                     concepto.NotificarAVistaCambioEnLaPropiedad(
-                        TipoBase1.TbfvuIFvgEW598kyhCRI.Dx5LnoFvbQWwqL4qPwpQ.u4eFv3Fm2Y2(16402));
-                    Basgg5b6Sd.Info(string.Format(Resources.MAMBAlibrary_Logger_Documento_ErrorCódigoConcepto, códigoOriginal, códigoDelConcepto.Valor));
+                        TbfvuIFvgEW598kyhCRI.Dx5LnoFvbQWwqL4qPwpQ.u4eFv3Fm2Y2(16402));
+                    Registro.Info(string.Format(Resources.MAMBAlibrary_Logger_Documento_ErrorCódigoConcepto, códigoOriginal, códigoDelConcepto.Valor));
                 }
             }
             if(!concepto.EsSimple)
@@ -248,19 +248,19 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
             }
             string matrizBinaria=BJaTKlMOAd();
             string rutaDocumentoCopiaBackUp=Path.GetDirectoryName(RutaDeDocumento);
-            string[] listaDocumentosBackUp=Directory.GetFiles(rutaDocumentoCopiaBackUp).Where(rutaDocumentoBackUp => rutaDocumentoBackUp.Contains(TipoBase1.TbfvuIFvgEW598kyhCRI.Dx5LnoFvbQWwqL4qPwpQ.u4eFv3Fm2Y2(74776696921317334)))
+            string[] listaDocumentosBackUp=Directory.GetFiles(rutaDocumentoCopiaBackUp).Where(rutaDocumentoBackUp => rutaDocumentoBackUp.Contains(TbfvuIFvgEW598kyhCRI.Dx5LnoFvbQWwqL4qPwpQ.u4eFv3Fm2Y2(74776696921317334)))
                                                      .OrderBy(rutaDocumentoBackUp => rutaDocumentoBackUp)
                                                      .ToArray();
             for(int índice=(Math.Min(listaDocumentosBackUp.Length, ConfiguraciónDeModelo.InstanciaÚnicaDeConfiguración.NúmeroMáximoDeCopiasDeSeguridad))-1;índice>-1;índice--)
             {
-                int numeroBackUp=int.Parse(Regex.Match(listaDocumentosBackUp[índice], TipoBase1.TbfvuIFvgEW598kyhCRI.Dx5LnoFvbQWwqL4qPwpQ.u4eFv3Fm2Y2(24006)).Value);
+                int numeroBackUp=int.Parse(Regex.Match(listaDocumentosBackUp[índice], TbfvuIFvgEW598kyhCRI.Dx5LnoFvbQWwqL4qPwpQ.u4eFv3Fm2Y2(24006)).Value);
                 if(numeroBackUp<ConfiguraciónDeModelo.InstanciaÚnicaDeConfiguración.NúmeroMáximoDeCopiasDeSeguridad-1)
                 {
                     string backUpAntiguo=Path.Combine(rutaDocumentoCopiaBackUp,
                                                       Regex.Replace(listaDocumentosBackUp[índice],
-                                                                    TipoBase1.TbfvuIFvgEW598kyhCRI.Dx5LnoFvbQWwqL4qPwpQ.u4eFv3Fm2Y2(
+                                                                    TbfvuIFvgEW598kyhCRI.Dx5LnoFvbQWwqL4qPwpQ.u4eFv3Fm2Y2(
                                                                         24006),
-                                                                    (++numeroBackUp).ToString(TipoBase1.TbfvuIFvgEW598kyhCRI.Dx5LnoFvbQWwqL4qPwpQ.u4eFv3Fm2Y2(24070))));
+                                                                    (++numeroBackUp).ToString(TbfvuIFvgEW598kyhCRI.Dx5LnoFvbQWwqL4qPwpQ.u4eFv3Fm2Y2(24070))));
                     if(File.Exists(backUpAntiguo))
                     {
                         File.Delete(backUpAntiguo);
@@ -281,7 +281,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
               &&ConfiguraciónDeModelo.InstanciaÚnicaDeConfiguración.NúmeroMáximoDeCopiasDeSeguridad>0)
             {
                 File.Move(RutaDeDocumento,
-                          Path.Combine(rutaDocumentoCopiaBackUp, NombreDeDocumento+TipoBase1.TbfvuIFvgEW598kyhCRI.Dx5LnoFvbQWwqL4qPwpQ.u4eFv3Fm2Y2(24082)));
+                          Path.Combine(rutaDocumentoCopiaBackUp, NombreDeDocumento+TbfvuIFvgEW598kyhCRI.Dx5LnoFvbQWwqL4qPwpQ.u4eFv3Fm2Y2(24082)));
             }
             if(matrizBinaria.GuardarComoMatrizBinariaEnArchivo(new Uri(RutaDeDocumento)))
             {
@@ -312,35 +312,35 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                 ReferenceLoopHandling=ReferenceLoopHandling.Serialize,
                 TypeNameHandling=TypeNameHandling.Auto
             };
-            int versiónMayor=int.Parse(Regex.Match(contenidoDelArchivo, TipoBase1.TbfvuIFvgEW598kyhCRI.Dx5LnoFvbQWwqL4qPwpQ.u4eFv3Fm2Y2(24104)).Value);
-            int versiónMenor=int.Parse(Regex.Match(contenidoDelArchivo, TipoBase1.TbfvuIFvgEW598kyhCRI.Dx5LnoFvbQWwqL4qPwpQ.u4eFv3Fm2Y2(24160)).Value);
-            int versiónDeCompilación=int.Parse(Regex.Match(contenidoDelArchivo, TipoBase1.TbfvuIFvgEW598kyhCRI.Dx5LnoFvbQWwqL4qPwpQ.u4eFv3Fm2Y2(24216)).Value);
-            int revisión=int.Parse(Regex.Match(contenidoDelArchivo, TipoBase1.TbfvuIFvgEW598kyhCRI.Dx5LnoFvbQWwqL4qPwpQ.u4eFv3Fm2Y2(24278)).Value);
+            int versiónMayor=int.Parse(Regex.Match(contenidoDelArchivo, TbfvuIFvgEW598kyhCRI.Dx5LnoFvbQWwqL4qPwpQ.u4eFv3Fm2Y2(24104)).Value);
+            int versiónMenor=int.Parse(Regex.Match(contenidoDelArchivo, TbfvuIFvgEW598kyhCRI.Dx5LnoFvbQWwqL4qPwpQ.u4eFv3Fm2Y2(24160)).Value);
+            int versiónDeCompilación=int.Parse(Regex.Match(contenidoDelArchivo, TbfvuIFvgEW598kyhCRI.Dx5LnoFvbQWwqL4qPwpQ.u4eFv3Fm2Y2(24216)).Value);
+            int revisión=int.Parse(Regex.Match(contenidoDelArchivo, TbfvuIFvgEW598kyhCRI.Dx5LnoFvbQWwqL4qPwpQ.u4eFv3Fm2Y2(24278)).Value);
             Version? versiónDeEnsamblado=Assembly.GetCallingAssembly().GetName().Version;
             if(versiónMayor>versiónDeEnsamblado.Major)
             {
-                Basgg5b6Sd.Info(string.Format(Resources.MAMBAlibrary_BarraDeEstado_Documento_ArchivoPosteriorAVersión, string.Format(TipoBase1.TbfvuIFvgEW598kyhCRI.Dx5LnoFvbQWwqL4qPwpQ.u4eFv3Fm2Y2(24356), versiónMayor, versiónMenor, versiónDeCompilación), string.Format(TipoBase1.TbfvuIFvgEW598kyhCRI.Dx5LnoFvbQWwqL4qPwpQ.u4eFv3Fm2Y2(24356), versiónDeEnsamblado.Major, versiónDeEnsamblado.Minor, versiónDeEnsamblado.Build)));
-                InformaciónDeProgreso.InstanciaÚnicaDeInformaciónDeProgreso.PublicarMensajeEnBarraDeEstado(string.Format(Resources.MAMBAlibrary_BarraDeEstado_Documento_ArchivoPosteriorAVersión, string.Format(TipoBase1.TbfvuIFvgEW598kyhCRI.Dx5LnoFvbQWwqL4qPwpQ.u4eFv3Fm2Y2(24356), versiónMayor, versiónMenor, versiónDeCompilación), string.Format(TipoBase1.TbfvuIFvgEW598kyhCRI.Dx5LnoFvbQWwqL4qPwpQ.u4eFv3Fm2Y2(24356), versiónDeEnsamblado.Major, versiónDeEnsamblado.Minor, versiónDeEnsamblado.Build)));
-                waKgpu6pE7?.Invoke(documentoCargado, new ArgumentosDelEventoDeErrorCargaArchivo(Resources.MAMBAlibrary_General_CualquierClase_Error, string.Format(Resources.MAMBAlibrary_BarraDeEstado_Documento_ArchivoPosteriorAVersión, string.Format(TipoBase1.TbfvuIFvgEW598kyhCRI.Dx5LnoFvbQWwqL4qPwpQ.u4eFv3Fm2Y2(24356), versiónMayor, versiónMenor, versiónDeCompilación), string.Format(TipoBase1.TbfvuIFvgEW598kyhCRI.Dx5LnoFvbQWwqL4qPwpQ.u4eFv3Fm2Y2(24356), versiónDeEnsamblado.Major, versiónDeEnsamblado.Minor, versiónDeEnsamblado.Build)), rutaDeDocumento));
+                Registro.Info(string.Format(Resources.MAMBAlibrary_BarraDeEstado_Documento_ArchivoPosteriorAVersión, string.Format(TbfvuIFvgEW598kyhCRI.Dx5LnoFvbQWwqL4qPwpQ.u4eFv3Fm2Y2(24356), versiónMayor, versiónMenor, versiónDeCompilación), string.Format(TbfvuIFvgEW598kyhCRI.Dx5LnoFvbQWwqL4qPwpQ.u4eFv3Fm2Y2(24356), versiónDeEnsamblado.Major, versiónDeEnsamblado.Minor, versiónDeEnsamblado.Build)));
+                InformaciónDeProgreso.InstanciaÚnicaDeInformaciónDeProgreso.PublicarMensajeEnBarraDeEstado(string.Format(Resources.MAMBAlibrary_BarraDeEstado_Documento_ArchivoPosteriorAVersión, string.Format(TbfvuIFvgEW598kyhCRI.Dx5LnoFvbQWwqL4qPwpQ.u4eFv3Fm2Y2(24356), versiónMayor, versiónMenor, versiónDeCompilación), string.Format(TbfvuIFvgEW598kyhCRI.Dx5LnoFvbQWwqL4qPwpQ.u4eFv3Fm2Y2(24356), versiónDeEnsamblado.Major, versiónDeEnsamblado.Minor, versiónDeEnsamblado.Build)));
+                waKgpu6pE7?.Invoke(documentoCargado, new ArgumentosDelEventoDeErrorCargaArchivo(Resources.MAMBAlibrary_General_CualquierClase_Error, string.Format(Resources.MAMBAlibrary_BarraDeEstado_Documento_ArchivoPosteriorAVersión, string.Format(TbfvuIFvgEW598kyhCRI.Dx5LnoFvbQWwqL4qPwpQ.u4eFv3Fm2Y2(24356), versiónMayor, versiónMenor, versiónDeCompilación), string.Format(TbfvuIFvgEW598kyhCRI.Dx5LnoFvbQWwqL4qPwpQ.u4eFv3Fm2Y2(24356), versiónDeEnsamblado.Major, versiónDeEnsamblado.Minor, versiónDeEnsamblado.Build)), rutaDeDocumento));
                 return false;
             }
             if(versiónMayor<20||(versiónMayor==20&&versiónMenor<8))
             {
-                contenidoDelArchivo=contenidoDelArchivo.Replace(TipoBase1.TbfvuIFvgEW598kyhCRI.Dx5LnoFvbQWwqL4qPwpQ.u4eFv3Fm2Y2(24382), TipoBase1.TbfvuIFvgEW598kyhCRI.Dx5LnoFvbQWwqL4qPwpQ.u4eFv3Fm2Y2(24416));
+                contenidoDelArchivo=contenidoDelArchivo.Replace(TbfvuIFvgEW598kyhCRI.Dx5LnoFvbQWwqL4qPwpQ.u4eFv3Fm2Y2(24382), TbfvuIFvgEW598kyhCRI.Dx5LnoFvbQWwqL4qPwpQ.u4eFv3Fm2Y2(24416));
             }
             if(versiónMayor<22||(versiónMayor==22&&versiónMenor<0||(versiónMayor==22
                                                                                        &&versiónMenor==0
                                                                                        &&versiónDeCompilación<0)))
             {
-                contenidoDelArchivo=contenidoDelArchivo.Replace(TipoBase1.TbfvuIFvgEW598kyhCRI.Dx5LnoFvbQWwqL4qPwpQ.u4eFv3Fm2Y2(5612), TipoBase1.TbfvuIFvgEW598kyhCRI.Dx5LnoFvbQWwqL4qPwpQ.u4eFv3Fm2Y2(5640));
-                contenidoDelArchivo=contenidoDelArchivo.Replace(TipoBase1.TbfvuIFvgEW598kyhCRI.Dx5LnoFvbQWwqL4qPwpQ.u4eFv3Fm2Y2(5672),
-                                            TipoBase1.TbfvuIFvgEW598kyhCRI.Dx5LnoFvbQWwqL4qPwpQ.u4eFv3Fm2Y2(5700));
+                contenidoDelArchivo=contenidoDelArchivo.Replace(TbfvuIFvgEW598kyhCRI.Dx5LnoFvbQWwqL4qPwpQ.u4eFv3Fm2Y2(5612), TbfvuIFvgEW598kyhCRI.Dx5LnoFvbQWwqL4qPwpQ.u4eFv3Fm2Y2(5640));
+                contenidoDelArchivo=contenidoDelArchivo.Replace(TbfvuIFvgEW598kyhCRI.Dx5LnoFvbQWwqL4qPwpQ.u4eFv3Fm2Y2(5672),
+                                            TbfvuIFvgEW598kyhCRI.Dx5LnoFvbQWwqL4qPwpQ.u4eFv3Fm2Y2(5700));
             }
             if(versiónMayor<23||(versiónMayor==23&&versiónMenor<0||(versiónMayor==23
                                                                                        &&versiónMenor==0
                                                                                        &&versiónDeCompilación<0)))
             {
-                contenidoDelArchivo=contenidoDelArchivo.Replace(TipoBase1.TbfvuIFvgEW598kyhCRI.Dx5LnoFvbQWwqL4qPwpQ.u4eFv3Fm2Y2(24450),TipoBase1.TbfvuIFvgEW598kyhCRI.Dx5LnoFvbQWwqL4qPwpQ.u4eFv3Fm2Y2(24496));
+                contenidoDelArchivo=contenidoDelArchivo.Replace(TbfvuIFvgEW598kyhCRI.Dx5LnoFvbQWwqL4qPwpQ.u4eFv3Fm2Y2(24450),TbfvuIFvgEW598kyhCRI.Dx5LnoFvbQWwqL4qPwpQ.u4eFv3Fm2Y2(24496));
             }
             using MemoryStream flujoEnMemoria=new MemoryStream(System.Text.Encoding.UTF8.GetBytes(contenidoDelArchivo));
             using FlujoConProgreso flujo=new FlujoConProgreso(flujoEnMemoria);
@@ -354,13 +354,13 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
             }
             catch(Exception e)
             {
-                Basgg5b6Sd.Error(new LogEventInfo
+                Registro.Error(new LogEventInfo
                 {
                     Message=
                         string.Format(
                             Resources.MAMBAlibrary_Logger_CualquierClase_ExcepciónEnMétodo, 
-                            TipoBase1.TbfvuIFvgEW598kyhCRI.Dx5LnoFvbQWwqL4qPwpQ.u4eFv3Fm2Y2(24510)), 
-                    Properties={ { TipoBase1.TbfvuIFvgEW598kyhCRI.Dx5LnoFvbQWwqL4qPwpQ.u4eFv3Fm2Y2(7430), e } }
+                            TbfvuIFvgEW598kyhCRI.Dx5LnoFvbQWwqL4qPwpQ.u4eFv3Fm2Y2(24510)), 
+                    Properties={ { TbfvuIFvgEW598kyhCRI.Dx5LnoFvbQWwqL4qPwpQ.u4eFv3Fm2Y2(7430), e } }
                 });
                 InformaciónDeProgreso.InstanciaÚnicaDeInformaciónDeProgreso.PublicarMensajeEnBarraDeEstado(Resources.MAMBAlibrary_BarraDeEstado_Documento_ErrorLeyendoArchivo);
                 waKgpu6pE7?.Invoke(contenidoDelArchivo, new ArgumentosDelEventoDeErrorCargaArchivo(Resources.MAMBAlibrary_General_CualquierClase_Error,  Resources.MAMBAlibrary_BarraDeEstado_Documento_ErrorLeyendoArchivo, rutaDeDocumento));
@@ -371,7 +371,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                                                                                        &&versiónDeCompilación<0)))
             {
                 bool recursosAMostrarEnAñadirConcepto=documentoCargado.DatosGenerales.RótulosDeIdentificación.Any();
-                bool inicioLoteEnDeshacerRehacer=documentoCargado.DeshacerRehacer.ComenzarLote(TipoBase1.TbfvuIFvgEW598kyhCRI.Dx5LnoFvbQWwqL4qPwpQ.u4eFv3Fm2Y2(24546), TipoBase1.TbfvuIFvgEW598kyhCRI.Dx5LnoFvbQWwqL4qPwpQ.u4eFv3Fm2Y2(
+                bool inicioLoteEnDeshacerRehacer=documentoCargado.DeshacerRehacer.ComenzarLote(TbfvuIFvgEW598kyhCRI.Dx5LnoFvbQWwqL4qPwpQ.u4eFv3Fm2Y2(24546), TbfvuIFvgEW598kyhCRI.Dx5LnoFvbQWwqL4qPwpQ.u4eFv3Fm2Y2(
                                                                                                           13756));
                 foreach(Concepto? concepto in documentoCargado.Conceptos.ColecciónObservable)
                 {

@@ -85,9 +85,9 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
             // RutaDeDocumento, as many characters as the rendered template directory variable
             // holds. The current file is renamed to ~BCK0~ only after the older copies have moved
             // up, so BCK0 is always free at this point.
-            if (File.Exists(Path.Combine(directorioDelDocumento, $@"{(certificación == null ? this.NombreDeDocumento : $@"{this.NombreDeDocumento}{ConfiguraciónDeModelo.InstanciaÚnicaDeConfiguración.SeparadorDeNombreDeFichero}{certificación.Código}")}{this.RutaDeDocumento.Substring(Documento.Basgg5b6Sd.Factory.Configuration.Variables[ConfiguraciónDeModelo.InstanciaÚnicaDeConfiguración.ClaveVariableDeDirectorioPlantilla].Layout.Render(new LogEventInfo() { Message = ConfiguraciónDeModelo.InstanciaÚnicaDeConfiguración.ClaveVariableDeDirectorioPlantilla }).Length)}"))) // Si el documentoActual ya tiene un archivo y hay que guardarlo, crea una copia de seguridad.
+            if (File.Exists(Path.Combine(directorioDelDocumento, $@"{(certificación == null ? this.NombreDeDocumento : $@"{this.NombreDeDocumento}{ConfiguraciónDeModelo.InstanciaÚnicaDeConfiguración.SeparadorDeNombreDeFichero}{certificación.Código}")}{this.RutaDeDocumento.Substring(Documento.Registro.Factory.Configuration.Variables[ConfiguraciónDeModelo.InstanciaÚnicaDeConfiguración.ClaveVariableDeDirectorioPlantilla].Layout.Render(new LogEventInfo() { Message = ConfiguraciónDeModelo.InstanciaÚnicaDeConfiguración.ClaveVariableDeDirectorioPlantilla }).Length)}"))) // Si el documentoActual ya tiene un archivo y hay que guardarlo, crea una copia de seguridad.
             {
-                File.Move(Path.Combine(directorioDelDocumento, $@"{(certificación == null ? this.NombreDeDocumento : $@"{this.NombreDeDocumento}{ConfiguraciónDeModelo.InstanciaÚnicaDeConfiguración.SeparadorDeNombreDeFichero}{certificación.Código}")}{this.RutaDeDocumento.Substring(Documento.Basgg5b6Sd.Factory.Configuration.Variables[ConfiguraciónDeModelo.InstanciaÚnicaDeConfiguración.ClaveVariableDeDirectorioPlantilla].Layout.Render(new LogEventInfo() { Message = ConfiguraciónDeModelo.InstanciaÚnicaDeConfiguración.ClaveVariableDeDirectorioPlantilla }).Length)}"), Path.Combine(directorioDelDocumento, $@"{(certificación == null ? this.NombreDeDocumento : $@"{this.NombreDeDocumento}{ConfiguraciónDeModelo.InstanciaÚnicaDeConfiguración.SeparadorDeNombreDeFichero}{certificación.Código}")}~BCK0~.bc3"));
+                File.Move(Path.Combine(directorioDelDocumento, $@"{(certificación == null ? this.NombreDeDocumento : $@"{this.NombreDeDocumento}{ConfiguraciónDeModelo.InstanciaÚnicaDeConfiguración.SeparadorDeNombreDeFichero}{certificación.Código}")}{this.RutaDeDocumento.Substring(Documento.Registro.Factory.Configuration.Variables[ConfiguraciónDeModelo.InstanciaÚnicaDeConfiguración.ClaveVariableDeDirectorioPlantilla].Layout.Render(new LogEventInfo() { Message = ConfiguraciónDeModelo.InstanciaÚnicaDeConfiguración.ClaveVariableDeDirectorioPlantilla }).Length)}"), Path.Combine(directorioDelDocumento, $@"{(certificación == null ? this.NombreDeDocumento : $@"{this.NombreDeDocumento}{ConfiguraciónDeModelo.InstanciaÚnicaDeConfiguración.SeparadorDeNombreDeFichero}{certificación.Código}")}~BCK0~.bc3"));
             }
 
             // This check comes after the rotation, so a cancellation here leaves the renamed
@@ -100,11 +100,11 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
             try
             {
                 // The file is always written as Windows-1252, whatever encoding it was read with.
-                File.WriteAllText(Path.Combine(directorioDelDocumento, $@"{(certificación == null ? this.NombreDeDocumento : $@"{this.NombreDeDocumento}{ConfiguraciónDeModelo.InstanciaÚnicaDeConfiguración.SeparadorDeNombreDeFichero}{certificación.Código}")}{this.RutaDeDocumento.Substring(Documento.Basgg5b6Sd.Factory.Configuration.Variables[ConfiguraciónDeModelo.InstanciaÚnicaDeConfiguración.ClaveVariableDeDirectorioPlantilla].Layout.Render(new LogEventInfo() { Message = ConfiguraciónDeModelo.InstanciaÚnicaDeConfiguración.ClaveVariableDeDirectorioPlantilla }).Length)}"), BC3Generado.ToString(), Encoding.GetEncoding(1252));
+                File.WriteAllText(Path.Combine(directorioDelDocumento, $@"{(certificación == null ? this.NombreDeDocumento : $@"{this.NombreDeDocumento}{ConfiguraciónDeModelo.InstanciaÚnicaDeConfiguración.SeparadorDeNombreDeFichero}{certificación.Código}")}{this.RutaDeDocumento.Substring(Documento.Registro.Factory.Configuration.Variables[ConfiguraciónDeModelo.InstanciaÚnicaDeConfiguración.ClaveVariableDeDirectorioPlantilla].Layout.Render(new LogEventInfo() { Message = ConfiguraciónDeModelo.InstanciaÚnicaDeConfiguración.ClaveVariableDeDirectorioPlantilla }).Length)}"), BC3Generado.ToString(), Encoding.GetEncoding(1252));
             }
             catch (Exception ex)
             {
-                Documento.Basgg5b6Sd.Error(new LogEventInfo() { Message = string.Format(Resources.MAMBAlibrary_Logger_CualquierClase_ExcepciónEnMétodo, nameof(GuardarEnFormatoBC3)), Properties = { { Resources.MAMBAlibrary_CualquierClase_Excepcion, ex } } });
+                Documento.Registro.Error(new LogEventInfo() { Message = string.Format(Resources.MAMBAlibrary_Logger_CualquierClase_ExcepciónEnMétodo, nameof(GuardarEnFormatoBC3)), Properties = { { Resources.MAMBAlibrary_CualquierClase_Excepcion, ex } } });
                 InformaciónDeProgreso.InstanciaÚnicaDeInformaciónDeProgreso.PublicarMensajeEnBarraDeEstado(Resources.MAMBAlibrary_BarraDeEstado_Documento_ErrorGuardandoArchivo, 3000);
                 return false;
             }
@@ -175,7 +175,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                 }
                 catch (Exception ex)
                 {
-                    Documento.Basgg5b6Sd.Error(new LogEventInfo() { Message = string.Format(Resources.MAMBAlibrary_Logger_CualquierClase_ExcepciónEnMétodo, nameof(CargarFormatoBC3)), Properties = { { Resources.MAMBAlibrary_CualquierClase_Excepcion, ex } } });
+                    Documento.Registro.Error(new LogEventInfo() { Message = string.Format(Resources.MAMBAlibrary_Logger_CualquierClase_ExcepciónEnMétodo, nameof(CargarFormatoBC3)), Properties = { { Resources.MAMBAlibrary_CualquierClase_Excepcion, ex } } });
                     InformaciónDeProgreso.InstanciaÚnicaDeInformaciónDeProgreso.PublicarMensajeEnBarraDeEstado(ex.Message, 3000);
                     return false;
                 }

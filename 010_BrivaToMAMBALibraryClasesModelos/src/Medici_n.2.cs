@@ -2,6 +2,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos;
 
 using BrivaTo.MAMBA.Utilities.Clases.Modelos.Eventos;
 using BrivaTo.MAMBA.Utilities.Recursos;
+using static BrivaTo.MAMBA.Utilities.Recursos.Resources;
 using Newtonsoft.Json;
 using System.ComponentModel;
 using BrivaTo.MAMBA.Library.Clases.Modelos.Constantes;

@@ -15,6 +15,7 @@ using BrivaTo.MAMBA.Utilities.Clases.Modelos.Base;
 using BrivaTo.MAMBA.Utilities.Clases.Modelos.Eventos;
 using BrivaTo.MAMBA.Parser.Clases.Modelos;
 using BrivaTo.MAMBA.Utilities.Recursos;
+using Textos = BrivaTo.MAMBA.Utilities.Recursos.Resources;
 using Newtonsoft.Json;
 using NLog;
 

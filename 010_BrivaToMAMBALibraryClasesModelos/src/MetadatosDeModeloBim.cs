@@ -1111,11 +1111,9 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
         #region Públicos
         public void Procesar(ITareaAsíncrona tareaDeProcesamientoDeModeloBim, ITareaAsíncrona tareaDeProcesamientoDeParámetrosBim)
         {
-            // Processing only starts when a memory position is known. The returned task is
-            // discarded, so this method returns before processing finishes and does not observe
-            // its errors.
+            // Processing only starts when a memory position is known.
             if (PosiciónDeMemoria != null)
-                _ = _modeloBim.Procesar(tareaDeProcesamientoDeModeloBim, tareaDeProcesamientoDeParámetrosBim, PosiciónDeMemoria.Value);
+                _modeloBim.Procesar(tareaDeProcesamientoDeModeloBim, tareaDeProcesamientoDeParámetrosBim, PosiciónDeMemoria.Value);
         }
 
         public MetadatosDeModeloBim Clonar(Documento documentoAsociado = null)

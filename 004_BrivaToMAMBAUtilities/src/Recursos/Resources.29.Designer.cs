@@ -12,9 +12,6 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         public static string AppDeMetadatosCultureInfo {
             get { return ResourceManager.GetString("AppDeMetadatosCultureInfo", L9kga1EV5); }
         }
-        public static string MAMBA_ExpresiónRegularOrigenDeModelo {
-            get { return ResourceManager.GetString("MAMBA_ExpresiónRegularOrigenDeModelo", L9kga1EV5); }
-        }
         public static string MAMBA_Herramientas_PrefijoColecciónDeObjetosAlPegar {
             get { return ResourceManager.GetString("MAMBA_Herramientas_PrefijoColecciónDeObjetosAlPegar", L9kga1EV5); }
         }

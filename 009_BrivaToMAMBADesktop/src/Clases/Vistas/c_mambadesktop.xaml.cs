@@ -30,7 +30,6 @@ using Syncfusion.Windows.Tools.Controls;
 using NLog;
 using static BrivaTo.MAMBA.Utilities.Recursos.Resources;
 using static BrivaTo.MAMBA.Desktop.Recursos.Resources;
-using static BrivaTo.MAMBA.Shared.Recursos.Resources;
 using System.IO;
 
 namespace BrivaTo.MAMBA.Desktop.Clases.Vistas

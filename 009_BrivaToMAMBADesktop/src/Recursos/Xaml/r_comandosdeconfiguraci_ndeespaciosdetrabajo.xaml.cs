@@ -1,10 +1,5 @@
 using BrivaTo.MAMBA.Library.Clases.Modelos;
-using BrivaTo.MAMBA.Library.Clases.Recursos;
-using BrivaTo.MAMBA.Library.Clases.Utilidades;
 using BrivaTo.MAMBA.Shared.Clases.Modelos;
-using BrivaTo.MAMBA.Shared.Clases.Recursos;
-using BrivaTo.MAMBA.Shared.Clases.Utilidades;
-using BrivaTo.MAMBA.Shared.Interfaces;
 using Syncfusion.Windows.Tools.Controls;
 using System.Collections.Specialized;
 using System.Diagnostics;

@@ -3,7 +3,6 @@ using System.Windows.Controls;
 using WC = System.Windows.Controls;
 using BrivaTo.MAMBA.Collections.Clases.Modelos;
 using BrivaTo.MAMBA.Library.Clases.Modelos;
-using BrivaTo.MAMBA.Library.Clases.Utilidades;
 using BrivaTo.MAMBA.Shared.Clases.Modelos;
 using BrivaTo.MAMBA.Shared.Recursos.Xaml;
 using IX.Observable;
@@ -12,8 +11,6 @@ using Syncfusion.Windows.Tools.Controls;
 using IX.StandardExtensions;
 using Syncfusion.Windows.Shared;
 using VistaModeloBase = BrivaTo.MAMBA.Shared.Clases.VistasModelo.VistaModeloBase;
-using BrivaTo.MAMBA.Shared.Interfaces;
-using BrivaTo.MAMBA.Library.Clases.Modelos.BIM;
 
 namespace BrivaTo.MAMBA.Desktop.Recursos.Xaml
 {

@@ -1,7 +1,4 @@
-using BrivaTo.MAMBA.Library.Clases.Recursos;
-using BrivaTo.MAMBA.Library.Clases.Utilidades;
 using BrivaTo.MAMBA.Shared.Clases.Modelos;
-using BrivaTo.MAMBA.Shared.Clases.Recursos;
 using BrivaTo.MAMBA.Library.Clases.Modelos;
 using Syncfusion.Windows.Tools.Controls;
 using System;
@@ -13,8 +10,6 @@ using System.Windows.Controls.Primitives;
 using System.Windows.Input;
 using WC = System.Windows.Controls;
 using VistaModeloBase = BrivaTo.MAMBA.Shared.Clases.VistasModelo.VistaModeloBase;
-using BrivaTo.MAMBA.Shared.Clases.Utilidades;
-using BrivaTo.MAMBA.Library.Clases.Modelos.BIM;
 using Syncfusion.Windows.Shared;
 using Stopwatch = System.Diagnostics.Stopwatch;
 

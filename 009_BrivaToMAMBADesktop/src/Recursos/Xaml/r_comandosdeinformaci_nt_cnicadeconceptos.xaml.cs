@@ -1,7 +1,5 @@
 using BrivaTo.MAMBA.Library.Clases.Modelos;
-using BrivaTo.MAMBA.Library.Clases.Recursos;
 using BrivaTo.MAMBA.Shared.Clases.Modelos;
-using BrivaTo.MAMBA.Shared.Clases.Utilidades;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;

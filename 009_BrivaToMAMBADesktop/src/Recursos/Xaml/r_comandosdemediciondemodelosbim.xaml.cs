@@ -1,14 +1,9 @@
-using BrivaTo.MAMBA.Library.Clases.Utilidades;
-using BrivaTo.MAMBA.Library.Utilidades;
 using BrivaTo.MAMBA.Shared.Clases.Modelos;
-using BrivaTo.MAMBA.Shared.Interfaces;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Controls.Primitives;
 using WC = System.Windows.Controls;
 using BrivaTo.MAMBA.Library.Clases.Modelos;
-using BrivaTo.MAMBA.Shared.Clases.Recursos;
-using BrivaTo.MAMBA.Shared.Clases.Utilidades;
 using BrivaTo.MAMBA.Shared.Recursos.Xaml;
 using Syncfusion.Windows.Tools.Controls;
 

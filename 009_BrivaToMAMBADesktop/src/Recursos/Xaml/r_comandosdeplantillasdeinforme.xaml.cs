@@ -1,8 +1,5 @@
 using BrivaTo.MAMBA.Library.Clases.Modelos;
-using BrivaTo.MAMBA.Library.Clases.Recursos;
-using BrivaTo.MAMBA.Library.Clases.Utilidades;
 using BrivaTo.MAMBA.Shared.Clases.Modelos;
-using BrivaTo.MAMBA.Shared.Clases.Recursos;
 using Syncfusion.Licensing;
 using Syncfusion.Windows.Controls.Input;
 using Syncfusion.Windows.Tools.Controls;

@@ -1,4 +1,3 @@
-using BrivaTo.MAMBA.Shared.Interfaces;
 using Syncfusion.Windows.Shared;
 
 namespace BrivaTo.MAMBA.Desktop.Recursos.Xaml
