@@ -13,6 +13,10 @@ namespace Servidores
         {
             { "nominatim", () => new ServidorNominatim() },
             { "archivos", () => new ServidorDeArchivos(Environment.CurrentDirectory) },
+            { "licencias", () => new ServidorDeLicencias() },
+            { "divisas", () => new ServidorDeDivisas() },
+            { "alimentadores", () => new ServidorDeAlimentadores() },
+            { "conceptos", () => new ServidorDeConceptos() },
         };
 
         public static void Main(string[] args)
