@@ -83,7 +83,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
 				return new ConcurrentHashSet<Concepto>(conceptosRelacionados.Where(cualquierConcepto => !(cualquierConcepto is null) && (cualquierConcepto.EsDescompuesto || cualquierConcepto.EsSimple)));
 			}
 		}
-		[DisponibilidadEnExportación(TipoDeValorMamba.Concepto, ordenDeIteraciónSoportado: TiposDeObjetoDeOrdenDeIteración.Ninguno)]
+		[DisponibilidadEnExportación(TipoDeValorMamba.Concepto, TiposDeObjetoDeOrdenDeIteración.Ninguno)]
 		[NombreAMostrar(nameof(Resources.MAMBAlibrary_Atributos_AlmacénDeConceptos_CapítuloRaizTexto))]
 		[JsonIgnore]
 		// Añado la propiedad para tenerla disponible en ConceptoVM

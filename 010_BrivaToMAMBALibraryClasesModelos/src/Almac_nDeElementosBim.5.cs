@@ -56,7 +56,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                             // If any prerequisite task has not finished, the whole task is
                             // cancelled rather than made to wait, so every later batch returns
                             // early too.
-                            if (tareaDondeSeEjecutaElMétodo.TareasQueDebenHaberTerminadoParaIniciarse.Any(tareaPrevia => !tareaPrevia.TareaHaFinalizado))
+                            if (tareaDondeSeEjecutaElMétodo.TareasQueDebenHaberTerminadoParaIniciarse.Any(tareaPrevia => !tareaPrevia.Finalizada))
                             {
                                 tareaDondeSeEjecutaElMétodo?.CancelarTarea();
                             }
@@ -135,7 +135,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                     {
                         if (tareaDondeSeEjecutaElMétodo?.TareasQueDebenHaberTerminadoParaIniciarse != null)
                         {
-                            if (tareaDondeSeEjecutaElMétodo.TareasQueDebenHaberTerminadoParaIniciarse.Any(tareaPrevia => !tareaPrevia.TareaHaFinalizado))
+                            if (tareaDondeSeEjecutaElMétodo.TareasQueDebenHaberTerminadoParaIniciarse.Any(tareaPrevia => !tareaPrevia.Finalizada))
                             {
                                 // Cancellation is the only signal inside Parallel.ForEach;
                                 // elements already in flight still finish.

@@ -25,10 +25,10 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
             await Task.Run(
                 () =>
                 {
-                    var cantidadDeTareasEnCurso = tareasDeFiltro.Count(elemento => elemento.EstadoActual == EstadoDeLaTarea.EnCurso);
+                    var cantidadDeTareasEnCurso = tareasDeFiltro.Count(elemento => elemento.EstadoDeLaTarea == EstadoDeLaTarea.EnCurso);
                     while (cantidadDeTareasEnCurso > 0)
                     {
-                        cantidadDeTareasEnCurso = tareasDeFiltro.Count(elemento => elemento.EstadoActual == EstadoDeLaTarea.EnCurso);
+                        cantidadDeTareasEnCurso = tareasDeFiltro.Count(elemento => elemento.EstadoDeLaTarea == EstadoDeLaTarea.EnCurso);
                     }
                 }
             );

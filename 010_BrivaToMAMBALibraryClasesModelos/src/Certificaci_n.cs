@@ -26,7 +26,7 @@ using System.Threading.Tasks;
 namespace BrivaTo.MAMBA.Library.Clases.Modelos
 {
     /// <inheritdoc cref="Certificación" />
-    [NombreAMostrarAttribute(textoADesplegar: nameof(Resources.MAMBAlibrary_Atributos_Certificación_NombreDeClaseTexto))]
+    [NombreAMostrarAttribute(nombreDelRecurso: nameof(Resources.MAMBAlibrary_Atributos_Certificación_NombreDeClaseTexto))]
     public class Certificación : NotificaciónAVistas, IAncestroDePersona, IAncestroDeImagen
     {
         /// <summary>
@@ -102,17 +102,17 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
         /// <inheritdoc cref="CertificaciónAnterior" />
         [Browsable(false)]
         [JsonIgnore]
-        public Certificación CertificaciónAnterior => Documento?.Certificaciones.ObtenerCertificaciónAnterior(certificaciónHija: this);
+        public Certificación CertificaciónAnterior => Documento?.Certificaciones.ObtenerCertificaciónAnterior(certificación: this);
 
         /// <inheritdoc cref="CertificaciónPosterior" />
         [JsonIgnore]
         [Browsable(false)]
-        public Certificación CertificaciónPosterior => Documento?.Certificaciones.ObtenerCertificaciónPosterior(certificaciónPadre: this);
+        public Certificación CertificaciónPosterior => Documento?.Certificaciones.ObtenerCertificaciónPosterior(certificación: this);
 
         /// <inheritdoc cref="Código" />
         [CategoríaAMostrarAttribute(nameof(Resources.MAMBAlibrary_Atributos_Certificación_CódigoCategoría))]
         [DescripciónAMostrarAttribute(nameof(Resources.MAMBAlibrary_Atributos_Certificación_CódigoDescripción))]
-        [NombreAMostrarAttribute(textoADesplegar: nameof(Resources.MAMBAlibrary_Atributos_Certificación_CódigoTexto))]
+        [NombreAMostrarAttribute(nombreDelRecurso: nameof(Resources.MAMBAlibrary_Atributos_Certificación_CódigoTexto))]
         [DisplayAttribute(Order = 1)]
         [Browsable(true)]
         [JsonIgnore]
@@ -133,7 +133,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                     string códigoAntiguo = código;
                     // The undo step is recorded before assignment so that it captures the value
                     // being replaced.
-                    Documento.DeshacerRehacer.PropiedadModificada(recibidorDeMetodo: this, propertyExpression: () => Código, descripción: string.Format(Resources.MAMBAlibrary_Mementor_Certificación_CódigoCambiado, códigoAntiguo, value), códigoDescripción: nameof(Certificación) + ":" + nameof(Código));
+                    Documento.DeshacerRehacer.PropiedadModificada(objetivo: this, selectorDePropiedad: () => Código, descripción: string.Format(Resources.MAMBAlibrary_Mementor_Certificación_CódigoCambiado, códigoAntiguo, value), rutaDelIcono: nameof(Certificación) + ":" + nameof(Código));
 
                     // The field is assigned directly, so the setter does not run again.
                     código = value;
@@ -144,7 +144,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                     // The views refresh before the event goes out, so listeners that read the view
                     // see the new value.
                     NotificarAVistaCambioEnLaPropiedad(nombresDePropiedades: new string[] { nameof(Código) });
-                    EventoDeObjetoModificado?.Invoke(this, new ArgumentosDelEventoDeObjetoModificado(nombreDeLaPropiedadModificada: nameof(Código), tipoDeLaPropiedadModificada: typeof(string), valorAntiguo: códigoAntiguo, valorNuevo: value));
+                    EventoDeObjetoModificado?.Invoke(this, new ArgumentosDelEventoDeObjetoModificado(nombresDePropiedadesModificada: nameof(Código), tipoDeObjetoModificado: typeof(string), valorAnterior: códigoAntiguo, nuevoValor: value));
                 }
             }
         }
@@ -155,7 +155,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
         [DisplayAttribute(Order = 2)]
         [DescripciónAMostrarAttribute(nameof(Resources.MAMBAlibrary_Atributos_Certificación_AbiertaDescripción))]
         [JsonIgnore]
-        [NombreAMostrarAttribute(textoADesplegar: nameof(Resources.MAMBAlibrary_Atributos_Certificación_AbiertaTexto))]
+        [NombreAMostrarAttribute(nombreDelRecurso: nameof(Resources.MAMBAlibrary_Atributos_Certificación_AbiertaTexto))]
         public bool NoCerrada => CertificaciónPosterior is null;
 
         /// <inheritdoc cref="TipoDeCertificación" />
@@ -165,7 +165,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
         [DisponibilidadEnExportación(TipoDeValorMamba.TipoDeCertificación, new[] { TiposDeObjetoDeOrdenDeIteración.Todos })]
         [CategoríaAMostrarAttribute(nameof(Resources.MAMBAlibrary_Atributos_Certificación_TipoCategoría))]
         [DescripciónAMostrarAttribute(nameof(Resources.MAMBAlibrary_Atributos_Certificación_TipoDescripción))]
-        [NombreAMostrarAttribute(textoADesplegar: nameof(Resources.MAMBAlibrary_Atributos_Certificación_TipoTexto))]
+        [NombreAMostrarAttribute(nombreDelRecurso: nameof(Resources.MAMBAlibrary_Atributos_Certificación_TipoTexto))]
         public TipoDeCertificación TipoDeCertificación
         {
             get => tipoDeCertificación;
@@ -178,23 +178,23 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                 {
                     TipoDeCertificación tipoAntiguo = tipoDeCertificación;
                     // The type name is put into the undo description in lower case.
-                    Documento.DeshacerRehacer.PropiedadModificada(recibidorDeMetodo: this, propertyExpression: () => TipoDeCertificación, descripción: string.Format(Resources.MAMBAlibrary_Mementor_Certificación_TipoCambiado, Código, value.ToString().ToLower()), códigoDescripción: nameof(Certificación) + ":" + nameof(TipoDeCertificación));
+                    Documento.DeshacerRehacer.PropiedadModificada(objetivo: this, selectorDePropiedad: () => TipoDeCertificación, descripción: string.Format(Resources.MAMBAlibrary_Mementor_Certificación_TipoCambiado, Código, value.ToString().ToLower()), rutaDelIcono: nameof(Certificación) + ":" + nameof(TipoDeCertificación));
 
                     tipoDeCertificación = value;
                     Documento.SeHaModificado = true;
 
                     NotificarAVistaCambioEnLaPropiedad(nombresDePropiedades: new string[] { nameof(TipoDeCertificación) });
-                    EventoDeObjetoModificado?.Invoke(this, new ArgumentosDelEventoDeObjetoModificado(nombreDeLaPropiedadModificada: nameof(TipoDeCertificación), tipoDeLaPropiedadModificada: typeof(TipoDeCertificación), valorAntiguo: tipoAntiguo, valorNuevo: value));
+                    EventoDeObjetoModificado?.Invoke(this, new ArgumentosDelEventoDeObjetoModificado(nombresDePropiedadesModificada: nameof(TipoDeCertificación), tipoDeObjetoModificado: typeof(TipoDeCertificación), valorAnterior: tipoAntiguo, nuevoValor: value));
                 }
             }
         }
 
         /// <inheritdoc cref="Imagen" />
-        [AlturaVariable(alturaVariable: true)]
+        [AlturaVariable(requiereAlturaVariable: true)]
         [JsonIgnore]
         [Browsable(true)]
         [DisplayAttribute(Order = 4)]
-        [NombreAMostrarAttribute(textoADesplegar: nameof(Resources.MAMBAlibrary_Atributos_Certificación_ImagenTexto))]
+        [NombreAMostrarAttribute(nombreDelRecurso: nameof(Resources.MAMBAlibrary_Atributos_Certificación_ImagenTexto))]
         [DescripciónAMostrarAttribute(nameof(Resources.MAMBAlibrary_Atributos_Certificación_ImagenDescripción))]
         [CategoríaAMostrarAttribute(nameof(Resources.MAMBAlibrary_Atributos_Certificación_ImagenCategoría))]
         public Uri Imagen
@@ -207,13 +207,13 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                     NoCerrada)
                 {
                     Uri imagenAntigua = imagen;
-                    Documento.DeshacerRehacer.PropiedadModificada(recibidorDeMetodo: this, propertyExpression: () => Imagen, descripción: string.Format(Resources.MAMBAlibrary_Mementor_Certificación_ImagenCambiada, Código), códigoDescripción: nameof(Certificación) + ":" + nameof(Imagen));
+                    Documento.DeshacerRehacer.PropiedadModificada(objetivo: this, selectorDePropiedad: () => Imagen, descripción: string.Format(Resources.MAMBAlibrary_Mementor_Certificación_ImagenCambiada, Código), rutaDelIcono: nameof(Certificación) + ":" + nameof(Imagen));
 
                     imagen = value;
                     Documento.SeHaModificado = true;
 
                     NotificarAVistaCambioEnLaPropiedad(nombresDePropiedades: new string[] { nameof(Imagen) });
-                    EventoDeObjetoModificado?.Invoke(this, new ArgumentosDelEventoDeObjetoModificado(nombreDeLaPropiedadModificada: nameof(Imagen), tipoDeLaPropiedadModificada: typeof(Uri), valorAntiguo: imagenAntigua, valorNuevo: value));
+                    EventoDeObjetoModificado?.Invoke(this, new ArgumentosDelEventoDeObjetoModificado(nombresDePropiedadesModificada: nameof(Imagen), tipoDeObjetoModificado: typeof(Uri), valorAnterior: imagenAntigua, nuevoValor: value));
                 }
             }
         }
@@ -221,7 +221,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
         /// <inheritdoc cref="Resumen" />
         [JsonIgnore]
         [Browsable(true)]
-        [NombreAMostrarAttribute(textoADesplegar: nameof(Resources.MAMBAlibrary_Atributos_Certificación_ResumenTexto))]
+        [NombreAMostrarAttribute(nombreDelRecurso: nameof(Resources.MAMBAlibrary_Atributos_Certificación_ResumenTexto))]
         [DescripciónAMostrarAttribute(nameof(Resources.MAMBAlibrary_Atributos_Certificación_ResumenDescripción))]
         [CategoríaAMostrarAttribute(nameof(Resources.MAMBAlibrary_Atributos_Certificación_ResumenCategoría))]
         [DisponibilidadEnExportación(TipoDeValorMamba.Texto, new[] { TiposDeObjetoDeOrdenDeIteración.Todos })]
@@ -237,13 +237,13 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                     NoCerrada)
                 {
                     string resumenAntiguo = resumen;
-                    Documento.DeshacerRehacer.PropiedadModificada(recibidorDeMetodo: this, propertyExpression: () => Resumen, descripción: string.Format(Resources.MAMBAlibrary_Mementor_Certificación_ResumenCambiado, Código, value), códigoDescripción: nameof(Certificación) + ":" + nameof(Resumen));
+                    Documento.DeshacerRehacer.PropiedadModificada(objetivo: this, selectorDePropiedad: () => Resumen, descripción: string.Format(Resources.MAMBAlibrary_Mementor_Certificación_ResumenCambiado, Código, value), rutaDelIcono: nameof(Certificación) + ":" + nameof(Resumen));
 
                     resumen = value;
                     Documento.SeHaModificado = true;
 
                     NotificarAVistaCambioEnLaPropiedad(nombresDePropiedades: new string[] { nameof(Resumen) });
-                    EventoDeObjetoModificado?.Invoke(this, new ArgumentosDelEventoDeObjetoModificado(nombreDeLaPropiedadModificada: nameof(Resumen), tipoDeLaPropiedadModificada: typeof(string), valorAntiguo: resumenAntiguo, valorNuevo: value));
+                    EventoDeObjetoModificado?.Invoke(this, new ArgumentosDelEventoDeObjetoModificado(nombresDePropiedadesModificada: nameof(Resumen), tipoDeObjetoModificado: typeof(string), valorAnterior: resumenAntiguo, nuevoValor: value));
                 }
             }
         }
@@ -253,7 +253,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
         [CategoríaAMostrarAttribute(nameof(Resources.MAMBAlibrary_Atributos_Certificación_FechaDeVisitaCategoría))]
         [DisplayAttribute(Order = 11)]
         [DescripciónAMostrarAttribute(nameof(Resources.MAMBAlibrary_Atributos_Certificación_FechaDeVisitaDescripción))]
-        [NombreAMostrarAttribute(textoADesplegar: nameof(Resources.MAMBAlibrary_Atributos_Certificación_FechaDeVisitaTexto))]
+        [NombreAMostrarAttribute(nombreDelRecurso: nameof(Resources.MAMBAlibrary_Atributos_Certificación_FechaDeVisitaTexto))]
         [JsonIgnore]
         [DisponibilidadEnExportación(TipoDeValorMamba.Fecha, new[] { TiposDeObjetoDeOrdenDeIteración.Todos })]
         public DateTime FechaDeVisita
@@ -274,13 +274,13 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                         DateTime fechaAntigua = fechaDeVisita;
                         // Only accepted dates reach the undo history. A rejected date leaves no
                         // entry to undo.
-                        Documento.DeshacerRehacer.PropiedadModificada(recibidorDeMetodo: this, propertyExpression: () => FechaDeVisita, descripción: string.Format(Resources.MAMBAlibrary_Mementor_Certificación_FechaDeVisitaCambiada, Código, value.ToString("dd/MM/yy")), códigoDescripción: nameof(Certificación) + ":" + nameof(FechaDeVisita));
+                        Documento.DeshacerRehacer.PropiedadModificada(objetivo: this, selectorDePropiedad: () => FechaDeVisita, descripción: string.Format(Resources.MAMBAlibrary_Mementor_Certificación_FechaDeVisitaCambiada, Código, value.ToString("dd/MM/yy")), rutaDelIcono: nameof(Certificación) + ":" + nameof(FechaDeVisita));
 
                         fechaDeVisita = value;
                         Documento.SeHaModificado = true;
 
                         NotificarAVistaCambioEnLaPropiedad(nombresDePropiedades: new string[] { nameof(FechaDeVisita) });
-                        EventoDeObjetoModificado?.Invoke(this, new ArgumentosDelEventoDeObjetoModificado(nombreDeLaPropiedadModificada: nameof(FechaDeVisita), tipoDeLaPropiedadModificada: typeof(DateTime), valorAntiguo: fechaAntigua, valorNuevo: value));
+                        EventoDeObjetoModificado?.Invoke(this, new ArgumentosDelEventoDeObjetoModificado(nombresDePropiedadesModificada: nameof(FechaDeVisita), tipoDeObjetoModificado: typeof(DateTime), valorAnterior: fechaAntigua, nuevoValor: value));
                     }
                     else
                     {
@@ -298,7 +298,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
 
                         // The user is also told through the status bar for 3000 ms. The field
                         // keeps its old value, and no exception is thrown.
-                        InformaciónDeProgreso.InstanciaÚnicaDeInformaciónDeProgreso.PublicarMensajeEnBarraDeEstado(mensaje: string.Format(Resources.MAMBAlibrary_BarraDeEstado_Certificación_ErrorFechaVisita, Código), tiempoDeDuración: 3000);
+                        InformaciónDeProgreso.InstanciaÚnicaDeInformaciónDeProgreso.PublicarMensajeEnBarraDeEstado(mensaje: string.Format(Resources.MAMBAlibrary_BarraDeEstado_Certificación_ErrorFechaVisita, Código), duración: 3000);
                     }
                 }
             }
@@ -308,7 +308,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
         [JsonIgnore]
         [DescripciónAMostrarAttribute(nameof(Resources.MAMBAlibrary_Atributos_Certificación_FechaDeEmisiónDescripción))]
         [CategoríaAMostrarAttribute(nameof(Resources.MAMBAlibrary_Atributos_Certificación_FechaDeEmisiónCategoría))]
-        [NombreAMostrarAttribute(textoADesplegar: nameof(Resources.MAMBAlibrary_Atributos_Certificación_FechaDeEmisiónTexto))]
+        [NombreAMostrarAttribute(nombreDelRecurso: nameof(Resources.MAMBAlibrary_Atributos_Certificación_FechaDeEmisiónTexto))]
         [DisplayAttribute(Order = 12)]
         [Browsable(true)]
         [DisponibilidadEnExportación(TipoDeValorMamba.Fecha, new[] { TiposDeObjetoDeOrdenDeIteración.Todos })]
@@ -327,13 +327,13 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                     if (value >= (CertificaciónAnterior?.FechaDeEmisión ?? DateTime.MinValue))
                     {
                         DateTime fechaAntigua = fechaDeEmisión;
-                        Documento.DeshacerRehacer.PropiedadModificada(recibidorDeMetodo: this, propertyExpression: () => FechaDeEmisión, descripción: string.Format(Resources.MAMBAlibrary_Mementor_Certificación_FechaDeEmisiónCambiada, Código, value.ToString("dd/MM/yy")), códigoDescripción: nameof(Certificación) + ":" + nameof(FechaDeEmisión));
+                        Documento.DeshacerRehacer.PropiedadModificada(objetivo: this, selectorDePropiedad: () => FechaDeEmisión, descripción: string.Format(Resources.MAMBAlibrary_Mementor_Certificación_FechaDeEmisiónCambiada, Código, value.ToString("dd/MM/yy")), rutaDelIcono: nameof(Certificación) + ":" + nameof(FechaDeEmisión));
 
                         fechaDeEmisión = value;
                         Documento.SeHaModificado = true;
 
                         NotificarAVistaCambioEnLaPropiedad(nombresDePropiedades: new string[] { nameof(FechaDeEmisión) });
-                        EventoDeObjetoModificado?.Invoke(this, new ArgumentosDelEventoDeObjetoModificado(nombreDeLaPropiedadModificada: nameof(FechaDeEmisión), tipoDeLaPropiedadModificada: typeof(DateTime), valorAntiguo: fechaAntigua, valorNuevo: value));
+                        EventoDeObjetoModificado?.Invoke(this, new ArgumentosDelEventoDeObjetoModificado(nombresDePropiedadesModificada: nameof(FechaDeEmisión), tipoDeObjetoModificado: typeof(DateTime), valorAnterior: fechaAntigua, nuevoValor: value));
                     }
                     else
                     {
@@ -348,7 +348,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
 
                         // The rejection is reported in the status bar for 3000 ms. The stored date
                         // stays unchanged.
-                        InformaciónDeProgreso.InstanciaÚnicaDeInformaciónDeProgreso.PublicarMensajeEnBarraDeEstado(mensaje: string.Format(Resources.MAMBAlibrary_BarraDeEstado_Certificación_ErrorFechaEmisión, Código), tiempoDeDuración: 3000);
+                        InformaciónDeProgreso.InstanciaÚnicaDeInformaciónDeProgreso.PublicarMensajeEnBarraDeEstado(mensaje: string.Format(Resources.MAMBAlibrary_BarraDeEstado_Certificación_ErrorFechaEmisión, Código), duración: 3000);
                     }
                 }
             }
@@ -360,7 +360,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
         [DisplayAttribute(Order = 21)]
         [Browsable(true)]
         [JsonProperty("Autores")]
-        [NombreAMostrarAttribute(textoADesplegar: nameof(Resources.MAMBAlibrary_Atributos_Certificación_AutoresTexto))]
+        [NombreAMostrarAttribute(nombreDelRecurso: nameof(Resources.MAMBAlibrary_Atributos_Certificación_AutoresTexto))]
         public ColecciónObservableConcurrente<Persona> Autores { get => autores; private set => autores = value; }
 
         /// <inheritdoc cref="OtrosAgentes" />
@@ -368,13 +368,13 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
         [CategoríaAMostrarAttribute(nameof(Resources.MAMBAlibrary_Atributos_Certificación_OtrosAgentesCategoría))]
         [JsonProperty("OtrosAgentes")]
         [DisplayAttribute(Order = 22)]
-        [NombreAMostrarAttribute(textoADesplegar: nameof(Resources.MAMBAlibrary_Atributos_Certificación_OtrosAgentesTexto))]
+        [NombreAMostrarAttribute(nombreDelRecurso: nameof(Resources.MAMBAlibrary_Atributos_Certificación_OtrosAgentesTexto))]
         [Browsable(true)]
         public ColecciónObservableConcurrente<Persona> OtrosAgentes { get => otrosAgentes; private set => otrosAgentes = value; }
 
         /// <inheritdoc cref="PorcentajeCertificadoParcial" />
         [DisplayAttribute(Order = 31)]
-        [NombreAMostrarAttribute(textoADesplegar: nameof(Resources.MAMBAlibrary_Atributos_Certificación_PorcentajeCertificadoParcialTexto))]
+        [NombreAMostrarAttribute(nombreDelRecurso: nameof(Resources.MAMBAlibrary_Atributos_Certificación_PorcentajeCertificadoParcialTexto))]
         [DescripciónAMostrarAttribute(nameof(Resources.MAMBAlibrary_Atributos_Certificación_PorcentajeCertificadoParcialDescripción))]
         [CategoríaAMostrarAttribute(nameof(Resources.MAMBAlibrary_Atributos_Certificación_PorcentajeCertificadoParcialCategoría))]
         [DisponibilidadEnExportación(TipoDeValorMamba.Porcentaje, new[] { TiposDeObjetoDeOrdenDeIteración.Todos })]
@@ -402,7 +402,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                     {
                         // Certification is spread from the first root of the decomposition. The
                         // document must therefore have at least one root, or First() throws.
-                        Documento.DescomposiciónRaiz.First().CertificarPorcentajeParcial(certificación: this, porcentaje: value);
+                        Documento.DescomposiciónRaiz.First().CertificarPorcentajeParcial(certificaciónAsociada: this, porcentaje: value);
                     }
 
                     // The cached percentages and amounts are read back from the decomposition. The
@@ -419,7 +419,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
         [JsonIgnore]
         [CategoríaAMostrarAttribute(nameof(Resources.MAMBAlibrary_Atributos_Certificación_ImporteCertificadoParcialCategoría))]
         [Browsable(true)]
-        [NombreAMostrarAttribute(textoADesplegar: nameof(Resources.MAMBAlibrary_Atributos_Certificación_ImporteCertificadoParcialTexto))]
+        [NombreAMostrarAttribute(nombreDelRecurso: nameof(Resources.MAMBAlibrary_Atributos_Certificación_ImporteCertificadoParcialTexto))]
         [DescripciónAMostrarAttribute(nameof(Resources.MAMBAlibrary_Atributos_Certificación_ImporteCertificadoParcialDescripción))]
         public decimal ImporteCertificadoParcial
         {
@@ -438,7 +438,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                     {
                         // The amount is given to the root decomposition, which distributes it. The
                         // field is only updated by the refresh that follows.
-                        Documento.DescomposiciónRaiz.First().CertificarCuantíaParcial(certificación: this, cuantía: value);
+                        Documento.DescomposiciónRaiz.First().CertificarCuantíaParcial(certificaciónAsociada: this, cuantía: value);
                     }
 
                     // The refresh runs even when the amount was equal, so views always show the
@@ -451,15 +451,15 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
         /// <inheritdoc cref="ImporteCertificadoParcialEnLetra" />
         [Browsable(false)]
         [DisponibilidadEnExportación(TipoDeValorMamba.Texto, new[] { TiposDeObjetoDeOrdenDeIteración.Todos })]
-        [NombreAMostrarAttribute(textoADesplegar: nameof(Resources.MAMBAlibrary_Atributos_Certificación_ImporteCertificadoParcialEnLetraTexto))]
+        [NombreAMostrarAttribute(nombreDelRecurso: nameof(Resources.MAMBAlibrary_Atributos_Certificación_ImporteCertificadoParcialEnLetraTexto))]
         [JsonIgnore]
-        public string ImporteCertificadoParcialEnLetra => ImporteCertificadoParcial.APalabras(singular: Divisa.ObtenerNombreDeDivisaEnSingular(Documento.DatosGenerales.Divisa), plural: Divisa.ObtenerNombreDeDivisaEnPlural(Documento.DatosGenerales.Divisa), céntimoSingular: Resources.MAMBAlibrary_General_Certificación_Céntimo, céntimoPlural: Resources.MAMBAlibrary_General_Certificación_Céntimos).ToLower();
+        public string ImporteCertificadoParcialEnLetra => ImporteCertificadoParcial.APalabras(divisaSingular: Divisa.ObtenerNombreDeDivisaEnSingular(Documento.DatosGenerales.Divisa), divisaPlural: Divisa.ObtenerNombreDeDivisaEnPlural(Documento.DatosGenerales.Divisa), fracciónDeDivisaSingular: Resources.MAMBAlibrary_General_Certificación_Céntimo, fracciónDeDivisaPlural: Resources.MAMBAlibrary_General_Certificación_Céntimos).ToLower();
 
         /// <inheritdoc cref="PorcentajeCertificadoAOrigen" />
         [DisponibilidadEnExportación(TipoDeValorMamba.Porcentaje, new[] { TiposDeObjetoDeOrdenDeIteración.Todos })]
         [DisplayAttribute(Order = 33)]
         [CategoríaAMostrarAttribute(nameof(Resources.MAMBAlibrary_Atributos_Certificación_PorcentajeCertificadoAOrigenCategoría))]
-        [NombreAMostrarAttribute(textoADesplegar: nameof(Resources.MAMBAlibrary_Atributos_Certificación_PorcentajeCertificadoAOrigenTexto))]
+        [NombreAMostrarAttribute(nombreDelRecurso: nameof(Resources.MAMBAlibrary_Atributos_Certificación_PorcentajeCertificadoAOrigenTexto))]
         [DescripciónAMostrarAttribute(nameof(Resources.MAMBAlibrary_Atributos_Certificación_PorcentajeCertificadoAOrigenDescripción))]
         [JsonIgnore]
         [Browsable(true)]
@@ -482,7 +482,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                     {
                         // The cumulative percentage is given to the first root of the
                         // decomposition, which works out this certificate's share.
-                        Documento.DescomposiciónRaiz.First().CertificarPorcentajeAOrigen(certificación: this, porcentaje: value);
+                        Documento.DescomposiciónRaiz.First().CertificarPorcentajeAOrigen(certificaciónAsociada: this, porcentaje: value);
                     }
 
                     RefrescarIndicadoresEconómicos();
@@ -492,7 +492,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
 
         /// <inheritdoc cref="ImporteCertificadoAOrigen" />
         [DescripciónAMostrarAttribute(nameof(Resources.MAMBAlibrary_Atributos_Certificación_ImporteCertificadoAOrigenDescripción))]
-        [NombreAMostrarAttribute(textoADesplegar: nameof(Resources.MAMBAlibrary_Atributos_Certificación_ImporteCertificadoAOrigenTexto))]
+        [NombreAMostrarAttribute(nombreDelRecurso: nameof(Resources.MAMBAlibrary_Atributos_Certificación_ImporteCertificadoAOrigenTexto))]
         [Browsable(true)]
         [JsonIgnore]
         [DisponibilidadEnExportación(TipoDeValorMamba.Divisa, new[] { TiposDeObjetoDeOrdenDeIteración.Todos })]
@@ -517,7 +517,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                     {
                         // The cumulative amount is distributed by the root decomposition. The
                         // cached amount is refreshed afterwards.
-                        Documento.DescomposiciónRaiz.First().CertificarCuantíaAOrigen(certificación: this, cuantía: value);
+                        Documento.DescomposiciónRaiz.First().CertificarCuantíaAOrigen(certificaciónAsociada: this, cuantía: value);
                     }
 
                     // The refresh always runs on an open certificate, whatever branch was taken.
@@ -527,14 +527,14 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
         }
 
         /// <inheritdoc cref="ImporteCertificadoAOrigenEnLetra" />
-        [NombreAMostrarAttribute(textoADesplegar: nameof(Resources.MAMBAlibrary_Atributos_Certificación_ImporteCertificadoAOrigenEnLetraTexto))]
+        [NombreAMostrarAttribute(nombreDelRecurso: nameof(Resources.MAMBAlibrary_Atributos_Certificación_ImporteCertificadoAOrigenEnLetraTexto))]
         [DisponibilidadEnExportación(TipoDeValorMamba.Texto, new[] { TiposDeObjetoDeOrdenDeIteración.Todos })]
         [Browsable(false)]
         [JsonIgnore]
-        public string ImporteCertificadoAOrigenEnLetra => ImporteCertificadoAOrigen.APalabras(singular: Divisa.ObtenerNombreDeDivisaEnSingular(Documento.DatosGenerales.Divisa), plural: Divisa.ObtenerNombreDeDivisaEnPlural(Documento.DatosGenerales.Divisa), céntimoSingular: Resources.MAMBAlibrary_General_Certificación_Céntimo, céntimoPlural: Resources.MAMBAlibrary_General_Certificación_Céntimos).ToLower();
+        public string ImporteCertificadoAOrigenEnLetra => ImporteCertificadoAOrigen.APalabras(divisaSingular: Divisa.ObtenerNombreDeDivisaEnSingular(Documento.DatosGenerales.Divisa), divisaPlural: Divisa.ObtenerNombreDeDivisaEnPlural(Documento.DatosGenerales.Divisa), fracciónDeDivisaSingular: Resources.MAMBAlibrary_General_Certificación_Céntimo, fracciónDeDivisaPlural: Resources.MAMBAlibrary_General_Certificación_Céntimos).ToLower();
 
         /// <inheritdoc cref="ImporteDeBaja" />
-        [NombreAMostrarAttribute(textoADesplegar: nameof(Resources.MAMBAlibrary_Atributos_Certificación_ImporteDeBajaTexto))]
+        [NombreAMostrarAttribute(nombreDelRecurso: nameof(Resources.MAMBAlibrary_Atributos_Certificación_ImporteDeBajaTexto))]
         [DescripciónAMostrarAttribute(nameof(Resources.MAMBAlibrary_Atributos_Certificación_ImporteDeBajaDescripción))]
         [DisponibilidadEnExportación(TipoDeValorMamba.Divisa, new[] { TiposDeObjetoDeOrdenDeIteración.Todos })]
         [CategoríaAMostrarAttribute(nameof(Resources.MAMBAlibrary_Atributos_Certificación_ImporteDeBajaCategoría))]
@@ -550,7 +550,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
         [Browsable(true)]
         [JsonIgnore]
         [DisponibilidadEnExportación(TipoDeValorMamba.Divisa, new[] { TiposDeObjetoDeOrdenDeIteración.Todos })]
-        [NombreAMostrarAttribute(textoADesplegar: nameof(Resources.MAMBAlibrary_Atributos_Certificación_ImporteDatosGeneralesTexto))]
+        [NombreAMostrarAttribute(nombreDelRecurso: nameof(Resources.MAMBAlibrary_Atributos_Certificación_ImporteDatosGeneralesTexto))]
         public decimal ImporteDeGastosGenerales => Math.Round(d: (importeCertificadoAOrigen + ImporteDeBaja) * Documento.DatosGenerales.GastosGenerales, decimals: Documento.DatosGenerales.DecimalesDePrecios < 0 ? 9 : Documento.DatosGenerales.DecimalesDePrecios, mode: ConfiguraciónDeModelo.InstanciaÚnicaDeConfiguración.RedondeoDePuntoMedioAPar ? MidpointRounding.ToEven : MidpointRounding.AwayFromZero);
 
 
@@ -560,12 +560,12 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
         [JsonIgnore]
         [Browsable(true)]
         [DisponibilidadEnExportación(TipoDeValorMamba.Divisa, new[] { TiposDeObjetoDeOrdenDeIteración.Todos })]
-        [NombreAMostrarAttribute(textoADesplegar: nameof(Resources.MAMBAlibrary_Atributos_Certificación_ImporteDeBeneficioIndustrialTexto))]
+        [NombreAMostrarAttribute(nombreDelRecurso: nameof(Resources.MAMBAlibrary_Atributos_Certificación_ImporteDeBeneficioIndustrialTexto))]
         [DescripciónAMostrarAttribute(nameof(Resources.MAMBAlibrary_Atributos_Certificación_ImporteDeBeneficioIndustrialDescripción))]
         public decimal ImporteDeBeneficioIndustrial => Math.Round(d: (importeCertificadoAOrigen + ImporteDeBaja) * Documento.DatosGenerales.BeneficioIndustrial, decimals: Documento.DatosGenerales.DecimalesDePrecios < 0 ? 9 : Documento.DatosGenerales.DecimalesDePrecios, mode: ConfiguraciónDeModelo.InstanciaÚnicaDeConfiguración.RedondeoDePuntoMedioAPar ? MidpointRounding.ToEven : MidpointRounding.AwayFromZero);
 
         /// <inheritdoc cref="ImporteBaseDeLicitaciónCertificadoAOrigen" />
-        [NombreAMostrarAttribute(textoADesplegar: nameof(Resources.MAMBAlibrary_Atributos_Certificación_ImporteBaseDeLicitaciónCertificadoAOrigenTexto))]
+        [NombreAMostrarAttribute(nombreDelRecurso: nameof(Resources.MAMBAlibrary_Atributos_Certificación_ImporteBaseDeLicitaciónCertificadoAOrigenTexto))]
         [DescripciónAMostrarAttribute(nameof(Resources.MAMBAlibrary_Atributos_Certificación_ImporteBaseDeLicitaciónCertificadoAOrigenDescripción))]
         [JsonIgnore]
         [Browsable(true)]
@@ -579,7 +579,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
         [DisponibilidadEnExportación(TipoDeValorMamba.Divisa, new[] { TiposDeObjetoDeOrdenDeIteración.Todos })]
         [JsonIgnore]
         [DescripciónAMostrarAttribute(nameof(Resources.MAMBAlibrary_Atributos_Certificación_ImporteADescontarCertificadoAnteriormenteDescripción))]
-        [NombreAMostrarAttribute(textoADesplegar: nameof(Resources.MAMBAlibrary_Atributos_Certificación_ImporteADescontarCertificadoAnteriormenteTexto))]
+        [NombreAMostrarAttribute(nombreDelRecurso: nameof(Resources.MAMBAlibrary_Atributos_Certificación_ImporteADescontarCertificadoAnteriormenteTexto))]
         [CategoríaAMostrarAttribute(nameof(Resources.MAMBAlibrary_Atributos_Certificación_ImporteADescontarCertificadoAnteriormenteCategoría))]
         [DisplayAttribute(Order = 42)]
         public decimal ImporteADescontarCertificadoAnteriormente => CertificaciónAnterior is null ? decimal.Zero : decimal.MinusOne * (CertificaciónAnterior.ImporteCertificadoAOrigen + CertificaciónAnterior.ImporteDeBaja + CertificaciónAnterior.ImporteDeGastosGenerales + CertificaciónAnterior.ImporteDeBeneficioIndustrial);
@@ -590,7 +590,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
         [Browsable(true)]
         [CategoríaAMostrarAttribute(nameof(Resources.MAMBAlibrary_Atributos_Certificación_ImportePendienteDeLiquidaciónCategoría))]
         [DisponibilidadEnExportación(TipoDeValorMamba.Divisa, new[] { TiposDeObjetoDeOrdenDeIteración.Todos })]
-        [NombreAMostrarAttribute(textoADesplegar: nameof(Resources.MAMBAlibrary_Atributos_Certificación_ImportePendienteDeLiquidaciónTexto))]
+        [NombreAMostrarAttribute(nombreDelRecurso: nameof(Resources.MAMBAlibrary_Atributos_Certificación_ImportePendienteDeLiquidaciónTexto))]
         [DescripciónAMostrarAttribute(nameof(Resources.MAMBAlibrary_Atributos_Certificación_ImportePendienteDeLiquidaciónDescripción))]
         public decimal ImportePendienteDeLiquidación => ImporteBaseDeLicitaciónCertificadoAOrigen + ImporteADescontarCertificadoAnteriormente;
 
@@ -599,13 +599,13 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
         [JsonIgnore]
         [DisponibilidadEnExportación(TipoDeValorMamba.Divisa, new[] { TiposDeObjetoDeOrdenDeIteración.Todos })]
         [CategoríaAMostrarAttribute(nameof(Resources.MAMBAlibrary_Atributos_Certificación_ImporteARetenerCategoría))]
-        [NombreAMostrarAttribute(textoADesplegar: nameof(Resources.MAMBAlibrary_Atributos_Certificación_ImporteARetenerTexto))]
+        [NombreAMostrarAttribute(nombreDelRecurso: nameof(Resources.MAMBAlibrary_Atributos_Certificación_ImporteARetenerTexto))]
         [Browsable(true)]
         [DescripciónAMostrarAttribute(nameof(Resources.MAMBAlibrary_Atributos_Certificación_ImporteARetenerDescripción))]
         public decimal ImporteARetener => Math.Round(d: Documento.DatosGenerales.RetenciónEnCertificaciones * ImportePendienteDeLiquidación, decimals: Documento.DatosGenerales.DecimalesDePrecios < 0 ? 9 : Documento.DatosGenerales.DecimalesDePrecios, mode: ConfiguraciónDeModelo.InstanciaÚnicaDeConfiguración.RedondeoDePuntoMedioAPar ? MidpointRounding.ToEven : MidpointRounding.AwayFromZero);
 
         /// <inheritdoc cref="ImporteAAbonar" />
-        [NombreAMostrarAttribute(textoADesplegar: nameof(Resources.MAMBAlibrary_Atributos_Certificación_ImporteAAbonarTexto))]
+        [NombreAMostrarAttribute(nombreDelRecurso: nameof(Resources.MAMBAlibrary_Atributos_Certificación_ImporteAAbonarTexto))]
         [DescripciónAMostrarAttribute(nameof(Resources.MAMBAlibrary_Atributos_Certificación_ImporteAAbonarDescripción))]
         [JsonIgnore]
         [Browsable(true)]
@@ -619,13 +619,13 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
         [DisponibilidadEnExportación(TipoDeValorMamba.Divisa, new[] { TiposDeObjetoDeOrdenDeIteración.Todos })]
         [JsonIgnore]
         [DescripciónAMostrarAttribute(nameof(Resources.MAMBAlibrary_Atributos_Certificación_ImporteDeIvaDescripción))]
-        [NombreAMostrarAttribute(textoADesplegar: nameof(Resources.MAMBAlibrary_Atributos_Certificación_ImporteDeIvaTexto))]
+        [NombreAMostrarAttribute(nombreDelRecurso: nameof(Resources.MAMBAlibrary_Atributos_Certificación_ImporteDeIvaTexto))]
         [CategoríaAMostrarAttribute(nameof(Resources.MAMBAlibrary_Atributos_Certificación_ImporteDeIvaCategoría))]
         [DisplayAttribute(Order = 46)]
         public decimal ImporteDeIva => Math.Round(d: ImporteAAbonar * Documento.DatosGenerales.Iva, decimals: Documento.DatosGenerales.DecimalesDePrecios < 0 ? 9 : Documento.DatosGenerales.DecimalesDePrecios, mode: ConfiguraciónDeModelo.InstanciaÚnicaDeConfiguración.RedondeoDePuntoMedioAPar ? MidpointRounding.ToEven : MidpointRounding.AwayFromZero);
 
         /// <inheritdoc cref="ImporteDeLicitaciónCertificadoAOrigen" />
-        [NombreAMostrarAttribute(textoADesplegar: nameof(Resources.MAMBAlibrary_Atributos_Certificación_ImporteDeLicitaciónCertificadoAOrigenTexto))]
+        [NombreAMostrarAttribute(nombreDelRecurso: nameof(Resources.MAMBAlibrary_Atributos_Certificación_ImporteDeLicitaciónCertificadoAOrigenTexto))]
         [DisponibilidadEnExportación(TipoDeValorMamba.Divisa, new[] { TiposDeObjetoDeOrdenDeIteración.Todos })]
         [JsonIgnore]
         [Browsable(true)]
@@ -636,18 +636,18 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
 
         /// <inheritdoc cref="ImporteDeLicitaciónCertificadoAOrigenEnLetra" />
         [DisponibilidadEnExportación(TipoDeValorMamba.Texto, new[] { TiposDeObjetoDeOrdenDeIteración.Todos })]
-        [NombreAMostrarAttribute(textoADesplegar: nameof(Resources.MAMBAlibrary_Atributos_Certificación_ImporteDeLicitaciónCertificadoAOrigenEnLetraTexto))]
+        [NombreAMostrarAttribute(nombreDelRecurso: nameof(Resources.MAMBAlibrary_Atributos_Certificación_ImporteDeLicitaciónCertificadoAOrigenEnLetraTexto))]
         [JsonIgnore]
         [Browsable(false)]
-        public string ImporteDeLicitaciónCertificadoAOrigenEnLetra => ImporteDeLicitaciónCertificadoAOrigen.APalabras(singular: Divisa.ObtenerNombreDeDivisaEnSingular(Documento.DatosGenerales.Divisa), plural: Divisa.ObtenerNombreDeDivisaEnPlural(Documento.DatosGenerales.Divisa), céntimoSingular: Resources.MAMBAlibrary_General_Certificación_Céntimo, céntimoPlural: Resources.MAMBAlibrary_General_Certificación_Céntimos).ToLower();
+        public string ImporteDeLicitaciónCertificadoAOrigenEnLetra => ImporteDeLicitaciónCertificadoAOrigen.APalabras(divisaSingular: Divisa.ObtenerNombreDeDivisaEnSingular(Documento.DatosGenerales.Divisa), divisaPlural: Divisa.ObtenerNombreDeDivisaEnPlural(Documento.DatosGenerales.Divisa), fracciónDeDivisaSingular: Resources.MAMBAlibrary_General_Certificación_Céntimo, fracciónDeDivisaPlural: Resources.MAMBAlibrary_General_Certificación_Céntimos).ToLower();
 
         /// <inheritdoc cref="Comentario" />
-        [AlturaVariable(alturaVariable: true)]
+        [AlturaVariable(requiereAlturaVariable: true)]
         [JsonIgnore]
         [CategoríaAMostrarAttribute(nameof(Resources.MAMBAlibrary_Atributos_Certificación_ComentarioCategoría))]
         [Browsable(true)]
         [DescripciónAMostrarAttribute(nameof(Resources.MAMBAlibrary_Atributos_Certificación_ComentarioDescripción))]
-        [NombreAMostrarAttribute(textoADesplegar: nameof(Resources.MAMBAlibrary_Atributos_Certificación_ComentarioTexto))]
+        [NombreAMostrarAttribute(nombreDelRecurso: nameof(Resources.MAMBAlibrary_Atributos_Certificación_ComentarioTexto))]
         [DisponibilidadEnExportación(TipoDeValorMamba.Texto, new[] { TiposDeObjetoDeOrdenDeIteración.Todos })]
         [DisplayAttribute(Order = 51)]
         public string Comentario
@@ -659,20 +659,20 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                     NoCerrada)
                 {
                     string comentarioAntiguo = comentario;
-                    Documento.DeshacerRehacer.PropiedadModificada(recibidorDeMetodo: this, propertyExpression: () => Comentario, descripción: string.Format(Resources.MAMBAlibrary_Mementor_Certificación_ComentarioCambiado, Código, value), códigoDescripción: nameof(Certificación) + ":" + nameof(Comentario));
+                    Documento.DeshacerRehacer.PropiedadModificada(objetivo: this, selectorDePropiedad: () => Comentario, descripción: string.Format(Resources.MAMBAlibrary_Mementor_Certificación_ComentarioCambiado, Código, value), rutaDelIcono: nameof(Certificación) + ":" + nameof(Comentario));
 
                     comentario = value;
                     Documento.SeHaModificado = true;
 
                     NotificarAVistaCambioEnLaPropiedad(nombresDePropiedades: new string[] { nameof(Comentario) });
-                    EventoDeObjetoModificado?.Invoke(this, new ArgumentosDelEventoDeObjetoModificado(nombreDeLaPropiedadModificada: nameof(Comentario), tipoDeLaPropiedadModificada: typeof(string), valorAntiguo: comentarioAntiguo, valorNuevo: value));
+                    EventoDeObjetoModificado?.Invoke(this, new ArgumentosDelEventoDeObjetoModificado(nombresDePropiedadesModificada: nameof(Comentario), tipoDeObjetoModificado: typeof(string), valorAnterior: comentarioAntiguo, nuevoValor: value));
                 }
             }
         }
 
         /// <inheritdoc cref="Imágenes" />
         [JsonProperty("Imágenes")]
-        [NombreAMostrarAttribute(textoADesplegar: nameof(Resources.MAMBAlibrary_Atributos_Certificación_ImágenesTexto))]
+        [NombreAMostrarAttribute(nombreDelRecurso: nameof(Resources.MAMBAlibrary_Atributos_Certificación_ImágenesTexto))]
         [DescripciónAMostrarAttribute(nameof(Resources.MAMBAlibrary_Atributos_Certificación_ImágenesDescripción))]
         [CategoríaAMostrarAttribute(nameof(Resources.MAMBAlibrary_Atributos_Certificación_ImágenesCategoría))]
         [DisplayAttribute(Order = 52)]
@@ -875,7 +875,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                             // for a model. If two measurements add the same model at once, only
                             // one set is kept and both write into it.
                             diccionarioDeVuelta.TryAdd(medición.ModeloBim, new ConcurrentHashSet<string>());
-                            if (diccionarioDeVuelta.TryGetValue(medición.ModeloBim, out ConcurrentHashSet<string> hashSet) && medición.IdentificadoresDeElementosBimCertificados(certificaciónQueCertifica: this).TryGetValue(medición.ModeloBim, out ConcurrentHashSet<string> hashSet2))
+                            if (diccionarioDeVuelta.TryGetValue(medición.ModeloBim, out ConcurrentHashSet<string> hashSet) && medición.IdentificadoresDeElementosBimCertificados(certificaciónAConsultar: this).TryGetValue(medición.ModeloBim, out ConcurrentHashSet<string> hashSet2))
                             {
                                 // The identifiers of all measurements on one model are merged into
                                 // that model's set, so duplicates collapse.
@@ -891,7 +891,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                         if (cualquierObjetoCertificable is Medición medición && medición.ModeloBim != null)
                         {
                             diccionarioDeVuelta.TryAdd(medición.ModeloBim, new ConcurrentHashSet<string>());
-                            if (diccionarioDeVuelta.TryGetValue(medición.ModeloBim, out ConcurrentHashSet<string> hashSet) && medición.IdentificadoresDeElementosBimCertificados(certificaciónQueCertifica: this).TryGetValue(medición.ModeloBim, out ConcurrentHashSet<string> hashSet2))
+                            if (diccionarioDeVuelta.TryGetValue(medición.ModeloBim, out ConcurrentHashSet<string> hashSet) && medición.IdentificadoresDeElementosBimCertificados(certificaciónAConsultar: this).TryGetValue(medición.ModeloBim, out ConcurrentHashSet<string> hashSet2))
                             {
                                 hashSet.AddRange(hashSet2);
                             }
@@ -939,7 +939,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                                 // each measurement, with 1 used when units are null. For example,
                                 // 0.5 on a measurement with 4 units certifies 0.125, and on one
                                 // with -2 units it certifies 0.25.
-                                medición.CertificarPorcentajeAOrigen(certificación: this, porcentaje: porcentaje / Math.Abs(medición.Unidades ?? decimal.One), identificadorDelElemento: cualquierIdentificador);
+                                medición.CertificarPorcentajeAOrigen(certificaciónAsociada: this, porcentaje: porcentaje / Math.Abs(medición.Unidades ?? decimal.One), identificadorDeElementoOHuecoBim: cualquierIdentificador);
                             }
                         });
                     }
@@ -957,7 +957,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                             tarea.IncrementarIteraciónActual();
                             foreach (Medición medición in medicionesPertinentes)
                             {
-                                medición.CertificarPorcentajeAOrigen(certificación: this, porcentaje: porcentaje / Math.Abs(medición.Unidades ?? decimal.One), identificadorDelElemento: cualquierIdentificador);
+                                medición.CertificarPorcentajeAOrigen(certificaciónAsociada: this, porcentaje: porcentaje / Math.Abs(medición.Unidades ?? decimal.One), identificadorDeElementoOHuecoBim: cualquierIdentificador);
                             }
                         }
                     }
@@ -1014,12 +1014,12 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                 {
                     // The person is added first and the undo step is recorded afterwards.
                     Autores.Add(item: nuevaPersona);
-                    Documento.DeshacerRehacer.AñadirElemento(colección: Autores, elementoAAñadir: nuevaPersona, description: string.Format(Resources.MAMBAlibrary_Mementor_Certificación_AutorAñadido, nombreYApellidos, Código), descriptionKey: $"{GetType().FullName}:{nameof(AñadirPersona)}:{nameof(nuevaPersona)}:{nameof(Resources.MAMBAlibrary_Mementor_Certificación_AutorAñadido)}");
+                    Documento.DeshacerRehacer.AñadirElemento(colección: Autores, elemento: nuevaPersona, descripción: string.Format(Resources.MAMBAlibrary_Mementor_Certificación_AutorAñadido, nombreYApellidos, Código), rutaDeIcono: $"{GetType().FullName}:{nameof(AñadirPersona)}:{nameof(nuevaPersona)}:{nameof(Resources.MAMBAlibrary_Mementor_Certificación_AutorAñadido)}");
                 }
                 else
                 {
                     OtrosAgentes.Add(item: nuevaPersona);
-                    Documento.DeshacerRehacer.AñadirElemento(colección: OtrosAgentes, elementoAAñadir: nuevaPersona, description: string.Format(Resources.MAMBAlibrary_Mementor_Certificación_AgenteAñadido, nombreYApellidos, Código), descriptionKey: $"{GetType().FullName}:{nameof(AñadirPersona)}:{nameof(nuevaPersona)}:{nameof(Resources.MAMBAlibrary_Mementor_Certificación_AgenteAñadido)}");
+                    Documento.DeshacerRehacer.AñadirElemento(colección: OtrosAgentes, elemento: nuevaPersona, descripción: string.Format(Resources.MAMBAlibrary_Mementor_Certificación_AgenteAñadido, nombreYApellidos, Código), rutaDeIcono: $"{GetType().FullName}:{nameof(AñadirPersona)}:{nameof(nuevaPersona)}:{nameof(Resources.MAMBAlibrary_Mementor_Certificación_AgenteAñadido)}");
                 }
 
                 return true;
@@ -1043,12 +1043,12 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                 {
                     // The given instance is stored as it is, not a clone.
                     Autores.Add(nuevoContacto);
-                    Documento.DeshacerRehacer.AñadirElemento(colección: Autores, elementoAAñadir: nuevoContacto, description: string.Format(Resources.MAMBAlibrary_Mementor_Certificación_AutorAñadido, nuevoContacto.NombreYApellidos, Código), $"{GetType().FullName}:{nameof(AñadirPersona)}:{nameof(nuevoContacto)}");
+                    Documento.DeshacerRehacer.AñadirElemento(colección: Autores, elemento: nuevoContacto, descripción: string.Format(Resources.MAMBAlibrary_Mementor_Certificación_AutorAñadido, nuevoContacto.NombreYApellidos, Código), $"{GetType().FullName}:{nameof(AñadirPersona)}:{nameof(nuevoContacto)}");
                 }
                 else
                 {
                     OtrosAgentes.Add(nuevoContacto);
-                    Documento.DeshacerRehacer.AñadirElemento(colección: OtrosAgentes, elementoAAñadir: nuevoContacto, description: string.Format(Resources.MAMBAlibrary_Mementor_Certificación_AgenteAñadido, nuevoContacto.NombreYApellidos, Código), $"{GetType().FullName}:{nameof(AñadirPersona)}:{nameof(nuevoContacto)}");
+                    Documento.DeshacerRehacer.AñadirElemento(colección: OtrosAgentes, elemento: nuevoContacto, descripción: string.Format(Resources.MAMBAlibrary_Mementor_Certificación_AgenteAñadido, nuevoContacto.NombreYApellidos, Código), $"{GetType().FullName}:{nameof(AñadirPersona)}:{nameof(nuevoContacto)}");
                 }
                 return true;
             }
@@ -1063,17 +1063,17 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                 // The removal is recorded before the item leaves the list, while the item is still
                 // present.
                 Documento.DeshacerRehacer.EliminarElemento(colección: Autores,
-                                                            elementoAEliminar: personaAEliminar,
-                                                            description: string.Format(Resources.MAMBAlibrary_Mementor_Certificación_AutorEliminado, personaAEliminar.NombreYApellidos, Código),
-                                                            descriptionKey: $"{GetType().FullName}:{nameof(EliminarPersona)}:{nameof(personaAEliminar)}");
+                                                            elemento: personaAEliminar,
+                                                            descripción: string.Format(Resources.MAMBAlibrary_Mementor_Certificación_AutorEliminado, personaAEliminar.NombreYApellidos, Código),
+                                                            rutaDelIcono: $"{GetType().FullName}:{nameof(EliminarPersona)}:{nameof(personaAEliminar)}");
                 Autores.Remove(item: personaAEliminar);
             }
             else if (NoCerrada && OtrosAgentes.Contains(personaAEliminar))
             {
                 Documento.DeshacerRehacer.EliminarElemento(colección: OtrosAgentes,
-                                                            elementoAEliminar: personaAEliminar,
-                                                            description: string.Format(Resources.MAMBAlibrary_Mementor_Certificación_AgenteEliminado, personaAEliminar.NombreYApellidos, Código),
-                                                            descriptionKey: $"{GetType().FullName}:{nameof(EliminarPersona)}:{nameof(personaAEliminar)}");
+                                                            elemento: personaAEliminar,
+                                                            descripción: string.Format(Resources.MAMBAlibrary_Mementor_Certificación_AgenteEliminado, personaAEliminar.NombreYApellidos, Código),
+                                                            rutaDelIcono: $"{GetType().FullName}:{nameof(EliminarPersona)}:{nameof(personaAEliminar)}");
                 OtrosAgentes.Remove(item: personaAEliminar);
             }
             else
@@ -1116,7 +1116,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                         {
                             Persona personaAEliminar = Autores[índice];
                             Documento.DeshacerRehacer.EliminarElemento(colección: Autores,
-                                                                        elementoAEliminar: personaAEliminar);
+                                                                        elemento: personaAEliminar);
                             Autores.Remove(item: personaAEliminar);
                         }
                     }
@@ -1126,7 +1126,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                         {
                             Persona personaAEliminar = OtrosAgentes[índice];
                             Documento.DeshacerRehacer.EliminarElemento(colección: OtrosAgentes,
-                                                                        elementoAEliminar: personaAEliminar);
+                                                                        elemento: personaAEliminar);
                             OtrosAgentes.Remove(item: personaAEliminar);
                         }
                     }
@@ -1140,12 +1140,12 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                     {
                         // Each copied person is cloned with this certificate as its ancestor, so
                         // the source certificate keeps its own instances.
-                        Persona nuevaPersona = cualquierPersona.Clonar(ancestro: this);
+                        Persona nuevaPersona = cualquierPersona.Clonar(ancestroAsociado: this);
                         colecciónAUsar.Add(nuevaPersona);
                         Documento.DeshacerRehacer.AñadirElemento(colección: colecciónAUsar,
-                                                                  elementoAAñadir: nuevaPersona,
-                                                                  description: string.Format(ReferenceEquals(colecciónAUsar, Autores) ? Resources.MAMBAlibrary_Mementor_Certificación_AutorAñadido : Resources.MAMBAlibrary_Mementor_Certificación_AgenteAñadido, nuevaPersona.NombreYApellidos, Código),
-                                                                  descriptionKey: $"{GetType().FullName}:{nameof(CopiarAutoresOAgentes)}:{nameof(nuevaPersona)}:{(ReferenceEquals(colecciónAUsar, Autores) ? nameof(Resources.MAMBAlibrary_Mementor_Certificación_AutorAñadido) : nameof(Resources.MAMBAlibrary_Mementor_Certificación_AgenteAñadido))}");
+                                                                  elemento: nuevaPersona,
+                                                                  descripción: string.Format(ReferenceEquals(colecciónAUsar, Autores) ? Resources.MAMBAlibrary_Mementor_Certificación_AutorAñadido : Resources.MAMBAlibrary_Mementor_Certificación_AgenteAñadido, nuevaPersona.NombreYApellidos, Código),
+                                                                  rutaDeIcono: $"{GetType().FullName}:{nameof(CopiarAutoresOAgentes)}:{nameof(nuevaPersona)}:{(ReferenceEquals(colecciónAUsar, Autores) ? nameof(Resources.MAMBAlibrary_Mementor_Certificación_AutorAñadido) : nameof(Resources.MAMBAlibrary_Mementor_Certificación_AgenteAñadido))}");
                         // Only persons actually added are counted. Skipped duplicates do not
                         // count.
                         copiados++;
@@ -1177,19 +1177,19 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                 personasEliminadas = Autores.Count;
 
                 // All removals form one undo step, so emptying the authors is undone at once.
-                Documento.DeshacerRehacer.Lote(acción: () =>
+                Documento.DeshacerRehacer.Lote(bloqueDeCódigo: () =>
                 {
                     // Removal runs backwards by index so the remaining indices stay valid.
                     for (int índice = personasEliminadas - 1; índice >= 0; índice--)
                     {
                         Persona personaAEliminar = Autores[índice];
                         Documento.DeshacerRehacer.EliminarElemento(colección: Autores,
-                                                                    elementoAEliminar: personaAEliminar);
+                                                                    elemento: personaAEliminar);
                         Autores.Remove(item: personaAEliminar);
                     }
                 },
-                                                description: string.Format(Resources.MAMBAlibrary_Mementor_Certificación_AutoresVaciados, Código),
-                                                codigoDescripciónOperación: $"{GetType().FullName}:{nameof(VaciarAutores)}");
+                                                descripción: string.Format(Resources.MAMBAlibrary_Mementor_Certificación_AutoresVaciados, Código),
+                                                rutaDelIcono: $"{GetType().FullName}:{nameof(VaciarAutores)}");
             }
 
             return personasEliminadas;
@@ -1207,18 +1207,18 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                 personasEliminadas = OtrosAgentes.Count;
 
                 // All agent removals form one undo step.
-                Documento.DeshacerRehacer.Lote(acción: () =>
+                Documento.DeshacerRehacer.Lote(bloqueDeCódigo: () =>
                 {
                     for (int índice = personasEliminadas - 1; índice >= 0; índice--)
                     {
                         Persona personaAEliminar = OtrosAgentes[índice];
                         Documento.DeshacerRehacer.EliminarElemento(colección: OtrosAgentes,
-                                                                    elementoAEliminar: personaAEliminar);
+                                                                    elemento: personaAEliminar);
                         OtrosAgentes.Remove(item: personaAEliminar);
                     }
                 },
-                                                description: string.Format(Resources.MAMBAlibrary_Mementor_Certificación_AgentesVaciados, Código),
-                                                codigoDescripciónOperación: $"{GetType().FullName}:{nameof(VaciarAgentes)}");
+                                                descripción: string.Format(Resources.MAMBAlibrary_Mementor_Certificación_AgentesVaciados, Código),
+                                                rutaDelIcono: $"{GetType().FullName}:{nameof(VaciarAgentes)}");
             }
 
             return personasEliminadas;
@@ -1230,7 +1230,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
             // The property is looked up by name through reflection. The name must be a public
             // property of this type, or the lookup returns null and the call throws. The old value
             // is always null and the new value is read at the time of the call.
-            EventoDeObjetoModificado?.Invoke(this, new ArgumentosDelEventoDeObjetoModificado(nombreDeLaPropiedadModificada: nombresDePropiedades, tipoDeLaPropiedadModificada: GetType().GetProperty(nombresDePropiedades).PropertyType, valorAntiguo: null, valorNuevo: GetType().GetProperty(nombresDePropiedades).GetValue(this)));
+            EventoDeObjetoModificado?.Invoke(this, new ArgumentosDelEventoDeObjetoModificado(nombresDePropiedadesModificada: nombresDePropiedades, tipoDeObjetoModificado: GetType().GetProperty(nombresDePropiedades).PropertyType, valorAnterior: null, nuevoValor: GetType().GetProperty(nombresDePropiedades).GetValue(this)));
         }
 
         /// <inheritdoc cref="RefrescarIndicadoresEconómicos"/>
@@ -1317,9 +1317,9 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                 // persons.
                 Imágenes.Add(item: rutaDeImagen);
                 Documento.DeshacerRehacer.AñadirElemento(colección: Imágenes,
-                                                          elementoAAñadir: rutaDeImagen,
-                                                          description: string.Format(Resources.MAMBAlibrary_Mementor_Certificación_ImagenAñadida, rutaDeImagen.OriginalString, Código),
-                                                          descriptionKey: $"{GetType().FullName}:{nameof(AñadirImagen)}");
+                                                          elemento: rutaDeImagen,
+                                                          descripción: string.Format(Resources.MAMBAlibrary_Mementor_Certificación_ImagenAñadida, rutaDeImagen.OriginalString, Código),
+                                                          rutaDeIcono: $"{GetType().FullName}:{nameof(AñadirImagen)}");
                 // While the main image is still the "default" placeholder, the first image added
                 // becomes the main image. The check looks at whether the original string contains
                 // "default", so any route containing that word counts as the placeholder.
@@ -1356,15 +1356,15 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                 // The new route must parse as a URI. Parsing happens after the batch has opened.
                 Uri rutaDeImagenSustituta = new Uri(rutaDeImagenNueva);
                 Documento.DeshacerRehacer.EliminarElemento(colección: Imágenes,
-                                                            elementoAEliminar: rutaDeImagenOriginal,
-                                                            description: string.Format(Resources.MAMBAlibrary_Mementor_Certificación_ImagenEliminada, rutaDeImagenOriginal.OriginalString, Código),
-                                                            descriptionKey: $"{GetType().FullName}:{nameof(ReemplazarImagen)}");
+                                                            elemento: rutaDeImagenOriginal,
+                                                            descripción: string.Format(Resources.MAMBAlibrary_Mementor_Certificación_ImagenEliminada, rutaDeImagenOriginal.OriginalString, Código),
+                                                            rutaDelIcono: $"{GetType().FullName}:{nameof(ReemplazarImagen)}");
                 Imágenes.Remove(item: rutaDeImagenOriginal);
-                Imágenes.Insert(index: índiceOriginal, item: rutaDeImagenSustituta);
+                Imágenes.Insert(índice: índiceOriginal, item: rutaDeImagenSustituta);
                 Documento.DeshacerRehacer.AñadirElemento(colección: Imágenes,
-                                                          elementoAAñadir: rutaDeImagenSustituta,
-                                                          description: string.Format(Resources.MAMBAlibrary_Mementor_Certificación_ImagenInsertada, rutaDeImagenSustituta.OriginalString, índiceOriginal, Código),
-                                                          descriptionKey: $"{GetType().FullName}:{nameof(ReemplazarImagen)}");
+                                                          elemento: rutaDeImagenSustituta,
+                                                          descripción: string.Format(Resources.MAMBAlibrary_Mementor_Certificación_ImagenInsertada, rutaDeImagenSustituta.OriginalString, índiceOriginal, Código),
+                                                          rutaDeIcono: $"{GetType().FullName}:{nameof(ReemplazarImagen)}");
                 // The main image is taken over only when it is null. If the main image was the
                 // replaced route, it keeps pointing at the old route.
                 if (Imagen is null)
@@ -1403,9 +1403,9 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
             {
                 bool estabaLoteIniciado = Documento.DeshacerRehacer.ComenzarLote(string.Format(Resources.MAMBAlibrary_Mementor_Certificación_ImagenEliminada, rutaDeImagen.OriginalString, Código), $"{GetType().FullName}:{nameof(EliminarImagen)}");
                 Documento.DeshacerRehacer.EliminarElemento(colección: Imágenes,
-                                                            elementoAEliminar: rutaDeImagen,
-                                                            description: string.Format(Resources.MAMBAlibrary_Mementor_Certificación_ImagenEliminada, rutaDeImagen.OriginalString, Código),
-                                                            descriptionKey: $"{GetType().FullName}:{nameof(EliminarImagen)}");
+                                                            elemento: rutaDeImagen,
+                                                            descripción: string.Format(Resources.MAMBAlibrary_Mementor_Certificación_ImagenEliminada, rutaDeImagen.OriginalString, Código),
+                                                            rutaDelIcono: $"{GetType().FullName}:{nameof(EliminarImagen)}");
                 Imágenes.Remove(item: rutaDeImagen);
                 // Removing the main image promotes the first remaining image, or the "default"
                 // placeholder when none are left.
@@ -1515,8 +1515,8 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
             // set, because it cannot fall before this one.
             this.fechaDeVisita = fechaDeVisita ?? DateTime.MinValue;
             this.fechaDeEmisión = fechaDeEmisión ?? DateTime.MinValue;
-            this.autores = autores is null ? new ColecciónObservableConcurrente<Persona>() : new ColecciónObservableConcurrente<Persona>(collection: autores);
-            this.otrosAgentes = otrosAgentes is null ? new ColecciónObservableConcurrente<Persona>() : new ColecciónObservableConcurrente<Persona>(collection: otrosAgentes);
+            this.autores = autores is null ? new ColecciónObservableConcurrente<Persona>() : new ColecciónObservableConcurrente<Persona>(enumeración: autores);
+            this.otrosAgentes = otrosAgentes is null ? new ColecciónObservableConcurrente<Persona>() : new ColecciónObservableConcurrente<Persona>(enumeración: otrosAgentes);
             porcentajeCertificadoParcial = decimal.Zero;
             // A new certificate starts from the cumulative figures of the last certificate in the
             // document, so its partial figures are zero. With no certificates the cumulative

@@ -42,7 +42,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
             // A null rótulo falls back to the first price, or zero when there are none. A rótulo
             // that matches no price gives zero, not the first price. ObtenerPrecio differs here:
             // with no match it returns null.
-            return rótuloAUtilizar != null ? Precios.Any(precio => precio.Rótulo.Equals(rótuloAUtilizar)) ? Precios.First(precio => precio.Rótulo.Equals(rótuloAUtilizar)).ValorDePrecio : decimal.Zero : Precios.FirstOrDefault()?.ValorDePrecio ?? decimal.Zero;
+            return rótuloAUtilizar != null ? Precios.Any(precio => precio.RótuloDeIdentificación.Equals(rótuloAUtilizar)) ? Precios.First(precio => precio.RótuloDeIdentificación.Equals(rótuloAUtilizar)).ValorDePrecio : decimal.Zero : Precios.FirstOrDefault()?.ValorDePrecio ?? decimal.Zero;
         }
 
         /// <summary>
@@ -61,7 +61,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
         {
             // A rótulo that matches no price gives null rather than the first price. A null rótulo
             // gives the first price, or null when the list is empty.
-            return rótuloAUtilizar != null ? Precios.FirstOrDefault(precio => precio.Rótulo.Equals(rótuloAUtilizar)) : Precios.FirstOrDefault();
+            return rótuloAUtilizar != null ? Precios.FirstOrDefault(precio => precio.RótuloDeIdentificación.Equals(rótuloAUtilizar)) : Precios.FirstOrDefault();
         }
 
         /// <summary>
@@ -402,9 +402,9 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
         {
             // A null rótulo, or one that already has a code on this concept, is swapped for the
             // first document rótulo that this concept does not use yet.
-            if (rótulo == null || Códigos.Any(código => código.Rótulo.Equals(rótulo)))
+            if (rótulo == null || Códigos.Any(código => código.RótuloDeCódigo.Equals(rótulo)))
             {
-                rótulo = Documento.DatosGenerales.RótulosDeCódigos.FirstOrDefault(iteradorRótulo => !Códigos.Any(código => código.Rótulo.Equals(iteradorRótulo)));
+                rótulo = Documento.DatosGenerales.RótulosDeCódigos.FirstOrDefault(iteradorRótulo => !Códigos.Any(código => código.RótuloDeCódigo.Equals(iteradorRótulo)));
             }
 
             // Once every document rótulo already has a code here, nothing is added and null is
@@ -497,7 +497,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
             if (rótulo != null)
             {
                 // With several codes on the same rótulo, only the first one is removed.
-                Código códigoAEliminar = Códigos.FirstOrDefault(código => código.Rótulo.Equals(rótulo));
+                Código códigoAEliminar = Códigos.FirstOrDefault(código => código.RótuloDeCódigo.Equals(rótulo));
                 // As with removal by instance, the last remaining code is never removed.
                 if (Códigos.Count > 1 && códigoAEliminar != null)
                 {
@@ -569,7 +569,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
         public bool TieneCódigoAsociadoARótulo(RótuloDeCódigo rótuloAComprobar)
         {
             // A null rótulo checks only that the concept has any code at all.
-            return Códigos.Any(código => (rótuloAComprobar == null) || código.Rótulo.Equals(rótuloAComprobar));
+            return Códigos.Any(código => (rótuloAComprobar == null) || código.RótuloDeCódigo.Equals(rótuloAComprobar));
         }
 
         /// <summary>
@@ -590,7 +590,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
         {
             // A null rótulo returns the first code, and First throws when the concept has no
             // codes. A rótulo with no matching code returns null.
-            return rótuloAUtilizar != null ? Códigos.FirstOrDefault(código => código.Rótulo.Equals(rótuloAUtilizar)) : Códigos.First();
+            return rótuloAUtilizar != null ? Códigos.FirstOrDefault(código => código.RótuloDeCódigo.Equals(rótuloAUtilizar)) : Códigos.First();
         }
     }
 }

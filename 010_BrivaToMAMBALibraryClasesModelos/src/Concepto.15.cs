@@ -32,7 +32,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
         {
             switch (ConfiguraciónDeModelo.InstanciaÚnicaDeConfiguración.TipoDeRecodificación)
             {
-                case AlgoritmoDeRecodificaciónDeConcepto.MásSimple:
+                case AlgoritmoDeRecodificaciónDeConcepto.SobreCódigoActual:
                 case AlgoritmoDeRecodificaciónDeConcepto.SobreDuplicadoDeCódigo:
                     // With a label that this item has no code for yet, a new code is added for it.
                     // Otherwise the label's code is overwritten, or the code on the null label
@@ -50,7 +50,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                     return null;
                 default:
                 // An unknown algorithm value falls through to the recursive path.
-                case AlgoritmoDeRecodificaciónDeConcepto.Recursivamente:
+                case AlgoritmoDeRecodificaciónDeConcepto.SobreCódigoActualYAnidados:
                     // Work is posted back to the caller's context when there is one. Otherwise a
                     // default context is used, which queues the work to the thread pool.
                     var syncContext = SynchronizationContext.Current ?? new SynchronizationContext();
@@ -82,8 +82,8 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                              * El mecanismo para lograrlo: comprobar en Concepto.Códigos.set() o en Documento.IncorporarRegistrosTipoC()
                              */
                             if (desc.ConceptoPadre != this &&
-                                (rótuloACodificar == null || desc.ConceptoHijo.Códigos.Any(x => x.AsociadoARótulo == rótuloACodificar) ||
-                                desc.ConceptoHijo.Códigos.Any(x => x.AsociadoARótulo.Valor == Resources.MAMBAlibrary_General_Concepto_Nulo)))
+                                (rótuloACodificar == null || desc.ConceptoHijo.Códigos.Any(x => x.RótuloDeCódigo == rótuloACodificar) ||
+                                desc.ConceptoHijo.Códigos.Any(x => x.RótuloDeCódigo.Valor == Resources.MAMBAlibrary_General_Concepto_Nulo)))
                             {
                                 // Only simple children of type "SM" set HabíaConceptoHijoDerivado
                                 // and cause their parent to be recoded. That step does not advance
@@ -189,7 +189,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                     nombreDeArchivo,
                     string.Format(Resources.MAMBAlibrary_Mementor_Concepto_ImagenAñadida, nombreDeArchivo, this.ValorDeCódigoAsociadoARótuloSeleccionado),
                     TiposElementosDeInterfaz.Imagen);
-                this.NotificarAVistaCambioEnLaPropiedad(nameof(Imagen_Miniatura), nameof(Imadoc));
+                this.NotificarAVistaCambioEnLaPropiedad(nameof(Imágenes));
                 this.Documento.SeHaModificado = true;
                 añadido = true;
             }
@@ -225,7 +225,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                     string.Format(Resources.MAMBAlibrary_Mementor_Concepto_ImagenEliminada, nombreDeArchivo, this.ValorDeCódigoAsociadoARótuloSeleccionado),
                     TiposElementosDeInterfaz.Imagen);
                 this.Imágenes.Remove(nombreDeArchivo);
-                this.NotificarAVistaCambioEnLaPropiedad(nameof(Imagen_Miniatura), nameof(Imadoc));
+                this.NotificarAVistaCambioEnLaPropiedad(nameof(Imágenes));
                 this.Documento.SeHaModificado = true;
                 eliminado = true;
             }
@@ -286,7 +286,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                     doc,
                     string.Format(Resources.MAMBAlibrary_Mementor_Concepto_DocumentoAdjuntoAñadido, url.ToString(), this.ValorDeCódigoAsociadoARótuloSeleccionado),
                     TiposElementosDeInterfaz.DocumentoAdjunto);
-                this.NotificarAVistaCambioEnLaPropiedad(nameof(Imagen_Miniatura), nameof(Imadoc));
+                this.NotificarAVistaCambioEnLaPropiedad(nameof(Imágenes));
                 this.Documento.SeHaModificado = true;
                 añadido = true;
             }
@@ -304,7 +304,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                     string.Format(Resources.MAMBAlibrary_Mementor_Concepto_DocumentoAdjuntoEliminado, documentoAEliminar.Url.ToString(), this.ValorDeCódigoAsociadoARótuloSeleccionado),
                     TiposElementosDeInterfaz.DocumentoAdjunto);
                 this.DocumentosAdjuntos.Remove(documentoAEliminar);
-                this.NotificarAVistaCambioEnLaPropiedad(nameof(Imagen_Miniatura), nameof(Imadoc));
+                this.NotificarAVistaCambioEnLaPropiedad(nameof(Imágenes));
                 this.Documento.SeHaModificado = true;
                 eliminado = true;
             }

@@ -50,10 +50,10 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
             // leaves unit and type Desconocido, text empty and collections empty but never null.
             _Desbloqueado = true;
             Códigos = new ColecciónObservableConcurrente<Código>();
-            _Unidad = Constantes.UnidadesDeConcepto.Desconocido;
+            _Unidad = Constantes.UnidadesDeConcepto.SinDefinir;
             _Resumen = string.Empty;
             Precios = new ColecciónObservableConcurrente<Precio>();
-            _Tipo = Constantes.TiposDeConcepto.Desconocido;
+            _Tipo = Constantes.TiposDeConcepto.SinClasificar;
             _Descripción = string.Empty;
             Descomposición = new ColecciónObservableConcurrente<Descomposición>();
             Claves = new ColecciónObservableConcurrente<Clave>();
@@ -148,14 +148,14 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
             Códigos = new ColecciónObservableConcurrente<Código>() { new Código(this, rótulo, código) };
             // An unit or type not in the known tables is stored as Desconocido rather than
             // rejected, so any string is accepted here.
-            _Unidad = Constantes.UnidadesDeConcepto.Unidades.ContainsKey(unidad) ? unidad : Constantes.UnidadesDeConcepto.Desconocido;
+            _Unidad = Constantes.UnidadesDeConcepto.Unidades.ContainsKey(unidad) ? unidad : Constantes.UnidadesDeConcepto.SinDefinir;
             // A null summary becomes the localized "new concept" text, while a null description
             // becomes an empty string.
             _Resumen = resumen ?? Resources.MAMBAlibrary_General_Concepto_NuevoConcepto;
             // The first price starts at zero, dated today, and takes the first identification
             // label of the document; with no document or no labels that label is null.
             Precios = new ColecciónObservableConcurrente<Precio> { new Precio(this, Documento?.DatosGenerales?.RótulosDeIdentificación?.FirstOrDefault(), 0m, DateTime.Today) };
-            _Tipo = Constantes.TiposDeConcepto.Tipos.ContainsKey(tipo) ? tipo : Constantes.TiposDeConcepto.Desconocido;
+            _Tipo = Constantes.TiposDeConcepto.Tipos.ContainsKey(tipo) ? tipo : Constantes.TiposDeConcepto.SinClasificar;
             _Descripción = descripción ?? string.Empty;
             Descomposición = new ColecciónObservableConcurrente<Descomposición>();
             Claves = new ColecciónObservableConcurrente<Clave>();
@@ -224,7 +224,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
         /// <param name="rótulo">Rótulo que se buscará en los códigos almacenados en el concepto.</param>
         /// <returns>verdadero si no existe el rótulo, falso en caso contrario.</returns>
         private bool existeDuplicadoDeRótulo(RótuloDeCódigo rótulo)
-            => !Códigos.Any(código => código.Rótulo.Equals(rótulo));
+            => !Códigos.Any(código => código.RótuloDeCódigo.Equals(rótulo));
         /// <summary>
         /// Comprueba si existe un concepto descompuesto en los datos del concepto actual.
         /// </summary>

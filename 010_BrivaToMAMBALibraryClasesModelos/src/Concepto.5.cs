@@ -201,7 +201,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                 s.Append(string.Join(@"\", Precios.Select(x => x.Fecha + @"\")) + @"|");
                 // Versions after 2004 always write the type. Earlier versions write it only for
                 // material, labor and equipment, and leave the field empty for any other type.
-                if (versión > Versión.v2004)
+                if (versión > Versión.FIEBDC3_2004)
                 {
                     s.Append(Tipo + @"|");
                 }
@@ -214,7 +214,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                     s.Append(Tipo + @"|");
                 }
                 // Versions up to 2003 get one extra empty field at the end of the line.
-                if (versión <= Versión.v2003)
+                if (versión <= Versión.FIEBDC3_2002)
                 {
                     s.Append(@"|");
                 }

@@ -152,7 +152,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                     Descomposición descomposición = Descomposición.FirstOrDefault(_ => _.ConceptoHijo.Códigos.Any(__ => __.Valor == cod));
                     if (descomposición is null && Documento.Conceptos.IntentarObtenerConcepto(cod, out Concepto con))
                     {
-                        descomposición = new Descomposición(padre: this, hijo: con, factorDeRendimiento: 1, factorDeResiduo: 1);
+                        descomposición = new Descomposición(conceptoPadre: this, conceptoHijo: con, factor: 1, rendimiento: 1, códigoDePorcentaje: string.Empty);
                         Descomposición.Add(descomposición);
                     }
 

@@ -139,7 +139,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                             // The instance comment takes precedence, and the type comment is used
                             // only when the instance comment is null or empty.
                             var comentario = string.IsNullOrEmpty(medición.ComentarioDeEjemplar) ? medición.ComentarioDeTipo : medición.ComentarioDeEjemplar;
-                            if (medición.TipoDeMedición == TipoDeMedición.Normal || medición.TipoDeMedición == TipoDeMedición.Expresión)
+                            if (medición.TipoDeMedición == TipoDeMedición.LíneaNormal || medición.TipoDeMedición == TipoDeMedición.Expresión)
                             {
                                 códigoBuilder.Append(";");
                             }

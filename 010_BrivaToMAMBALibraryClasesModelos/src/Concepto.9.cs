@@ -106,11 +106,11 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                 // the new code generation and the default code label below read the destination's
                 // label lists.
                 foreach (RótuloDeIdentificación rotu in Documento.DatosGenerales.RótulosDeIdentificación)
-                    if (!documentoAsociado.DatosGenerales.RótulosDeIdentificación.Any(x => x.Código == rotu.Código))
+                    if (!documentoAsociado.DatosGenerales.RótulosDeIdentificación.Any(x => x.Valor == rotu.Valor))
                         documentoAsociado.DatosGenerales.AñadirRótuloDeIdentificación(rotu, out int id);
 
                 foreach (RótuloDeCódigo rotu in Documento.DatosGenerales.RótulosDeCódigos)
-                    if (!documentoAsociado.DatosGenerales.RótulosDeCódigos.Any(x => x.Código == rotu.Código))
+                    if (!documentoAsociado.DatosGenerales.RótulosDeCódigos.Any(x => x.Valor == rotu.Valor))
                         documentoAsociado.DatosGenerales.AñadirRótuloDeCódigos(rotu, out _);
             }
 
@@ -119,10 +119,10 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
             string nuevoCódigoDeConcepto = (documentoAsociado ?? Documento).GenerarCódigoDeConcepto(Códigos.First().Valor);
             // Falls back to the first code label when the default one for simple concepts is
             // absent; with no code labels at all this is null.
-            RótuloDeCódigo rótuloDeCódigoPorDefecto = (documentoAsociado ?? Documento).DatosGenerales.RótulosDeCódigos.FirstOrDefault(x => x.Código == RÓTULO_DE_CÓDIGO_POR_DEFECTO_PARA_CONCEPTOS_SIMPLES) ?? (documentoAsociado ?? Documento).DatosGenerales.RótulosDeCódigos.FirstOrDefault();
+            RótuloDeCódigo rótuloDeCódigoPorDefecto = (documentoAsociado ?? Documento).DatosGenerales.RótulosDeCódigos.FirstOrDefault(x => x.Valor == RÓTULO_DE_CÓDIGO_POR_DEFECTO_PARA_CONCEPTOS_SIMPLES) ?? (documentoAsociado ?? Documento).DatosGenerales.RótulosDeCódigos.FirstOrDefault();
 
             Concepto clon = new Concepto(documentoAsociado ?? Documento, nuevoCódigoDeConcepto, rótuloDeCódigoPorDefecto, _EsCapítulo, false, _Unidad, _Resumen, _Tipo, _Descripción);
-            foreach (Código código in new ColecciónObservableConcurrente<Código>(Códigos.Skip(1).Select(x => x.Clonar(documentoAsociado: documentoAsociado, clonarLíneasDeMedicion: clonarLíneasDeMedición)))) clon.Códigos.Add(código);
+            foreach (Código código in new ColecciónObservableConcurrente<Código>(Códigos.Skip(1).Select(x => x.Clonar(conceptoAsociado: clon)))) clon.Códigos.Add(código);
             
             // Missing technical data, the entity and specification sections are registered in the
             // destination before the clone is added, so the clone's references below can be
@@ -153,7 +153,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
             // Sub-items are cloned with the same reuse flag for both the child and its
             // descendants, so a whole branch either reuses matching concepts of the destination or
             // copies all of them.
-            clon.Descomposición.AddRange(Descomposición.Select(x => x.Clonar(documentoAsociado: documentoAsociado, añadirConceptoAsociadoADocumento: añadirConceptosADocumento, setOriginalYCopiado: false, reutilizarConceptosExistentes: reutilizarConceptosExistentes, reutilizarDescendientes: reutilizarConceptosExistentes)));
+            clon.Descomposición.AddRange(Descomposición.Select(x => x.Clonar(conceptoPadre: clon, añadirConceptosADocumento: añadirConceptosADocumento, reutilizarConceptosExistentes: reutilizarConceptosExistentes, clonarLíneasDeMedición: clonarLíneasDeMedición)));
 
             clon.Claves = new ColecciónObservableConcurrente<Clave>(Claves.Select(x => x.Clonar(clon)));
             clon.ParesDeDatosDeInformaciónTécnica = new ColecciónObservableConcurrente<ParDeInformaciónTécnica>(ParesDeDatosDeInformaciónTécnica.Select(x => x.Clonar(documentoAsociado ?? Documento)));
@@ -371,13 +371,13 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
         /// </summary>
         /// <param name="rótuloAComprobar">Rótulo de identificación a comprobar.</param>
         /// <returns>Si existe un precio para el rótulo.</returns>
-        public bool TienePrecioAsociadoARótulo(RótuloDeIdentificación rótuloAComprobar) => Precios.Any(x => x.RótuloAsociado == rótuloAComprobar);
+        public bool TienePrecioAsociadoARótulo(RótuloDeIdentificación rótuloAComprobar) => Precios.Any(x => x.RótuloDeIdentificación == rótuloAComprobar);
 
         /// <summary>
         /// Comprueba si el concepto contiene un precio para un rótulo de identificación.
         /// </summary>
         /// <param name="rótuloAComprobar">Rótulo de identificación a comprobar.</param>
         /// <returns>Si existe un precio para el rótulo.</returns>
-        public bool TienePrecioAsociadoARótulo(string rótuloAComprobar) => !string.IsNullOrEmpty(rótuloAComprobar) && Precios.Any(x => x.RótuloAsociado.Código == rótuloAComprobar);
+        public bool TienePrecioAsociadoARótulo(string rótuloAComprobar) => !string.IsNullOrEmpty(rótuloAComprobar) && Precios.Any(x => x.RótuloDeIdentificación.Código == rótuloAComprobar);
     }
 }

@@ -28,7 +28,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
         [DisponibilidadEnExportación(TipoDeValorMamba.Divisa, TiposDeObjetoDeOrdenDeIteración.Todos)]
         [Browsable(false)]
         [JsonIgnore]
-        [NombreAMostrar(Textos.MAMBAlibrary_Atributos_DatosGenerales_PresupuestoBaseDeLicitaciónTexto)]
+        [NombreAMostrar(nameof(Resources.MAMBAlibrary_Atributos_DatosGenerales_PresupuestoBaseDeLicitaciónTexto))]
         public decimal PresupuestoBaseDeLicitación
         {
 
@@ -45,7 +45,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
         [DisponibilidadEnExportación(TipoDeValorMamba.Divisa, TiposDeObjetoDeOrdenDeIteración.Todos)]
         [JsonIgnore]
         [Browsable(false)]
-        [NombreAMostrar(Textos.MAMBAlibrary_Atributos_DatosGenerales_ImporteDeIvaTexto)]
+        [NombreAMostrar(nameof(Resources.MAMBAlibrary_Atributos_DatosGenerales_ImporteDeIvaTexto))]
         public decimal ImporteDeIva
         {
             // Iva is applied as a multiplier on the base tender budget, so it must hold a
@@ -64,7 +64,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
         [DisponibilidadEnExportación(TipoDeValorMamba.Divisa, TiposDeObjetoDeOrdenDeIteración.Todos)]
         [JsonIgnore]
         [Browsable(false)]
-        [NombreAMostrar(Textos.MAMBAlibrary_Atributos_DatosGenerales_PresupuestoDeLicitaciónTexto)]
+        [NombreAMostrar(nameof(Resources.MAMBAlibrary_Atributos_DatosGenerales_PresupuestoDeLicitaciónTexto))]
         public decimal PresupuestoDeLicitación
         {
             // Only the VAT is rounded, so the total keeps every decimal of the base budget:
@@ -78,7 +78,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
         [DisponibilidadEnExportación(TipoDeValorMamba.Texto, TiposDeObjetoDeOrdenDeIteración.Todos)]
         [JsonIgnore]
         [Browsable(false)]
-        [NombreAMostrar(Textos.MAMBAlibrary_Atributos_DatosGenerales_CadenaDePresupuestoDeLicitaciónTexto)]
+        [NombreAMostrar(nameof(Resources.MAMBAlibrary_Atributos_DatosGenerales_CadenaDePresupuestoDeLicitaciónTexto))]
         public string CadenaDePresupuestoDeLicitación
         {
             // The currency names come from the Divisa of this instance, while the cent words come
@@ -98,9 +98,9 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
         [RefreshProperties(RefreshProperties.Repaint)]
         [Browsable(true)]
         [JsonIgnore]
-        [NombreAMostrar(Textos.MAMBAlibrary_Atributos_DatosGenerales_CalcularFianzaSobreVolumenRcdTexto)]
-        [DescripciónAMostrar(Textos.MAMBAlibrary_Atributos_DatosGenerales_CalcularFianzaSobreVolumenRcdDescripción)]
-        [CategoríaAMostrar(Textos.MAMBAlibrary_Atributos_DatosGenerales_CalcularFianzaSobreVolumenRcdCategoría)]
+        [NombreAMostrar(nameof(Resources.MAMBAlibrary_Atributos_DatosGenerales_CalcularFianzaSobreVolumenRcdTexto))]
+        [DescripciónAMostrar(nameof(Resources.MAMBAlibrary_Atributos_DatosGenerales_CalcularFianzaSobreVolumenRcdDescripción))]
+        [CategoríaAMostrar(nameof(Resources.MAMBAlibrary_Atributos_DatosGenerales_CalcularFianzaSobreVolumenRcdCategoría))]
         public bool CalcularFianzaSobreVolumenRCD
         {
             get
@@ -138,9 +138,9 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
         [RefreshProperties(RefreshProperties.Repaint)]
         [Browsable(true)]
         [JsonIgnore]
-        [NombreAMostrar(Textos.MAMBAlibrary_Atributos_DatosGenerales_ImporteMínimoDeFianzaParaResiduosDeNivel1Texto)]
-        [DescripciónAMostrar(Textos.MAMBAlibrary_Atributos_DatosGenerales_ImporteMínimoDeFianzaParaResiduosDeNivel1Descripción)]
-        [CategoríaAMostrar(Textos.MAMBAlibrary_Atributos_DatosGenerales_ImporteMínimoDeFianzaParaResiduosDeNivel1Categoría)]
+        [NombreAMostrar(nameof(Resources.MAMBAlibrary_Atributos_DatosGenerales_ImporteMínimoDeFianzaParaResiduosDeNivel1Texto))]
+        [DescripciónAMostrar(nameof(Resources.MAMBAlibrary_Atributos_DatosGenerales_ImporteMínimoDeFianzaParaResiduosDeNivel1Descripción))]
+        [CategoríaAMostrar(nameof(Resources.MAMBAlibrary_Atributos_DatosGenerales_ImporteMínimoDeFianzaParaResiduosDeNivel1Categoría))]
         public decimal ImporteMínimoDeFianzaParaResiduosDeNivel1
         {
             get
@@ -172,10 +172,10 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
         /// </summary>
         [JsonIgnore]
         [Browsable(true)]
-        [CategoríaAMostrar(Textos.MAMBAlibrary_Atributos_DatosGenerales_ImporteMínimoDeFianzaParaResiduosDeNivel2Categoría)]
+        [CategoríaAMostrar(nameof(Resources.MAMBAlibrary_Atributos_DatosGenerales_ImporteMínimoDeFianzaParaResiduosDeNivel2Categoría))]
         [DisponibilidadEnExportación(TipoDeValorMamba.Divisa, TiposDeObjetoDeOrdenDeIteración.Todos)]
-        [DescripciónAMostrar(Textos.MAMBAlibrary_Atributos_DatosGenerales_ImporteMínimoDeFianzaParaResiduosDeNivel2Descripción)]
-        [NombreAMostrar(Textos.MAMBAlibrary_Atributos_DatosGenerales_ImporteMínimoDeFianzaParaResiduosDeNivel2Texto)]
+        [DescripciónAMostrar(nameof(Resources.MAMBAlibrary_Atributos_DatosGenerales_ImporteMínimoDeFianzaParaResiduosDeNivel2Descripción))]
+        [NombreAMostrar(nameof(Resources.MAMBAlibrary_Atributos_DatosGenerales_ImporteMínimoDeFianzaParaResiduosDeNivel2Texto))]
         [RefreshProperties(RefreshProperties.Repaint)]
         public decimal ImporteMínimoDeFianzaParaResiduosDeNivel2
         {
@@ -206,9 +206,9 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
         [RefreshProperties(RefreshProperties.Repaint)]
         [Browsable(true)]
         [JsonIgnore]
-        [NombreAMostrar(Textos.MAMBAlibrary_Atributos_DatosGenerales_ImporteMáximoDeFianzaParaResiduosDeNivel1Texto)]
-        [DescripciónAMostrar(Textos.MAMBAlibrary_Atributos_DatosGenerales_ImporteMáximoDeFianzaParaResiduosDeNivel1Descripción)]
-        [CategoríaAMostrar(Textos.MAMBAlibrary_Atributos_DatosGenerales_ImporteMáximoDeFianzaParaResiduosDeNivel1Categoría)]
+        [NombreAMostrar(nameof(Resources.MAMBAlibrary_Atributos_DatosGenerales_ImporteMáximoDeFianzaParaResiduosDeNivel1Texto))]
+        [DescripciónAMostrar(nameof(Resources.MAMBAlibrary_Atributos_DatosGenerales_ImporteMáximoDeFianzaParaResiduosDeNivel1Descripción))]
+        [CategoríaAMostrar(nameof(Resources.MAMBAlibrary_Atributos_DatosGenerales_ImporteMáximoDeFianzaParaResiduosDeNivel1Categoría))]
         public decimal ImporteMáximoDeFianzaParaResiduosDeNivel1
         {
             get
@@ -238,9 +238,9 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
         [RefreshProperties(RefreshProperties.Repaint)]
         [Browsable(true)]
         [JsonIgnore]
-        [NombreAMostrar(Textos.MAMBAlibrary_Atributos_DatosGenerales_ImporteMáximoDeFianzaParaResiduosDeNivel2Texto)]
-        [DescripciónAMostrar(Textos.MAMBAlibrary_Atributos_DatosGenerales_ImporteMáximoDeFianzaParaResiduosDeNivel2Descripción)]
-        [CategoríaAMostrar(Textos.MAMBAlibrary_Atributos_DatosGenerales_ImporteMáximoDeFianzaParaResiduosDeNivel2Categoría)]
+        [NombreAMostrar(nameof(Resources.MAMBAlibrary_Atributos_DatosGenerales_ImporteMáximoDeFianzaParaResiduosDeNivel2Texto))]
+        [DescripciónAMostrar(nameof(Resources.MAMBAlibrary_Atributos_DatosGenerales_ImporteMáximoDeFianzaParaResiduosDeNivel2Descripción))]
+        [CategoríaAMostrar(nameof(Resources.MAMBAlibrary_Atributos_DatosGenerales_ImporteMáximoDeFianzaParaResiduosDeNivel2Categoría))]
         public decimal ImporteMáximoDeFianzaParaResiduosDeNivel2
         {
             get
@@ -267,10 +267,10 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
         /// </summary>
         [DisponibilidadEnExportación(TipoDeValorMamba.Texto, TiposDeObjetoDeOrdenDeIteración.Todos)]
         [JsonIgnore]
-        [CategoríaAMostrar(Textos.MAMBAlibrary_Atributos_DatosGenerales_ImporteMáximoDeFianzaParaResiduosDeNivel2Categoría)]
+        [CategoríaAMostrar(nameof(Resources.MAMBAlibrary_Atributos_DatosGenerales_ImporteMáximoDeFianzaParaResiduosDeNivel2Categoría))]
         [Browsable(false)]
-        [DescripciónAMostrar(Textos.MAMBAlibrary_Atributos_DatosGenerales_UnidadDeCuantíaDeFianzaParaResiduosDescripción)]
-        [NombreAMostrar(Textos.MAMBAlibrary_Atributos_DatosGenerales_UnidadDeCuantíaDeFianzaParaResiduosCategoría)]
+        [DescripciónAMostrar(nameof(Resources.MAMBAlibrary_Atributos_DatosGenerales_UnidadDeCuantíaDeFianzaParaResiduosDescripción))]
+        [NombreAMostrar(nameof(Resources.MAMBAlibrary_Atributos_DatosGenerales_UnidadDeCuantíaDeFianzaParaResiduosCategoría))]
         public string UnidadDeCuantíaDeFianzaParaResiduos
         {
             // The unit shown depends on the deposit mode. When the deposit is worked out on the
@@ -278,7 +278,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
             // datum of that kind; otherwise it takes the unit of the first correction-coefficient
             // datum. If no such datum exists, the unit part is left empty but the currency is
             // still formatted in.
-            get => String.Format(Textos.MAMBAlibrary_Atributos_DatosGenerales_UnidadDeCuantíaDeFianzaParaResiduosTexto, $"{Divisa}", CalcularFianzaSobreVolumenRCD ? InformacionesTécnicas.FirstOrDefault(i => i.ModeloInformaciónTécnicaApertura == EIdaInformaciónTécnica.C_RcdResiduosDeConstrucción)?.UnidadDeMedida ?? String.Empty : InformacionesTécnicas.FirstOrDefault(i => i.ModeloInformaciónTécnicaApertura == EIdaInformaciónTécnica.C_MReductoraCoeficienteDeCorrección)?.UnidadDeMedida ?? String.Empty);
+            get => String.Format(Resources.MAMBAlibrary_Atributos_DatosGenerales_UnidadDeCuantíaDeFianzaParaResiduosTexto, $"{Divisa}", CalcularFianzaSobreVolumenRCD ? InformacionesTécnicas.FirstOrDefault(i => i.ModeloInformaciónTécnicaApertura == EIdaInformaciónTécnica.C_RcdResiduosDeConstrucción)?.UnidadDeMedida ?? String.Empty : InformacionesTécnicas.FirstOrDefault(i => i.ModeloInformaciónTécnicaApertura == EIdaInformaciónTécnica.C_MReductoraCoeficienteDeCorrección)?.UnidadDeMedida ?? String.Empty);
         }
 
         /// <summary>
@@ -288,9 +288,9 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
         [RefreshProperties(RefreshProperties.Repaint)]
         [Browsable(true)]
         [JsonIgnore]
-        [NombreAMostrar(Textos.MAMBAlibrary_Atributos_DatosGenerales_CuantíaDeFianzaParaResiduosDeNivel1Texto)]
-        [DescripciónAMostrar(Textos.MAMBAlibrary_Atributos_DatosGenerales_CuantíaDeFianzaParaResiduosDeNivel1Descripción)]
-        [CategoríaAMostrar(Textos.MAMBAlibrary_Atributos_DatosGenerales_CuantíaDeFianzaParaResiduosDeNivel1Categoría)]
+        [NombreAMostrar(nameof(Resources.MAMBAlibrary_Atributos_DatosGenerales_CuantíaDeFianzaParaResiduosDeNivel1Texto))]
+        [DescripciónAMostrar(nameof(Resources.MAMBAlibrary_Atributos_DatosGenerales_CuantíaDeFianzaParaResiduosDeNivel1Descripción))]
+        [CategoríaAMostrar(nameof(Resources.MAMBAlibrary_Atributos_DatosGenerales_CuantíaDeFianzaParaResiduosDeNivel1Categoría))]
         public decimal CuantíaDeFianzaParaResiduosDeNivel1
         {
             get
@@ -318,11 +318,11 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
         /// Cuantía de las fianzas de residuos de obra que debería depositar el proyecto si se calcula por la competencia de residuos de nivel 2
         /// </summary>
         [DisponibilidadEnExportación(TipoDeValorMamba.Divisa, TiposDeObjetoDeOrdenDeIteración.Todos)]
-        [CategoríaAMostrar(Textos.MAMBAlibrary_Atributos_DatosGenerales_CuantíaDeFianzaParaResiduosDeNivel2Categoría)]
+        [CategoríaAMostrar(nameof(Resources.MAMBAlibrary_Atributos_DatosGenerales_CuantíaDeFianzaParaResiduosDeNivel2Categoría))]
         [RefreshProperties(RefreshProperties.Repaint)]
         [Browsable(true)]
-        [NombreAMostrar(Textos.MAMBAlibrary_Atributos_DatosGenerales_CuantíaDeFianzaParaResiduosDeNivel2Texto)]
-        [DescripciónAMostrar(Textos.MAMBAlibrary_Atributos_DatosGenerales_CuantíaDeFianzaParaResiduosDeNivel2Descripción)]
+        [NombreAMostrar(nameof(Resources.MAMBAlibrary_Atributos_DatosGenerales_CuantíaDeFianzaParaResiduosDeNivel2Texto))]
+        [DescripciónAMostrar(nameof(Resources.MAMBAlibrary_Atributos_DatosGenerales_CuantíaDeFianzaParaResiduosDeNivel2Descripción))]
         [JsonIgnore]
         public decimal CuantíaDeFianzaParaResiduosDeNivel2
         {

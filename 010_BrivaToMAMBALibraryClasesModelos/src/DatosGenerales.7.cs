@@ -353,8 +353,8 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
             {
                 Tarea = new Task(() =>
                 {
-                    contextoActual.Send(TareaPreAsíncrona => InformaciónDeProgreso.InstanciaÚnicaDeInformaciónDeProgreso.ProgresoEncabezado = Resources.MAMBAlibrary_InformaciónDeProgreso_EncabezadoPreparación, null);
-                    contextoActual.Send(TareaPreAsíncrona => InformaciónDeProgreso.InstanciaÚnicaDeInformaciónDeProgreso.ProgresoEncabezado = string.Format(Resources.MAMBAlibrary_InformaciónDeProgreso_EncabezadoEliminaciónDeRótuloDeIdentificación, rótuloAEliminar.Valor), null);
+                    contextoActual.Send(TareaPreAsíncrona => InformaciónDeProgreso.InstanciaÚnicaDeInformaciónDeProgreso.OperaciónEnCurso = Resources.MAMBAlibrary_InformaciónDeProgreso_EncabezadoPreparación, null);
+                    contextoActual.Send(TareaPreAsíncrona => InformaciónDeProgreso.InstanciaÚnicaDeInformaciónDeProgreso.OperaciónEnCurso = string.Format(Resources.MAMBAlibrary_InformaciónDeProgreso_EncabezadoEliminaciónDeRótuloDeIdentificación, rótuloAEliminar.Valor), null);
                     // The concept count is read once when the loop starts, so concepts added while
                     // the task runs are not visited.
                     for (int conceptoAProcesar = 0, nConceptos = Documento.Conceptos.ColecciónObservable.Count; conceptoAProcesar < nConceptos; conceptoAProcesar++)
@@ -376,7 +376,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                             contextoActual.Send(TareaPreAsíncrona =>
                             {
                                 InformaciónDeProgreso.InstanciaÚnicaDeInformaciónDeProgreso.TareaAsíncronaAsociada.ContadorElementosCompletados = conceptoAProcesar + 1;
-                                InformaciónDeProgreso.InstanciaÚnicaDeInformaciónDeProgreso.ProgresoActual = conceptoAProcesar + 1;
+                                InformaciónDeProgreso.InstanciaÚnicaDeInformaciónDeProgreso.IteraciónActual = conceptoAProcesar + 1;
                             }, null);
                         }
                     }
@@ -403,7 +403,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
             {
                 Tarea = new Task(() =>
                 {
-                    contextoActual.Send(TareaPreAsíncrona => InformaciónDeProgreso.InstanciaÚnicaDeInformaciónDeProgreso.ProgresoEncabezado = Resources.MAMBAlibrary_InformaciónDeProgreso_EncabezadoPreparación, null);
+                    contextoActual.Send(TareaPreAsíncrona => InformaciónDeProgreso.InstanciaÚnicaDeInformaciónDeProgreso.OperaciónEnCurso = Resources.MAMBAlibrary_InformaciónDeProgreso_EncabezadoPreparación, null);
                     for (int conceptoAProcesar = 0, nConceptos = Documento.Conceptos.ColecciónObservable.Count; conceptoAProcesar < nConceptos; conceptoAProcesar++)
                     {
                         Concepto concepto = Documento.Conceptos.ColecciónObservable[conceptoAProcesar];
@@ -420,7 +420,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                             contextoActual.Send(TareaPreAsíncrona =>
                             {
                                 InformaciónDeProgreso.InstanciaÚnicaDeInformaciónDeProgreso.TareaAsíncronaAsociada.ContadorElementosCompletados = conceptoAProcesar + 1;
-                                InformaciónDeProgreso.InstanciaÚnicaDeInformaciónDeProgreso.ProgresoActual = conceptoAProcesar + 1;
+                                InformaciónDeProgreso.InstanciaÚnicaDeInformaciónDeProgreso.IteraciónActual = conceptoAProcesar + 1;
                             }, null);
                         }
                     }
@@ -459,7 +459,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
             {
                 Tarea = new Task(() =>
                 {
-                    InformaciónDeProgreso.InstanciaÚnicaDeInformaciónDeProgreso.ProgresoEncabezado = Resources.MAMBAlibrary_InformaciónDeProgreso_EncabezadoPreparación;
+                    InformaciónDeProgreso.InstanciaÚnicaDeInformaciónDeProgreso.OperaciónEnCurso = Resources.MAMBAlibrary_InformaciónDeProgreso_EncabezadoPreparación;
 
                     // This runs inside the task, after the label was added to RótulosDeCódigos, so
                     // a count of 1 means the new label is the only one. Only then does it take
@@ -478,7 +478,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                             {
                                 Thread.Sleep(1);
                                 InformaciónDeProgreso.InstanciaÚnicaDeInformaciónDeProgreso.TareaAsíncronaAsociada.ContadorElementosCompletados = conceptoAProcesar + 1;
-                                InformaciónDeProgreso.InstanciaÚnicaDeInformaciónDeProgreso.ProgresoActual = conceptoAProcesar + 1;
+                                InformaciónDeProgreso.InstanciaÚnicaDeInformaciónDeProgreso.IteraciónActual = conceptoAProcesar + 1;
                             }
                         }
                     }
@@ -580,7 +580,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
             {
                 Tarea = new Task(() =>
                 {
-                    contextoActual.Send(TareaPreAsíncrona => InformaciónDeProgreso.InstanciaÚnicaDeInformaciónDeProgreso.ProgresoEncabezado = Resources.MAMBAlibrary_InformaciónDeProgreso_EncabezadoPreparación, null);
+                    contextoActual.Send(TareaPreAsíncrona => InformaciónDeProgreso.InstanciaÚnicaDeInformaciónDeProgreso.OperaciónEnCurso = Resources.MAMBAlibrary_InformaciónDeProgreso_EncabezadoPreparación, null);
 
                     SynchronizationContext contexto = SynchronizationContext.Current ?? new SynchronizationContext();
                     // Concepts are visited in parallel, but each removal is passed through the
@@ -627,7 +627,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
             {
                 Tarea = new Task(() =>
                 {
-                    contextoActual.Send(TareaPreAsíncrona => InformaciónDeProgreso.InstanciaÚnicaDeInformaciónDeProgreso.ProgresoEncabezado = Resources.MAMBAlibrary_InformaciónDeProgreso_EncabezadoPreparación, null);
+                    contextoActual.Send(TareaPreAsíncrona => InformaciónDeProgreso.InstanciaÚnicaDeInformaciónDeProgreso.OperaciónEnCurso = Resources.MAMBAlibrary_InformaciónDeProgreso_EncabezadoPreparación, null);
                     for (int conceptoAProcesar = 0, nConceptos = Documento.Conceptos.ColecciónObservable.Count; conceptoAProcesar < nConceptos; conceptoAProcesar++)
                     {
                         Concepto concepto = Documento.Conceptos.ColecciónObservable[conceptoAProcesar];
@@ -644,7 +644,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                             contextoActual.Send(TareaPreAsíncrona =>
                             {
                                 InformaciónDeProgreso.InstanciaÚnicaDeInformaciónDeProgreso.TareaAsíncronaAsociada.ContadorElementosCompletados = conceptoAProcesar + 1;
-                                InformaciónDeProgreso.InstanciaÚnicaDeInformaciónDeProgreso.ProgresoActual = conceptoAProcesar + 1;
+                                InformaciónDeProgreso.InstanciaÚnicaDeInformaciónDeProgreso.IteraciónActual = conceptoAProcesar + 1;
                             }, null);
                         }
                     }

@@ -14,6 +14,7 @@ using BrivaTo.MAMBA.Utilities.Clases.Modelos.Base;
 using BrivaTo.MAMBA.Utilities.Clases.Modelos.Eventos;
 using Newtonsoft.Json;
 using NLog;
+using BrivaTo.MAMBA.Utilities.Recursos;
 using RecursosDeUtilidades = BrivaTo.MAMBA.Utilities.Recursos.Resources;
 
 namespace BrivaTo.MAMBA.Library.Clases.Modelos {
@@ -49,15 +50,6 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos {
         ///     Colección de rótulos de códigos.
         /// </summary>
         private ColecciónObservableConcurrente<RótuloDeCódigo>? rótulosDeCódigos;
-
-        /// <summary>
-        /// Representa la colección de <see cref="DescriptorDePropiedadPersonalizado"/>, que contienen los
-        /// valores de las propiedades asociadas a la selección actual de objetos documentales.
-        /// </summary>
-        [Browsable(false)]
-        [JsonIgnore]
-        private static readonly ConcurrentBag<DescriptorDePropiedadPersonalizado>? descriptoresDePropiedad =
-            new ConcurrentBag<DescriptorDePropiedadPersonalizado>();
 
         /// <summary>
         /// Serialization goes through the private fields, which carry the JSON keys, while the

@@ -78,7 +78,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
 
           // Any change of the minimum amount makes a pending result of the linked item's filter
           // Desactualizado. A result that is already Medido is left as it is.
-          if (this.MediciónDeConceptoVinculado.ConceptoVinculado.FiltroBim.ResultadoDeMedición != EstadoDeMedición.Medido)
+          if (this.MediciónDeConceptoVinculado.ConceptoVinculado.FiltroBim.ResultadoDeMedición != EstadoDeMedición.MedidoSinErrores)
             this.MediciónDeConceptoVinculado.ConceptoVinculado.FiltroBim.ResultadoDeMedición = EstadoDeMedición.Desactualizado;
 
           if (Documento is object)

@@ -106,7 +106,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                 // decimals give 1.00 + 1.00 = 2.00, not 2.01.
                 for (int i = Mediciones.Count - 1; i >= 0; i--)
                 {
-                    if (Mediciones[i].TipoDeMedición == TipoDeMedición.Automática || Mediciones[i].TipoDeMedición == TipoDeMedición.Expresión)
+                    if (Mediciones[i].TipoDeMedición == TipoDeMedición.LíneaNormal || Mediciones[i].TipoDeMedición == TipoDeMedición.Expresión)
                         medicionesDecimal += Math.Round(Mediciones[i].MediciónParcial ?? decimal.Zero, this.Documento.DatosGenerales.DecimalesDeRendimiento < 0 ? 9 : this.Documento.DatosGenerales.DecimalesDeRendimiento, ConfiguraciónDeModelo.InstanciaÚnicaDeConfiguración.RedondeoDePuntoMedioAPar ? MidpointRounding.ToEven : MidpointRounding.AwayFromZero);
                 }
 
@@ -287,16 +287,16 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                 {
                     switch (tipoDeResiduo.Value)
                     {
-                        case TipoDeResiduo.Demolición:
+                        case Constantes.TipoDeResiduo.Demolición:
                             return "";
 
-                        case TipoDeResiduo.Embalaje:
+                        case Constantes.TipoDeResiduo.Embalaje:
                             return "";
 
-                        case TipoDeResiduo.Excavación:
+                        case Constantes.TipoDeResiduo.Excavación:
                             return "";
 
-                        case TipoDeResiduo.Colocación:
+                        case Constantes.TipoDeResiduo.Colocación:
                             return "";
                     }
                 }

@@ -594,7 +594,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
             {
                 // The new measurement has a fresh GUID, quantity 1, three empty dimension slots
                 // and no BIM elements.
-                Medición Medición = new(this, TipoDeMedición.Manual, string.Empty, string.Empty, string.Empty, string.Empty, Guid.NewGuid().ToString(), 1, Magnitud, new ColecciónObservableConcurrente<decimal?>() { null, null, null }, null, string.Empty, string.Empty, string.Empty, string.Empty, new ColecciónObservableConcurrente<ElementoBim>());
+                Medición Medición = new(this, TipoDeMedición.LíneaNormal, string.Empty, string.Empty, string.Empty, string.Empty, Guid.NewGuid().ToString(), 1, Magnitud, new ColecciónObservableConcurrente<decimal?>() { null, null, null }, null, string.Empty, string.Empty, string.Empty, string.Empty, new ColecciónObservableConcurrente<ElementoBim>());
                 MedicionesManuales.Add(Medición);
                 // The undo entry is registered after the item has been added.
                 Documento.DeshacerRehacer.AñadirElemento(MedicionesManuales, Medición, string.Format(Resources.MAMBAlibrary_Mementor_Descomposición_MediciónManualAñadida, ConceptoHijo.ValorDeCódigoAsociadoARótuloSeleccionado), "Medición (Manual)");

@@ -315,7 +315,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                 {
                     // A value stored directly on this line takes precedence over any recursive
                     // calculation.
-                    ParDeInformaciónTécnica parDeInformaciónTécnicaEncontrado = conceptoHijo.ParesDeDatosDeInformaciónTécnica.FirstOrDefault(parDeInformaciónTécnica => parDeInformaciónTécnica.IT == informaciónTécnica.CódigoIT);
+                    ParDeInformaciónTécnica parDeInformaciónTécnicaEncontrado = conceptoHijo.ParesDeDatosDeInformaciónTécnica.FirstOrDefault(parDeInformaciónTécnica => parDeInformaciónTécnica.InformaciónTécnica == informaciónTécnica.CódigoIT);
 
                     if (parDeInformaciónTécnicaEncontrado != null)
                         resultadoDevuelto = parDeInformaciónTécnicaEncontrado.Valor;

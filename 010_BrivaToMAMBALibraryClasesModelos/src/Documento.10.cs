@@ -403,7 +403,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                     DeshacerRehacer.FinalizarLote();
                 }
 
-                VY2gEOS2Qp?.Invoke(this, EventArgs.Empty);
+                EventoDeVaciadoDeModelos?.Invoke(this, EventArgs.Empty);
             }
         }
 

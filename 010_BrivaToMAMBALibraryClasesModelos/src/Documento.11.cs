@@ -14,7 +14,7 @@ using BrivaTo.MAMBA.Utilities.Clases.Modelos.Base;
 using BrivaTo.MAMBA.Utilities.Clases.Modelos.Eventos;
 using BrivaTo.MAMBA.Utilities.Recursos;
 using NLog;
-using static BrivaTo.MAMBA.Library.Clases.Modelos.Constantes;
+using BrivaTo.MAMBA.Library.Clases.Modelos.Constantes;
 using System.ComponentModel.DataAnnotations;
 using Newtonsoft.Json.Serialization;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -653,7 +653,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
         public void ForzarActualizaciónDePropiedadesDeSelecciónEnVistaModelo(
             IEnumerable<object> objetoAnterior = null)
         {
-            umHg8skr3t?.Invoke(this, new ArgumentosDelEventoDeObjetoModificado(nameof(ObjetoSeleccionado),
+            EventoDeCambioDeObjetoSeleccionado?.Invoke(this, new ArgumentosDelEventoDeObjetoModificado(nameof(ObjetoSeleccionado),
                 typeof(IEnumerable<object>), objetoAnterior, ObjetoSeleccionado));
         }
 

@@ -89,7 +89,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                 // the selection is a view over these same collections.
                 foreach (var regla in objetosSeleccionados.OfType<ReglaDeMedición>().ToArray())
                 {
-                    tareaEliminación.AvanzarTarea();
+                    tareaEliminación.IncrementarIteraciónActual();
 
                     // The rule is unlinked from the BIM store before it leaves the rule list.
                     AlmacénDeElementosBim.DesvincularReglaDelAlmacén(regla);
@@ -102,7 +102,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                 // advances the progress once.
                 foreach (var rótulo in objetosSeleccionados.OfType<RótuloDeIdentificación>().ToArray())
                 {
-                    tareaEliminación.AvanzarTarea();
+                    tareaEliminación.IncrementarIteraciónActual();
 
                     DatosGenerales.RótulosDeIdentificación.Remove(rótulo);
                 }
@@ -164,7 +164,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                     // themselves. Since C# 5 a foreach variable is new on each pass, so each
                     // posted callback keeps its own concept.
                     contextoDeSincronización?.Post(_ => concepto.AñadirPrecioDeSalida(rótuloDeIdentificaciónDestino, concepto.Precios[rótuloADuplicar]), null);
-                    lotePrecios.AvanzarTarea();
+                    lotePrecios.IncrementarIteraciónActual();
                 }
 
                 // Once the copies are queued, the default label becomes the source label, not the
@@ -196,7 +196,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                                                                    // The result is ignored. Progress advances for every
                                                                    // object whether or not its property was editable.
                                                                    Tipo.EstablecerPropiedadAOmitirYDevolverTrueSiEsEditable(objeto, nombreDePropiedad, valorAEscribir);
-                                                                   tareaModificarPropiedades.AvanzarTarea();
+                                                                   tareaModificarPropiedades.IncrementarIteraciónActual();
                                                                }
                                                            });
                 InformaciónDeProgreso.InstanciaÚnicaDeInformaciónDeProgreso.AñadirTareaAsíncrona(tareaModificarPropiedades);

@@ -877,7 +877,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
             VistaDeImpresiónVisible = false;
             ListadoDeActividadesVisible = false;
             ListadoDeIncidenciasVisible = false;
-            elementoSeleccionado = null;
+            listaDeObjetos = null;
             ModelosBim = null;
             this.AlmacénDeElementosBim = null;
             SeHaModificado = false;
@@ -941,7 +941,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
             VistaDeImpresiónVisible = false;
             ListadoDeActividadesVisible = false;
             ListadoDeIncidenciasVisible = false;
-            elementoSeleccionado = null;
+            listaDeObjetos = null;
             ModelosBim = new ColecciónObservableConcurrente<MetadatosDeModeloBim>();
             this.AlmacénDeElementosBim = null;
             SeHaModificado = false;

@@ -148,7 +148,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
 				string.Format(
 					Resources.MAMBAlibrary_Mementor_Documento_PreciosImportados,
 					rutaDeArchivo.Split('\\').Last()),
-				CadenasCifradas.Obtener(1407032618 ^ 1407034274));
+				CadenasProtegidas.Obtener(1407032618 ^ 1407034274));
 			Documento documentoImportado = null;
 			// Editing in the concept tree is blocked during the import and the previous value is
 			// restored on every return path.
@@ -157,11 +157,11 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
 
 			try
 			{
-				if (rutaDeArchivo.ToLower().EndsWith(CadenasCifradas.Obtener(1004749358 ^ 1312927814 ^ 1973574088)))
+				if (rutaDeArchivo.ToLower().EndsWith(CadenasProtegidas.Obtener(1004749358 ^ 1312927814 ^ 1973574088)))
 				{
 					CargarFormatoBC3(rutaDeArchivo, out documentoImportado, true, tareaAsíncrona, true);
 				}
-				else if (rutaDeArchivo.ToLower().EndsWith(CadenasCifradas.Obtener(594108119 ^ 594146685)))
+				else if (rutaDeArchivo.ToLower().EndsWith(CadenasProtegidas.Obtener(594108119 ^ 594146685)))
 				{
 					CargarFormatoMBA(rutaDeArchivo, out documentoImportado);
 				}
@@ -173,8 +173,8 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
 					{
 						Message = string.Format(
 							Resources.MAMBAlibrary_Logger_CualquierClase_ExcepciónEnMétodo,
-							CadenasCifradas.Obtener(unchecked(394313232 - -1750157689) ^ 2144513085)),
-						Properties = { { CadenasCifradas.Obtener(-65021655 ^ -65027025), excepción } }
+							CadenasProtegidas.Obtener(unchecked(394313232 - -1750157689) ^ 2144513085)),
+						Properties = { { CadenasProtegidas.Obtener(-65021655 ^ -65027025), excepción } }
 					});
 				InformaciónDeProgreso.InstanciaÚnicaDeInformaciónDeProgreso.PublicarMensajeEnBarraDeEstado(
 					Resources.MAMBAlibrary_BarraDeEstado_Documento_ErrorLeyendoArchivo,
@@ -188,8 +188,8 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
 					{
 						Message = string.Format(
 							Resources.MAMBAlibrary_Logger_CualquierClase_ExcepciónEnMétodo,
-							CadenasCifradas.Obtener(1675446852 ^ 1675485680)),
-						Properties = { { CadenasCifradas.Obtener(2074558830 ^ 2074602168), rutaDeArchivo } }
+							CadenasProtegidas.Obtener(1675446852 ^ 1675485680)),
+						Properties = { { CadenasProtegidas.Obtener(2074558830 ^ 2074602168), rutaDeArchivo } }
 					});
 				InformaciónDeProgreso.InstanciaÚnicaDeInformaciónDeProgreso.PublicarMensajeEnBarraDeEstado(
 					Resources.MAMBAlibrary_BarraDeEstado_Documento_ErrorLeyendoArchivo,

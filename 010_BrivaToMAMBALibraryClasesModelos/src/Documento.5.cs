@@ -321,7 +321,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
             {
                 Registro.Info(string.Format(Resources.MAMBAlibrary_BarraDeEstado_Documento_ArchivoPosteriorAVersión, string.Format(TbfvuIFvgEW598kyhCRI.Dx5LnoFvbQWwqL4qPwpQ.u4eFv3Fm2Y2(24356), versiónMayor, versiónMenor, versiónDeCompilación), string.Format(TbfvuIFvgEW598kyhCRI.Dx5LnoFvbQWwqL4qPwpQ.u4eFv3Fm2Y2(24356), versiónDeEnsamblado.Major, versiónDeEnsamblado.Minor, versiónDeEnsamblado.Build)));
                 InformaciónDeProgreso.InstanciaÚnicaDeInformaciónDeProgreso.PublicarMensajeEnBarraDeEstado(string.Format(Resources.MAMBAlibrary_BarraDeEstado_Documento_ArchivoPosteriorAVersión, string.Format(TbfvuIFvgEW598kyhCRI.Dx5LnoFvbQWwqL4qPwpQ.u4eFv3Fm2Y2(24356), versiónMayor, versiónMenor, versiónDeCompilación), string.Format(TbfvuIFvgEW598kyhCRI.Dx5LnoFvbQWwqL4qPwpQ.u4eFv3Fm2Y2(24356), versiónDeEnsamblado.Major, versiónDeEnsamblado.Minor, versiónDeEnsamblado.Build)));
-                waKgpu6pE7?.Invoke(documentoCargado, new ArgumentosDelEventoDeErrorCargaArchivo(Resources.MAMBAlibrary_General_CualquierClase_Error, string.Format(Resources.MAMBAlibrary_BarraDeEstado_Documento_ArchivoPosteriorAVersión, string.Format(TbfvuIFvgEW598kyhCRI.Dx5LnoFvbQWwqL4qPwpQ.u4eFv3Fm2Y2(24356), versiónMayor, versiónMenor, versiónDeCompilación), string.Format(TbfvuIFvgEW598kyhCRI.Dx5LnoFvbQWwqL4qPwpQ.u4eFv3Fm2Y2(24356), versiónDeEnsamblado.Major, versiónDeEnsamblado.Minor, versiónDeEnsamblado.Build)), rutaDeDocumento));
+                EventoDeErrorDeCargaDeArchivo?.Invoke(documentoCargado, new ArgumentosDelEventoDeErrorCargaArchivo(Resources.MAMBAlibrary_General_CualquierClase_Error, string.Format(Resources.MAMBAlibrary_BarraDeEstado_Documento_ArchivoPosteriorAVersión, string.Format(TbfvuIFvgEW598kyhCRI.Dx5LnoFvbQWwqL4qPwpQ.u4eFv3Fm2Y2(24356), versiónMayor, versiónMenor, versiónDeCompilación), string.Format(TbfvuIFvgEW598kyhCRI.Dx5LnoFvbQWwqL4qPwpQ.u4eFv3Fm2Y2(24356), versiónDeEnsamblado.Major, versiónDeEnsamblado.Minor, versiónDeEnsamblado.Build)), rutaDeDocumento));
                 return false;
             }
             if(versiónMayor<20||(versiónMayor==20&&versiónMenor<8))
@@ -363,7 +363,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                     Properties={ { TbfvuIFvgEW598kyhCRI.Dx5LnoFvbQWwqL4qPwpQ.u4eFv3Fm2Y2(7430), e } }
                 });
                 InformaciónDeProgreso.InstanciaÚnicaDeInformaciónDeProgreso.PublicarMensajeEnBarraDeEstado(Resources.MAMBAlibrary_BarraDeEstado_Documento_ErrorLeyendoArchivo);
-                waKgpu6pE7?.Invoke(contenidoDelArchivo, new ArgumentosDelEventoDeErrorCargaArchivo(Resources.MAMBAlibrary_General_CualquierClase_Error,  Resources.MAMBAlibrary_BarraDeEstado_Documento_ErrorLeyendoArchivo, rutaDeDocumento));
+                EventoDeErrorDeCargaDeArchivo?.Invoke(contenidoDelArchivo, new ArgumentosDelEventoDeErrorCargaArchivo(Resources.MAMBAlibrary_General_CualquierClase_Error,  Resources.MAMBAlibrary_BarraDeEstado_Documento_ErrorLeyendoArchivo, rutaDeDocumento));
                 return false;
             }
             if(versiónMayor<23||(versiónMayor==23&&versiónMenor<0||(versiónMayor==23

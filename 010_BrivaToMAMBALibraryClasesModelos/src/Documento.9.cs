@@ -161,7 +161,7 @@ public sealed partial class Documento
     /// <inheritdoc/>
     public String? ConvertirObjetoSeleccionadoACadena(Boolean serializarEnBC3, Boolean incluirEstructuraDeCapítulos, IList<Object>? objetosASerializar = null)
     {
-        IList<Object>? colecciónDeObjetosSeleccionados = objetosASerializar ?? B7LgMm0ZL2;
+        IList<Object>? colecciónDeObjetosSeleccionados = objetosASerializar ?? listaDeObjetos;
 
         if (colecciónDeObjetosSeleccionados is not null)
         {

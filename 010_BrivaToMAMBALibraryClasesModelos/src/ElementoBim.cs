@@ -1131,7 +1131,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
 
 					// For openings, a missing parameter counts as satisfying a "parameter does not
 					// exist" condition, and the condition is skipped.
-					if (Jerarquía == TipoDeJerarquíaBim.Huecos || Jerarquía == TipoDeJerarquíaBim.Vano || Jerarquía == TipoDeJerarquíaBim.Hueco)
+					if (Jerarquía == TipoDeJerarquíaBim.Hueco)
 						if (condición.ValoresPosibles.Any(cualquierValor =>
 							cualquierValor.Comparador == Comparador.ParámetroNoExiste))
 							continue;
@@ -1206,7 +1206,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
 						new ColecciónObservableConcurrente<decimal?>(new List<decimal?> { longitudSegúnConfiguración.HasValue ? longitudSegúnConfiguración * opciónDeMezcla : null,
 							latitudSegúnConfiguración.HasValue ? latitudSegúnConfiguración * opciónDeMezcla : null,
 							alturaSegúnConfiguración.HasValue ? alturaSegúnConfiguración * opciónDeMezcla : null }),
-						new ColecciónObservableConcurrente<ElementoBim> { this })
+						new ColecciónObservableConcurrente<ElementoBim> { this }, Modelo, true)
 					{
 						Notas =
 							Categoría.Nombre.ToLower()

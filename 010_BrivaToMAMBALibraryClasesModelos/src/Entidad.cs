@@ -273,7 +273,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                     // end.
                     for(int índice = 0; índice < Math.Truncate((double) datosDeFiliales.Length / 10) * 10; índice += 10)
                     {
-                        TipoDeFilial tipoDeFilial = TipoDeFilial.SedeSocial;
+                        TipoDeFilial tipoDeFilial = TipoDeFilial.C;
                         ColecciónObservableConcurrente<TeléfonoOFax> teléfonos = new ColecciónObservableConcurrente<TeléfonoOFax>();
                         ColecciónObservableConcurrente<TeléfonoOFax> faxes = new ColecciónObservableConcurrente<TeléfonoOFax>();
                         ColecciónObservableConcurrente<Persona> personasDeContacto = new ColecciónObservableConcurrente<Persona>();

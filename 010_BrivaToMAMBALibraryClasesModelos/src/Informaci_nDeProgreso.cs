@@ -265,7 +265,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
         /// milliseconds; zero or less leaves the message until something replaces it. After the
         /// delay, Limpiar clears whatever is showing at that moment, even a newer message.
         /// </summary>
-        public async void PublicarMensajeEnBarraDeEstado(string mensaje, int duración)
+        public async void PublicarMensajeEnBarraDeEstado(string mensaje, int duración = 3000)
         {
             ActualizarProgreso(mensaje);
             if (duración > 0)

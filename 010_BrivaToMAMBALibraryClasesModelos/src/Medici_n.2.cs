@@ -43,7 +43,7 @@ public partial class Medición : NotificaciónAVistas, ICertificable
         // Units are exposed only for normal and expression lines; every other type reads null even
         // when the field holds a value.
         get =>
-            this.TipoDeMedición == TipoDeMedición.Normal || this.TipoDeMedición == TipoDeMedición.Expresión
+            this.TipoDeMedición == TipoDeMedición.LíneaNormal || this.TipoDeMedición == TipoDeMedición.Expresión
                 ? this.unidades
                 : null;
         set

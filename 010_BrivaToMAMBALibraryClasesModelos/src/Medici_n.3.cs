@@ -38,7 +38,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
         {
             // BIM data is exposed only for measurement and expression lines; for any other type
             // the getter returns null even if a value is stored.
-            get => TipoDeMedición == TipoDeMedición.Medición || TipoDeMedición == TipoDeMedición.Expresión ? modeloBim : null;
+            get => TipoDeMedición == TipoDeMedición.LíneaNormal || TipoDeMedición == TipoDeMedición.Expresión ? modeloBim : null;
             set
             {
                 // Reference comparison, so assigning an equal but distinct metadata object still
@@ -128,7 +128,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
             // A null stored value reads as empty for measurement and expression lines; other types
             // read null. Because the setter compares raw fields, assigning an empty string over
             // null still counts as a change.
-            get => TipoDeMedición == TipoDeMedición.Medición || TipoDeMedición == TipoDeMedición.Expresión
+            get => TipoDeMedición == TipoDeMedición.LíneaNormal || TipoDeMedición == TipoDeMedición.Expresión
                 ? tipoDelElementoBim ?? string.Empty
                 : null;
             set
@@ -166,7 +166,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
         {
             // Same type gating as the other BIM text fields: empty instead of null for measurement
             // and expression lines, null otherwise.
-            get => TipoDeMedición == TipoDeMedición.Medición || TipoDeMedición == TipoDeMedición.Expresión
+            get => TipoDeMedición == TipoDeMedición.LíneaNormal || TipoDeMedición == TipoDeMedición.Expresión
                 ? nivel ?? string.Empty
                 : null;
             set
@@ -203,7 +203,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
         public decimal CotaDeNivel
         {
             // Non-BIM measurement types read an elevation of 0, whatever value is stored.
-            get => TipoDeMedición != TipoDeMedición.Medición && TipoDeMedición != TipoDeMedición.Expresión
+            get => TipoDeMedición != TipoDeMedición.LíneaNormal && TipoDeMedición != TipoDeMedición.Expresión
                 ? 0
                 : cotaDeNivel;
             set
@@ -240,7 +240,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
         {
             // Same gating as the other BIM text fields. An empty string and null are distinct
             // stored values.
-            get => TipoDeMedición == TipoDeMedición.Medición || TipoDeMedición == TipoDeMedición.Expresión
+            get => TipoDeMedición == TipoDeMedición.LíneaNormal || TipoDeMedición == TipoDeMedición.Expresión
                 ? códigoDeHabitación ?? string.Empty
                 : null;
             set

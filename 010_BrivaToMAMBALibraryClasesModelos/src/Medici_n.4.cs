@@ -190,7 +190,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                 // Comments, phase, design option and registry unit exist only for Fórmula and
                 // Expresión lines, where a null field reads as an empty string. Every other kind
                 // of line returns null, and views can treat that as "not applicable".
-                if (this.TipoDeMedición == TipoDeMedición.Fórmula || this.TipoDeMedición == TipoDeMedición.Expresión)
+                if (this.TipoDeMedición == TipoDeMedición.LíneaNormal || this.TipoDeMedición == TipoDeMedición.Expresión)
                 {
                     return this.comentarioEjemplar ?? string.Empty;
                 }
@@ -232,7 +232,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
         {
             get
             {
-                if (this.TipoDeMedición == TipoDeMedición.Fórmula || this.TipoDeMedición == TipoDeMedición.Expresión)
+                if (this.TipoDeMedición == TipoDeMedición.LíneaNormal || this.TipoDeMedición == TipoDeMedición.Expresión)
                 {
                     return this.comentarioTipo ?? string.Empty;
                 }
@@ -269,7 +269,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
         {
             get
             {
-                if (this.TipoDeMedición == TipoDeMedición.Fórmula || this.TipoDeMedición == TipoDeMedición.Expresión)
+                if (this.TipoDeMedición == TipoDeMedición.LíneaNormal || this.TipoDeMedición == TipoDeMedición.Expresión)
                 {
                     return this.fase ?? string.Empty;
                 }
@@ -305,7 +305,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
         {
             get
             {
-                if (this.TipoDeMedición == TipoDeMedición.Fórmula || this.TipoDeMedición == TipoDeMedición.Expresión)
+                if (this.TipoDeMedición == TipoDeMedición.LíneaNormal || this.TipoDeMedición == TipoDeMedición.Expresión)
                 {
                     return this.opciónDeDiseño ?? string.Empty;
                 }
@@ -341,7 +341,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
         {
             get
             {
-                if (this.TipoDeMedición == TipoDeMedición.Fórmula || this.TipoDeMedición == TipoDeMedición.Expresión)
+                if (this.TipoDeMedición == TipoDeMedición.LíneaNormal || this.TipoDeMedición == TipoDeMedición.Expresión)
                 {
                     return this.unidadRegistral ?? string.Empty;
                 }
@@ -406,7 +406,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
         /// </summary>
         internal void ActualizarMediciónParcial()
         {
-            if (this.TipoDeMedición == TipoDeMedición.Expresión || this.TipoDeMedición == TipoDeMedición.Fórmula)
+            if (this.TipoDeMedición == TipoDeMedición.Expresión || this.TipoDeMedición == TipoDeMedición.LíneaNormal)
             {
                 decimal? vieja = this.mediciónParcial;
                 // An invalid expression leaves the partial measurement null, not zero, so totals

@@ -404,7 +404,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
             // null for any other type. The stored field is kept, so notes reappear if the type is
             // switched back.
             get =>
-                this.TipoDeMedición == TipoDeMedición.Normal ||
+                this.TipoDeMedición == TipoDeMedición.LíneaNormal ||
                 this.TipoDeMedición == TipoDeMedición.Expresión ?
                     this.notas :
                     null;
@@ -459,8 +459,8 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
             {
                 // Length and area measurements have no expression, so the getter returns null for
                 // them.
-                if (this.TipoDeMedición == TipoDeMedición.Largo ||
-                    this.TipoDeMedición == TipoDeMedición.Área)
+                if (this.TipoDeMedición == TipoDeMedición.LíneaNormal ||
+                    this.TipoDeMedición == TipoDeMedición.LíneaNormal)
                 {
                     return null;
                 }
@@ -567,7 +567,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
             // stored field. The stored multiplier is kept and is used again if the type is
             // switched back.
             get =>
-                this.TipoDeMedición == TipoDeMedición.Normal ||
+                this.TipoDeMedición == TipoDeMedición.LíneaNormal ||
                 this.TipoDeMedición == TipoDeMedición.Expresión ?
                     this.multiplicador :
                     1;

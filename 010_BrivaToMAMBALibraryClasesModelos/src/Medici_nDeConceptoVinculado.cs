@@ -83,7 +83,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                         this.Expresión = this.ObtenerExpresiónAPartirDeParámetrosAsignados();
                     // A result marked as having no computation for the element keeps that state;
                     // any other result becomes stale until it is measured again.
-                    if (this.ConceptoVinculado.FiltroBim.ResultadoDeMedición != EstadoDeMedición.ElementoNoTieneComputo)
+                    if (this.ConceptoVinculado.FiltroBim.ResultadoDeMedición != EstadoDeMedición.NoMedido)
                         this.ConceptoVinculado.FiltroBim.ResultadoDeMedición = EstadoDeMedición.Desactualizado;
                     if (this.ConceptoVinculado.ReglaDeMedición.Ancestro != null)
                         this.ConceptoVinculado.ReglaDeMedición.Ancestro.Documento.SeHaModificado = true;
@@ -121,7 +121,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                     _latitud = value;
                     if (string.IsNullOrEmpty(_expresión) || (this.Desbloqueado && string.IsNullOrEmpty(previousValue) || string.IsNullOrEmpty(_latitud)))
                         this.Expresión = this.ObtenerExpresiónAPartirDeParámetrosAsignados();
-                    if (this.ConceptoVinculado.FiltroBim.ResultadoDeMedición != EstadoDeMedición.ElementoNoTieneComputo)
+                    if (this.ConceptoVinculado.FiltroBim.ResultadoDeMedición != EstadoDeMedición.NoMedido)
                         this.ConceptoVinculado.FiltroBim.ResultadoDeMedición = EstadoDeMedición.Desactualizado;
                     if (this.ConceptoVinculado.ReglaDeMedición.Ancestro != null)
                         this.ConceptoVinculado.ReglaDeMedición.Ancestro.Documento.SeHaModificado = true;
@@ -157,7 +157,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                     _altura = value;
                     if (string.IsNullOrEmpty(_expresión) || (this.Desbloqueado && string.IsNullOrEmpty(previousValue) || string.IsNullOrEmpty(_altura)))
                         this.Expresión = ObtenerExpresiónAPartirDeParámetrosAsignados();
-                    if (this.ConceptoVinculado.FiltroBim.ResultadoDeMedición != EstadoDeMedición.ElementoNoTieneComputo)
+                    if (this.ConceptoVinculado.FiltroBim.ResultadoDeMedición != EstadoDeMedición.NoMedido)
                         this.ConceptoVinculado.FiltroBim.ResultadoDeMedición = EstadoDeMedición.Desactualizado;
                     if (this.ConceptoVinculado.ReglaDeMedición.Ancestro != null)
                         this.ConceptoVinculado.ReglaDeMedición.Ancestro.Documento.SeHaModificado = true;
@@ -201,7 +201,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                         string.Format(Utilities.Recursos.Resources.MAMBAlibrary_Mementor_MediciónDeConceptoVinculado_ExpresiónCambiada, this.ConceptoVinculado.Código, nuevaExpresión),
                         Enums.OrigenDeModificación.Usuario);
                     this._expresión = nuevaExpresión;
-                    if (this.ConceptoVinculado.FiltroBim.ResultadoDeMedición != EstadoDeMedición.ElementoNoTieneComputo)
+                    if (this.ConceptoVinculado.FiltroBim.ResultadoDeMedición != EstadoDeMedición.NoMedido)
                         this.ConceptoVinculado.FiltroBim.ResultadoDeMedición = EstadoDeMedición.Desactualizado;
                     if (this.ConceptoVinculado.ReglaDeMedición.Ancestro != null)
                         this.ConceptoVinculado.ReglaDeMedición.Ancestro.Documento.SeHaModificado = true;
@@ -232,7 +232,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                         string.Format(Utilities.Recursos.Resources.MAMBAlibrary_Mementor_MediciónDeConceptoVinculado_MultiplicadorCambiado, this.ConceptoVinculado.Código),
                         Enums.OrigenDeModificación.MamBIM);
                     this._multiplicador = value;
-                    if (this.ConceptoVinculado.FiltroBim.ResultadoDeMedición != EstadoDeMedición.ElementoNoTieneComputo)
+                    if (this.ConceptoVinculado.FiltroBim.ResultadoDeMedición != EstadoDeMedición.NoMedido)
                         this.ConceptoVinculado.FiltroBim.ResultadoDeMedición = EstadoDeMedición.Desactualizado;
                     if (this.ConceptoVinculado.ReglaDeMedición.Ancestro != null)
                         this.ConceptoVinculado.ReglaDeMedición.Ancestro.Documento.SeHaModificado = true;
@@ -263,7 +263,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                         () => this.EliminarLíneasDeMediciónSinValor,
                         string.Format(Utilities.Recursos.Resources.MAMBAlibrary_Mementor_MediciónDeConceptoVinculado_EliminarLínrasDeMediciónSinValorCambiada, this.ConceptoVinculado.Código, value));
                     this._eliminarLíneasDeMediciónSinValor = value;
-                    if (this.ConceptoVinculado.FiltroBim.ResultadoDeMedición != EstadoDeMedición.ElementoNoTieneComputo)
+                    if (this.ConceptoVinculado.FiltroBim.ResultadoDeMedición != EstadoDeMedición.NoMedido)
                         this.ConceptoVinculado.FiltroBim.ResultadoDeMedición = EstadoDeMedición.Desactualizado;
                     if (this.ConceptoVinculado.ReglaDeMedición.Ancestro != null)
                         this.ConceptoVinculado.ReglaDeMedición.Ancestro.Documento.SeHaModificado = true;

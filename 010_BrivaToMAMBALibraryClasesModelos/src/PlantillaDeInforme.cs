@@ -863,7 +863,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                                 }
 
                                 // Guardar el documento
-                                documentoAuxiliar.SaveAs(rutaDeGuardado);
+                                documentoAuxiliar.Clone(rutaDeGuardado).Dispose();
                                 operaciónDeGuardadoCorrecta = true;
                             }
                             catch (Exception excepción)

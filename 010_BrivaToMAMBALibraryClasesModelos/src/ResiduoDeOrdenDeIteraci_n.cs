@@ -152,7 +152,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
 
         public override string ToString()
         {
-            return "MAMBAlibrary_Constantes_TipoDeObjetoDeOrdenDeIteración" + Nombre;
+            return $"{Utilities.Recursos.Resources.MAMBAlibrary_Constantes_TipoDeObjetoDeOrdenDeIteración}: {Nombre}";
         }
 
         #endregion Métodos

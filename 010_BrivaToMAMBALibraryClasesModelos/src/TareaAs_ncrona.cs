@@ -175,6 +175,12 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                              Tarea.Status == TaskStatus.Faulted ||
                              Tarea.Status == TaskStatus.Canceled;
     /// <summary>
+    ///    Estado de la tarea: sin comenzar, en curso o terminada.
+    /// </summary>
+    public EstadoDeLaTarea EstadoDeLaTarea => Tarea is null || Tarea.Status < TaskStatus.Running
+                                             ? EstadoDeLaTarea.SinComenzar
+                                             : Finalizada ? EstadoDeLaTarea.HaTerminado : EstadoDeLaTarea.EnCurso;
+    /// <summary>
     ///    Establece si se ha solicitado cancelar la tarea asíncrona.
     /// </summary>
     public bool SeHaSolicitadoCancelación

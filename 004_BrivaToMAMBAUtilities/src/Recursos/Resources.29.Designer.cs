@@ -963,5 +963,20 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         public static string TextoLoteDeHistorialMedicionRendimientoNoCero {
             get { return ResourceManager.GetString("TextoLoteDeHistorialMedicionRendimientoNoCero", L9kga1EV5); }
         }
+        public static string MAMBAlibrary_Mementor_EtiquetasTiposBásicos_CapituloApariencia {
+            get { return ResourceManager.GetString("MAMBAlibrary_Mementor_EtiquetasTiposBásicos_CapituloApariencia", L9kga1EV5); }
+        }
+        public static string MAMBAlibrary_Mementor_EtiquetasTiposBásicos_EntradaApariencia {
+            get { return ResourceManager.GetString("MAMBAlibrary_Mementor_EtiquetasTiposBásicos_EntradaApariencia", L9kga1EV5); }
+        }
+        public static string MAMBAlibrary_Tipos_ModeloBim_ArchivoExtensiónDotIfc {
+            get { return ResourceManager.GetString("MAMBAlibrary_Tipos_ModeloBim_ArchivoExtensiónDotIfc", L9kga1EV5); }
+        }
+        public static string MAMBAlibrary_Tipos_ModeloBim_ArchivoExtensiónDotPln {
+            get { return ResourceManager.GetString("MAMBAlibrary_Tipos_ModeloBim_ArchivoExtensiónDotPln", L9kga1EV5); }
+        }
+        public static string MAMBAlibrary_Tipos_ModeloBim_ArchivoExtensiónDotRvtDotRfa {
+            get { return ResourceManager.GetString("MAMBAlibrary_Tipos_ModeloBim_ArchivoExtensiónDotRvtDotRfa", L9kga1EV5); }
+        }
     }
 }

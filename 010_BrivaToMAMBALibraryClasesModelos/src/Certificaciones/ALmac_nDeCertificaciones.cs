@@ -68,7 +68,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos.Certificaciones
                     // Percentages and certified amounts depend on which certification is active,
                     // so every change queues a full background recalculation over the document
                     // tree.
-                    var eliminadorDeId = new TareaAsíncrona(Documento, TipoDeTareaAsíncrona.Certificación,
+                    TareaAsíncrona eliminadorDeId = null; eliminadorDeId = new TareaAsíncrona(Documento, TipoDeTareaAsíncrona.Certificación,
                         Resources.MAMBAlibrary_Tareas_AlmacénDeCertificaciones_ActualizaciónPorcentajesYCuantías)
                     {
                         Tarea = new Task(() =>
@@ -382,7 +382,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos.Certificaciones
                 // Without a captured context, Send on a bare SynchronizationContext runs the
                 // callback directly on the finishing thread.
                 var contextoActual = SynchronizationContext.Current ?? new SynchronizationContext();
-                var eliminadorDeId = new TareaAsíncrona(Documento, TipoDeTareaAsíncrona.Certificación,
+                TareaAsíncrona eliminadorDeId = null; eliminadorDeId = new TareaAsíncrona(Documento, TipoDeTareaAsíncrona.Certificación,
                     Resources.MAMBAlibrary_Tareas_AlmacénDeCertificaciones_EliminaciónDeÚltimaCertificación)
                 {
                     Tarea = new Task(() =>
@@ -505,7 +505,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos.Certificaciones
         public TareaAsíncrona ImportarCertificación(string rutaDeArchivoBc3)
         {
             var contextoActual = SynchronizationContext.Current ?? new SynchronizationContext();
-            var identificador = new TareaAsíncrona(Documento, TipoDeTareaAsíncrona.Certificación, string.Empty, true)
+            TareaAsíncrona identificador = null; identificador = new TareaAsíncrona(Documento, TipoDeTareaAsíncrona.Certificación, string.Empty, true)
             {
                 Tarea = new Task(async () =>
                 {

@@ -20,7 +20,7 @@ namespace BrivaTo.MAMBA.Shared.Recursos.Xaml
 
 		private readonly TextBlock mensaje = new TextBlock();
 		private readonly ProgressBar progreso = new ProgressBar { Width = 150, Height = 14 };
-		private readonly Button botónCancelar = new Button { Content = "X" };
+		private readonly Button botónCancelar = new Button { Content = Utilities.Recursos.Resources.MAMBAshared_Xaml_VentanaConProgreso_BotónCancelarTítulo, ToolTip = Utilities.Recursos.Resources.MAMBAshared_Xaml_ControlDeBarraDeEstado_BotónCancelarOperaciónAyuda };
 
 		public ControlDeBarraDeEstado()
 		{

@@ -10,7 +10,7 @@ namespace BrivaTo.MAMBA.Shared.Recursos.Xaml
 	{
 		public ControlDeBotónDivididoParaDeshacer()
 		{
-			Label = "Deshacer";
+			Label = Utilities.Recursos.Resources.MAMBAshared_Xaml_ControlDeBotónParaDeshacer_DeshacerContenido;
 			SetBinding(CommandProperty, new Binding("DeshacerOperaciones"));
 		}
 	}

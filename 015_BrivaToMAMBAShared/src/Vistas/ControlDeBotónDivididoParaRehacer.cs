@@ -10,7 +10,7 @@ namespace BrivaTo.MAMBA.Shared.Recursos.Xaml
 	{
 		public ControlDeBotónDivididoParaRehacer()
 		{
-			Label = "Rehacer";
+			Label = Utilities.Recursos.Resources.MAMBAshared_Xaml_ControlDeBotónParaRehacer_RehacerContenido;
 			SetBinding(CommandProperty, new Binding("RehacerOperaciones"));
 		}
 	}

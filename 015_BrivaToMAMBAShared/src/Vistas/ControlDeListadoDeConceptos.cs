@@ -27,7 +27,7 @@ namespace BrivaTo.MAMBA.Shared.Recursos.Xaml
 		public ControlDeListadoDeConceptos()
 		{
 			Listado.SetBinding(SfDataGrid.ItemsSourceProperty, new Binding("DocumentoActivo.Conceptos.ColecciónObservable"));
-			Listado.ContextMenu = RejillaDeDatos.CrearMenúDeExportación(() => EventoDeExportaciónAExcel?.Invoke(this, EventArgs.Empty));
+			Listado.ContextMenu = RejillaDeDatos.CrearMenúDeExportación(Utilities.Recursos.Resources.MAMBAshared_Xaml_ControlDeListadoDeEntidades_MenuContextualExportarAExcelTítulo, () => EventoDeExportaciónAExcel?.Invoke(this, EventArgs.Empty));
 			Content = Listado;
 		}
 	}

@@ -47,7 +47,7 @@ namespace BrivaTo.MAMBA.Shared.Recursos.Xaml
 		public ControlDeListadoDeMediciones()
 		{
 			SetBinding(ObjetoSeleccionadoProperty, new Binding("DocumentoActivo.ObjetoSeleccionado"));
-			Listado.ContextMenu = RejillaDeDatos.CrearMenúDeExportación(() => EventoDeExportaciónAExcel?.Invoke(this, EventArgs.Empty));
+			Listado.ContextMenu = RejillaDeDatos.CrearMenúDeExportación(Utilities.Recursos.Resources.MAMBAshared_Xaml_ControlDeListadoDeEntidades_MenuContextualExportarAExcelTítulo, () => EventoDeExportaciónAExcel?.Invoke(this, EventArgs.Empty));
 			Content = Listado;
 		}
 

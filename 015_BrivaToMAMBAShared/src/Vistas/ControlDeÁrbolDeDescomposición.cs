@@ -41,7 +41,7 @@ namespace BrivaTo.MAMBA.Shared.Recursos.Xaml
 
 		public ControlDeÁrbolDeDescomposición()
 		{
-			ÁrbolDeDescomposición.ContextMenu = RejillaDeDatos.CrearMenúDeExportación(() => EventoDeExportaciónAExcel?.Invoke(this, EventArgs.Empty));
+			ÁrbolDeDescomposición.ContextMenu = RejillaDeDatos.CrearMenúDeExportación(Utilities.Recursos.Resources.MAMBAshared_Xaml_ControlDeÁrbolDeDescomposición_MenuContextualExportarAExcelTítulo, () => EventoDeExportaciónAExcel?.Invoke(this, EventArgs.Empty));
 			Content = ÁrbolDeDescomposición;
 		}
 

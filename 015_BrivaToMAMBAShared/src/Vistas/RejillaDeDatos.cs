@@ -39,10 +39,10 @@ namespace BrivaTo.MAMBA.Shared.Clases.Modelos
 		/// <summary>El índice del registro de destino de una fila soltada, o -1 si no lo hay.</summary>
 		public static int ObtenerÍndiceDeArrastre(object remitente, GridRowDropEventArgs argumentosDelEvento) => argumentosDelEvento.TargetRecord is int índice ? índice : -1;
 
-		/// <summary>Menú contextual con la orden de exportar el listado a Excel.</summary>
-		public static System.Windows.Controls.ContextMenu CrearMenúDeExportación(Action exportar)
+		/// <summary>Menú contextual con la orden de exportar a Excel, con el título dado.</summary>
+		public static System.Windows.Controls.ContextMenu CrearMenúDeExportación(string título, Action exportar)
 		{
-			var ordenDeExportar = new System.Windows.Controls.MenuItem { Header = "Exportar a Excel" };
+			var ordenDeExportar = new System.Windows.Controls.MenuItem { Header = título };
 			ordenDeExportar.Click += (remitente, argumentosDelEvento) => exportar();
 			return new System.Windows.Controls.ContextMenu { Items = { ordenDeExportar } };
 		}

@@ -6,7 +6,7 @@ namespace BrivaTo.MAMBA.Shared.Clases.Vistas
 {
 	/// <summary>
 	/// Ventana que pide confirmación: muestra un mensaje y, debajo, un control con información
-	/// ampliada. Aceptar la cierra con resultado verdadero; Cancelar, con falso.
+	/// ampliada. Sí la cierra con resultado verdadero; No, con falso.
 	/// </summary>
 	public class VentanaConMensajeDeConfirmación : ChromelessWindow
 	{
@@ -18,8 +18,8 @@ namespace BrivaTo.MAMBA.Shared.Clases.Vistas
 			SizeToContent = SizeToContent.WidthAndHeight;
 			ResizeMode = ResizeMode.NoResize;
 			WindowStartupLocation = WindowStartupLocation.CenterOwner;
-			var botónAceptar = new Button { Content = "Aceptar", IsDefault = true, Margin = new Thickness(0, 0, 5, 0) };
-			var botónCancelar = new Button { Content = "Cancelar", IsCancel = true };
+			var botónAceptar = new Button { Content = Utilities.Recursos.Resources.MAMBAshared_Xaml_VentanaConMensajeDeConfirmación_BotónSíTítulo, IsDefault = true, Margin = new Thickness(0, 0, 5, 0) };
+			var botónCancelar = new Button { Content = Utilities.Recursos.Resources.MAMBAshared_Xaml_VentanaConMensajeDeConfirmación_BotónNoTítulo, IsCancel = true };
 			botónAceptar.Click += (remitente, argumentosDelEvento) => DialogResult = true;
 			Content = new StackPanel
 			{

@@ -14,17 +14,17 @@ namespace BrivaTo.MAMBA.Shared.Clases.Vistas
 	{
 		private readonly TextBox cajaDeCódigo = new TextBox { MinWidth = 250 };
 		private readonly PasswordBox cajaDeClave = new PasswordBox { MinWidth = 250 };
-		private readonly Button botónAceptar = new Button { Content = "Aceptar", IsDefault = true, HorizontalAlignment = HorizontalAlignment.Right };
+		private readonly Button botónAceptar = new Button { Content = Utilities.Recursos.Resources.MAMBAshared_Xaml_VentanaDePeticiónDeCredenciales_BotónEnviarContenido, IsDefault = true, HorizontalAlignment = HorizontalAlignment.Right };
 
 		public VentanaDePeticiónDeCredenciales()
 		{
-			Title = "MAMBA";
+			Title = Utilities.Recursos.Resources.MAMBAshared_Xaml_VentanaDePeticiónDeCredenciales_Título;
 			SizeToContent = SizeToContent.WidthAndHeight;
 			ResizeMode = ResizeMode.NoResize;
 			WindowStartupLocation = WindowStartupLocation.CenterOwner;
 			cajaDeCódigo.Text = ConfiguraciónDeCredenciales.InstanciaÚnicaDeConfiguración.CódigoDeLicencia;
 			botónAceptar.Click += BotónAceptar_Click;
-			Content = new StackPanel { Margin = new Thickness(10), Children = { cajaDeCódigo, cajaDeClave, botónAceptar } };
+			Content = new StackPanel { Margin = new Thickness(10), Children = { new TextBlock { Text = Utilities.Recursos.Resources.MAMBAshared_Xaml_VentanaDePeticiónDeCredenciales_CódigoDeLicenciaTítulo }, cajaDeCódigo, new TextBlock { Text = Utilities.Recursos.Resources.MAMBAshared_Xaml_VentanaDePeticiónDeCredenciales_ClaveDeLicenciaTítulo }, cajaDeClave, botónAceptar } };
 		}
 
 		private async void BotónAceptar_Click(object remitente, RoutedEventArgs argumentosDelEvento)

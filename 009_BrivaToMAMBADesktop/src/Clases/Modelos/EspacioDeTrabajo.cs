@@ -798,7 +798,7 @@ namespace BrivaTo.MAMBA.Desktop.Clases.Modelos
 			return espacioDeTrabajo;
 		}
 
-		public static EspacioDeTrabajo ObtenerEspacioDeTrabajo(string nombre, bool esTemporal)
+		public static EspacioDeTrabajo ObtenerEspacioDeTrabajo(string nombre, bool esTemporal = false)
 		{
 			// An empty or missing file yields null rather than a new workspace, so callers must
 			// handle null.

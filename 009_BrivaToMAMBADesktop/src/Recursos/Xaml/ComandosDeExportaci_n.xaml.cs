@@ -29,7 +29,7 @@ namespace BrivaTo.MAMBA.Desktop.Recursos.Xaml
                 var ClaveDeLicenciaS10 = ConfiguraciónDeCredenciales.InstanciaÚnicaDeConfiguración.ClaveDeLicencia;
                 string CodigoDeLicenciaS10 = ConfiguraciónDeCredenciales.InstanciaÚnicaDeConfiguración.CódigoDeLicencia;
 
-                _http.BaseAddress = new Uri("https://api.licencias.example/licenses/canUseS10/codigoLicencia=" + CodigoDeLicenciaS10);
+                _http.BaseAddress = new Uri(new Uri(ConfiguraciónDeModelo.InstanciaÚnicaDeConfiguración.ConfiguraciónExterna.RutaPrincipal), "licenses/canUseS10/codigoLicencia=" + CodigoDeLicenciaS10);
                 _http.DefaultRequestHeaders.Accept.Add(new MediaTypeWithQualityHeaderValue("text/plain"));
 
                 System.Net.Http.HttpResponseMessage response = await _http.GetAsync(_http.BaseAddress);

@@ -59,11 +59,11 @@ namespace BrivaTo.MAMBA.Shared.Clases.Modelos
         public void CargarConfiguración()
         {
             AsignarValoresPorDefecto();
-            if (AlmacenamientoMamba.InstanciaÚnica.ExisteArchivo(rutaDeArchivoDeConfiguración, AlmacenamientoMamba.TipoDeDatosAlmacén.DatosDeConfiguración))
+            if (AlmacenamientoMamba.InstanciaÚnica.ExisteArchivo(rutaDeArchivoDeConfiguración, AlmacenamientoMamba.TipoDeDatosAlmacén.Configuración))
             {
                 try
                 {
-                    JsonConvert.PopulateObject(AlmacenamientoMamba.InstanciaÚnica.ObtenerTextoDeArchivo(rutaDeArchivoDeConfiguración, AlmacenamientoMamba.TipoDeDatosAlmacén.DatosDeConfiguración), this);
+                    JsonConvert.PopulateObject(AlmacenamientoMamba.InstanciaÚnica.ObtenerTextoDeArchivo(rutaDeArchivoDeConfiguración, AlmacenamientoMamba.TipoDeDatosAlmacén.Configuración), this);
                 }
                 catch (Exception excepción)
                 {
@@ -75,7 +75,7 @@ namespace BrivaTo.MAMBA.Shared.Clases.Modelos
 
         public void GuardarConfiguración()
         {
-            AlmacenamientoMamba.InstanciaÚnica.GuardarContenidoEnArchivo(rutaDeArchivoDeConfiguración, JsonConvert.SerializeObject(this), AlmacenamientoMamba.TipoDeDatosAlmacén.DatosDeConfiguración, false);
+            AlmacenamientoMamba.InstanciaÚnica.GuardarContenidoEnArchivo(rutaDeArchivoDeConfiguración, JsonConvert.SerializeObject(this), AlmacenamientoMamba.TipoDeDatosAlmacén.Configuración, false);
         }
 
         public void AsignarValoresPorDefecto()

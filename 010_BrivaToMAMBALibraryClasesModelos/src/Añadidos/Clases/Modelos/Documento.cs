@@ -1,0 +1,41 @@
+using BrivaTo.MAMBA.Library.Clases.Modelos.Eventos;
+using System.Collections.Generic;
+
+namespace BrivaTo.MAMBA.Library.Clases.Modelos
+{
+    /// <summary>
+    /// Campos del documento que sus piezas leen y ninguna declara.
+    /// </summary>
+    public sealed partial class Documento
+    {
+        /// <summary>
+        /// Datos para la propiedad <see cref="ResiduosDeConstrucciónYDemolición"/>
+        /// </summary>
+        private ResiduoDeExportación oEn8rkMIIh;
+
+        /// <summary>
+        /// Datos para la propiedad <see cref="ResiduosDeConstrucciónYDemoliciónPorNaturaleza"/>
+        /// </summary>
+        private IList<ResiduoDeExportación> cas8vsKssp;
+
+        /// <summary>
+        /// Datos para la propiedad <see cref="Actividades"/>
+        /// </summary>
+        private AlmacénDeActividades VYY8UoankW;
+
+        /// <summary>
+        /// Datos para la propiedad <see cref="Incidencias"/>
+        /// </summary>
+        private AlmacénDeIncidencias JDm8taM3ZT;
+
+        /// <summary>
+        /// Publica en la barra de estado el avance de la lectura de un archivo .mba.
+        /// </summary>
+        private static void D6XTaIPZCE(object remitente, ArgumentosDelEventoDeInformeDeProgresoDelFlujo argumentosDelEvento)
+        {
+            InformaciónDeProgreso.InstanciaÚnicaDeInformaciónDeProgreso.ActualizarProgreso(
+                BrivaTo.MAMBA.Utilities.Recursos.Resources.MAMBAlibrary_BarraDeEstado_Documento_LeyendoArchivo,
+                argumentosDelEvento.PosiciónDelFlujo, argumentosDelEvento.LongitudDelFlujo, false);
+        }
+    }
+}
