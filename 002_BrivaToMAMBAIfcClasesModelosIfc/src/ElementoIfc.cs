@@ -233,20 +233,20 @@ namespace BrivaTo.MAMBA.Ifc.Clases.Modelos.Ifc
             {
                 Categoría = Modelo.ObtenerOAñadirCategoría(IfcEngine.IfcEngine.ObtenerNombreTipoDeObjetoIfc(posiciónDeMemoria.ToInt64()));
 
-                // The gate category depends on the first ancestor. It becomes an entity only when
-                // the ancestor is a level. This works because the constructor attaches the
+                // The site category depends on the first ancestor. It becomes a site only when
+                // the ancestor is the project. This works because the constructor attaches the
                 // ancestor before Procesar.
                 Jerarquía = Categoría.Nombre switch
                 {
-                    ConstantesComunes.NIVEL_IFC => TipoDeJerarquíaBim.Nivel,
-                    ConstantesComunes.PORTÓN_IFC => Ancestros.FirstOrDefault()?.Jerarquía == TipoDeJerarquíaBim.Nivel ? TipoDeJerarquíaBim.Entidad : TipoDeJerarquíaBim.Elemento,
+                    ConstantesComunes.NIVEL_IFC => TipoDeJerarquíaBim.Proyecto,
+                    ConstantesComunes.PORTÓN_IFC => Ancestros.FirstOrDefault()?.Jerarquía == TipoDeJerarquíaBim.Proyecto ? TipoDeJerarquíaBim.Emplazamiento : TipoDeJerarquíaBim.ElementoConstructivo,
                     ConstantesComunes.ESTRUCTURA_IFC => TipoDeJerarquíaBim.Edificio,
-                    ConstantesComunes.PISO_IFC => TipoDeJerarquíaBim.Operación,
+                    ConstantesComunes.PISO_IFC => TipoDeJerarquíaBim.Nivel,
                     ConstantesComunes.ESPACIO_IFC => TipoDeJerarquíaBim.Espacio,
                     ConstantesComunes.HUECO_IFC_2 => TipoDeJerarquíaBim.Hueco,
                     ConstantesComunes.HUECO_IFC => TipoDeJerarquíaBim.Hueco,
                     ConstantesComunes.MATERIAL_IFC => TipoDeJerarquíaBim.Material,
-                    _ => TipoDeJerarquíaBim.Elemento,
+                    _ => TipoDeJerarquíaBim.ElementoConstructivo,
                 };
 
                 //Cargo los identificadore:
@@ -912,15 +912,15 @@ namespace BrivaTo.MAMBA.Ifc.Clases.Modelos.Ifc
                     ICategoríaBim categoría = Modelo.ObtenerOAñadirCategoría(IfcEngine.IfcEngine.ObtenerNombreTipoDeObjetoIfc(posiciónDeMemoriaDeLaPropiedadIdentificada.ToInt64()));
                     TipoDeJerarquíaBim jerarquía = Categoría.Nombre switch
                     {
-                        ConstantesComunes.NIVEL_IFC => TipoDeJerarquíaBim.Nivel,
-                        ConstantesComunes.PORTÓN_IFC => Ancestros.FirstOrDefault()?.Jerarquía == TipoDeJerarquíaBim.Nivel ? TipoDeJerarquíaBim.Entidad : TipoDeJerarquíaBim.Elemento,
+                        ConstantesComunes.NIVEL_IFC => TipoDeJerarquíaBim.Proyecto,
+                        ConstantesComunes.PORTÓN_IFC => Ancestros.FirstOrDefault()?.Jerarquía == TipoDeJerarquíaBim.Proyecto ? TipoDeJerarquíaBim.Emplazamiento : TipoDeJerarquíaBim.ElementoConstructivo,
                         ConstantesComunes.ESTRUCTURA_IFC => TipoDeJerarquíaBim.Edificio,
-                        ConstantesComunes.PISO_IFC => TipoDeJerarquíaBim.Operación,
+                        ConstantesComunes.PISO_IFC => TipoDeJerarquíaBim.Nivel,
                         ConstantesComunes.ESPACIO_IFC => TipoDeJerarquíaBim.Espacio,
                         ConstantesComunes.HUECO_IFC_2 => TipoDeJerarquíaBim.Hueco,
                         ConstantesComunes.HUECO_IFC => TipoDeJerarquíaBim.Hueco,
                         ConstantesComunes.MATERIAL_IFC => TipoDeJerarquíaBim.Material,
-                        _ => TipoDeJerarquíaBim.Elemento
+                        _ => TipoDeJerarquíaBim.ElementoConstructivo
                     };
 
                     Modelo.ObtenerElementos(identificadorDelRelacionado, out IList<IElementoBim> elementosDetectados);
@@ -956,9 +956,9 @@ namespace BrivaTo.MAMBA.Ifc.Clases.Modelos.Ifc
                     {
                         AñadirElementoAnidado(elementoBuscado);
 
-                        // Spaces nested under an element of the Operación hierarchy are also
+                        // Spaces nested under an element of the Nivel hierarchy are also
                         // recorded as its spaces.
-                        if (elementoBuscado.Jerarquía == TipoDeJerarquíaBim.Espacio && Jerarquía == TipoDeJerarquíaBim.Operación)
+                        if (elementoBuscado.Jerarquía == TipoDeJerarquíaBim.Espacio && Jerarquía == TipoDeJerarquíaBim.Nivel)
                         {
                             Espacios.Add(elementoBuscado);
                         }

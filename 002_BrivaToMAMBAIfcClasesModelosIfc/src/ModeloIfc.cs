@@ -143,7 +143,7 @@ namespace BrivaTo.MAMBA.Ifc.Clases.Modelos.Ifc
         {
             // Preparar entorno
             {
-                AlmacenamientoMamba.InstanciaÚnica.CrearDirectorio(AlmacenamientoMamba.TipoDeDatosAlmacén.TemporalesLocales, false);
+                AlmacenamientoMamba.InstanciaÚnica.CrearDirectorio(AlmacenamientoMamba.TipoDeDatosAlmacén.ModelosBim, false);
                 // A path starting with "http" maps to a file in the system temp folder named after
                 // the last URL segment; any other path is used as a local file path as given.
                 InformaciónDeArchivo = (ruta.OriginalString.ToLower().StartsWith("http") ? new FileInfo(Path.Combine(Path.GetTempPath(), ruta.OriginalString.Split('/').Last())) : new FileInfo(ruta.OriginalString));
@@ -168,7 +168,7 @@ namespace BrivaTo.MAMBA.Ifc.Clases.Modelos.Ifc
                 // The cache file name comes from the MD5 of the model file's contents, so
                 // reopening the same file finds the same SQLite cache, while a changed file gets a
                 // new one.
-                _rutaBD = AlmacenamientoMamba.InstanciaÚnica.ObtenerRutaDeArchivo($"{MétodosEstáticos.ObtenerNombreDeArchivoVálido(MétodosEstáticos.MD5DeArchivo(InformaciónDeArchivo.FullName), "sqlite")}", AlmacenamientoMamba.TipoDeDatosAlmacén.TemporalesLocales, false);
+                _rutaBD = AlmacenamientoMamba.InstanciaÚnica.ObtenerRutaDeArchivo($"{MétodosEstáticos.ObtenerNombreDeArchivoVálido(MétodosEstáticos.MD5DeArchivo(InformaciónDeArchivo.FullName), "sqlite")}", AlmacenamientoMamba.TipoDeDatosAlmacén.ModelosBim, false);
                 _cadenaDeConexiónBD = $"Data Source={_rutaBD};Version=3;";
             }
 

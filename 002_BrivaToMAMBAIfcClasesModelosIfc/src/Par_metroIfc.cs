@@ -62,7 +62,7 @@ namespace BrivaTo.MAMBA.Ifc.Clases.Modelos.Ifc
 
         /// <summary>
         /// Reads the name, value kind and raw value text of one property or quantity object. Only
-        /// the six quantity types get a specific kind; every property type is DeOtroTipo. Unknown
+        /// the six quantity types get a specific kind; every property type is Objeto. Unknown
         /// types and list values give a null text, and bounded values give an empty text, so all
         /// three parse to no value.
         /// </summary>
@@ -86,7 +86,7 @@ namespace BrivaTo.MAMBA.Ifc.Clases.Modelos.Ifc
                     cadenaDeValor = IfcEngine.IfcEngine.ObtenerValorDeAtributoDeTexto(idAtributo, Constantes.AtributoIfcValorIfcQuantityVolume);
                     break;
                 case Constantes.IfcTipoIfcQuantityCount:
-                    tipoDeValor = TipoDeValorDeParámetro.Recuento;
+                    tipoDeValor = TipoDeValorDeParámetro.Unidades;
                     cadenaDeValor = IfcEngine.IfcEngine.ObtenerValorDeAtributoDeTexto(idAtributo, Constantes.AtributoIfcValorIfcQuantityCount);
                     break;
                 case Constantes.IfcTipoIfcQuantityWeight:
@@ -94,23 +94,23 @@ namespace BrivaTo.MAMBA.Ifc.Clases.Modelos.Ifc
                     cadenaDeValor = IfcEngine.IfcEngine.ObtenerValorDeAtributoDeTexto(idAtributo, Constantes.AtributoIfcValorIfcQuantityWeight);
                     break;
                 case Constantes.IfcTipoIfcQuantityTime:
-                    tipoDeValor = TipoDeValorDeParámetro.Tiempo;
+                    tipoDeValor = TipoDeValorDeParámetro.Fecha;
                     cadenaDeValor = IfcEngine.IfcEngine.ObtenerValorDeAtributoDeTexto(idAtributo, Constantes.AtributoIfcValorIfcQuantityTime);
                     break;
                 case Constantes.IfcTipoIfcPropertySingleValue:
-                    tipoDeValor = TipoDeValorDeParámetro.DeOtroTipo;
+                    tipoDeValor = TipoDeValorDeParámetro.Objeto;
                     cadenaDeValor = IfcEngine.IfcEngine.ObtenerValorDeAtributoDeTexto(idAtributo, Constantes.AtributoIfcValorIfcPropertySingleValue);
                     break;
                 case Constantes.IfcTipoIfcPropertyBoundedValue:
-                    tipoDeValor = TipoDeValorDeParámetro.DeOtroTipo;
+                    tipoDeValor = TipoDeValorDeParámetro.Objeto;
                     cadenaDeValor = string.Empty;
                     break;
                 case Constantes.IfcTipoIfcPropertyListValue:
-                    tipoDeValor = TipoDeValorDeParámetro.DeOtroTipo;
+                    tipoDeValor = TipoDeValorDeParámetro.Objeto;
                     cadenaDeValor = null;
                     break;
                 case Constantes.IfcTipoIfcPropertyEnumeratedValue:
-                    tipoDeValor = TipoDeValorDeParámetro.DeOtroTipo;
+                    tipoDeValor = TipoDeValorDeParámetro.Objeto;
                     // An enumerated value can hold several items; they are joined with the
                     // collection separator, and an empty collection gives null instead of an empty
                     // joined text.
@@ -123,7 +123,7 @@ namespace BrivaTo.MAMBA.Ifc.Clases.Modelos.Ifc
                     cadenaDeValor = valores.Count > 0 ? string.Join(Constantes.SeparadorValoresDeColección, valores) : null;
                     break;
                 default:
-                    tipoDeValor = TipoDeValorDeParámetro.DeOtroTipo;
+                    tipoDeValor = TipoDeValorDeParámetro.Objeto;
                     cadenaDeValor = null;
                     break;
             }

@@ -22,41 +22,41 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
         {
             this._ancestro = documento;
 
-            this.primerIndicador = false;
-            this.segundoIndicador = false;
+            this._procesandoAlmacénDeElementosBim = false;
+            this._seEstánProcesandoParámetros = false;
 
-            this.elementoRaízPorModelo = new ConcurrentDictionary<MetadatosDeModeloBim, ElementoBim>();
+            this._MetadatosDeModelosBim = new ConcurrentDictionary<MetadatosDeModeloBim, ElementoBim>();
 
-            this.primerÍndiceDeElementos = new ConcurrentDictionary<MetadatosDeModeloBim, ConcurrentDictionary<string, ConcurrentHashSet<ElementoBim>>>();
-            this.segundoÍndiceDeElementos = new ConcurrentDictionary<MetadatosDeModeloBim, ConcurrentDictionary<string, ConcurrentHashSet<ElementoBim>>>();
-            this.tercerÍndiceDeElementos = new ConcurrentDictionary<MetadatosDeModeloBim, ConcurrentDictionary<string, ConcurrentHashSet<ElementoBim>>>();
-            this.cuartoÍndiceDeElementos = new ConcurrentDictionary<MetadatosDeModeloBim, ConcurrentDictionary<string, ConcurrentHashSet<ElementoBim>>>();
-            this.elementosPorClave = new ConcurrentDictionary<MetadatosDeModeloBim, ConcurrentDictionary<string, ElementoBim>>();
-            this.categoríasPorModelo = new ConcurrentDictionary<MetadatosDeModeloBim, ConcurrentDictionary<string, ICategoríaBim>>();
+            this._ElementosPorModelo = new ConcurrentDictionary<MetadatosDeModeloBim, ConcurrentDictionary<string, ConcurrentHashSet<ElementoBim>>>();
+            this._HuecosPorModelo = new ConcurrentDictionary<MetadatosDeModeloBim, ConcurrentDictionary<string, ConcurrentHashSet<ElementoBim>>>();
+            this._NivelesPorModelo = new ConcurrentDictionary<MetadatosDeModeloBim, ConcurrentDictionary<string, ConcurrentHashSet<ElementoBim>>>();
+            this._EspaciosPorModelo = new ConcurrentDictionary<MetadatosDeModeloBim, ConcurrentDictionary<string, ConcurrentHashSet<ElementoBim>>>();
+            this._MaterialesPorModelo = new ConcurrentDictionary<MetadatosDeModeloBim, ConcurrentDictionary<string, ElementoBim>>();
+            this._CategoríasPorModelo = new ConcurrentDictionary<MetadatosDeModeloBim, ConcurrentDictionary<string, ICategoríaBim>>();
 
-            this.elementosPorContenedorDeFiltro = new ConcurrentDictionary<IContenedorDeFiltroBim, ConcurrentDictionary<IdentificadorDeElementoBim, ConcurrentHashSet<ElementoBim>>>();
-            this.contenedoresDeFiltroPorElemento = new ConcurrentDictionary<IdentificadorDeElementoBim, ConcurrentHashSet<IContenedorDeFiltroBim>>();
+            this._ElementosPorReglaDeMedición = new ConcurrentDictionary<IContenedorDeFiltroBim, ConcurrentDictionary<IdentificadorDeElementoBim, ConcurrentHashSet<ElementoBim>>>();
+            this._ReglasDeMediciónPorIdElemento = new ConcurrentDictionary<IdentificadorDeElementoBim, ConcurrentHashSet<IContenedorDeFiltroBim>>();
 
-            this.elementosPorContenedorDeFiltroDerivado = new ConcurrentDictionary<IContenedorDeFiltroBim, ConcurrentDictionary<IdentificadorDeElementoBim, ConcurrentHashSet<ElementoBim>>>();
-            this.contenedoresDeFiltroDerivadosPorElemento = new ConcurrentDictionary<IdentificadorDeElementoBim, ConcurrentHashSet<IContenedorDeFiltroBim>>();
+            this._ElementosPorConjuntoDeSelección = new ConcurrentDictionary<IContenedorDeFiltroBim, ConcurrentDictionary<IdentificadorDeElementoBim, ConcurrentHashSet<ElementoBim>>>();
+            this._ConjuntosDeSelecciónPorIdElemento = new ConcurrentDictionary<IdentificadorDeElementoBim, ConcurrentHashSet<IContenedorDeFiltroBim>>();
 
-            this.quintoÍndiceDeElementos = new ConcurrentDictionary<MetadatosDeModeloBim, ConcurrentDictionary<string, ConcurrentHashSet<ElementoBim>>>();
+            this._ElementosPorRegla = new ConcurrentDictionary<MetadatosDeModeloBim, ConcurrentDictionary<string, ConcurrentHashSet<ElementoBim>>>();
 
-            this.elementoPorContenedorDeFiltro = new ConcurrentDictionary<IContenedorDeFiltroBim, ConcurrentDictionary<IdentificadorDeElementoBim, ElementoBim>>();
+            this._ElementoPorConceptoVinculado = new ConcurrentDictionary<IContenedorDeFiltroBim, ConcurrentDictionary<IdentificadorDeElementoBim, ElementoBim>>();
 
             this.Selección = new SelecciónDeElementosBim(this._ancestro);
 
             // Subscriptions come after every index exists, because a handler may run as soon as it
             // is attached and would otherwise find null fields.
-            this._ancestro.ModelosBim.CollectionChanged += ModelosBimCollectionChanged;
-            this._ancestro.ReglasDeMedición.CollectionChanged += ReglaDeMediciónCollectionChanged;
-            this._ancestro.ConjuntosDeSelección.CollectionChanged += ConjuntosDeSelecciónCollectionChanged;
+            this._ancestro.ModelosBim.CollectionChanged += AlCambiarMetadatosDeModelos;
+            this._ancestro.ReglasDeMedición.CollectionChanged += ProcesarCambioColecciónReglasMedición;
+            this._ancestro.ConjuntosDeSelección.CollectionChanged += ProcesarCambioColecciónDeConjuntosDeSelección;
 
             // Rules already in the document raised no add event, so their linked-concept lists are
             // hooked here; rules added later go through ReglaDeMediciónCollectionChanged.
             foreach (ReglaDeMedición cualquierRegla in this._ancestro.ReglasDeMedición)
             {
-                cualquierRegla.ConceptosVinculados.CollectionChanged += ConceptosVinculadosCollectionChanged;
+                cualquierRegla.ConceptosVinculados.CollectionChanged += ProcesarCambioColecciónConceptosVinculados;
             }
         }
 

@@ -301,7 +301,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                 // before the rule's own elements are indexed.
                 regla.FiltroBim.EventoDeRefrescoDeElementosBIM += AlRefrescarElementosDeReglaDeMedición;
 
-                regla.ConceptosVinculados.CollectionChanged += AlCambiarConceptosVinculados;
+                regla.ConceptosVinculados.CollectionChanged += ProcesarCambioColecciónConceptosVinculados;
 
                 // Linked concepts are matched only against the elements already assigned to their
                 // rule, so this loop must run after the rule's own matching above.
@@ -417,7 +417,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
 
                 regla.FiltroBim.EventoDeRefrescoDeElementosBIM -= AlRefrescarElementosDeReglaDeMedición;
 
-                regla.ConceptosVinculados.CollectionChanged -= AlCambiarConceptosVinculados;
+                regla.ConceptosVinculados.CollectionChanged -= ProcesarCambioColecciónConceptosVinculados;
 
                 // Linked concepts depend on the rule's elements, so they are cleared and
                 // unsubscribed together with the rule; the collection handler is detached first so

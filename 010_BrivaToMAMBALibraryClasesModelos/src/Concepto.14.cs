@@ -226,7 +226,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                                 }
 
                                 descomposición.MedicionesManuales[i].TipoDeMedición = TipoDeMedición.LíneaNormal;
-                                descomposición.MedicionesManuales[i].ActualizarValoresParciales();
+                                descomposición.MedicionesManuales[i].ActualizarMediciónParcial();
 
                                 if (descomposición.MedicionesManuales[i].MediciónParcial == subtotalParcial)
                                 {
@@ -248,7 +248,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                                 }
 
                                 descomposición.MedicionesManuales[i].TipoDeMedición = TipoDeMedición.LíneaNormal;
-                                descomposición.MedicionesManuales[i].ActualizarValoresParciales();
+                                descomposición.MedicionesManuales[i].ActualizarMediciónParcial();
 
                                 if (descomposición.MedicionesManuales[i].MediciónParcial == subtotalAcumulado)
                                 {

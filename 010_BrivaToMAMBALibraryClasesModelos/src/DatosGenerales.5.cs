@@ -49,10 +49,10 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                 // The date after the first '\' is tried in several layouts, from full
                 // year-month-day down to a bare two-digit year. If none match, or no '\' is
                 // present so the version text itself is tried, today's date is used.
-                fecha = DateTime.TryParseExact(campos[2].Split('\\').Last(), new string[] { "yyyyMMdd", "ddMMyy", "MMyy", "yyyy", "yy" }, CultureInfo.InvariantCulture, DateTimeStyles.None, out DateTime fecha) ? fecha : DateTime.Today;
+                this.fecha = DateTime.TryParseExact(campos[2].Split('\\').Last(), new string[] { "yyyyMMdd", "ddMMyy", "MMyy", "yyyy", "yy" }, CultureInfo.InvariantCulture, DateTimeStyles.None, out DateTime fecha) ? fecha : DateTime.Today;
             }
 
-            if (campos.Length > 4) udWyzqlSyI = campos[3];
+            if (campos.Length > 4) cabecera = campos[3];
 
             if (campos.Length > 5)
             {

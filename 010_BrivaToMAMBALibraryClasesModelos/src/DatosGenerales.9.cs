@@ -323,8 +323,8 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
             RótulosDeIdentificación = new ColecciónObservableConcurrente<RótuloDeIdentificación>();
             RótulosDeCódigos = new ColecciónObservableConcurrente<RótuloDeCódigo>();
             JuegoDeCaracteres = JuegoDeCaracteres.ANSI;
-            Comentarios = string.Empty;
-            TipoDeDocumento = TipoDeInformaciónDeDocumento.Presupuesto;
+            Comentario = string.Empty;
+            TipoDeInformación = TipoDeInformaciónDeDocumento.Presupuesto;
             #region Configuraciones del documento.
             DedesHito = default;
             DedesÚltimaUnidad = 2;
@@ -333,8 +333,8 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
             DecimalesPresupuesto = 3;
             DecimalesTasas = 3;
             DecimalesÚltimaUnidad = 2;
-            DecimalesRendimiento = 3;
-            Moneda = TipoDeDivisa.EUR;
+            DecimalesDeRendimiento = 3;
+            Divisa = TipoDeDivisa.EUR;
 
             CantidadPorDefectoTexto = default;
             // Rates are fractions, for example 0.13 for 13 % and 0.21 for 21 %.
@@ -356,7 +356,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
             DecimalesDestajo = 50000;
             DecimalesMedición = 50000;
             // Called last because it may rely on the collections and settings assigned above.
-            AlCrearInstancia(default);
+            AlDeserializar(default);
         }
 
         #endregion Constructores.

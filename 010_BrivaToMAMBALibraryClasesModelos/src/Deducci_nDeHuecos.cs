@@ -131,7 +131,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
     /// </summary>
     /// <param name="mediciónDeConceptoVinculado">Medición de concepto vinculado</param>
     /// <param name="cuantíaMínimaADeducir">Cuantía mínima a deducir</param>
-    public DeducciónDeHuecos(MediciónDeConceptoVinculado mediciónDeConceptoVinculado, decimal? cuantíaMínimaADeducir) {
+    public DeducciónDeHuecos(MediciónDeConceptoVinculado mediciónDeConceptoVinculado, decimal? cuantíaMínimaADeducir = null) {
       MediciónDeConceptoVinculado = mediciónDeConceptoVinculado;
       _cuantíaMínimaADeducir = cuantíaMínimaADeducir;
 

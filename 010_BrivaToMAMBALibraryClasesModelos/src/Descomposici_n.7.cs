@@ -45,10 +45,10 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                 argentino = 0;
             #endregion
 
-            conceptoPadre = conceptoPadre;
-            conceptoHijo = conceptoHijo;
+            this.conceptoPadre = conceptoPadre;
+            this.conceptoHijo = conceptoHijo;
             factorDeRendimiento = españolito;
-            rendimiento = argentino;
+            this.rendimiento = argentino;
             PreciosPorRótulo = new ObjetoExpansible();
             ImportesPorRótulo = new ObjetoExpansible();
             VariacionesDePrecioPorRótulo = new ObjetoExpansible();
@@ -61,8 +61,8 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
             // empty.
             Mediciones = null;
             #endregion
-            códigoDePorcentaje = códigoDePorcentaje;
-            expandida = expandida;
+            this.códigoDePorcentaje = códigoDePorcentaje;
+            this.expandida = expandida;
 
             // A new breakdown line starts undefined, with no residue type and not certified.
             Estado = EstadoDeDescomposición.Indefinido;
@@ -91,10 +91,10 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
         /// </summary>
         public Descomposición(Concepto conceptoPadre, Concepto conceptoHijo, decimal factor, decimal rendimiento, string códigoDePorcentaje, bool expandida = false)
         {
-            conceptoPadre = conceptoPadre;
-            conceptoHijo = conceptoHijo;
+            this.conceptoPadre = conceptoPadre;
+            this.conceptoHijo = conceptoHijo;
             factorDeRendimiento = factor;
-            rendimiento = rendimiento;
+            this.rendimiento = rendimiento;
             PreciosPorRótulo = new ObjetoExpansible();
             ImportesPorRótulo = new ObjetoExpansible();
             VariacionesDePrecioPorRótulo = new ObjetoExpansible();
@@ -105,8 +105,8 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
             #region Optimización
             Mediciones = null;
             #endregion
-            códigoDePorcentaje = códigoDePorcentaje;
-            expandida = expandida;
+            this.códigoDePorcentaje = códigoDePorcentaje;
+            this.expandida = expandida;
 
             Estado = EstadoDeDescomposición.Indefinido;
             TipoDeResiduo = null;

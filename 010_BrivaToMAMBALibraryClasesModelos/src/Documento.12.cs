@@ -349,63 +349,6 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
             ResiduosDeConstrucciónYDemolición = null;
             ResiduosDeConstrucciónYDemoliciónPorNaturaleza = null;
         }
-        public TareaAsíncrona ExportarReglasDeMedición(string nombreDeArchivo, IEnumerable<ReglaDeMedición> reglasAExportar = null)
-        {
-            // A null argument exports all rules. An empty set returns null and creates no task.
-            reglasAExportar = reglasAExportar ?? ReglasDeMedición;
-            TareaAsíncrona tarea = null;
-
-            if (reglasAExportar.Any())
-            {
-                tarea = new TareaAsíncrona(this, TipoDeTareaAsíncrona.Exportación, new Task(() => Tarea_ExportaciónReglasDeMedición(reglasAExportar, nombreDeArchivo)),
-                                           string.Format(Resources.MAMBAlibrary_Tareas_Documento_ExportaciónDeReglasDeMedición, reglasAExportar.Count(),
-                                                         nombreDeArchivo), false, iteracionesTotales: reglasAExportar.Count());
-                InformaciónDeProgreso.InstanciaÚnicaDeInformaciónDeProgreso.AñadirTareaAsíncrona(tarea);
-            }
-
-            return tarea;
-        }
-        public TareaAsíncrona ImportarReglasDeMedición(string nombreDeArchivo)
-        {
-            TareaAsíncrona tarea = null;
-            byte[] matrizLeída = null;
-
-            // The file is read synchronously, before any task exists. If reading fails, a warning
-            // is logged, a status message is posted and null is returned.
-            if (Utilities.Clases.Modelos.Ayudantes.MétodosEstáticos.CargarMatrizBinariaDesdeArchivo(ref matrizLeída, new Uri(nombreDeArchivo)))
-            {
-                var contextoDeSincronización = SynchronizationContext.Current ?? new SynchronizationContext();
-                // The number of rules is unknown until the bytes are parsed, so progress starts at
-                // zero.
-                tarea = new TareaAsíncrona(this, TipoDeTareaAsíncrona.Exportación, Resources.MAMBAlibrary_Tareas_Documento_ImportaciónDeReglasDeMedición,
-                                           false, iteracionesTotales: 0) {Tarea = new Task(() => Tarea_ImportaciónReglasDeMedición(contextoDeSincronización, matrizLeída))};
-                InformaciónDeProgreso.InstanciaÚnicaDeInformaciónDeProgreso.AñadirTareaAsíncrona(tarea);
-            }
-            else
-            {
-                Registro.Warn(Resources.MAMBAlibrary_Logger_Documento_ErrorImportandoReglas);
-                InformaciónDeProgreso.InstanciaÚnicaDeInformaciónDeProgreso.PublicarMensajeEnBarraDeEstado(Resources.MAMBAlibrary_BarraDeEstado_Documento_ErrorImportandoReglas, 3000);
-            }
-
-            return tarea;
-        }
-        public TareaAsíncrona ExportarConjuntosDeSelección(string nombreDeArchivo, IEnumerable<ConjuntoDeSelección> conjuntosAExportar = null)
-        {
-            // A null argument exports all selection sets. An empty set returns null and creates no
-            // task.
-            conjuntosAExportar = conjuntosAExportar ?? ConjuntosDeSelección;
-            TareaAsíncrona tarea = null;
-
-            if (conjuntosAExportar.Any())
-            {
-                tarea = new TareaAsíncrona(this, TipoDeTareaAsíncrona.Exportación, new Task(() => Tarea_ExportaciónConjuntosDeSelección(conjuntosAExportar, nombreDeArchivo)),
-                                           string.Format(Resources.MAMBAlibrary_Tareas_Documento_ExportaciónDeConjuntosDeSelección, conjuntosAExportar.Count(),
-                                                         nombreDeArchivo), false, iteracionesTotales: conjuntosAExportar.Count());
-                InformaciónDeProgreso.InstanciaÚnicaDeInformaciónDeProgreso.AñadirTareaAsíncrona(tarea);
-            }
-
-            return tarea;
-        }
         #endregion
     }
 }

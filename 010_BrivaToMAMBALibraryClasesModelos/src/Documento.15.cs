@@ -267,58 +267,6 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
         }
 
         /// <summary>
-        /// Importa conjuntos de selección desde el documento especificado.
-        /// </summary>
-        /// <param name="cualquierRutaAlDocumento">Ruta de importación.</param>
-        public void ImportarConjuntosDeSelección(String cualquierRutaAlDocumento)
-        {
-            string documentoCompartido = cualquierRutaAlDocumento.AbrirMatrizBinariaComoTextoPlano();
-
-            // The progress task is started on the calling thread. Its total is set only once the
-            // file has been parsed.
-            TareaAsíncrona tareaDeProgreso = TareaAsíncrona.IniciarTarea();
-
-            Task.Run(() =>
-            {
-                ComprobarTiposDelDocumento(documentoCompartido);
-
-                bool loteComenzado = this.DeshacerRehacer.ComenzarLote(Resources.MAMBAlibrary_Mementor_Documento_ConjuntosDeSelecciónAñadidos, nameof(ImportarConjuntosDeSelección));
-
-                var conjuntosDeSelección = JsonConvert.DeserializeObject<IList<ConjuntoDeSelección>>(
-                  documentoCompartido,
-                       new JsonSerializerSettings
-                       {
-                           MaxDepth = null,
-                           ObjectCreationHandling = ObjectCreationHandling.Auto,
-                           PreserveReferencesHandling = PreserveReferencesHandling.All,
-                           ReferenceLoopHandling = ReferenceLoopHandling.Serialize,
-                           TypeNameHandling = TypeNameHandling.Auto,
-                       });
-
-                // Taken before adding so the message reports only the new sets. Example: 4 before
-                // and 6 after gives 2.
-                int conteoPrevioDeConjuntosDeSelección = this.ConjuntosDeSelección.Count;
-
-                // The total equals the number of sets in the file, even if fewer end up being
-                // added.
-                tareaDeProgreso.IteracionesTotales = conjuntosDeSelección.Count;
-
-                // No synchronization context is used here, so the sets are added on the pool
-                // thread.
-                this.AñadirConjuntoDeSelección(conjuntosDeSelección);
-
-                Logger.Info(string.Format(Resources.MAMBAlibrary_Logger_Documento_ConjuntosImportados, this.ConjuntosDeSelección.Count - conteoPrevioDeConjuntosDeSelección));
-
-                InformaciónDeProgreso.InstanciaÚnicaDeInformaciónDeProgreso.PublicarMensajeEnBarraDeEstado((this.ConjuntosDeSelección.Count - conteoPrevioDeConjuntosDeSelección) > 0 ? string.Format(Resources.MAMBAlibrary_BarraDeEstado_Documento_ConjuntosImportados, this.ConjuntosDeSelección.Count - conteoPrevioDeConjuntosDeSelección) : Resources.MAMBAlibrary_BarraDeEstado_Documento_ConjuntosNoImportados, 3000);
-
-                if (loteComenzado)
-                {
-                    this.DeshacerRehacer.FinalizarLote();
-                }
-            });
-        }
-
-        /// <summary>
         /// Comprueba que los tipos declarados en el documento pertenecen al modelo de MAMBA.
         /// </summary>
         /// <param name="documento">Contenido JSON del documento.</param>

@@ -56,13 +56,13 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
 				var tamañoDeHitosParametros =
 					100;
 				var tareaDiccionarioIfcExistentes = new TareaAsíncrona(
-					documentoAsociado: this,
+					documento: this,
 					tipoDeTarea: TipoDeTareaAsíncrona.ModelosBim,
 					descripción: string.Format(
 						Resources.MAMBAshared_Tareas_VistaModeloBase_CearDiccionarioDeElementosBim,
 						modelo.NombreDeArchivo),
-					puedeSerCancelable: true,
-					hitosTotales: modelo.ObtenerModeloNativo().NúmeroDeElementos);
+					mostrarBotónDeCancelación: true,
+					iteracionesTotales: modelo.ObtenerModeloNativo().NúmeroDeElementos);
 				tareaDiccionarioIfcExistentes.Tarea = new Task(
 					action: () =>
 					{
@@ -81,13 +81,13 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
 				{
 					var tarea =
 						new TareaAsíncrona(
-							documentoAsociado: this,
+							documento: this,
 							tipoDeTarea: TipoDeTareaAsíncrona.ModelosBim,
 							descripción: string.Format(
 								Resources.MAMBAshared_Tareas_Documento_AñadirParámetrosBim,
 								modelo.NombreDeArchivo),
-							puedeSerCancelable: true,
-							hitosTotales: ((int) Math.Floor(
+							mostrarBotónDeCancelación: true,
+							iteracionesTotales: ((int) Math.Floor(
 								d: (double) modelo.ObtenerModeloNativo().NúmeroDeElementos /
 								  (double) tamañoDeHitosParametros) + 1));
 					tarea.Tarea = new Task(

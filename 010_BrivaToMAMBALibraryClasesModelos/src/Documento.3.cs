@@ -189,7 +189,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
             if (NúmeroDeVersión.Major < 21 || (NúmeroDeVersión.Major == 21 && NúmeroDeVersión.Minor < 7) || (NúmeroDeVersión.Major == 21 && NúmeroDeVersión.Minor == 7 && NúmeroDeVersión.Build < 1)) {
                 DatosGenerales.AnularSuscripciónAEventos();
                 DatosGenerales.LíneasParamétricas.AddRange(DatosGenerales.pRh4kismgX);
-                DatosGenerales.RHxyESDH3q(default(StreamingContext));
+                DatosGenerales.AlDeserializar(default(StreamingContext));
                 foreach (Concepto conceptoParamétrico in Conceptos.ColecciónDeParamétricos) {
                     conceptoParamétrico.AnularSuscripciónAEventos();
                     conceptoParamétrico.LíneasParamétricas.AddRange(conceptoParamétrico.GBJUaVqBkS);

@@ -279,9 +279,9 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                         ColecciónObservableConcurrente<Persona> personasDeContacto = new ColecciónObservableConcurrente<Persona>();
 
                         // Hallar el tipo de filial:
-                        if (Constantes.Filiales.Tipos.Any(cualquierTipo => cualquierTipo.Key.ToString().Equals(datosDeFiliales[índice].FirstOrDefault())))
+                        if (Constantes.Filiales.Tipos.Any(cualquierTipo => cualquierTipo.Key.ToString().Equals(datosDeFiliales[índice].FirstOrDefault().ToString())))
                         {
-                            tipoDeFilial = Constantes.Filiales.Tipos.FirstOrDefault(cualquierTipo => cualquierTipo.Key.ToString().Equals(datosDeFiliales[índice].FirstOrDefault())).Key;
+                            tipoDeFilial = Constantes.Filiales.Tipos.FirstOrDefault(cualquierTipo => cualquierTipo.Key.ToString().Equals(datosDeFiliales[índice].FirstOrDefault().ToString())).Key;
                         }
 
                         // The fields at offsets 1 to 6 are passed in order as subname, address,
@@ -455,14 +455,11 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                         }
                     }
                 }
-                // Combined with the last branch's own trailing '\', this gives empty values before
-                // the '|'-less business part. The business data is therefore written inside the
-                // same backslash-separated field as the branches, not as a separate '|' field.
-                builder.Append("\\\\");
-                // E-mail is never written. Four backslashes leave empty slots between the tax ID
-                // and the web. A null Web writes nothing, because the null-conditional yields null
-                // and string concatenation treats it as empty.
-                builder.Append(Cif.Replace('\\', '?').Replace('|', '?') + "\\\\\\\\" + Web?.ToString());
+                // The branch field is closed and the business data (tax ID, web and e-mail) goes
+                // in its own '|' field, as ProcesarRegistroTipoE reads it. A null Web or Email
+                // writes nothing.
+                builder.Append("|");
+                builder.Append(Cif.Replace('\\', '?').Replace('|', '?') + "\\" + Web?.ToString() + "\\" + Email?.Replace('\\', '?').Replace('|', '?') + "\\|");
             }
             
             // Each record ends with the platform newline, so output differs between operating

@@ -12,6 +12,7 @@ using BrivaTo.MAMBA.Library.Interfaces;
 using System.ComponentModel.DataAnnotations;
 using System;
 using System.Linq;
+using System.Collections.Generic;
 
 /// <summary>
 ///     Esta clase representa una medición que es efectivamente aplicada a una unidad de obra, sea directamente si no
@@ -68,7 +69,7 @@ public partial class Medición : NotificaciónAVistas, ICertificable
 
                 // The partial measurement is recomputed from the new units before views are
                 // notified, so views read a consistent total.
-                RecalcularMedición();
+                ActualizarMediciónParcial();
                 this.Documento.SeHaModificado = true;
                 NotificarAVistaCambioEnLaPropiedad(nameof(Unidades));
                 this.Documento.ControladorDeRefresco.RefrescarControlesVisuales();
@@ -165,7 +166,7 @@ public partial class Medición : NotificaciónAVistas, ICertificable
 
                 // Recalculation must follow both the magnitude and the expression update, since
                 // either one can change the partial measurement.
-                RecalcularMedición();
+                ActualizarMediciónParcial();
                 this.Documento.SeHaModificado = true;
                 // Subscribers receive the value held before the change and the new one; the event
                 // fires before the batch is closed.
@@ -260,7 +261,7 @@ public partial class Medición : NotificaciónAVistas, ICertificable
                     this.expresión = expresiónLongitud;
                 }
 
-                RecalcularMedición();
+                ActualizarMediciónParcial();
                 this.Documento.SeHaModificado = true;
                 EventoDePropiedadModificada?.Invoke(this,
                     new ArgumentosDelEventoDeObjetoModificado(
@@ -351,7 +352,7 @@ public partial class Medición : NotificaciónAVistas, ICertificable
                     this.expresión = expresiónLongitud;
                 }
 
-                RecalcularMedición();
+                ActualizarMediciónParcial();
                 this.Documento.SeHaModificado = true;
                 EventoDePropiedadModificada?.Invoke(this,
                     new ArgumentosDelEventoDeObjetoModificado(
@@ -429,6 +430,18 @@ public partial class Medición : NotificaciónAVistas, ICertificable
                     : ProcedenciaDeMedición.Manual;
             }
         }
+    }
+
+    /// <summary>
+    /// Expresión de la línea a partir de sus magnitudes: las unidades (x) por cada magnitud con valor (b, c y d).
+    /// </summary>
+    private string CalcularExpresiónLongitud()
+    {
+        List<string> factores = new List<string> { MAMBAlibrary_Lógica_ReglasDeMedición_VariableX };
+        for (int i = 0; i < this.Magnitudes.Count; i++)
+            if (this.Magnitudes[i].HasValue)
+                factores.Add(((char)(i + 98)).ToString());
+        return string.Join("*", factores);
     }
 
     #endregion

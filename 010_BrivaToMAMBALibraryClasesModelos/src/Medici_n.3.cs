@@ -52,7 +52,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                 Documento.DeshacerRehacer.PropiedadModificada(this, () => ModeloBim,
                     string.Format(Resources.MAMBAlibrary_Mementor_Medición_ModeloBimCambiado,
                         DescomposiciónAsociada.ConceptoHijo.ValorDeCódigoAsociadoARótuloSeleccionado),
-                    DescomposiciónAsociada.ConceptoHijo.EsCapítulo ? nameof(Capítulo) : nameof(Partida));
+                    DescomposiciónAsociada.ConceptoHijo.EsCapítulo ? "Capítulo" : "Partida");
                 modeloBim = value;
                 Documento.SeHaModificado = true;
                 // Also notifies MedicionesHijas and ModeloBim, unlike the other setters, so the
@@ -96,7 +96,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                             ? Resources.MAMBAlibrary_General_Medición_Descongelada
                             : Resources.MAMBAlibrary_General_Medición_Congelada,
                         DescomposiciónAsociada.ConceptoHijo.ValorDeCódigoAsociadoARótuloSeleccionado),
-                    DescomposiciónAsociada.ConceptoHijo.EsCapítulo ? nameof(Capítulo) : nameof(Partida));
+                    DescomposiciónAsociada.ConceptoHijo.EsCapítulo ? "Capítulo" : "Partida");
                 congelada = value;
                 // While an undo/redo batch is running, the recursive recalculation from the first
                 // root decomposition is skipped. This avoids repeating it for every property
@@ -141,7 +141,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                 Documento.DeshacerRehacer.PropiedadModificada(this, () => TipoDelElementoBim,
                     string.Format(Resources.MAMBAlibrary_Mementor_Medición_TipoDelElementoBimCambiado,
                         DescomposiciónAsociada.ConceptoHijo.ValorDeCódigoAsociadoARótuloSeleccionado),
-                    DescomposiciónAsociada.ConceptoHijo.EsCapítulo ? nameof(Capítulo) : nameof(Partida));
+                    DescomposiciónAsociada.ConceptoHijo.EsCapítulo ? "Capítulo" : "Partida");
                 tipoDelElementoBim = value;
                 Documento.SeHaModificado = true;
                 NotificarAVistaCambioEnLaPropiedad(nameof(Documento.SeHaModificado));
@@ -180,7 +180,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                     string.Format(Resources.MAMBAlibrary_Mementor_Medición_NivelCambiado,
                         DescomposiciónAsociada.ConceptoHijo.ValorDeCódigoAsociadoARótuloSeleccionado, nivel,
                         value),
-                    DescomposiciónAsociada.ConceptoHijo.EsCapítulo ? nameof(Capítulo) : nameof(Partida));
+                    DescomposiciónAsociada.ConceptoHijo.EsCapítulo ? "Capítulo" : "Partida");
                 nivel = value;
                 Documento.SeHaModificado = true;
                 NotificarAVistaCambioEnLaPropiedad(nameof(Documento.SeHaModificado));
@@ -216,7 +216,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                     string.Format(Resources.MAMBAlibrary_Mementor_Medición_CotaDeNivelCambiada,
                         DescomposiciónAsociada.ConceptoHijo.ValorDeCódigoAsociadoARótuloSeleccionado,
                         cotaDeNivel, value),
-                    DescomposiciónAsociada.ConceptoHijo.EsCapítulo ? nameof(Capítulo) : nameof(Partida));
+                    DescomposiciónAsociada.ConceptoHijo.EsCapítulo ? "Capítulo" : "Partida");
                 cotaDeNivel = value;
                 Documento.SeHaModificado = true;
                 NotificarAVistaCambioEnLaPropiedad(nameof(Documento.SeHaModificado));
@@ -251,7 +251,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                 Documento.DeshacerRehacer.PropiedadModificada(this, () => CódigoDeHabitación,
                     string.Format(Resources.MAMBAlibrary_Mementor_Medición_CódigoDeHabitaciónCambiado,
                         DescomposiciónAsociada.ConceptoHijo.ValorDeCódigoAsociadoARótuloSeleccionado),
-                    DescomposiciónAsociada.ConceptoHijo.EsCapítulo ? nameof(Capítulo) : nameof(Partida));
+                    DescomposiciónAsociada.ConceptoHijo.EsCapítulo ? "Capítulo" : "Partida");
                 códigoDeHabitación = value;
                 Documento.SeHaModificado = true;
                 NotificarAVistaCambioEnLaPropiedad(nameof(Documento.SeHaModificado));
@@ -304,7 +304,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                 Documento.DeshacerRehacer.PropiedadModificada(this, () => GeneradaManualmente,
                     string.Format(Resources.MAMBAlibrary_Mementor_Medición_GeneradaManualmenteCambiado,
                         DescomposiciónAsociada.ConceptoHijo.ValorDeCódigoAsociadoARótuloSeleccionado),
-                    DescomposiciónAsociada.ConceptoHijo.EsCapítulo ? nameof(Capítulo) : nameof(Partida));
+                    DescomposiciónAsociada.ConceptoHijo.EsCapítulo ? "Capítulo" : "Partida");
                 generadaManualmente = value;
                 Documento.SeHaModificado = true;
                 NotificarAVistaCambioEnLaPropiedad(nameof(Documento.SeHaModificado));

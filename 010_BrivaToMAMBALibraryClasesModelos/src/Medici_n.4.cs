@@ -395,9 +395,9 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
 
             // ValoresCertificados is deserialized from JSON and is not null-checked here. Loaded
             // data must always contain this collection, or the subscription throws.
-            this.ValoresCertificados.CollectionChanged += this.AlCambiarElementosEnColecciónDeValoresCertificados;
-            this.IdentificadoresDeElementosBim.CollectionChanged += this.AlCambiarIdentificadoresDeElementoOHuecoBim;
-            this.IdentificadoresDeHuecosBim.CollectionChanged += this.AlCambiarIdentificadoresDeElementoOHuecoBim;
+            this.ValoresCertificados.CollectionChanged += this.ColecciónDeCertificables_CollectionChanged;
+            this.IdentificadoresDeElementosBim.CollectionChanged += this.IdentificadoresDeElementosBim_CollectionChanged;
+            this.IdentificadoresDeHuecosBim.CollectionChanged += this.IdentificadoresDeElementosBim_CollectionChanged;
         }
 
         /// <summary>

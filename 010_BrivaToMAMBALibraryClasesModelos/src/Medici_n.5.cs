@@ -33,6 +33,16 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
     /// </summary>
     /// <param name="sender">Objeto emisor.</param>
     /// <param name="e">Argumentos del evento.</param>
+    /// <summary>
+    /// Vuelve a calcular la medición parcial cuando cambian los decimales del documento.
+    /// </summary>
+    private void AlCambiarDecimales(object sender, ArgumentosDelEventoDeObjetoModificado e) => this.ActualizarMediciónParcial();
+
+    /// <summary>
+    /// Avisa a las vistas de que las magnitudes de la línea deben volver a leerse.
+    /// </summary>
+    private void CambiarValoresDeMagnitudesRecalculadas() => this.NotificarAVistaCambioEnLaPropiedad(nameof(this.Longitud), nameof(this.Latitud), nameof(this.Altura));
+
     private void Medición_CambioEnPropiedadObservada(object sender, ArgumentosDelEventoDeObjetoModificado e)
     {
       // Only edits to Unidades, Multiplicador, MediciónParcial or Expresión trigger recalculation.

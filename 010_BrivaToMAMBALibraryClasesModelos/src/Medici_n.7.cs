@@ -103,9 +103,9 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
             comentarioEjemplar = string.Empty;
             comentarioTipo = string.Empty;
             notas = string.Empty;
-            expresión = expresión;
+            this.expresión = expresión;
             multiplicador = decimal.One;
-            unidades = unidades;
+            this.unidades = unidades;
             // The incoming magnitudes are copied into a new observable collection, so the caller's
             // list is not held; missing ones are filled by the call below.
             Magnitudes = new ColecciónObservableConcurrente<decimal?> (magnitudes);
@@ -143,22 +143,22 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
             tipoDelElementoBim = nombreDelTipo;
             comentarioEjemplar = comentarioDeEjemplar;
             comentarioTipo = comentarioDeTipo;
-            notas = notas;
-            expresión = expresión;
-            multiplicador = multiplicador;
-            unidades = unidades;
+            this.notas = notas;
+            this.expresión = expresión;
+            this.multiplicador = multiplicador;
+            this.unidades = unidades;
             Magnitudes = new ColecciónObservableConcurrente<decimal?> (magnitudes);
-            nivel = nivel?.Nombre ?? string.Empty;
+            this.nivel = nivel?.Nombre ?? string.Empty;
             cotaDeNivel = nivel?.Elevación ?? -999m;
-            fase = fase;
-            opciónDeDiseño = opciónDeDiseño;
-            unidadRegistral = unidadRegistral;
-            códigoDeHabitación = códigoDeHabitación;
+            this.fase = fase;
+            this.opciónDeDiseño = opciónDeDiseño;
+            this.unidadRegistral = unidadRegistral;
+            this.códigoDeHabitación = códigoDeHabitación;
             IdentificadoresDeElementosBim = new ColecciónObservableConcurrente<string> (elementosBim.Select(cualquierElementoBim => cualquierElementoBim.Identificador));
             IdentificadoresDeHuecosBim = new ColecciónObservableConcurrente<string> ();
-            modeloBim = modeloBim;
+            this.modeloBim = modeloBim;
             congelada = false;
-            generadaManualmente = generadaManualmente;
+            this.generadaManualmente = generadaManualmente;
             ValoresCertificados = new ColecciónObservableConcurrente<ValorCertificado> ();
             ReglasQueLaGeneran = new List<ReglaDeMedición>();
 
@@ -172,11 +172,11 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
             desbloqueado = true;
             tipoDeMedición = tipo;
             notas = string.Empty;
-            expresión = expresión;
+            this.expresión = expresión;
             multiplicador = decimal.One;
-            unidades = unidades;
+            this.unidades = unidades;
             Magnitudes = new ColecciónObservableConcurrente<decimal?> (magnitudes);
-            modeloBim = modeloBim;
+            this.modeloBim = modeloBim;
             congelada = false;
             ValoresCertificados = new ColecciónObservableConcurrente<ValorCertificado> ();
 
@@ -213,7 +213,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                 unidadRegistral = default;
             }
 
-            generadaManualmente = generadaManualmente;
+            this.generadaManualmente = generadaManualmente;
             ReglasQueLaGeneran = new List<ReglaDeMedición>();
 
             AñadirMagnitudesSiFalta();
@@ -228,23 +228,23 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
             TipoDelElementoBim = nombreDelTipo;
             comentarioEjemplar = comentarioDeEjemplar;
             comentarioTipo = comentarioDeTipo;
-            notas = notas;
-            expresión = expresión;
-            multiplicador = multiplicador;
-            unidades = unidades;
+            this.notas = notas;
+            this.expresión = expresión;
+            this.multiplicador = multiplicador;
+            this.unidades = unidades;
             Magnitudes = new ColecciónObservableConcurrente<decimal?> (magnitudes);
-            nivel = nivel?.Nombre ?? string.Empty;
+            this.nivel = nivel?.Nombre ?? string.Empty;
             cotaDeNivel = nivel?.Elevación ?? -999m;
-            fase = fase;
-            opciónDeDiseño = opciónDeDiseño;
-            unidadRegistral = unidadRegistral;
-            códigoDeHabitación = códigoDeHabitación;
+            this.fase = fase;
+            this.opciónDeDiseño = opciónDeDiseño;
+            this.unidadRegistral = unidadRegistral;
+            this.códigoDeHabitación = códigoDeHabitación;
             IdentificadoresDeElementosBim = new ColecciónObservableConcurrente<string> ();
             // A null list of openings becomes an empty one so the collection is always created.
             IdentificadoresDeHuecosBim = new ColecciónObservableConcurrente<string> (huecosBim ?? new List<string> (default));
-            modeloBim = modeloBim;
+            this.modeloBim = modeloBim;
             congelada = false;
-            generadaManualmente = generadaManualmente;
+            this.generadaManualmente = generadaManualmente;
             ValoresCertificados = new ColecciónObservableConcurrente<ValorCertificado> ();
             ReglasQueLaGeneran = new List<ReglaDeMedición>();
 
@@ -260,22 +260,22 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
             TipoDelElementoBim = nombreDelTipo;
             comentarioEjemplar = comentarioDeEjemplar;
             comentarioTipo = comentarioDeTipo;
-            notas = notas;
-            expresión = expresión;
-            multiplicador = multiplicador;
-            unidades = unidades;
+            this.notas = notas;
+            this.expresión = expresión;
+            this.multiplicador = multiplicador;
+            this.unidades = unidades;
             Magnitudes = new ColecciónObservableConcurrente<decimal?> (magnitudes);
-            nivel = nivel?.Nombre ?? string.Empty;
+            this.nivel = nivel?.Nombre ?? string.Empty;
             cotaDeNivel = nivel?.Elevación ?? -999m;
-            fase = fase;
-            opciónDeDiseño = opciónDeDiseño;
-            unidadRegistral = unidadRegistral;
-            códigoDeHabitación = códigoDeHabitación;
+            this.fase = fase;
+            this.opciónDeDiseño = opciónDeDiseño;
+            this.unidadRegistral = unidadRegistral;
+            this.códigoDeHabitación = códigoDeHabitación;
             IdentificadoresDeElementosBim = new ColecciónObservableConcurrente<string> (idsDeElementosBim);
             IdentificadoresDeHuecosBim = new ColecciónObservableConcurrente<string> ();
-            modeloBim = modeloBim;
+            this.modeloBim = modeloBim;
             congelada = false;
-            generadaManualmente = generadaManualmente;
+            this.generadaManualmente = generadaManualmente;
             ValoresCertificados = new ColecciónObservableConcurrente<ValorCertificado> ();
             ReglasQueLaGeneran = new List<ReglaDeMedición>();
 
@@ -293,6 +293,27 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
         /// only the first character and throws on an empty string.
         /// </summary>
         private bool CondiciónParaAñadirMagnitud(string cualquierLetra) => Magnitudes.Count < cualquierLetra.First() - 97;
+
+        /// <summary>
+        /// Completa las magnitudes hasta las tres de la línea (b, c y d), añadiendo las que falten vacías.
+        /// </summary>
+        private void AñadirMagnitudesSiFalta()
+        {
+            if (Magnitudes is null)
+                Magnitudes = new ColecciónObservableConcurrente<decimal?>(new decimal?[0]);
+            foreach (string letra in new[] { "b", "c", "d" })
+                if (CondiciónParaAñadirMagnitud(letra))
+                    Magnitudes.Add(null);
+        }
+
+        /// <summary>
+        /// Crea vacía la colección de valores certificados si no la tiene.
+        /// </summary>
+        private void AñadirValoresCertificadosSiFalta(StreamingContext contexto)
+        {
+            if (ValoresCertificados is null)
+                ValoresCertificados = new ColecciónObservableConcurrente<ValorCertificado>(new ValorCertificado[0]);
+        }
 
         #endregion
 

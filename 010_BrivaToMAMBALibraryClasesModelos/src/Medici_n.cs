@@ -240,6 +240,23 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
         /// </summary>
         private static readonly Logger registrador = LogManager.GetCurrentClassLogger();
 
+        // Piezas del registro ~M del formato FIEBDC-3 que escribe GenerarRegistroTipoM.
+        private const string Medición_GenerarRegistroTipoM_SaltoDeLíneaTipoM = "~M|";
+        private const string Medición_GenerarRegistroTipoM_IdentificadorCapítulo = "#";
+        private const string Medición_GenerarRegistroTipoM_IdentificadorCapítuloRaiz = "##";
+        private const string Medición_GenerarRegistroTipoM_SeparadorCONPositionYRendimiento = "\\";
+        private const string Medición_GenerarRegistroTipoM_SeparadorPositionYRendimiento = "|";
+        private const string Medición_GenerarRegistroTipoM_Separador4 = "|";
+        private const string Medición_GenerarRegistroTipoM_SeparadorRendimientoYExpresión = "\\";
+        private const string Medición_GenerarRegistroTipoM_SeparadorEntreIdentificadoresDeElementoBim = "#";
+        private const string Medición_GenerarRegistroTipoM_SeparadorExpresiónYResultado = "\\";
+        private const string Medición_GenerarRegistroTipoM_SeparadorResultadoYLongitud = "\\";
+        private const string Medición_GenerarRegistroTipoM_SeparadorLongitudYLatitud = "\\";
+        private const string Medición_GenerarRegistroTipoM_SeparadorLatitudYAltura = "\\";
+        private const string Medición_GenerarRegistroTipoM_SeparadorAlturayConcepto = "\\|";
+        private const string Medición_GenerarRegistroTipoM_SaltoDeLínea = "|\r\n";
+        private const string Medición_SerializarDatosDeLibro_ExcepciónError = nameof(Medición);
+
         /// <summary>
         /// Nombres de las funciones del evaluador, que no cuentan como variables al validar una expresión.
         /// </summary>
@@ -536,7 +553,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                     expresión = valor;
                     // The total is recalculated right after the field changes and before the views
                     // are notified, so listeners read the new total.
-                    PropagarValorTotalCalculado();
+                    ActualizarMediciónParcial();
                     this.Documento.SeHaModificado = true;
                     this.NotificarAVistaCambioEnLaPropiedad(nameof(this.Expresión));
                     // The visual controls are refreshed in addition to the property notification,
@@ -590,7 +607,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                     multiplicador = value;
                     // The total is recalculated before the document is marked as modified and
                     // before views and listeners are notified, so they see the updated total.
-                    PropagarValorTotalCalculado();
+                    ActualizarMediciónParcial();
                     this.Documento.SeHaModificado = true;
                     this.NotificarAVistaCambioEnLaPropiedad(nameof(this.Multiplicador));
                     this.Documento.ControladorDeRefresco.RefrescarControlesVisuales();

@@ -216,7 +216,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
 			}
 		}
 
-		private void QuitarElementoDeSelección([NotNull] ElementoBim elementoBim)
+		internal void QuitarElementoDeSelección([NotNull] ElementoBim elementoBim)
 		{
 			ElementoBim elementoQuitado;
 			// Nested identifiers that are still selected in their own right keep their selected
@@ -256,7 +256,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
 		/// Each selected element of the model is removed one by one, so the nested-state rules of
 		/// removal still apply.
 		/// </summary>
-		private void QuitarModeloCompletoDeLaSelección([NotNull] MetadatosDeModeloBim modeloBim)
+		internal void QuitarModeloCompletoDeLaSelección([NotNull] MetadatosDeModeloBim modeloBim)
 		{
 			if (_selecciónDeModelos.ContainsKey(modeloBim))
 			{

@@ -253,7 +253,7 @@ namespace BrivaTo.MAMBA.Memento.Clases.Modelos {
         /// <param name="bloqueDeCódigo">El bloque de código con el código que se ejecutará.</param>
         /// <param name="descripción">La descripción del evento o evento en el Mementor.</param>
         /// <param name="rutaDelIcono">Ruta del ícono del evento o evento en la interfaz gráfica.</param>
-        public void Lote(Action bloqueDeCódigo, string descripción, string rutaDelIcono) {
+        public void Lote(Action bloqueDeCódigo, string descripción, string rutaDelIcono = null) {
             // When registration is off, the block is not executed at all.
             if (!this.SeEstánRegistrandoLosCambios) { return; }
             if (bloqueDeCódigo == null) { throw new ArgumentNullException(nameof(bloqueDeCódigo)); }
@@ -386,7 +386,7 @@ namespace BrivaTo.MAMBA.Memento.Clases.Modelos {
         /// <param name="descripción">Cadena que indica la descripción del evento (justificación, descripción, etc.).</param>
         /// <param name="rutaDelIcono">La ruta del ícono a mostrar para el evento en la GUI.</param>
         /// <param name="valorAnterior">El valor anterior de la propiedad modificada.</param>
-        public void PropiedadModificada<TProp>(object objetivo, Expression<Func<TProp>> selectorDePropiedad, string descripción, string rutaDelIcono, object valorAnterior = null) {
+        public void PropiedadModificada<TProp>(object objetivo, Expression<Func<TProp>> selectorDePropiedad, string descripción, string rutaDelIcono = null, object valorAnterior = null) {
             if (!this.SeEstánRegistrandoLosCambios) { return; }
             // The expression body must be a member access such as () => obj.Prop. Any other shape,
             // such as a conversion, makes this cast throw InvalidCastException.
@@ -401,7 +401,7 @@ namespace BrivaTo.MAMBA.Memento.Clases.Modelos {
         /// <param name="elemento">Elemento a añadir a la colección.</param>
         /// <param name="descripción">Descripción del evento.</param>
         /// <param name="rutaDeIcono">Ícnono del evento.</param>
-        public void AñadirElemento<T>(IList<T> colección, T elemento, string descripción, string rutaDeIcono) {
+        public void AñadirElemento<T>(IList<T> colección, T elemento, string descripción, string rutaDeIcono = null) {
             if (!this.SeEstánRegistrandoLosCambios) { return; }
             this.MarcarEvento(new OperaciónDeAdiciónDeElemento<T>(colección, elemento, descripción, rutaDeIcono));
         }
@@ -414,7 +414,7 @@ namespace BrivaTo.MAMBA.Memento.Clases.Modelos {
         /// <param name="elemento">Elemento a eliminar de la colección.</param>
         /// <param name="descripción">Descripción del evento.</param>
         /// <param name="rutaDelIcono">Ícono del evento.</param>
-        public void EliminarElemento<T>(IList<T> colección, T elemento, string descripción, string rutaDelIcono, int? índiceDelElemento = null) {
+        public void EliminarElemento<T>(IList<T> colección, T elemento, string descripción, string rutaDelIcono = null, int? índiceDelElemento = null) {
             if (!this.SeEstánRegistrandoLosCambios) { return; }
             this.MarcarEvento(new OperaciónDeEliminaciónDeElemento<T>(colección, elemento, descripción, rutaDelIcono, índiceDelElemento));
         }
@@ -427,7 +427,7 @@ namespace BrivaTo.MAMBA.Memento.Clases.Modelos {
         /// <param name="elemento">Elemento a ajustar en la colección.</param>
         /// <param name="descripción">Descripción del evento.</param>
         /// <param name="rutaDelIcono">Ícono del evento.</param>
-        public void CambiarÍndiceDeElemento<T>(IList<T> colección, T elemento, string descripción, string rutaDelIcono, int? índiceDelElemento = null) {
+        public void CambiarÍndiceDeElemento<T>(IList<T> colección, T elemento, string descripción, string rutaDelIcono = null, int? índiceDelElemento = null) {
             if (!this.SeEstánRegistrandoLosCambios) { return; }
             this.MarcarEvento(new OperaciónDeCambioDeÍndiceDeElemento<T>(colección, elemento, descripción, rutaDelIcono, índiceDelElemento));
         }
@@ -440,7 +440,7 @@ namespace BrivaTo.MAMBA.Memento.Clases.Modelos {
         /// </summary>
         /// <param name="descripción">Descripción del lote.</param>
         /// <param name="rutaDeIcono">Ruta del ícono del lote.</param>
-        public bool ComenzarLote(string descripción, string rutaDeIcono) {
+        public bool ComenzarLote(string descripción, string rutaDeIcono = null) {
             bool resultado;
             // The check and the start share one lock, so two callers cannot both open a batch. The
             // loser gets false instead of an exception.

@@ -1,52 +1,26 @@
-using System;
-using System.Linq;
+using System.IO;
 using System.Windows;
-using Syncfusion.Windows.Tools.Controls;
+using System.Windows.Input;
+using BrivaTo.MAMBA.Shared.Clases.Modelos;
 
 namespace BrivaTo.MAMBA.Shared.Clases.VistasModelo
 {
-	/// <summary>
-	/// Lo que la vista modelo base hace con las ventanas flotantes de los gestores de ventanas
-	/// acoplables.
-	/// </summary>
-	public partial class VistaModeloBase
-	{
-		/// <summary>
-		/// Tamaño mínimo, en unidades de WPF, de una ventana flotante.
-		/// </summary>
-		private const double TamañoMínimoDeVentanaFlotante = 150;
-
-		/// <summary>
-		/// Hace de la ventana principal la propietaria de toda ventana flotante que no tenga una, para
-		/// que se minimice, se restaure y quede por encima con ella.
-		/// </summary>
-		public static void ReasignaciónDePropietariosAVentanasFlotantes()
-		{
-			if (Application.Current == null)
-			{
-				return;
-			}
-			Window ventanaPrincipal = Application.Current.MainWindow;
-			foreach (NativeFloatWindow ventanaFlotante in Application.Current.Windows.OfType<NativeFloatWindow>().Where(ventana => ventana.Owner == null && ventana != ventanaPrincipal).ToList())
-			{
-				ventanaFlotante.Owner = ventanaPrincipal;
-			}
-		}
-
-		/// <summary>
-		/// Al pasar a flotar, la ventana del elemento toma al menos el tamaño mínimo y se devuelve
-		/// dentro de la pantalla virtual si quedó fuera de ella.
-		/// </summary>
-		public static void ComprobarTamañoYPosiciónDeVentanasFlotantes(FrameworkElement elemento, DockState nuevoEstado, DockState estadoAnterior)
-		{
-			if (nuevoEstado != DockState.Float || !(Window.GetWindow(elemento) is NativeFloatWindow ventanaFlotante))
-			{
-				return;
-			}
-			ventanaFlotante.Width = Math.Max(ventanaFlotante.ActualWidth, TamañoMínimoDeVentanaFlotante);
-			ventanaFlotante.Height = Math.Max(ventanaFlotante.ActualHeight, TamañoMínimoDeVentanaFlotante);
-			ventanaFlotante.Left = Math.Min(Math.Max(ventanaFlotante.Left, SystemParameters.VirtualScreenLeft), SystemParameters.VirtualScreenLeft + SystemParameters.VirtualScreenWidth - ventanaFlotante.Width);
-			ventanaFlotante.Top = Math.Min(Math.Max(ventanaFlotante.Top, SystemParameters.VirtualScreenTop), SystemParameters.VirtualScreenTop + SystemParameters.VirtualScreenHeight - ventanaFlotante.Height);
-		}
-	}
+    /// <summary>
+    /// Comandos de la vista-modelo que necesitan WPF.
+    /// </summary>
+    public partial class VistaModeloBase
+    {
+        /// <summary>
+        /// Guarda el documento activo como BC3 en la carpeta temporal y lo arrastra fuera de la aplicación desde el elemento del parámetro.
+        /// </summary>
+        public virtual ICommand ArrastrarBC3FueraDeLaAplicación => new ComandoDelegado(parámetroDelComando =>
+        {
+            if (HayUnDocumentoActivo && parámetroDelComando is DependencyObject origenDelArrastre)
+            {
+                string rutaDeArchivo = Path.Combine(Path.GetTempPath(), Path.ChangeExtension(Path.GetFileName(DocumentoActivo.RutaDeDocumento), ".bc3"));
+                if (DocumentoActivo.GuardarEnFormatoBC3(null, rutaDeArchivo: rutaDeArchivo))
+                    DragDrop.DoDragDrop(origenDelArrastre, new DataObject(DataFormats.FileDrop, new[] { rutaDeArchivo }), DragDropEffects.Copy);
+            }
+        });
+    }
 }

@@ -6,7 +6,9 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Input;
 using BrivaTo.MAMBA.Geoutility.Clases.Modelos;
+using BrivaTo.MAMBA.Library.Clases.Base;
 using BrivaTo.MAMBA.Library.Clases.Modelos;
+using BrivaTo.MAMBA.Library.Clases.Modelos.Aplicación;
 using BrivaTo.MAMBA.Library.Clases.Modelos.Constantes;
 using BrivaTo.MAMBA.Library.Interfaces;
 using BrivaTo.MAMBA.Shared.Clases.Modelos;
@@ -32,6 +34,11 @@ namespace BrivaTo.MAMBA.Shared.Clases.VistasModelo
             List<T> objetos = objetosDelParámetro.OfType<T>().ToList();
             return objetos.Any() ? objetos : (DocumentoActivo?.ObjetoSeleccionado ?? Enumerable.Empty<object>()).OfType<T>().ToList();
         }
+
+        /// <summary>
+        /// Objetos de la colección que llega como parámetro o, si no llega una, los de la selección del documento activo.
+        /// </summary>
+        protected List<object> ObjetosSeleccionados(object parámetroDelComando) => parámetroDelComando is IEnumerable colección && parámetroDelComando is not string ? colección.Cast<object>().ToList() : (DocumentoActivo?.ObjetoSeleccionado ?? Enumerable.Empty<object>()).ToList();
 
         protected T ObjetoDelComando<T>(object parámetroDelComando) where T : class => ObjetosDelComando<T>(parámetroDelComando).FirstOrDefault();
 
@@ -119,14 +126,14 @@ namespace BrivaTo.MAMBA.Shared.Clases.VistasModelo
 
         public virtual ICommand VaciarPortapapeles => new ComandoDelegado(parámetroDelComando => { EscribirEnPortapapeles(string.Empty); EstadoDeLaAplicación.PublicarMensajeEnBarraDeEstado(Resources.MAMBAshared_BarraDeEstado_VistaModeloBase_PortapapelesBorrado, 3000); });
 
-        public virtual ICommand CopiarAlPortapapeles => new ComandoDelegado(parámetroDelComando => { if (HayUnDocumentoActivo) EscribirEnPortapapeles(DocumentoActivo.ConvertirObjetoSeleccionadoACadena(true, false, ObjetosDelComando<object>(parámetroDelComando))); });
+        public virtual ICommand CopiarAlPortapapeles => new ComandoDelegado(parámetroDelComando => { if (HayUnDocumentoActivo) EscribirEnPortapapeles(DocumentoActivo.ConvertirObjetoSeleccionadoACadena(true, false, ObjetosSeleccionados(parámetroDelComando))); });
 
-        public virtual ICommand CortarAlPortapapeles => new ComandoDelegado(parámetroDelComando => { if (HayUnDocumentoActivo) { List<object> objetos = ObjetosDelComando<object>(parámetroDelComando); EscribirEnPortapapeles(DocumentoActivo.ConvertirObjetoSeleccionadoACadena(true, false, objetos)); DocumentoActivo.EliminarObjetos(objetos); } });
+        public virtual ICommand CortarAlPortapapeles => new ComandoDelegado(parámetroDelComando => { if (HayUnDocumentoActivo) { List<object> objetos = ObjetosSeleccionados(parámetroDelComando); EscribirEnPortapapeles(DocumentoActivo.ConvertirObjetoSeleccionadoACadena(true, false, objetos)); DocumentoActivo.EliminarObjetos(objetos); } });
 
         /// <summary>
         /// Copia la selección junto con la estructura de capítulos que la contiene.
         /// </summary>
-        public virtual ICommand CopiadoInteligente => new ComandoDelegado(parámetroDelComando => { if (HayUnDocumentoActivo) EscribirEnPortapapeles(DocumentoActivo.ConvertirObjetoSeleccionadoACadena(true, true, ObjetosDelComando<object>(parámetroDelComando))); });
+        public virtual ICommand CopiadoInteligente => new ComandoDelegado(parámetroDelComando => { if (HayUnDocumentoActivo) EscribirEnPortapapeles(DocumentoActivo.ConvertirObjetoSeleccionadoACadena(true, true, ObjetosSeleccionados(parámetroDelComando))); });
 
         public virtual ICommand PegarDesdePortapapeles => new ComandoDelegado(parámetroDelComando => { string contenido = LeerPortapapeles(); if (HayUnDocumentoActivo && !string.IsNullOrEmpty(contenido)) DocumentoActivo.PegarContenidoDelPortapapeles(contenido); });
 
@@ -180,7 +187,7 @@ namespace BrivaTo.MAMBA.Shared.Clases.VistasModelo
 
         public virtual ICommand DuplicarConcepto => new ComandoDelegado(parámetroDelComando => DocumentoActivo?.DuplicarDescomposiciones(ObjetosDelComando<Descomposición>(parámetroDelComando), false));
 
-        public virtual ICommand EliminarObjetos => new ComandoDelegado(parámetroDelComando => { List<object> objetos = ObjetosDelComando<object>(parámetroDelComando); if (HayUnDocumentoActivo && objetos.Any()) DocumentoActivo.EliminarObjetos(objetos); });
+        public virtual ICommand EliminarObjetos => new ComandoDelegado(parámetroDelComando => { List<object> objetos = ObjetosSeleccionados(parámetroDelComando); if (HayUnDocumentoActivo && objetos.Any()) DocumentoActivo.EliminarObjetos(objetos); });
 
         public virtual ICommand PurgarDescomposicionesSinRendimiento => new ComandoDelegado(parámetroDelComando => { if (HayUnDocumentoActivo) { int purgados = DocumentoActivo.Conceptos.PurgarDescompuestosSinRendimiento(); EstadoDeLaAplicación.PublicarMensajeEnBarraDeEstado(purgados > 0 ? string.Format(Resources.MAMBAshared_BarraDeEstado_VistaModeloBase_ConceptosDescompuestosSinRendimientoVaciados, purgados) : Resources.MAMBAshared_BarraDeEstado_VistaModeloBase_SinConceptosDescompuestosSinRendimiento, 3000); } });
 
@@ -210,7 +217,7 @@ namespace BrivaTo.MAMBA.Shared.Clases.VistasModelo
 
         public virtual ICommand AñadirClave => new ComandoDelegado(parámetroDelComando => ConceptoDelComando(parámetroDelComando)?.AñadirClave(parámetroDelComando as string));
 
-        public virtual ICommand EliminarClave => new ComandoDelegado(parámetroDelComando => { foreach (Clave clave in ObjetosDelComando<Clave>(parámetroDelComando)) ConceptoDelComando(null)?.EliminarClave(clave); });
+        public virtual ICommand EliminarClave => new ComandoDelegado(parámetroDelComando => { foreach (Clave clave in ObjetosDelComando<Clave>(parámetroDelComando)) clave.Concepto.EliminarClave(clave); });
 
         public virtual ICommand VaciarClaves => new ComandoDelegado(parámetroDelComando => ConceptoDelComando(parámetroDelComando)?.VaciarClaves());
 
@@ -242,13 +249,13 @@ namespace BrivaTo.MAMBA.Shared.Clases.VistasModelo
 
         public virtual ICommand AñadirSecciónDePliego => new ComandoDelegado(parámetroDelComando => { if (HayUnDocumentoActivo && (parámetroDelComando as TipoDePliego ?? DocumentoActivo.DatosGenerales.TiposDePliego.FirstOrDefault()) is TipoDePliego tipoDePliego) ConceptoDelComando(null)?.AñadirSecciónDePliego(tipoDePliego, string.Empty); });
 
-        public virtual ICommand EliminarSecciónDePliego => new ComandoDelegado(parámetroDelComando => ConceptoDelComando(null)?.EliminarSecciónDePliego(ObjetosDelComando<SecciónDePliego>(parámetroDelComando)));
+        public virtual ICommand EliminarSecciónDePliego => new ComandoDelegado(parámetroDelComando => { foreach (SecciónDePliego sección in ObjetosDelComando<SecciónDePliego>(parámetroDelComando)) sección.Concepto.EliminarSecciónDePliego(sección); });
 
         public virtual ICommand VaciarSeccionesDePliego => new ComandoDelegado(parámetroDelComando => ConceptoDelComando(parámetroDelComando)?.VaciarSeccionesDePliego(contextoDeLaIU));
 
         public virtual ICommand AñadirParDeDatosDeInformaciónTécnica => new ComandoDelegado(parámetroDelComando => { if (ObjetoDelComando<InformaciónTécnica>(parámetroDelComando) is InformaciónTécnica informaciónTécnica) ConceptoDelComando(null)?.AñadirParDeInformaciónTécnica(informaciónTécnica, null); else if (parámetroDelComando is string códigoIT) ConceptoDelComando(null)?.AñadirParDeInformaciónTécnica(códigoIT, null); });
 
-        public virtual ICommand EliminarParDeDatosDeInformaciónTécnica => new ComandoDelegado(parámetroDelComando => { foreach (ParDeInformaciónTécnica par in ObjetosDelComando<ParDeInformaciónTécnica>(parámetroDelComando)) ConceptoDelComando(null)?.EliminarParDeInformaciónTécnica(par); });
+        public virtual ICommand EliminarParDeDatosDeInformaciónTécnica => new ComandoDelegado(parámetroDelComando => { foreach (ParDeInformaciónTécnica par in ObjetosDelComando<ParDeInformaciónTécnica>(parámetroDelComando)) par.Concepto.EliminarParDeInformaciónTécnica(par); });
 
         public virtual ICommand VaciarParesDeDatosDeInformacionesTécnicas => new ComandoDelegado(parámetroDelComando => ConceptoDelComando(parámetroDelComando)?.VaciarParesDeInformaciónTécnica(contextoDeLaIU));
 
@@ -446,7 +453,7 @@ namespace BrivaTo.MAMBA.Shared.Clases.VistasModelo
         /// <summary>
         /// Copia al documento las reglas que trae el parámetro (las de la aplicación) o, sin ellas, añade una regla nueva.
         /// </summary>
-        public virtual ICommand AñadirReglaDeMediciónADocumento => new ComandoDelegado(parámetroDelComando => { if (!HayUnDocumentoActivo) return; List<ReglaDeMedición> reglas = (parámetroDelComando is IEnumerable colección && parámetroDelComando is not string ? colección.Cast<object>() : new[] { parámetroDelComando }).OfType<ReglaDeMedición>().ToList(); if (reglas.Any()) DocumentoActivo.AñadirReglaDeMedición(reglas); else DocumentoActivo.AñadirReglaDeMedición(new ReglaDeMedición(DocumentoActivo, DocumentoActivo.GenerarCódigoDeMetadatos(), parámetroDelComando as string ?? string.Empty)); });
+        public virtual ICommand AñadirReglaDeMediciónADocumento => new ComandoDelegado(parámetroDelComando => { if (!HayUnDocumentoActivo) return; List<ReglaDeMedición> reglas = (parámetroDelComando is IEnumerable colección && parámetroDelComando is not string ? colección.Cast<object>() : new[] { parámetroDelComando }).OfType<ReglaDeMedición>().ToList(); if (reglas.Any()) DocumentoActivo.AñadirReglaDeMedición(reglas); else DocumentoActivo.AñadirReglaDeMedición(new ReglaDeMedición(DocumentoActivo, Código.GenerarCódigo(), parámetroDelComando as string ?? string.Empty)); });
 
         public virtual ICommand DuplicarReglaDeMediciónDeDocumento => new ComandoDelegado(parámetroDelComando => { foreach (ReglaDeMedición regla in ObjetosDelComando<ReglaDeMedición>(parámetroDelComando)) DocumentoActivo.DuplicarReglaDeMedición(regla); });
 
@@ -454,7 +461,7 @@ namespace BrivaTo.MAMBA.Shared.Clases.VistasModelo
 
         public virtual ICommand VaciarReglasDeMediciónDeDocumento => new ComandoDelegado(parámetroDelComando => DocumentoActivo?.VaciarReglasDeMedición());
 
-        public virtual ICommand ExportarReglasDeMediciónDeDocumento => new ComandoDelegado(parámetroDelComando => { if (HayUnDocumentoActivo && RutaDelComando(parámetroDelComando) is string ruta) DocumentoActivo.ExportarReglasDeMedición(ruta, null); });
+        public virtual ICommand ExportarReglasDeMediciónDeDocumento => new ComandoDelegado(parámetroDelComando => { if (HayUnDocumentoActivo && RutaDelComando(parámetroDelComando) is string ruta) DocumentoActivo.ExportarReglasDeMedición(ruta); });
 
         public virtual ICommand ImportarReglasDeMediciónEnDocumento => new ComandoDelegado(parámetroDelComando => { if (HayUnDocumentoActivo && RutaDelComando(parámetroDelComando) is string ruta && File.Exists(ruta)) DocumentoActivo.ImportarReglasDeMedición(ruta); });
 
@@ -503,7 +510,7 @@ namespace BrivaTo.MAMBA.Shared.Clases.VistasModelo
         /// </summary>
         public virtual ICommand GenerarMetadatosDeRutaAPartirDeCapítulos => new ComandoDelegado(parámetroDelComando => DocumentoActivo?.GenerarMetadatosDeRutaDesdeEstructuraDeCapítulosDeOtroDocumento(parámetroDelComando as Documento ?? DocumentoActivo));
 
-        public virtual ICommand AñadirConjuntoDeSelecciónADocumento => new ComandoDelegado(parámetroDelComando => { if (HayUnDocumentoActivo) DocumentoActivo.AñadirConjuntoDeSelección(new ConjuntoDeSelección(DocumentoActivo, DocumentoActivo.GenerarCódigoDeMetadatos(), parámetroDelComando as string ?? string.Empty)); });
+        public virtual ICommand AñadirConjuntoDeSelecciónADocumento => new ComandoDelegado(parámetroDelComando => { if (HayUnDocumentoActivo) DocumentoActivo.AñadirConjuntoDeSelección(new ConjuntoDeSelección(DocumentoActivo, Código.GenerarCódigo(), parámetroDelComando as string ?? string.Empty)); });
 
         public virtual ICommand DuplicarConjuntoDeSelecciónDeDocumento => new ComandoDelegado(parámetroDelComando => { foreach (ConjuntoDeSelección conjunto in ObjetosDelComando<ConjuntoDeSelección>(parámetroDelComando)) DocumentoActivo.DuplicarConjuntoDeSelección(conjunto); });
 
@@ -511,7 +518,7 @@ namespace BrivaTo.MAMBA.Shared.Clases.VistasModelo
 
         public virtual ICommand VaciarConjuntosDeSelecciónDeDocumento => new ComandoDelegado(parámetroDelComando => DocumentoActivo?.VaciarConjuntosDeSelección());
 
-        public virtual ICommand ExportarConjuntosDeSelecciónDeDocumento => new ComandoDelegado(parámetroDelComando => { if (HayUnDocumentoActivo && RutaDelComando(parámetroDelComando) is string ruta) DocumentoActivo.ExportarConjuntosDeSelección(ruta, null); });
+        public virtual ICommand ExportarConjuntosDeSelecciónDeDocumento => new ComandoDelegado(parámetroDelComando => { if (HayUnDocumentoActivo && RutaDelComando(parámetroDelComando) is string ruta) DocumentoActivo.ExportarConjuntosDeSelección(ruta); });
 
         public virtual ICommand ImportarConjuntosDeSelecciónEnDocumento => new ComandoDelegado(parámetroDelComando => { if (HayUnDocumentoActivo && RutaDelComando(parámetroDelComando) is string ruta && File.Exists(ruta)) DocumentoActivo.ImportarConjuntosDeSelección(ruta); });
 

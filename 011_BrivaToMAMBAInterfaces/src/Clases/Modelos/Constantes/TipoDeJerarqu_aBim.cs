@@ -12,6 +12,10 @@ namespace BrivaTo.MAMBA.Interfaces.Clases.Modelos.Constantes
         Espacio,
         ElementoConstructivo,
         Hueco,
-        Material
+        Material,
+        Archivo,
+        Generador,
+        Entidad,
+        Otro
     }
 }

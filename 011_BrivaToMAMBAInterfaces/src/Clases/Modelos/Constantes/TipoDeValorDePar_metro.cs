@@ -12,6 +12,9 @@ namespace BrivaTo.MAMBA.Interfaces.Clases.Modelos.Constantes
         Peso      = 4,
         Texto     = 5,
         Unidades  = 6,
-        Volumen   = 7
+        Volumen   = 7,
+        RealPositivo,
+        EnteroPositivo,
+        Lista
     }
 }

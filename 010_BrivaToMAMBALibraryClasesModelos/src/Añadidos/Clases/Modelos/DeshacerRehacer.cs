@@ -1,0 +1,16 @@
+using System.Collections.Generic;
+
+namespace BrivaTo.MAMBA.Library.Clases.Modelos
+{
+    /// <summary>
+    /// Datos comunes del historial de deshacer/rehacer de los documentos.
+    /// </summary>
+    public static class DeshacerRehacer
+    {
+        /// <summary>
+        /// Propiedades que no se registran en los mementos de cambio entre documentos: el documento al que
+        /// pertenece un objeto y la marca de documento modificado.
+        /// </summary>
+        public static IList<string> ListaDePropiedadesIgnoradasParaMementos { get; } = new List<string> { nameof(Documento), nameof(Documento.SeHaModificado) };
+    }
+}
