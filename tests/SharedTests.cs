@@ -75,7 +75,7 @@ namespace BrivaTo.MAMBA.Tests
         {
             string ruta = AlmacenamientoMamba.InstanciaÚnica.ObtenerRutaDeArchivo("SaveData/ConfiguraciónDeVista", AlmacenamientoMamba.TipoDeDatosAlmacén.Configuración);
             Directory.CreateDirectory(Path.GetDirectoryName(ruta));
-            File.WriteAllText(ruta, "{\"TamañoDeFuente\":20.0,\"NegritaEnCapítulos\":false,\"ColorDeFondoDeCapítulos\":\"255, 1, 2, 3\"}");
+            Assert.True(AlmacenamientoMamba.InstanciaÚnica.GuardarContenidoEnArchivo("SaveData/ConfiguraciónDeVista", "{\"TamañoDeFuente\":20.0,\"NegritaEnCapítulos\":false,\"ColorDeFondoDeCapítulos\":\"255, 1, 2, 3\"}", AlmacenamientoMamba.TipoDeDatosAlmacén.Configuración));
             var configuración = ConfiguraciónDeVista.InstanciaÚnicaDeConfiguración;
             try
             {

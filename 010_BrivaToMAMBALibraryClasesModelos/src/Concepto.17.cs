@@ -248,7 +248,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
         {
             // A code already present in the pairs is never offered again, so each technical data
             // code appears at most once.
-            if (ParesDeDatosDeInformaciónTécnica.Any(itNuevo => itNuevo.CódigoIT.Equals(itEnLista.CódigoIT)))
+            if (ParesDeDatosDeInformaciónTécnica.Any(itNuevo => itNuevo.InformaciónTécnica.CódigoIT.Equals(itEnLista.CódigoIT)))
                 return false;
 
             // Each known code is restricted to concept kinds: IT-01 only to simple concepts other

@@ -304,11 +304,11 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos {
             if (!_Tipo.Equals("Coste_indirecto") &&
                 !Tipo.Equals("Nivel") &&
                 !Tipo.Equals("Coste_directo_complementario")) {
-              EliminarParDeInformaciónTécnica(ParesDeDatosDeInformaciónTécnica.FirstOrDefault(pdit => pdit.Concepto == "Obra"));
-              EliminarParDeInformaciónTécnica(ParesDeDatosDeInformaciónTécnica.FirstOrDefault(pdit => pdit.Concepto == "Pliego"));
-              EliminarParDeInformaciónTécnica(ParesDeDatosDeInformaciónTécnica.FirstOrDefault(pdit => pdit.Concepto == "RI"));
-              EliminarParDeInformaciónTécnica(ParesDeDatosDeInformaciónTécnica.FirstOrDefault(pdit => pdit.Concepto == "Urbanización"));
-              EliminarParDeInformaciónTécnica(ParesDeDatosDeInformaciónTécnica.FirstOrDefault(pdit => pdit.Concepto == "Paisaje"));
+              EliminarParDeInformaciónTécnica(ParesDeDatosDeInformaciónTécnica.FirstOrDefault(pdit => pdit.InformaciónTécnica.CódigoIT == "Obra"));
+              EliminarParDeInformaciónTécnica(ParesDeDatosDeInformaciónTécnica.FirstOrDefault(pdit => pdit.InformaciónTécnica.CódigoIT == "Pliego"));
+              EliminarParDeInformaciónTécnica(ParesDeDatosDeInformaciónTécnica.FirstOrDefault(pdit => pdit.InformaciónTécnica.CódigoIT == "RI"));
+              EliminarParDeInformaciónTécnica(ParesDeDatosDeInformaciónTécnica.FirstOrDefault(pdit => pdit.InformaciónTécnica.CódigoIT == "Urbanización"));
+              EliminarParDeInformaciónTécnica(ParesDeDatosDeInformaciónTécnica.FirstOrDefault(pdit => pdit.InformaciónTécnica.CódigoIT == "Paisaje"));
             }
           }
 

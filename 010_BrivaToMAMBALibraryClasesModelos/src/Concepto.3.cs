@@ -222,7 +222,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
         /// </summary>
         [JsonIgnore]
         [Browsable(false)]
-        public IEnumerable<InformaciónTécnica> InformacionesTécnicasDisponibles => Documento.DatosGenerales.InformacionesTécnicas.Where(x => ParesDeDatosDeInformaciónTécnica.All(y => y.IdentificadorDeInformaciónTécnica != x.Identificador));
+        public IEnumerable<InformaciónTécnica> InformacionesTécnicasDisponibles => Documento.DatosGenerales.InformacionesTécnicas.Where(x => ParesDeDatosDeInformaciónTécnica.All(y => y.InformaciónTécnica.CódigoIT != x.CódigoIT));
 
         /// <summary>
         /// Gets or sets las informaciones técnicas.
@@ -260,7 +260,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                 // to the underlying technical pair are not picked up by this getter.
                 if (_Ubicaciones == null)
                 {
-                    ParDeInformaciónTécnica paresDeInformaciónTécnica = ParesDeDatosDeInformaciónTécnica.FirstOrDefault(x => x.IdentificadorDeInformaciónTécnica == TcadenaDeUbicacionesEnCertificaciones);
+                    ParDeInformaciónTécnica paresDeInformaciónTécnica = ParesDeDatosDeInformaciónTécnica.FirstOrDefault(x => x.InformaciónTécnica.CódigoIT == Constantes.Constantes.TTitulo);
 
                     // Only simple or root concepts that carry the certification-locations pair get
                     // their locations from stored data. Any other concept always gets an empty
@@ -272,7 +272,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                             // An empty stored value gives an empty collection without decrypting.
                             // Otherwise the value is decrypted with TTitulo and then parsed as
                             // JSON.
-                            _Ubicaciones = String.IsNullOrEmpty(paresDeInformaciónTécnica.Valor.ToString()) ? new ColecciónObservableConcurrente<Ubicación>() : Newtonsoft.Json.JsonConvert.DeserializeObject<ColecciónObservableConcurrente<Ubicación>>(Encriptación.Desencriptar(paresDeInformaciónTécnica.Valor.ToString(), TTitulo));
+                            _Ubicaciones = String.IsNullOrEmpty(paresDeInformaciónTécnica.Valor.ToString()) ? new ColecciónObservableConcurrente<Ubicación>() : Newtonsoft.Json.JsonConvert.DeserializeObject<ColecciónObservableConcurrente<Ubicación>>(Encriptación.DesencriptarCadena(paresDeInformaciónTécnica.Valor.ToString(), Constantes.Constantes.TTitulo));
                         }
                         catch (Exception ex)
                         {
@@ -296,7 +296,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                 // information, and the type is one of the three listed.
                 if (EsSimple && _Desbloqueado)
                 {
-                    if (Documento?.DatosGenerales?.InformacionesTécnicas.Any(x => x.Identificador == TcadenaDeUbicacionesEnCertificaciones) ?? false)
+                    if (Documento?.DatosGenerales?.InformacionesTécnicas.Any(x => x.CódigoIT == Constantes.Constantes.TTitulo) ?? false)
                     {
                         if (Tipo == TSimple || Tipo == TRaíz || Tipo == TCapítulo)
                         {

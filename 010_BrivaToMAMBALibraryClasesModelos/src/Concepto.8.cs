@@ -8,10 +8,8 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
     using BrivaTo.MAMBA.Library.Clases.Modelos.Ayudantes;
     using BrivaTo.MAMBA.Library.Clases.Modelos.Constantes;
     using BrivaTo.MAMBA.Library.Interfaces;
-    using BrivaTo.MAMBA.Memento.Clases.Memento;
     using BrivaTo.MAMBA.Utilities.Clases.Modelos.Atributos;
     using BrivaTo.MAMBA.Utilities.Clases.Modelos.Base;
-    using BrivaTo.MAMBA.Utilities.Interfaces.MVVM;
     using Newtonsoft.Json;
     using Newtonsoft.Json.Linq;
     using NLog;

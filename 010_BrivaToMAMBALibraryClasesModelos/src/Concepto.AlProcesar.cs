@@ -208,7 +208,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                                     }
                                     else if (Regex.IsMatch(sentenciaParamétrica.Valor, @"^SUSTITUCIÓN\\(CA\(SIGLA\)){1}$") || Regex.IsMatch(sentenciaParamétrica.Valor, @"^SUSTITUCIÓN\\(EMPRESA_AUTORA_DEL_PROYECTO){1}$"))
                                     {
-                                        this.ConceptoDerivado.EmpresaAutoraDelProyecto = this.Documento.Entidades.FirstOrDefault(cualquierEntidad => cualquierEntidad.Código.Equals(valor));
+                                        this.ConceptoDerivado.Entidad = this.Documento.Entidades.FirstOrDefault(cualquierEntidad => cualquierEntidad.Código.Equals(valor));
                                     }
                                     else if (Regex.IsMatch(sentenciaParamétrica.Valor, @"^SUSTITUCIÓN\\(CLAVE){1}$") || Regex.IsMatch(sentenciaParamétrica.Valor, @"^SUSTITUCIÓN\\(CLAVES){1}$"))
                                     {

@@ -244,7 +244,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
         [JsonIgnore]
         [DisponibilidadEnExportación(TipoDeValorMamba.Booleano, new[] { TiposDeObjetoDeOrdenDeIteración.Todos })]
         [NombreAMostrar(nameof(Resources.MAMBAlibrary_Atributos_Concepto_EsParamétricoTexto))]
-        public bool EsParamétrico => !EsCapítulo && this.Códigos.All(código => !string.IsNullOrWhiteSpace(código.Expresión));
+        public bool EsParamétrico => !EsCapítulo && this.Códigos.All(código => !string.IsNullOrWhiteSpace(código.Valor));
 
         /// <summary>
         /// Indica si este concepto es simple.
@@ -253,7 +253,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
         [NombreAMostrar(nameof(Resources.MAMBAlibrary_Atributos_Concepto_EsSimpleTexto))]
         [JsonIgnore]
         [DisponibilidadEnExportación(TipoDeValorMamba.Booleano, new[] { TiposDeObjetoDeOrdenDeIteración.Todos })]
-        public bool EsSimple => !EsCapítulo && (!(EsParamétrico || this.Descomposición.Any(_ => _.Cantidad > 0)) || this.SentenciasParamétricas.Any(_ => string.IsNullOrEmpty(_.Expresión)));
+        public bool EsSimple => !EsCapítulo && (!(EsParamétrico || this.Descomposición.Any(_ => _.Cantidad > 0)) || this.SentenciasParamétricas.Any(_ => string.IsNullOrEmpty(_.Valor)));
 
         /// <summary>
         /// Indica si este concepto es auxliar.

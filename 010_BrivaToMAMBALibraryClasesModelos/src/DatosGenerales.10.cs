@@ -102,7 +102,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                 }
                 catch (Exception excepción)
                 {
-                    LoggerClassic.InstanciaÚnicaDeLoggerClassic.Logger.Error(new LogEventInfo { Message = string.Format(Resources.MAMBAlibrary_Logger_CualquierClase_ExcepciónEnMétodo, nameof(AgregarRótuloDeCódigos)), Properties = { { nameof(excepción), excepción } } });
+                    Logg.Error(new LogEventInfo { Message = string.Format(Resources.MAMBAlibrary_Logger_CualquierClase_ExcepciónEnMétodo, nameof(AgregarRótuloDeCódigos)), Properties = { { nameof(excepción), excepción } } });
                     throw;
                 }
                 finally
@@ -214,7 +214,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
             }
             catch (Exception excepción)
             {
-                LoggerClassic.InstanciaÚnicaDeLoggerClassic.Logger.Error(new LogEventInfo { Message = string.Format(Resources.MAMBAlibrary_Logger_CualquierClase_ExcepciónEnMétodo, nameof(EliminarRótuloDeCódigos)), Properties = { { nameof(excepción), excepción } } });
+                Logg.Error(new LogEventInfo { Message = string.Format(Resources.MAMBAlibrary_Logger_CualquierClase_ExcepciónEnMétodo, nameof(EliminarRótuloDeCódigos)), Properties = { { nameof(excepción), excepción } } });
                 throw;
             }
             finally
@@ -328,7 +328,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
             }
             catch (Exception excepción)
             {
-                LoggerClassic.InstanciaÚnicaDeLoggerClassic.Logger.Error(new LogEventInfo { Message = string.Format(Resources.MAMBAlibrary_Logger_CualquierClase_ExcepciónEnMétodo, nameof(VaciarRótulosDeCódigos)), Properties = { { nameof(excepción), excepción } } });
+                Logg.Error(new LogEventInfo { Message = string.Format(Resources.MAMBAlibrary_Logger_CualquierClase_ExcepciónEnMétodo, nameof(VaciarRótulosDeCódigos)), Properties = { { nameof(excepción), excepción } } });
                 throw;
             }
             finally
@@ -396,7 +396,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                 }
                 catch (Exception excepción)
                 {
-                    LoggerClassic.InstanciaÚnicaDeLoggerClassic.Logger.Error(new LogEventInfo { Message = string.Format(Resources.MAMBAlibrary_Logger_CualquierClase_ExcepciónEnMétodo, nameof(AgregarRótuloDeIdentificación)), Properties = { { nameof(excepción), excepción } } });
+                    Logg.Error(new LogEventInfo { Message = string.Format(Resources.MAMBAlibrary_Logger_CualquierClase_ExcepciónEnMétodo, nameof(AgregarRótuloDeIdentificación)), Properties = { { nameof(excepción), excepción } } });
                     throw;
                 }
                 finally
@@ -501,7 +501,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
             {
                 // Exceptions here are logged and not rethrown. The finally block still restores
                 // the flag and closes the batch.
-                LoggerClassic.InstanciaÚnicaDeLoggerClassic.Logger.Error(new LogEventInfo { Message = string.Format(Resources.MAMBAlibrary_Logger_CualquierClase_ExcepciónEnMétodo, nameof(EliminarRótuloDeIdentificación)), Properties = { { nameof(excepción), excepción } } });
+                Logg.Error(new LogEventInfo { Message = string.Format(Resources.MAMBAlibrary_Logger_CualquierClase_ExcepciónEnMétodo, nameof(EliminarRótuloDeIdentificación)), Properties = { { nameof(excepción), excepción } } });
             }
             finally
             {
@@ -625,7 +625,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
             catch (Exception excepción)
             {
                 // As in the single-label removal, the error is logged and swallowed.
-                LoggerClassic.InstanciaÚnicaDeLoggerClassic.Logger.Error(new LogEventInfo { Message = string.Format(Resources.MAMBAlibrary_Logger_CualquierClase_ExcepciónEnMétodo, nameof(VaciarRótulosDeIdentificación)), Properties = { { nameof(excepción), excepción } } });
+                Logg.Error(new LogEventInfo { Message = string.Format(Resources.MAMBAlibrary_Logger_CualquierClase_ExcepciónEnMétodo, nameof(VaciarRótulosDeIdentificación)), Properties = { { nameof(excepción), excepción } } });
             }
             finally
             {

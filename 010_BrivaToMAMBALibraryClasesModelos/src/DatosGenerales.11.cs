@@ -153,7 +153,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                 {
                     // Exceptions are logged and swallowed, so the caller's task completes
                     // normally; the finally block still restores settings and closes the batch.
-                    NLogger.Error(new LogEventInfo() { Message = string.Format(Resources.MAMBAlibrary_Logger_CualquierClase_ExcepciónEnMétodo, nameof(VaciarRótulosDeCódigosAsync)), Properties = { { LoggerConstantes.PropertyNameExceptionInformation, excepción } } });
+                    Logg.Error(new LogEventInfo() { Message = string.Format(Resources.MAMBAlibrary_Logger_CualquierClase_ExcepciónEnMétodo, nameof(VaciarRótulosDeCódigosAsync)), Properties = { { Resources.MAMBAlibrary_Logger_CualquierClase_ParámetroExcepción, excepción } } });
                 }
                 finally
                 {
@@ -331,7 +331,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
             // message is shown in the status bar for 3000 ms.
             if (factorDeCambio == Decimal.Zero)
             {
-                NLogger.Warn(string.Format(Resources.MAMBAlibrary_Logger_DatosGenerales_ErrorPreciosNoConvertidosAlCambiarDivisa, divisaActual, nuevaDivisa));
+                Logg.Warn(string.Format(Resources.MAMBAlibrary_Logger_DatosGenerales_ErrorPreciosNoConvertidosAlCambiarDivisa, divisaActual, nuevaDivisa));
                 InformaciónDeProgreso.InstanciaÚnicaDeInformaciónDeProgreso.PublicarMensajeEnBarraDeEstado(string.Format(Resources.MAMBAlibrary_Logger_DatosGenerales_ErrorPreciosNoConvertidosAlCambiarDivisa, divisaActual, nuevaDivisa), 3000);
                 return;
             }

@@ -269,12 +269,12 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
         [JsonIgnore]
         public int DecimalesDeMagnitudes
         {
-            get => this.J664C4IEND;
+            get => this.decimalesDeMagnitudes;
             set
             {
-                if (this.J664C4IEND != value)
+                if (this.decimalesDeMagnitudes != value)
                 {
-                    var valorCambiado = this.J664C4IEND;
+                    var valorCambiado = this.decimalesDeMagnitudes;
 
                     // The undo step is recorded while the field still holds the old number of
                     // decimals for magnitudes.
@@ -283,10 +283,10 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                         () => this.DecimalesDeMagnitudes,
                         string.Format(
                             Resources.MAMBAlibrary_Mementor_DatosGenerales_DecimalesDeMagnitudesCambiados,
-                            this.J664C4IEND,
+                            this.decimalesDeMagnitudes,
                             value));
 
-                    this.J664C4IEND = value;
+                    this.decimalesDeMagnitudes = value;
                     this.Documento.SeHaModificado = true;
 
                     // This event fires before GITyKJhDj2, the same order used by every decimal
@@ -374,12 +374,12 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
         [JsonIgnore]
         public int DecimalesDeFactorDeRendimiento
         {
-            get => this.DM844446AG;
+            get => this.decimalesDeFactorDeRendimiento;
             set
             {
-                if (this.DM844446AG != value)
+                if (this.decimalesDeFactorDeRendimiento != value)
                 {
-                    var valorCambiado = this.DM844446AG;
+                    var valorCambiado = this.decimalesDeFactorDeRendimiento;
 
                     // The undo step is recorded while the old number of decimals for the yield
                     // factor is still stored.
@@ -388,10 +388,10 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                         () => this.DecimalesDeFactorDeRendimiento,
                         string.Format(
                             Resources.MAMBAlibrary_Mementor_DatosGenerales_DecimalesDeFactorDeRendimientoCambiados,
-                            this.DM844446AG,
+                            this.decimalesDeFactorDeRendimiento,
                             value));
 
-                    this.DM844446AG = value;
+                    this.decimalesDeFactorDeRendimiento = value;
                     this.Documento.SeHaModificado = true;
 
                     // This event fires before GITyKJhDj2 with the same pair of values.

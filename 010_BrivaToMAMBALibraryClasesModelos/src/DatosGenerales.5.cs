@@ -187,7 +187,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
 
             if (sbyte.TryParse(decimalesDePartesDecimales, NumberStyles.Any, CultureInfo.InvariantCulture, out sbytePorDefecto))
             {
-                J664C4IEND = sbytePorDefecto >= 0 ? sbytePorDefecto : 9;
+                decimalesDeMagnitudes = sbytePorDefecto >= 0 ? sbytePorDefecto : 9;
             }
 
             if (sbyte.TryParse(decimalDeMagnitudesAreaMedicion, NumberStyles.Any, CultureInfo.InvariantCulture, out sbytePorDefecto))
@@ -197,12 +197,12 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
 
             if (sbyte.TryParse(decimalDeMagnitudesVolumétricasMedicion, NumberStyles.Any, CultureInfo.InvariantCulture, out sbytePorDefecto))
             {
-                DM844446AG = sbytePorDefecto >= 0 ? sbytePorDefecto : 9;
+                decimalesDeFactorDeRendimiento = sbytePorDefecto >= 0 ? sbytePorDefecto : 9;
             }
 
             // When yields give no usable count, the volume decimals are used. This makes the line
             // depend on running after the volume step.
-            decimalesDeRendimiento = sbyte.TryParse(decimalesDeRendimientos, NumberStyles.Any, CultureInfo.InvariantCulture, out sbytePorDefecto) ? (sbytePorDefecto >= 0 ? sbytePorDefecto : 9) : DM844446AG;
+            decimalesDeRendimiento = sbyte.TryParse(decimalesDeRendimientos, NumberStyles.Any, CultureInfo.InvariantCulture, out sbytePorDefecto) ? (sbytePorDefecto >= 0 ? sbytePorDefecto : 9) : decimalesDeFactorDeRendimiento;
 
             if (sbyte.TryParse(decimalesDeMediciones, NumberStyles.Any, CultureInfo.InvariantCulture, out sbytePorDefecto))
             {

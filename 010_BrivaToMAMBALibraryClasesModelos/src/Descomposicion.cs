@@ -32,7 +32,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
 				// it, so later changes to the source data are not seen until the field is reset
 				// elsewhere. A value that does not parse as a number is stored as 0.
 				if (dqThFfKGrl == null)
-					dqThFfKGrl = CalcularInformaciónTécnicaRecusivamente(Documento.DatosGenerales.InformacionesTécnicas.FirstOrDefault(información => información.Key != null && información.Key.Equals("Nib12mKLEuM7JIGJAS1YYg==")), true).ToString().EsNúmero(out decimal? volumen) ? volumen.Value : 0;
+					dqThFfKGrl = CalcularInformaciónTécnicaRecusivamente(Documento.DatosGenerales.InformacionesTécnicas.FirstOrDefault(información => información.CódigoIT != null && información.CódigoIT.Equals("Nib12mKLEuM7JIGJAS1YYg==")), true).ToString().EsNúmero(out decimal? volumen) ? volumen.Value : 0;
 
 				return dqThFfKGrl.Value;
 			}

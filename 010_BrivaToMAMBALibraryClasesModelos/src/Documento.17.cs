@@ -74,7 +74,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                     .PublicarMensajeEnBarraDeEstado(Resources
                         .MAMBAlibrary_Logger_Documento_Bc3SinEntidades, 3000);
 
-                _Logger.Info(new LogEventInfo()
+                Registro.Info(new LogEventInfo()
                 {
                     Message = Resources.MAMBAlibrary_Logger_Documento_Bc3SinEntidades,
                     Properties =

@@ -1,6 +1,6 @@
 // Stand-in: starts the loopback servers named on the command line, e.g.
 //   dotnet run --project stubs/Servidores -- nominatim licencias
-// and keeps them running until Enter is pressed.
+// and keeps them running until Enter is pressed (or, run in the background, until the process ends).
 using System;
 using System.Collections.Generic;
 
@@ -28,7 +28,8 @@ namespace Servidores
                 iniciados.Add(servidor);
                 Console.WriteLine($"{nombre}: {servidor.Dirección}");
             }
-            Console.ReadLine();
+            // Without an input to read (run in the background), they keep running until the process ends.
+            if (Console.ReadLine() == null) System.Threading.Thread.Sleep(System.Threading.Timeout.Infinite);
             iniciados.ForEach(s => s.Dispose());
         }
     }
