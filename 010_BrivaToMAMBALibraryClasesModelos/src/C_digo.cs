@@ -171,7 +171,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                             {
                                 Concepto.Documento.PuedeAñadirseUnaLíneaParamétricaAlConceptoSeleccionado = true;
                             }
-                            Concepto.Documento.NotificarAVistaCambioEnLaPropiedad(nameof(Documento.División), nameof(Documento.PuedeEditarse));
+                            Concepto.Documento.NotificarAVistaCambioEnLaPropiedad("División", "PuedeEditarse");
                         }
                         if (Concepto.Tipo == "Partida")
                         {

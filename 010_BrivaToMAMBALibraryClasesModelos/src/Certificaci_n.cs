@@ -713,7 +713,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
             if (e.NombreDeLaPropiedadModificada.Equals(nameof(Documento.DatosGenerales.Baja))
                 || e.NombreDeLaPropiedadModificada.Equals(nameof(Documento.DatosGenerales.BeneficioIndustrial))
                 || e.NombreDeLaPropiedadModificada.Equals(nameof(Documento.DatosGenerales.DecimalesDePrecios))
-                || e.NombreDeLaPropiedadModificada.Equals(nameof(Documento.DatosGenerales.DecimalesDePresupuestos))
+                || e.NombreDeLaPropiedadModificada.Equals("DecimalesDePresupuestos")
                 || e.NombreDeLaPropiedadModificada.Equals(nameof(Documento.DatosGenerales.GastosGenerales))
                 || e.NombreDeLaPropiedadModificada.Equals(nameof(Documento.DatosGenerales.Iva))
                 || e.NombreDeLaPropiedadModificada.Equals(nameof(Documento.DatosGenerales.RetenciónEnCertificaciones)))

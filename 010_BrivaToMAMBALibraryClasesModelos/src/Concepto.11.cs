@@ -45,9 +45,9 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
 
 			// ValoresGrafo is a technical-data code with its own view property, which needs a
 			// separate notification beyond the pair list.
-			if (códigoIT == nameof(Documento.DatosGenerales.ValoresGrafo))
+			if (códigoIT == "ValoresGrafo")
 			{
-				NotificarAVistaCambioEnLaPropiedad(nameof(Documento.DatosGenerales.ValoresGrafo));
+				NotificarAVistaCambioEnLaPropiedad("ValoresGrafo");
 			}
 
 			return par;
@@ -74,9 +74,9 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
 			InformacionesTécnicas.NotificarCambios(informaciónTécnica.CódigoIT);
 			Documento.ControladorDeRefresco.RefrescarControlesVisuales(false);
 
-			if (informaciónTécnica.CódigoIT == nameof(Documento.DatosGenerales.ValoresGrafo))
+			if (informaciónTécnica.CódigoIT == "ValoresGrafo")
 			{
-				NotificarAVistaCambioEnLaPropiedad(nameof(Documento.DatosGenerales.ValoresGrafo));
+				NotificarAVistaCambioEnLaPropiedad("ValoresGrafo");
 			}
 
 			return par;
@@ -93,9 +93,9 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
 				InformacionesTécnicas.NotificarCambios(parDeInformaciónTécnica.InformaciónTécnica.CódigoIT);
 				Documento.ControladorDeRefresco.RefrescarControlesVisuales(false);
 
-				if (parDeInformaciónTécnica.InformaciónTécnica.CódigoIT == nameof(Documento.DatosGenerales.ValoresGrafo))
+				if (parDeInformaciónTécnica.InformaciónTécnica.CódigoIT == "ValoresGrafo")
 				{
-					NotificarAVistaCambioEnLaPropiedad(nameof(Documento.DatosGenerales.ValoresGrafo));
+					NotificarAVistaCambioEnLaPropiedad("ValoresGrafo");
 				}
 
 				return true;
@@ -123,6 +123,11 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
 				}
 			}
 		}
+		/// <summary>
+		/// Avisa a las vistas de que las ubicaciones del concepto han cambiado.
+		/// </summary>
+		private void NotificarCambiosEnUbicaciones() => NotificarAVistaCambioEnLaPropiedad(nameof(Ubicaciones));
+
 		public Ubicación AñadirUbicación(double latitud, double longitud)
 		{
 			// ComenzarLote returns false when a batch is already open, for example when called
@@ -330,7 +335,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
 			// editing in the item tree.
 			if (ConfiguraciónDeModelo.InstanciaÚnicaDeConfiguración.SePermiteEdiciónEnÁrbolDeConceptos)
 			{
-				NotificarAVistaCambioEnLaPropiedad(nameof(EstaActivado), nameof(ProcesadoEnburbuja), nameof(DescomposiciónEnJerarquía));
+				NotificarAVistaCambioEnLaPropiedad(nameof(Tipo));
 				EventoDeCambioDeTipo?.Invoke(this, new ArgumentosDelEventoDeObjetoModificado("TipoDeConcepto", typeof(String), null, _Tipo));
 			}
 

@@ -76,6 +76,11 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
         /********************************/
 
         /// <summary>
+        /// Vuelve a procesar la definición paramétrica cuando cambia el valor seleccionado de un parámetro.
+        /// </summary>
+        private void IParámetro_EventoDeCambioDeValorSeleccionado(object remitente, ArgumentosDelEventoDeObjetoModificado argumentos) => ProcesarDefiniciónParamétrica();
+
+        /// <summary>
         /// Recorre los conceptos indicados inicializando las sentencias paramétricas y sus parámetros
         /// </summary>
         public void GenerarSentenciasParamétricas()
@@ -110,7 +115,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                 this.ComentarioSobreLaSelecciónDeParámetros = sentenciaDeConmentario == null ? null : Regex.Match( sentenciaDeConmentario.Valor, ConstantesParámetros.FORMATOEXPRESIÓNREGULAR_COMENTARIOSOBRELASELECCIÓNDEPARÁMETROS ).Value;
 
                 //cargar parámetros
-                var sentenciasParámetro = SentenciasParamétricas.Where( s => !s.Textual ).ToList();
+                var sentenciasParámetro = SentenciasParamétricas.Where( s => !s.EsComentario ).ToList();
                 // Only non-textual statements become parameters. When every statement is textual,
                 // Parámetros stays empty.
                 if ( sentenciasParámetro.Any() ) 
@@ -303,7 +308,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                     {
                         foreach ( LíneaParamétrica líneaParamétrica in sentencia.LíneasParamétricas )
                         {
-                            líneaParamétrica.NotificarAVistaCambioEnLaPropiedad( nameof( LíneaParamétrica.PrecedidaDeSentenciaParamétrica ) );
+                            líneaParamétrica.NotificarAVistaCambioEnLaPropiedad( "PrecedidaDeSentenciaParamétrica" );
                         }
                     }
                 }
@@ -444,6 +449,22 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
         }
 
         /********************************/
+
+        /// <summary>
+        /// Añade a la lista todas las combinaciones de estados de los parámetros desde el indicado, una letra por
+        /// parámetro ('a' para su primer valor, 'b' para el segundo…) en el orden de los parámetros.
+        /// </summary>
+        private void ObtenerCombinacionesDeParámetros(ref IList<string> combinaciones, string combinaciónParcial, int índiceDeParámetro)
+        {
+            if (índiceDeParámetro >= Parámetros.Count)
+            {
+                if (combinaciónParcial.Length > 0)
+                    combinaciones.Add(combinaciónParcial);
+                return;
+            }
+            for (int índiceDeValor = 0; índiceDeValor < Parámetros[índiceDeParámetro].ValoresAlfabéticos.Count; índiceDeValor++)
+                ObtenerCombinacionesDeParámetros(ref combinaciones, combinaciónParcial + (char)('a' + índiceDeValor), índiceDeParámetro + 1);
+        }
 
         /// <summary>
         /// Obtiene la lista de los conceptos derivados de este concepto partiendo de las configuraciones de parámetros posibles

@@ -42,11 +42,11 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                 if (parIT is { })
                     parIT.Valor = valor;
                 else if (EsSimple || !iT.CalcularRecursivamente)
-                    EstablecerValorDeInformaciónTécnica(iT.CódigoIT, valor);
+                    AñadirParDeInformaciónTécnica(iT.CódigoIT, valor);
 
                 // Fires for every detected change, named as InformacionesTécnicas.<code>, with the
                 // old value, the new value and the new value's type.
-                EventoDeCapítuloModificado?.Invoke(this, new ArgumentosDelEventoDeObjetoModificado($"{nameof(InformacionesTécnicas)}.{iT.CódigoIT}", valor?.GetType(), valorAnteriorIT, valor));
+                EventoDeCambioDeValorDeParDeDatosDeInformaciónTécnica?.Invoke(this, new ArgumentosDelEventoDeObjetoModificado($"{nameof(InformacionesTécnicas)}.{iT.CódigoIT}", valor?.GetType(), valorAnteriorIT, valor));
             }
         }
     }
@@ -67,7 +67,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
         // Own custom properties come first, then one descriptor per technical datum that passes
         // the filter. Data the converter cannot turn into a descriptor come back as null and are
         // dropped.
-        PropertyDescriptor[] propiedadesDescriptorasPersonalizadas = ConjuntoDePropiedadesPersonalizadasPropio.Concat(InformacionesTécnicas.Where(FiltroInformaciónTécnica).ToList().Select(Convertidor).Where(DescriptorPropiedad => DescriptorPropiedad != null)).ToArray();
+        PropertyDescriptor[] propiedadesDescriptorasPersonalizadas = _DescriptoresDePropiedades.Concat(InformacionesTécnicas.Where(FiltroInformaciónTécnica).ToList().Select(Convertidor).Where(DescriptorPropiedad => DescriptorPropiedad != null)).ToArray();
         var propiedades = new PropertyDescriptorCollection(propiedadesDescriptorasPersonalizadas);
         return propiedades;
     }
@@ -75,6 +75,22 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
     /// Attribute filtering is ignored, so the editor always gets the full custom set.
     /// </summary>
     public PropertyDescriptorCollection GetProperties(Attribute[] atributos) => GetProperties();
+
+    /// <summary>
+    /// Solo las informaciones técnicas con valor se muestran como propiedades.
+    /// </summary>
+    private bool FiltroInformaciónTécnica(KeyValuePair<string, object> informaciónTécnica) => informaciónTécnica.Value != null;
+
+    /// <summary>
+    /// Convierte una información técnica en una propiedad de solo lectura con su código como nombre.
+    /// </summary>
+    private PropertyDescriptor Convertidor(KeyValuePair<string, object> informaciónTécnica) =>
+        new DescriptorDePropiedadPersonalizado(this, informaciónTécnica.Key, informaciónTécnica.Key, informaciónTécnica.Key, nameof(InformacionesTécnicas), true, false, int.MaxValue, informaciónTécnica.Value.GetType(), false, null, informaciónTécnica.Value as ValorDinámico);
+
+    /// <summary>
+    /// Avisa a las vistas del cambio del estado de bloqueo.
+    /// </summary>
+    private void NotificarCambioDeBloqueo() => NotificarAVistaCambioEnLaPropiedad(nameof(Desbloqueado));
     public object GetPropertyOwner(PropertyDescriptor descriptorDePropiedad) => this;
     #endregion IDescriptor
 
@@ -106,7 +122,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
         if (actualizarIU)
         {
             NotificarCambioDeBloqueo();
-            EventoDeDesbloqueadoModificado?.Invoke(this, new ArgumentosDelEventoDeObjetoModificado(nameof(Desbloqueado), typeof(Concepto), true, false));
+            EventoDeCambioDeEstadoDeBloqueo?.Invoke(this, new ArgumentosDelEventoDeObjetoModificado(nameof(Desbloqueado), typeof(Concepto), true, false));
             Documento.ForzarActualizaciónDePropiedadesDeSelecciónEnVistaModelo(null);
             // A locked item never allows adding or removing parametric lines. Both flags follow
             // the state just set.
@@ -139,7 +155,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
         if (actualizarIU)
         {
             NotificarCambioDeBloqueo();
-            EventoDeDesbloqueadoModificado?.Invoke(this, new ArgumentosDelEventoDeObjetoModificado(nameof(Desbloqueado), typeof(Concepto), false, true));
+            EventoDeCambioDeEstadoDeBloqueo?.Invoke(this, new ArgumentosDelEventoDeObjetoModificado(nameof(Desbloqueado), typeof(Concepto), false, true));
             Documento.ForzarActualizaciónDePropiedadesDeSelecciónEnVistaModelo(null);
             Documento.PuedeAñadirseUnaLíneaParamétricaAlConceptoSeleccionado = Desbloqueado && EsParamétrico;
             Documento.PuedeEliminarseUnaLíneaParamétricaDelConceptoSeleccionado = Desbloqueado && EsParamétrico && LíneasParamétricas.Any();
@@ -165,7 +181,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
             _Unidad = "ud";
             _Resumen = string.Empty;
             Precios = new ColecciónObservableConcurrente<Precio>();
-            _TipoConcepto = "--";
+            _Tipo = "--";
             _Descripción = string.Empty;
             Descomposición = new ColecciónObservableConcurrente<Descomposición>();
             Claves = new ColecciónObservableConcurrente<Clave>();
@@ -177,7 +193,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
             LíneasParamétricas = new ColecciónObservableConcurrente<LíneaParamétrica>();
             SentenciasParamétricas = new HashSet<SentenciaParamétrica>();
             Parámetros = new ColecciónObservableConcurrente<Variable>();
-            _ConceptoPadre = null;
+            _Padre = null;
             SeccionesDePliego = new ColecciónObservableConcurrente<SecciónDePliego>();
             ConceptosPadre = new ConcurrentHashSet<Concepto>();
             Imágenes = new ColecciónObservableConcurrente<Uri>();

@@ -85,10 +85,10 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
             // that already has its code and type; a null or empty record is skipped and its
             // defaults stay.
             if (!string.IsNullOrEmpty(registroTipoC))
-                this.ProcesarRegistroTipoC(registroTipoC);
+                this.ObtenerDatosDeLíneaC(registroTipoC);
 
             if (!string.IsNullOrEmpty(registroTipoT))
-                this.ProcesarRegistroTipoT(registroTipoT);
+                this.ObtenerDatosDeLíneaT(registroTipoT);
 
             if (!string.IsNullOrEmpty(registroTipoA))
                 this.ProcesarRegistroTipoA(registroTipoA);
@@ -97,7 +97,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                 this.ProcesarRegistroTipoX(registroTipoX);
 
             if (!string.IsNullOrEmpty(registroTipoD))
-                this.ProcesarRegistroTipoD(registroTipoD);
+                this.ObtenerDatosDeLíneaD(registroTipoD);
 
             if (!string.IsNullOrEmpty(registroTipoP))
                 this.ProcesarRegistroTipoP(registroTipoP);
@@ -115,7 +115,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                 this.ProcesarRegistroTipoO(registroTipoO);
 
             if (!string.IsNullOrEmpty(registroTipoL))
-                this.ProcesarRegistroTipoL(registroTipoL);
+                this.GenerarSecciónDePliego(registroTipoL);
 
             // A summary left empty by the C record falls back to the first 64 characters of the
             // description; shorter descriptions are taken whole, so Substring never runs past the

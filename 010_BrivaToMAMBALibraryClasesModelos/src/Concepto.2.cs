@@ -63,8 +63,8 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos {
         // created.
         var cs = SynchronizationContext.Current ?? new SynchronizationContext();
         switch (ConfiguraciónDeModelo.InstanciaÚnicaDeConfiguración.TipoDeRecodificación) {
-          case AlgoritmoDeRecodificaciónDeConcepto.SinRecalcular:
-          case AlgoritmoDeRecodificaciónDeConcepto.RedistribuciónAlDesglose: {
+          case AlgoritmoDeRecodificaciónDeConcepto.SobreDuplicadoDeCódigo:
+          case AlgoritmoDeRecodificaciónDeConcepto.SobreDuplicadoDeCódigoYAnidados: {
             var m2 = RecodificarConcepto(Documento.RótuloDeCódigosSeleccionado, value);
 
             if (m2 != null) {

@@ -243,6 +243,11 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
         }
 
         /// <summary>
+        /// Avisa a las vistas de que el importe del concepto puede haber cambiado.
+        /// </summary>
+        private void NotificarDisponibilidadDelPresupuesto() => NotificarAVistaCambioEnLaPropiedad(nameof(Importe));
+
+        /// <summary>
         /// Gets or sets the <see cref="ColecciónObservableConcurrente{Ubicación}" /> ubicaciones en esta unidad de obra.
         /// </summary>
         [JsonIgnore]

@@ -67,7 +67,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
 							// Keeps both sides of the link consistent: the concept leaves the old
 							// entity's set and joins the new one. Either side may be null when
 							// linking or unlinking.
-							_ = EntidadOriginal?.Conceptos.Remove(this);
+							EntidadOriginal?.Conceptos.Remove(this);
 							_ = _Entidad?.Conceptos.Add(this);
 							Documento.SeHaModificado = true;
 							// Both handlers receive the same arguments with the original and new

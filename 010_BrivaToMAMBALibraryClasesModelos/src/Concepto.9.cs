@@ -41,30 +41,30 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
             // appears under several parents.
             if (!conceptosIntervinientes.Contains(this))
             {
-                constructorDeCadena.Append(ObtenerRegistroDeConcepto(versión) + Environment.NewLine);
+                constructorDeCadena.Append(ObtenerLíneaC(versión) + Environment.NewLine);
 
-                if (!string.IsNullOrEmpty(Descripción)) constructorDeCadena.Append($"{ObtenerRegistroDeDescripción(versión, añadirIdentificadorDeCapítulo)}" + Environment.NewLine);
+                if (!string.IsNullOrEmpty(Descripción)) constructorDeCadena.Append($"{ObtenerLíneaT(versión, añadirIdentificadorDeCapítulo)}" + Environment.NewLine);
 
-                if (Descomposición.Any(d => d.Descomposición.Count > 0)) constructorDeCadena.Append($"{ObtenerRegistroDeCertificación(versión, certificación, añadirIdentificadorDeCapítulo)}{Environment.NewLine}");
+                if (Descomposición.Any(d => d.ConceptoHijo != null)) constructorDeCadena.Append($"{DescomposicionesParaExportar(versión, añadirIdentificadorDeCapítulo)}{Environment.NewLine}");
 
                 if (Claves.Any()) constructorDeCadena.Append($"{ObtenerRegistroDeClaves(versión, añadirIdentificadorDeCapítulo)}" + Environment.NewLine);
 
-                if (ParesDeDatosDeInformaciónTécnica.Any()) constructorDeCadena.Append($"{ObtenerRegistroDeDatosTécnicos(versión, añadirIdentificadorDeCapítulo)}{Environment.NewLine}");
+                if (ParesDeDatosDeInformaciónTécnica.Any()) constructorDeCadena.Append($"{DatosGeneralesTécnicosParaExportar(versión, añadirIdentificadorDeCapítulo)}{Environment.NewLine}");
 
-                if (SeccionesDePliego.Any()) constructorDeCadena.Append(ObtenerRegistroDeSeccionesDePliego(versión, añadirIdentificadorDeCapítulo, usarArchivosExternos) + Environment.NewLine);
+                if (SeccionesDePliego.Any()) constructorDeCadena.Append(ObtenerCopiaResumida(versión, añadirIdentificadorDeCapítulo, usarArchivosExternos) + Environment.NewLine);
 
-                if (EsParamétrico && LíneasParamétricas.Any()) constructorDeCadena.Append(ObtenerRegistroDeDefiniciónParamétrica(versión, añadirIdentificadorDeCapítulo) + Environment.NewLine);
+                if (EsParamétrico && LíneasParamétricas.Any()) constructorDeCadena.Append(GenerarLíneasParamétricas(versión, añadirIdentificadorDeCapítulo) + Environment.NewLine);
 
                 // Parent records are left out when writing a certification.
-                if (certificación == null && ConceptosPadre.Any(x => x.ConceptosPadre.Count > 0)) constructorDeCadena.Append(ObtenerRegistroDePadres(versión, añadirIdentificadorDeCapítulo) + Environment.NewLine);
+                if (certificación == null && ConceptosPadre.Any(x => x.ConceptosPadre.Count > 0)) constructorDeCadena.Append(GenerarPartidas(versión, añadirIdentificadorDeCapítulo) + Environment.NewLine);
 
                 if (Descomposición.Any(x => x.ConceptoHijo.EsSimple)) constructorDeCadena.Append(ObtenerRegistroDeRelaciónConMedicionesAuxiliares(versión, añadirIdentificadorDeCapítulo) + Environment.NewLine);
 
-                if (Imágenes.Any()) constructorDeCadena.Append(ObtenerRegistroDeImágenes(versión, añadirIdentificadorDeCapítulo) + Environment.NewLine);
+                if (Imágenes.Any()) constructorDeCadena.Append(ImagenParaExportar(versión, añadirIdentificadorDeCapítulo) + Environment.NewLine);
 
-                if (DocumentosAdjuntos.Any()) constructorDeCadena.Append(ObtenerRegistroDeDocumentosAdjuntos(versión, añadirIdentificadorDeCapítulo) + Environment.NewLine);
+                if (DocumentosAdjuntos.Any()) constructorDeCadena.Append(DocumentosAdjuntosParaExportar(versión, añadirIdentificadorDeCapítulo) + Environment.NewLine);
 
-                if (Entidad != null) constructorDeCadena.Append(ObtenerRegistroDeEntidad(versión, añadirIdentificadorDeCapítulo) + Environment.NewLine);
+                if (Entidad != null) constructorDeCadena.Append(GenerarCódigo(versión, añadirIdentificadorDeCapítulo) + Environment.NewLine);
 
                 // Marked as written before visiting children so a cycle back to this concept is
                 // not written again.
@@ -134,7 +134,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                     /// Rama que añade al documento toda entidad de datos que no exista.
                     foreach (ParDeInformaciónTécnica itAñadir in ParesDeDatosDeInformaciónTécnica) if (!(documentoAsociado ?? Documento).DatosGenerales.InformacionesTécnicas.Any(x => x.CódigoIT == itAñadir.InformaciónTécnica.CódigoIT)) (documentoAsociado ?? Documento).DatosGenerales.AñadirInformaciónTécnica(itAñadir.InformaciónTécnica.CódigoIT, itAñadir.InformaciónTécnica.Nombre, itAñadir.InformaciónTécnica.Descripción, itAñadir.InformaciónTécnica.UnidadDeMedida);
                     
-                    if (Entidad != null) if (!(documentoAsociado ?? Documento).Entidades.Any(x => x.Identificador == Entidad.Identificador)) (documentoAsociado ?? Documento).AñadirEntidad(Entidad.Clonar(documentoAsociado ?? Documento));
+                    if (Entidad != null) if (!(documentoAsociado ?? Documento).Entidades.Any(x => x.Código == Entidad.Código)) (documentoAsociado ?? Documento).AñadirEntidad(Entidad.Clonar(documentoAsociado ?? Documento));
 
                     foreach (SecciónDePliego itAñadir in SeccionesDePliego) if (!(documentoAsociado ?? Documento).DatosGenerales.TiposDePliego.Any(x => x.Código == itAñadir.TipoDePliego.Código)) (documentoAsociado ?? Documento).DatosGenerales.AñadirTipoDePliego(itAñadir.TipoDePliego.Código, itAñadir.TipoDePliego.Descripción);
                 }
@@ -156,13 +156,13 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
             clon.Descomposición.AddRange(Descomposición.Select(x => x.Clonar(conceptoPadre: clon, añadirConceptosADocumento: añadirConceptosADocumento, reutilizarConceptosExistentes: reutilizarConceptosExistentes, clonarLíneasDeMedición: clonarLíneasDeMedición)));
 
             clon.Claves = new ColecciónObservableConcurrente<Clave>(Claves.Select(x => x.Clonar(clon)));
-            clon.ParesDeDatosDeInformaciónTécnica = new ColecciónObservableConcurrente<ParDeInformaciónTécnica>(ParesDeDatosDeInformaciónTécnica.Select(x => x.Clonar(documentoAsociado ?? Documento)));
+            clon.ParesDeDatosDeInformaciónTécnica = new ColecciónObservableConcurrente<ParDeInformaciónTécnica>(ParesDeDatosDeInformaciónTécnica.Select(x => x.Clonar(clon)));
             // Entidad is looked up by identifier in the destination document rather than copied,
             // so the clone points at that document's instance. First throws if none exists there,
             // which happens when añadirConceptosADocumento is false and the entity was not already
             // in the destination.
-            clon.Entidad = Entidad == null ? null : (documentoAsociado ?? Documento).Entidades.First(x => x.Identificador == Entidad.Identificador);
-            clon.SeccionesDePliego = new ColecciónObservableConcurrente<SecciónDePliego>(SeccionesDePliego.Select(x => x.Clonar(documentoAsociado ?? Documento)));
+            clon.Entidad = Entidad == null ? null : (documentoAsociado ?? Documento).Entidades.First(x => x.Código == Entidad.Código);
+            clon.SeccionesDePliego = new ColecciónObservableConcurrente<SecciónDePliego>(SeccionesDePliego.Select(x => x.Clonar(clon)));
             
             if (clonarDefiniciónParamétrica)
             {
@@ -378,6 +378,6 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
         /// </summary>
         /// <param name="rótuloAComprobar">Rótulo de identificación a comprobar.</param>
         /// <returns>Si existe un precio para el rótulo.</returns>
-        public bool TienePrecioAsociadoARótulo(string rótuloAComprobar) => !string.IsNullOrEmpty(rótuloAComprobar) && Precios.Any(x => x.RótuloDeIdentificación.Código == rótuloAComprobar);
+        public bool TienePrecioAsociadoARótulo(string rótuloAComprobar) => !string.IsNullOrEmpty(rótuloAComprobar) && Precios.Any(x => x.RótuloDeIdentificación.Valor == rótuloAComprobar);
     }
 }

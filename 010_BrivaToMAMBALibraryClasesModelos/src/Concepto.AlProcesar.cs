@@ -180,7 +180,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                                     //Se redistribuye el valor de la sustitución:
                                     if (Regex.IsMatch(sentenciaParamétrica.Valor, @"^SUSTITUCIÓN\\(TITULO|CAPITULO|SUBCAPITULO|PARTIDA){1}$"))
                                     {
-                                        this.ConceptoDerivado.Rótulo = valor;
+                                        this.ConceptoDerivado.Resumen = valor;
                                     }
                                     else if (Regex.IsMatch(sentenciaParamétrica.Valor, @"^SUSTITUCIÓN\\(SIGLA|CÓDIGO_DE_ORDEN_TÉCNICO){1}$"))
                                     {
@@ -379,7 +379,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                                                 Descomposición descomposiciónDeConceptoAdicional = new Descomposición(this.ConceptoDerivado, conceptoAdicional, (decimal)cantidadDeUsoPadre, (decimal)cantidadDeUsoHijo, string.Empty, false)
                                                 {
                                                     TipoDeResiduo = (TipoDeResiduo)(tipo == 3 ? 3 : tipo == 2 ? 2 : tipo == 1 ? 1 : 0),
-                                                    PorcentajeDePerdida = (decimal)porcentajeDePerdida
+                                                    FactorDeResiduo = 1 + (decimal)porcentajeDePerdida / 100
                                                 };
 
                                                 this.ConceptoDerivado.Descomposición.Add(descomposiciónDeConceptoAdicional);

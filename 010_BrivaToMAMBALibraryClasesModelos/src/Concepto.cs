@@ -164,6 +164,21 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
         /// </summary>
         private const string DESHACER_REHACER_CONCEPTO = "Concepto";
 
+        // Tipos de concepto con significado propio en el modelo.
+        private const string TRaíz = "Raíz";
+        private const string TSimple = "Simple";
+        private const string TCapítulo = "Capítulo";
+
+        /// <summary>
+        /// Tipo de los conceptos que se incorporan como capítulo.
+        /// </summary>
+        private const string TIPO_DE_CONCEPTO_POR_DEFECTO_PARA_INCORPORAR_CAPÍTULO = TCapítulo;
+
+        /// <summary>
+        /// Valor del rótulo de códigos que se usa por defecto para los conceptos simples.
+        /// </summary>
+        private const string RÓTULO_DE_CÓDIGO_POR_DEFECTO_PARA_CONCEPTOS_SIMPLES = TSimple;
+
         /// <summary>
         /// Still read from JSON under the old name "líneasParamétricas", so files written with the
         /// older format keep loading.

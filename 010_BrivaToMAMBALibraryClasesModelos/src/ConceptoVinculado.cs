@@ -42,7 +42,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                     if ((ReglaDeMedición.Documento == null) ||
                         !ReglaDeMedición.Documento.Conceptos.IntentarObtenerConceptoODerivado(value, out Concepto existente) ||
                         existente.EsDescompuesto ||
-                        (existente.EsSimple && existente.Tipo == TipoDesconocido.Desconocido))
+                        (existente.EsSimple && existente.Tipo == TiposDeConcepto.SinClasificar))
                     {
                         bool comienzaLoteCambioDeCódigoExistente = Documento?.DeshacerRehacer.ComenzarLote(string.Format(Resources.MAMBAlibrary_Mementor_ConceptoVinculadoAReglaDeMedición_CódigoDeConceptoCambiado, _código, value)) ?? false;
                         Documento?.DeshacerRehacer.PropiedadModificada(this, () => Código, string.Format(Resources.MAMBAlibrary_Mementor_ConceptoVinculadoAReglaDeMedición_CódigoDeConceptoCambiado, _código, value));
@@ -449,7 +449,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                         }
                         else if (ConfiguraciónDeModelo.InstanciaÚnicaDeConfiguración.CrearPartidaAlzadaCuandoLaMediciónAutomáticaNoPuedaEncontrarElConcepto)
                         {
-                            conceptoDestino = new Concepto(Documento, códigoConceptoComprobado, Documento.RótuloDeCódigosSeleccionado, false, false, TipoUnidad.Unidades, ResumenDeConcepto, 1, string.Format(Resources.MAMBAlibrary_General_ConceptoVinculadoAReglaDeMedición_DescripciónDePartidaAlzadaAutomática, ReglaDeMedición.Código));
+                            conceptoDestino = new Concepto(Documento, códigoConceptoComprobado, Documento.RótuloDeCódigosSeleccionado, false, false, UnidadesDeConcepto.Unidad, ResumenDeConcepto, "1", string.Format(Resources.MAMBAlibrary_General_ConceptoVinculadoAReglaDeMedición_DescripciónDePartidaAlzadaAutomática, ReglaDeMedición.Código));
                             _log.Info(new LogEventInfo() { Message = string.Format(string.IsNullOrEmpty(rutaDeBancoDePreciosDeAncestros) ? Resources.MAMBAlibrary_Logger_ConceptoVinculadoAReglaDeMedición_ErrorConceptoNoEncontrado1 : Resources.MAMBAlibrary_Logger_ConceptoVinculadoAReglaDeMedición_ErrorConceptoNoEncontrado2, Código, ReglaDeMedición.Código, elementoBim.Identificador, códigoConceptoComprobado, rutaDeBancoDePreciosDeAncestros, ReglaDeMedición.Código), Properties = { { nameof(elementoBim), elementoBim } } });
                             Documento.Conceptos.Añadir(conceptoDestino);
                         }
@@ -462,7 +462,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                     }
                     if (conceptoDestino.Documento != Documento) //BIM- 186
                     {
-                        contextoDeLaIU.Send(x => conceptoDestino = conceptoDestino.Clonar(Documento, elementoDuplicableEnNuevoDocumento: true), null);
+                        contextoDeLaIU.Send(x => conceptoDestino = conceptoDestino.Clonar(Documento, añadirConceptosADocumento: true), null);
                     }
                 }
                 contextoDeLaIU.Send(c =>
@@ -487,7 +487,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                         descomposiciónGenerada = descomposiciónDeCapítuloExistente;
                         if (descomposiciónGenerada == null)
                         {
-                            descomposiciónGenerada = new Descomposición(Documento.Conceptos.CapítuloRaiz, conceptoDestino);
+                            descomposiciónGenerada = new Descomposición(Documento.Conceptos.CapítuloRaiz, conceptoDestino, 1, 1, string.Empty);
                             Documento.Conceptos.CapítuloRaiz.InsertarDescomposición(descomposiciónGenerada);
                         }
                     }
@@ -583,7 +583,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
 
         public EnlaceParamétrico AñadirEnlaceParamétrico()
         {
-            EnlaceParamétrico nuevoEnlace = new EnlaceParamétrico(this, 'A');
+            EnlaceParamétrico nuevoEnlace = new EnlaceParamétrico(this, "A", string.Empty);
             EnlacesParamétricos.Add(nuevoEnlace);
             Documento?.DeshacerRehacer.AñadirElemento(EnlacesParamétricos, nuevoEnlace, string.Format(Resources.MAMBAlibrary_Mementor_ConceptoVinculado_AñadidoEnlaceParamétrico, nuevoEnlace.Código, Código));
             if(Documento != null)

@@ -190,11 +190,11 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
         /// <param name="métodoDeFinalizaciónDeProgreso">Método de finalización de progreso</param>
         public void ObtenerInstalador(DownloadProgressChangedEventHandler métodoDeActualizaciónDeProgreso, AsyncCompletedEventHandler métodoDeFinalizaciónDeProgreso)
         {
-            string RutaGuardarArchivo = AlmacenamientoMamba.InstanciaÚnica.ObtenerRutaDeArchivo("AuroraInstall.msi", AlmacenamientoMamba.TipoDeDatosAlmacén.Updater, false);
+            string RutaGuardarArchivo = AlmacenamientoMamba.InstanciaÚnica.ObtenerRutaDeArchivo("AuroraInstall.msi", AlmacenamientoMamba.TipoDeDatosAlmacén.Instalador, false);
             // The path built with an empty file name is the Updater folder. It must exist before
             // the download writes AuroraInstall.msi into it.
-            if (!Directory.Exists(AlmacenamientoMamba.InstanciaÚnica.ObtenerRutaDeArchivo(String.Empty, AlmacenamientoMamba.TipoDeDatosAlmacén.Updater, false)))
-                Directory.CreateDirectory(AlmacenamientoMamba.InstanciaÚnica.ObtenerRutaDeArchivo(String.Empty, AlmacenamientoMamba.TipoDeDatosAlmacén.Updater, false));
+            if (!Directory.Exists(AlmacenamientoMamba.InstanciaÚnica.ObtenerRutaDeArchivo(String.Empty, AlmacenamientoMamba.TipoDeDatosAlmacén.Instalador, false)))
+                Directory.CreateDirectory(AlmacenamientoMamba.InstanciaÚnica.ObtenerRutaDeArchivo(String.Empty, AlmacenamientoMamba.TipoDeDatosAlmacén.Instalador, false));
             // This requires a non-null TokenLicenciaMAMBA. Only Desarrollo licenses get the
             // development installer; every other type gets the general one.
             MétodosEstáticos.DescargarArchivo(TokenLicenciaMAMBA.TipoDeLicencia == TipoDeLicencia.Desarrollo ? ConfiguraciónDeModelo.InstanciaÚnicaDeConfiguración.ConfiguraciónExterna.RutaInstaladorDesarrollo : ConfiguraciónDeModelo.InstanciaÚnicaDeConfiguración.ConfiguraciónExterna.RutaInstaladorGeneral, RutaGuardarArchivo, métodoDeActualizaciónDeProgreso, métodoDeFinalizaciónDeProgreso);
@@ -213,7 +213,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
             await PeticiónPost<bool>(ConfiguraciónDeModelo.InstanciaÚnicaDeConfiguración.ConfiguraciónExterna.RecursoDeUsuario, new StringContent(JsonConvert.SerializeObject(new
             {
                 Licencia = ConfiguraciónDeCredenciales.InstanciaÚnicaDeConfiguración.CódigoDeLicencia,
-                ContraseñaDelCliente = ConfiguraciónDeCredenciales.InstanciaÚnicaDeConfiguración.BtfYgdrv3,
+                ContraseñaDelCliente = ConfiguraciónDeCredenciales.InstanciaÚnicaDeConfiguración._claveDeLicencia,
 
                 Administrador = ConfiguraciónDeModelo.InstanciaÚnicaDeConfiguración.códigoDeAdministrador,
                 ContraseñaDeAdministrador = ConfiguraciónDeCredenciales.InstanciaÚnicaDeConfiguración.NombreDePuesto,
@@ -248,7 +248,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
             if (HayConexiónAInternet() && await PeticiónPostSinToken<bool>(ConfiguraciónDeModelo.InstanciaÚnicaDeConfiguración.ConfiguraciónExterna.RecursoDeEvaluación, new StringContent(JsonConvert.SerializeObject(new
             {
                 correoElectrónico,
-                tipoDeLicencia = (int)TipoDeLicencia.Evaluación,
+                tipoDeLicencia = (int)TipoDeLicencia.Evaluacion,
                 BtfYgdrv3 = String.Empty,
                 caddY2iaqB6 = String.Empty,
                 YGB3DJicK5dF1328I9y = String.Empty

@@ -1695,13 +1695,13 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                     ReferenceLoopHandling = ReferenceLoopHandling.Serialize,
                     TypeNameHandling = TypeNameHandling.Auto,
                 });
-                AlmacenamientoMamba.InstanciaÚnica.GuardarContenidoEnArchivo(@"SaveData/PlantillasDeInforme", contenido, AlmacenamientoMamba.TipoDeDatosAlmacén.DatosPartidaDeUsuario, false);
+                AlmacenamientoMamba.InstanciaÚnica.GuardarContenidoEnArchivo(@"SaveData/PlantillasDeInforme", contenido, AlmacenamientoMamba.TipoDeDatosAlmacén.PlantillasInformes, false);
                 PlantillasDeInforme = _PlantillasDeInformeAntiguas;
                 _PlantillasDeInformeAntiguas = null;
                 return;
             }
 
-            contenido = AlmacenamientoMamba.InstanciaÚnica.ObtenerTextoDeArchivo("SaveData/PlantillasDeInforme", AlmacenamientoMamba.TipoDeDatosAlmacén.DatosPartidaDeUsuario, false);
+            contenido = AlmacenamientoMamba.InstanciaÚnica.ObtenerTextoDeArchivo("SaveData/PlantillasDeInforme", AlmacenamientoMamba.TipoDeDatosAlmacén.PlantillasInformes, false);
             InstanciaÚnicaDeConfiguración.PlantillasDeInforme = JsonConvert.DeserializeObject<ColecciónObservableConcurrente<PlantillaDeInforme>>(contenido,
             new JsonSerializerSettings
             {
@@ -1842,10 +1842,10 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                 ConfiguraciónDeCredenciales.InstanciaÚnicaDeConfiguración.CódigoDeLicencia = InstanciaÚnicaDeConfiguración._CódigoDeLicencia;
                 InstanciaÚnicaDeConfiguración._CódigoDeLicencia = null;
             }
-            if (string.IsNullOrEmpty(ConfiguraciónDeCredenciales.InstanciaÚnicaDeConfiguración._ClaveDeLicencia) && !string.IsNullOrEmpty(InstanciaÚnicaDeConfiguración.claveDeLicencia))
+            if (string.IsNullOrEmpty(ConfiguraciónDeCredenciales.InstanciaÚnicaDeConfiguración._claveDeLicencia) && !string.IsNullOrEmpty(InstanciaÚnicaDeConfiguración.claveDeLicencia))
             {
-                ConfiguraciónDeCredenciales.InstanciaÚnicaDeConfiguración._ClaveDeLicencia = InstanciaÚnicaDeConfiguración.claveDeLicencia;
-                ConfiguraciónDeCredenciales.InstanciaÚnicaDeConfiguración.NotificarAVistaCambioEnLaPropiedad(nameof(ConfiguraciónDeCredenciales._ClaveDeLicencia));
+                ConfiguraciónDeCredenciales.InstanciaÚnicaDeConfiguración._claveDeLicencia = InstanciaÚnicaDeConfiguración.claveDeLicencia;
+                ConfiguraciónDeCredenciales.InstanciaÚnicaDeConfiguración.NotificarAVistaCambioEnLaPropiedad(nameof(ConfiguraciónDeCredenciales._claveDeLicencia));
                 InstanciaÚnicaDeConfiguración.claveDeLicencia = null;
             }
             if (!string.IsNullOrEmpty(InstanciaÚnicaDeConfiguración._NombreDePuesto))
@@ -1883,7 +1883,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                 ReferenceLoopHandling = ReferenceLoopHandling.Serialize,
                 TypeNameHandling = TypeNameHandling.Auto,
             });
-            AlmacenamientoMamba.InstanciaÚnica.GuardarContenidoEnArchivo("SaveData/ConfiguraciónDeAplicación", contenido, AlmacenamientoMamba.TipoDeDatosAlmacén.DatosDeConfiguración, false);
+            AlmacenamientoMamba.InstanciaÚnica.GuardarContenidoEnArchivo("SaveData/ConfiguraciónDeAplicación", contenido, AlmacenamientoMamba.TipoDeDatosAlmacén.Configuración, false);
         }
         public void GuardarPlantillasDeInforme()
         {
@@ -1895,16 +1895,16 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                 ReferenceLoopHandling = ReferenceLoopHandling.Serialize,
                 TypeNameHandling = TypeNameHandling.Auto,
             });
-            AlmacenamientoMamba.InstanciaÚnica.GuardarContenidoEnArchivo("SaveData/PlantillasDeInforme", contenido, AlmacenamientoMamba.TipoDeDatosAlmacén.DatosPartidaDeUsuario, false);
+            AlmacenamientoMamba.InstanciaÚnica.GuardarContenidoEnArchivo("SaveData/PlantillasDeInforme", contenido, AlmacenamientoMamba.TipoDeDatosAlmacén.PlantillasInformes, false);
         }
         /// <summary>
         /// Carga la configuración desde un archivo con código JSON.
         /// </summary>
         public static void CargarConfiguración()
         {
-            if (AlmacenamientoMamba.InstanciaÚnica.ExisteArchivo("SaveData/ConfiguraciónDeAplicación", AlmacenamientoMamba.TipoDeDatosAlmacén.DatosDeConfiguración))
+            if (AlmacenamientoMamba.InstanciaÚnica.ExisteArchivo("SaveData/ConfiguraciónDeAplicación", AlmacenamientoMamba.TipoDeDatosAlmacén.Configuración))
             {
-                string contenido = AlmacenamientoMamba.InstanciaÚnica.ObtenerTextoDeArchivo("SaveData/ConfiguraciónDeAplicación", AlmacenamientoMamba.TipoDeDatosAlmacén.DatosDeConfiguración);
+                string contenido = AlmacenamientoMamba.InstanciaÚnica.ObtenerTextoDeArchivo("SaveData/ConfiguraciónDeAplicación", AlmacenamientoMamba.TipoDeDatosAlmacén.Configuración);
                 if (!string.IsNullOrEmpty(contenido))
                 {
                     try
@@ -1915,7 +1915,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                     {
                         try
                         {
-                            contenido = AlmacenamientoMamba.InstanciaÚnica.ObtenerTextoDeArchivo("SaveData/ConfiguraciónDeAplicación", AlmacenamientoMamba.TipoDeDatosAlmacén.DatosDeConfiguración);
+                            contenido = AlmacenamientoMamba.InstanciaÚnica.ObtenerTextoDeArchivo("SaveData/ConfiguraciónDeAplicación", AlmacenamientoMamba.TipoDeDatosAlmacén.Configuración);
                             MigrarConfiguracionDeLaVersiónActual(contenido);
                         }
                         catch
@@ -1968,9 +1968,9 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
         }
         public void RestaurarConfiguración()
         {
-            if (AlmacenamientoMamba.InstanciaÚnica.ExisteArchivo("SaveData/ConfiguraciónDeAplicación", AlmacenamientoMamba.TipoDeDatosAlmacén.DatosDeConfiguración))
+            if (AlmacenamientoMamba.InstanciaÚnica.ExisteArchivo("SaveData/ConfiguraciónDeAplicación", AlmacenamientoMamba.TipoDeDatosAlmacén.Configuración))
             {
-                AlmacenamientoMamba.InstanciaÚnica.EliminarArchivo("SaveData/ConfiguraciónDeAplicación", AlmacenamientoMamba.TipoDeDatosAlmacén.DatosDeConfiguración);
+                AlmacenamientoMamba.InstanciaÚnica.EliminarArchivo("SaveData/ConfiguraciónDeAplicación", AlmacenamientoMamba.TipoDeDatosAlmacén.Configuración);
                 GenerarDatosPredeterminados(true);
             }
         }

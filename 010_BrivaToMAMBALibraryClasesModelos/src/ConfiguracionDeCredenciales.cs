@@ -66,7 +66,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                 // when the value did not change.
                 GuardarConfiguración();
 
-                ConfiguraciónDeModelo.InstanciaÚnicaDeConfiguración.AnularTokenDeLicencia();
+                ConfiguraciónDeModelo.InstanciaÚnicaDeConfiguración.ConexiónMamba.AnularTokenDeLicencia();
 
                 NotificarAVistaCambioEnLaPropiedad(nameof(CódigoDeLicencia));
             }
@@ -114,7 +114,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
 
                 GuardarConfiguración();
 
-                ConfiguraciónDeModelo.InstanciaÚnicaDeConfiguración.AnularTokenDeLicencia();
+                ConfiguraciónDeModelo.InstanciaÚnicaDeConfiguración.ConexiónMamba.AnularTokenDeLicencia();
 
                 NotificarAVistaCambioEnLaPropiedad(nameof(ClaveDeLicencia));
             }

@@ -233,7 +233,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
             var c = new StringBuilder();
 
             //a) Registro obligatorio.
-            c.Append("~K|");
+            c.Append("~V|");
 
             //b) Un campo
             c.Append(Propiedad.Replace('\\', '?').Replace('|', '?') + "|");

@@ -3,6 +3,7 @@ using BrivaTo.MAMBA.Library.Clases.Modelos.Constantes;
 using BrivaTo.MAMBA.Library.Interfaces;
 using BrivaTo.MAMBA.Utilities.Clases.Modelos.Atributos;
 using BrivaTo.MAMBA.Utilities.Clases.Modelos.Ayudantes;
+using BrivaTo.MAMBA.Utilities.Clases.Modelos.Base;
 using BrivaTo.MAMBA.Utilities.Recursos;
 using Newtonsoft.Json;
 using System;
@@ -30,9 +31,9 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
             {
                 // Event subscriptions are attached again after deserialization, because a
                 // deserialized instance starts with none.
-                UnidadesDeInformacionesTécnicas.PropertyChanged += UnidadesDeInformacionesTécnicas_PropertyChanged;
+                UnidadesDeInformacionesTécnicas.PropertyChanged += Número_PropertyChanged;
                 LíneasParamétricas.CollectionChanged += LíneasParamétricas_CollectionChanged;
-                InformacionesTécnicas.CollectionChanged += InformacionesTécnicas_CollectionChanged;
+                InformacionesTécnicas.CollectionChanged += ColeccionDeInformacionesTécnicas_CollectionChanged;
                 if (LíneasParamétricas.Any())
                 {
                     #region SE GENERAN LOS ATAJOS PARA LAS LÍNEAS PARAMÉTRICAS
@@ -47,7 +48,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                 }
                 foreach (var nuevaInformaciónTécnica in InformacionesTécnicas)
                 {
-                    nuevaInformaciónTécnica.EventoDeCódigoCambiado += InformaciónTécnica_EventoDeCódigoCambiado;
+                    nuevaInformaciónTécnica.EventoDeCódigoCambiado += InformacionesTécnicas_EventoDeCódigoCambiado;
                     // One dynamic unit entry is created per technical information, keyed by its
                     // CódigoIT, and read and written through the getter and setter pairs.
                     UnidadesDeInformacionesTécnicas.Add(nuevaInformaciónTécnica.CódigoIT, new ValorDinámico(ObtenerUnidadDeInformaciónTécnica, EstablecerUnidadDeInformaciónTécnica));
@@ -105,11 +106,11 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
             // L, X and I, so its configuration is in place before those records are read.
             if (!string.IsNullOrEmpty(registroTipoV))
             {
-                RegistroTipoV(registroTipoV);
+                CargarRegistroDeDatosGenerales(registroTipoV);
             }
             if (!string.IsNullOrEmpty(registroTipoK))
             {
-                RegistroTipoK(registroTipoK);
+                CargarDecimalesYPorcentajes(registroTipoK);
             }
             if (!string.IsNullOrEmpty(registroTipoP))
             {
@@ -121,11 +122,11 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
             }
             if (!string.IsNullOrEmpty(registroTipoX))
             {
-                RegistroTipoX(registroTipoX);
+                LeerModelosBim(registroTipoX);
             }
             if (!string.IsNullOrEmpty(registroTipoI))
             {
-                RegistroTipoI(registroTipoI);
+                LeerInformacionesTécnicas(registroTipoI);
             }
         }
 
@@ -141,7 +142,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
             // The V and K records are always written; the I, L, J and X records are written only
             // when their collection has at least one element, so an empty project yields exactly
             // two lines.
-            registrosBC3.Append(RegistroTipoV(versión, certificación) + Environment.NewLine);
+            registrosBC3.Append(SerializarRegistroDeDatosGenerales(versión, certificación) + Environment.NewLine);
             #endregion
             #region REGISTRO DE TIPO K RELATIVO A LOS PARÁMETROS DE ACOTACIÓN DE LOS PRECIOS Y CANTIDADES EN EL DOCUMENTO
             registrosBC3.Append(RegistroTipoK(versión) + Environment.NewLine);

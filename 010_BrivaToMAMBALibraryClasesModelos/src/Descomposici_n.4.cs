@@ -183,8 +183,8 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
             NotificarAVistaCambioEnLaPropiedad(new string[] { "Importe", "FactorDeRendimiento" });
             if (Precios)
             {
-                NotificarAVistaCambioEnLaPropiedad(nameof(bPrecioUnitario), nameof(vColínea));
-                this.ConceptoHijo.NotificarAVistaCambioEnLaPropiedad(new string[] { nameof(Concepto.bPrecioUnitario), "Importe" });
+                NotificarAVistaCambioEnLaPropiedad("bPrecioUnitario", "vColínea");
+                this.ConceptoHijo.NotificarAVistaCambioEnLaPropiedad(new string[] { "bPrecioUnitario", "Importe" });
                 // Only the labels currently visible for each data type are notified, to limit view
                 // refreshes.
                 PreciosPorRótulo.NotificarCambios(PreciosPorRótulo.Keys.Intersect(Documento.ObtenerRótulosVisibles(TipoDeDatoILíneaParamétrica.PrecioUnitario)).ToArray());
@@ -198,11 +198,11 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
             }
             if (ObjetosBim)
             {
-                NotificarAVistaCambioEnLaPropiedad(new string[] { nameof(bMediciones_x002E_Cantidades), nameof(bMediciones_x002E_Importes), nameof(vBimLíneaMediciónCantidad), nameof(vBimLíneaMediciónImporte) });
+                NotificarAVistaCambioEnLaPropiedad(new string[] { "bMediciones_x002E_Cantidades", "bMediciones_x002E_Importes", "vBimLíneaMediciónCantidad", "vBimLíneaMediciónImporte" });
             }
             if (PrecioUnitarioDelConceptoHijo)
             {
-                ConceptoHijo.NotificarAVistaCambioEnLaPropiedad(nameof(bPrecioUnitario));
+                ConceptoHijo.NotificarAVistaCambioEnLaPropiedad("bPrecioUnitario");
             }
             if (IndicadoresDeCalidad)
             {

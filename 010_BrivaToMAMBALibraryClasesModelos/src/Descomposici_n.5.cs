@@ -106,7 +106,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                         // merge hole identifiers. The flag passed in the second call marks them as
                         // holes.
                         if(medición_repetida.Unidades > 0)
-                        medición_repetida.AñadirElementoOHuecoBim(nuevaMedición.IdentificadoresDeElementosBim);
+                        medición_repetida.AñadirElementoOHuecoBim(nuevaMedición.IdentificadoresDeElementosBim, false);
                         else
                         medición_repetida.AñadirElementoOHuecoBim(nuevaMedición.IdentificadoresDeHuecosBim, true);
                         // Units are added to the existing measurement, not replaced. For example,
@@ -343,7 +343,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                         // knows every rule that contributed units.
                         medición_repetida.AñadirReglaDeMedición(reglaGeneradora);
                         if (medición_repetida.Unidades > 0)
-                            medición_repetida.AñadirElementoOHuecoBim(mediciónAAñadir.IdentificadoresDeElementosBim);
+                            medición_repetida.AñadirElementoOHuecoBim(mediciónAAñadir.IdentificadoresDeElementosBim, false);
                         else
                             medición_repetida.AñadirElementoOHuecoBim(mediciónAAñadir.IdentificadoresDeHuecosBim, true);
                         medición_repetida.Unidades += mediciónAAñadir.Unidades;

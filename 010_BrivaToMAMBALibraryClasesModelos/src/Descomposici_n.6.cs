@@ -69,7 +69,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                     valorCertificado.Valor = valorCertificado.FactorSinK;
                     // Views are notified explicitly because the values above were set directly on
                     // the certified value.
-                    valorCertificado.NotificarAVistaCambioEnLaPropiedadYRecalcularSiEsNecesario(nameof(ValorCertificado.FactorSinK));
+                    valorCertificado.NotificarAVistaCambioEnLaPropiedadYRecalcularSiEsNecesario("FactorSinK");
                 }
 
                 tareaAsíncrona.DefinirComoFinalizada();
@@ -92,7 +92,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
 
             // Only decomposed concepts and simple labour concepts hold certified values on the
             // line or its measurements. Chapters delegate to their children instead.
-            if (ConceptoHijo.EsDescompuesto || (ConceptoHijo.EsSimple && ConceptoHijo.Tipo == Constantes.TiposDeConceptos.Mano_de_obra))
+            if (ConceptoHijo.EsDescompuesto || (ConceptoHijo.EsSimple && ConceptoHijo.Tipo == Constantes.TiposDeConcepto.ManoDeObra))
             {
                 if (Mediciones.Any())
                 {
@@ -315,7 +315,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                 {
                     // A value stored directly on this line takes precedence over any recursive
                     // calculation.
-                    ParDeInformaciónTécnica parDeInformaciónTécnicaEncontrado = conceptoHijo.ParesDeDatosDeInformaciónTécnica.FirstOrDefault(parDeInformaciónTécnica => parDeInformaciónTécnica.InformaciónTécnica == informaciónTécnica.CódigoIT);
+                    ParDeInformaciónTécnica parDeInformaciónTécnicaEncontrado = conceptoHijo.ParesDeDatosDeInformaciónTécnica.FirstOrDefault(parDeInformaciónTécnica => parDeInformaciónTécnica.InformaciónTécnica.CódigoIT == informaciónTécnica.CódigoIT);
 
                     if (parDeInformaciónTécnicaEncontrado != null)
                         resultadoDevuelto = parDeInformaciónTécnicaEncontrado.Valor;
@@ -329,7 +329,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                         // they are equipment or labour, unless auxiliaries are excluded. Every
                         // other code sums all children.
                         for (int i = ConceptoHijo.Descomposición.Count - 1; i >= 0; i--)
-                            if ((!informaciónTécnica.CódigoIT.Equals(TiposDeInformaciónTécnica.Índice_de_descomposición) && !informaciónTécnica.CódigoIT.Equals(TiposDeInformaciónTécnica.IndNumA3) && !informaciónTécnica.CódigoIT.Equals(TiposDeInformaciónTécnica.Indicador_de_Categoria)) || excluirNodosAuxiliares || !ConceptoHijo.Descomposición[i].ConceptoHijo.EsSimple || ConceptoHijo.Descomposición[i].ConceptoHijo.Tipo == TiposDeConceptos.Equipo || ConceptoHijo.Descomposición[i].ConceptoHijo.Tipo == TiposDeConceptos.Mano_de_obra)
+                            if ((!informaciónTécnica.CódigoIT.Equals(TiposDeInformaciónTécnica.Índice_de_descomposición) && !informaciónTécnica.CódigoIT.Equals(TiposDeInformaciónTécnica.IndNumA3) && !informaciónTécnica.CódigoIT.Equals(TiposDeInformaciónTécnica.Indicador_de_Categoria)) || excluirNodosAuxiliares || !ConceptoHijo.Descomposición[i].ConceptoHijo.EsSimple || ConceptoHijo.Descomposición[i].ConceptoHijo.Tipo == TiposDeConcepto.Maquinaria || ConceptoHijo.Descomposición[i].ConceptoHijo.Tipo == TiposDeConcepto.ManoDeObra)
                                 if (ConceptoHijo.Descomposición[i].CalcularInformaciónTécnicaRecusivamente(informaciónTécnica, excluirNodosAuxiliares).ToString().EsNúmero(out decimal? resultado))
                                 {
                                     // Simple children get factor 1 when auxiliaries are excluded,

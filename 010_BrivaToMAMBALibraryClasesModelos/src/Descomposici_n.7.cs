@@ -82,7 +82,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
             #endregion
 
             //Los constructores de clase no son llamados durante la deserialización. Para ejecutar la última parte de este constructor, se invoca a mano el método
-            this.OnDeserializedMethod(new StreamingContext());
+            this.OnDeserialized(new StreamingContext());
         }
 
         /// <summary>
@@ -123,7 +123,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
             #endregion
 
             //Los constructores de clase no son llamados durante la deserialización. Para ejecutar la última parte de este constructor, se invoca a mano el método
-            this.OnDeserializedMethod(new StreamingContext());
+            this.OnDeserialized(new StreamingContext());
         }
 
         static Descomposición()

@@ -153,7 +153,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
         public void RecalcularPropiedades(Descomposición nuevaInstancia)
         {
             InstanciaÚnica.PropiedadesEnÁrbol.Clear();
-            InstanciaÚnica.PropiedadesEnÁrbol.AddRange(TypeDescriptor.GetProperties(nuevaInstancia).OfType<PropertyDescriptor>().Where((cualquierPropiedad) => cualquierPropiedad.EsUnaPropiedadDeExportación()).Select((cualquierMiembro) => new PropiedadDeObjetoDeExportación(cualquierMiembro)).Where(cualquierPropiedad =>
+            InstanciaÚnica.PropiedadesEnÁrbol.AddRange(TypeDescriptor.GetProperties(nuevaInstancia).OfType<PropertyDescriptor>().Where((cualquierPropiedad) => cualquierPropiedad.EsUnaPropiedadDeExportación()).Select((cualquierMiembro) => new PropiedadDeObjetoDeExportación(cualquierMiembro, cualquierMiembro.GetValue(nuevaInstancia))).Where(cualquierPropiedad =>
                     cualquierPropiedad.TiposALosQuePertenece.Contains(TiposDeObjetoDeOrdenDeIteración
                         .Descomposición) ||
                     cualquierPropiedad.TiposALosQuePertenece.Contains(TiposDeObjetoDeOrdenDeIteración.Todos)));

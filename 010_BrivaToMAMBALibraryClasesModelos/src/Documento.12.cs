@@ -25,7 +25,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
         {
             // Only the call that started the batch closes it, so every change in this method
             // undoes as one step.
-            var loteComenzado = Utilities.Clases.Modelos.Ayudantes.DeshacerRehacer.ComenzarLote(Resources.MAMBAlibrary_Mementor_Documento_ReglaDeMediciónAsignaciónDeEstado, nameof(AsignarEstadoDeMediciónAReglasNoUsadas));
+            var loteComenzado = DeshacerRehacer.ComenzarLote(Resources.MAMBAlibrary_Mementor_Documento_ReglaDeMediciónAsignaciónDeEstado, nameof(AsignarEstadoDeMediciónAReglasNoUsadas));
 
             #region Establecer las reglas sin elementos BIM vinculados como NoMedidos
             // These are rules of the document that the BIM store does not return. They are reset
@@ -71,7 +71,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
             // Closing here covers both loops, so a single undo reverses every state change above.
             if (loteComenzado)
             {
-                Utilities.Clases.Modelos.Ayudantes.DeshacerRehacer.FinalizarLote();
+                DeshacerRehacer.FinalizarLote();
             }
         }
         public TareaAsíncrona EliminarObjetos(IEnumerable<object> objetosSeleccionados)
@@ -263,8 +263,8 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                     // characters, or when its only code equals the residue code exactly.
                     // Substring(0, 8) needs every code to have at least 8 characters; "17 05 04"
                     // is exactly 8.
-                    nuevoResiduo.AñadirConceptos(Conceptos.ColecciónObservable.Where(x => x.CódigosResiduoDesdeRama30y31.Any(y => y.Substring(0, 8) == nuevoResiduo.Código) ||
-                                                                                          (x.CódigosResiduoDesdeRama30y31.Count == 1 && x.CódigosResiduoDesdeRama30y31[0] == nuevoResiduo.Código)));
+                    nuevoResiduo.AñadirConceptos(Conceptos.ColecciónObservable.Where(x => x.CódigosResiduoDesdeRama30y31.Any(y => y.Substring(0, 8) == nuevoResiduo.CódigoLer) ||
+                                                                                          (x.CódigosResiduoDesdeRama30y31.Count == 1 && x.CódigosResiduoDesdeRama30y31[0] == nuevoResiduo.CódigoLer)));
                     bolsaDeResiduosConcurrentes.Add(nuevoResiduo);
                 });
             }
@@ -275,8 +275,8 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                 {
                     var nuevoResiduo = new ResiduoDeExportación (this, NivelDeResiduo.Desconocido, Regex.Replace(keyValuePair.Key, Patrones.RegexLimpiarBordes, string.Empty),
                                                                  null, keyValuePair.Value[0], keyValuePair.Value[1], null);
-                    nuevoResiduo.AñadirConceptos(Conceptos.ColecciónObservable.Where(x => x.CódigosResiduoDesdeRama30y31.Any(y => y.Substring(0, 8) == nuevoResiduo.Código) ||
-                                                                                          (x.CódigosResiduoDesdeRama30y31.Count == 1 && x.CódigosResiduoDesdeRama30y31[0] == nuevoResiduo.Código)));
+                    nuevoResiduo.AñadirConceptos(Conceptos.ColecciónObservable.Where(x => x.CódigosResiduoDesdeRama30y31.Any(y => y.Substring(0, 8) == nuevoResiduo.CódigoLer) ||
+                                                                                          (x.CódigosResiduoDesdeRama30y31.Count == 1 && x.CódigosResiduoDesdeRama30y31[0] == nuevoResiduo.CódigoLer)));
                     bolsaDeResiduosConcurrentes.Add(nuevoResiduo);
                 }
             }
@@ -285,21 +285,21 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
             // apart, so one residue can appear in more than one group.
             ResiduoDeExportación rcdEnvases
                 = new ResiduoDeExportación (this, NivelDeResiduo.II, string.Empty, Resources.MAMBAlibrary_General_CualquierClase_ResiduosDeEnvases, 0, 0,
-                                            bolsaDeResiduosConcurrentes.Where(x => x.Código.StartsWith("12")).ToList(), 0);
+                                            bolsaDeResiduosConcurrentes.Where(x => x.CódigoLer.StartsWith("12")).ToList(), 0);
             ResiduoDeExportación rcdNoPétreos
                 = new ResiduoDeExportación (this, NivelDeResiduo.II, string.Empty, Resources.MAMBAlibrary_General_CualquierClase_RcdNoPétreos, 0, 0,
-                                            bolsaDeResiduosConcurrentes.Where(x => x.Código.StartsWith("01")).ToList(), 0);
+                                            bolsaDeResiduosConcurrentes.Where(x => x.CódigoLer.StartsWith("01")).ToList(), 0);
             ResiduoDeExportación rcdPétreos
                 = new ResiduoDeExportación (this, NivelDeResiduo.II, string.Empty, Resources.MAMBAlibrary_General_CualquierClase_RcdPétreos, 0, 0,
-                                            bolsaDeResiduosConcurrentes.Where(x => x.Código.StartsWith("17 01", StringComparison.Ordinal)).ToList(), 0);
+                                            bolsaDeResiduosConcurrentes.Where(x => x.CódigoLer.StartsWith("17 01", StringComparison.Ordinal)).ToList(), 0);
             ResiduoDeExportación rcdPeligrosos
                 = new ResiduoDeExportación (this, NivelDeResiduo.II, string.Empty, Resources.MAMBAlibrary_General_CualquierClase_RcdPeligrosos, 0, 0,
-                                            bolsaDeResiduosConcurrentes.Where(x => x.Código.Length >= 8 && x.Código.ElementAt(7) == Patrones.CaracteresCódigoEuropeoResiduos[14]).ToList(), 0);
+                                            bolsaDeResiduosConcurrentes.Where(x => x.CódigoLer.Length >= 8 && x.CódigoLer.ElementAt(7) == Patrones.CaracteresCódigoEuropeoResiduos[14]).ToList(), 0);
             // Only the part before the first underscore is kept, and its first 8 characters are
             // compared with "17 05 04".
             ResiduoDeExportación rcdTierras
                 = new ResiduoDeExportación (this, NivelDeResiduo.I, string.Empty, Resources.MAMBAlibrary_General_CualquierClase_RcdTierras, 0, 0,
-                                            bolsaDeResiduosConcurrentes.Where(x => x.Código.Split('_')[0].Substring(0, 8) == "17 05 04").ToList(), 0);
+                                            bolsaDeResiduosConcurrentes.Where(x => x.CódigoLer.Split('_')[0].Substring(0, 8) == "17 05 04").ToList(), 0);
             // The "others" group is built from the four groups above, not from the bag, and the
             // top total holds the soil group plus this one.
             ResiduoDeExportación rcdOtros = new ResiduoDeExportación (this, NivelDeResiduo.II, string.Empty, Resources.MAMBAlibrary_General_CualquierClase_RcdOtros, 0, 0,
@@ -315,32 +315,32 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                                                              {
                                                                  new ResiduoDeExportación (this, NivelDeResiduo.II, Resources.MAMBAlibrary_General_CualquierClase_HormigonesAbreviatura,
                                                                                            Resources.MAMBAlibrary_General_CualquierClase_Hormigones, 0, 0,
-                                                                                           bolsaDeResiduosConcurrentes.Where(x => x.Código.Length >= 8 && x.Código.Substring(0, 6) == "17 01 0" &&
-                                                                                                                                   x.Código.ElementAt(7) == Patrones.CaracteresCódigoEuropeoResiduos[0]).ToList(), 80000),
+                                                                                           bolsaDeResiduosConcurrentes.Where(x => x.CódigoLer.Length >= 8 && x.CódigoLer.Substring(0, 6) == "17 01 0" &&
+                                                                                                                                   x.CódigoLer.ElementAt(7) == Patrones.CaracteresCódigoEuropeoResiduos[0]).ToList(), 80000),
                                                                  new ResiduoDeExportación (this, NivelDeResiduo.II, Resources.MAMBAlibrary_General_CualquierClase_CerámicosAbreviatura,
                                                                                            Resources.MAMBAlibrary_General_CualquierClase_Cerámicos, 0, 0,
-                                                                                           bolsaDeResiduosConcurrentes.Where(x => x.Código.Length >= 8 && x.Código.Substring(0, 6) == "17 01 0" &&
-                                                                                                                                   x.Código.ElementAt(7) == Patrones.CaracteresCódigoEuropeoResiduos[3]).ToList(), 40000),
+                                                                                           bolsaDeResiduosConcurrentes.Where(x => x.CódigoLer.Length >= 8 && x.CódigoLer.Substring(0, 6) == "17 01 0" &&
+                                                                                                                                   x.CódigoLer.ElementAt(7) == Patrones.CaracteresCódigoEuropeoResiduos[3]).ToList(), 40000),
                                                                  new ResiduoDeExportación (this, NivelDeResiduo.II, Resources.MAMBAlibrary_General_CualquierClase_MetalesAbreviatura,
                                                                                            Resources.MAMBAlibrary_General_CualquierClase_Metales, 0, 0,
-                                                                                           bolsaDeResiduosConcurrentes.Where(x => x.Código.Length >= 8 && x.Código.Substring(0, 6) == "17 04 0" &&
-                                                                                                                                   x.Código.ElementAt(7) == Patrones.CaracteresCódigoEuropeoResiduos[2]).ToList(), 2000),
+                                                                                           bolsaDeResiduosConcurrentes.Where(x => x.CódigoLer.Length >= 8 && x.CódigoLer.Substring(0, 6) == "17 04 0" &&
+                                                                                                                                   x.CódigoLer.ElementAt(7) == Patrones.CaracteresCódigoEuropeoResiduos[2]).ToList(), 2000),
                                                                  new ResiduoDeExportación (this, NivelDeResiduo.II, Resources.MAMBAlibrary_General_CualquierClase_MaderasAbreviatura,
                                                                                            Resources.MAMBAlibrary_General_CualquierClase_Maderas, 0, 0,
-                                                                                           bolsaDeResiduosConcurrentes.Where(x => x.Código.Length >= 8 && x.Código.Substring(0, 6) == "17 04 0" &&
-                                                                                                                                   x.Código.ElementAt(7) == Patrones.CaracteresCódigoEuropeoResiduos[1]).ToList(), 1000),
+                                                                                           bolsaDeResiduosConcurrentes.Where(x => x.CódigoLer.Length >= 8 && x.CódigoLer.Substring(0, 6) == "17 04 0" &&
+                                                                                                                                   x.CódigoLer.ElementAt(7) == Patrones.CaracteresCódigoEuropeoResiduos[1]).ToList(), 1000),
                                                                  new ResiduoDeExportación (this, NivelDeResiduo.II, Resources.MAMBAlibrary_General_CualquierClase_VidriosAbreviatura,
                                                                                            Resources.MAMBAlibrary_General_CualquierClase_Vidrios, 0, 0,
-                                                                                           bolsaDeResiduosConcurrentes.Where(x => x.Código.Length >= 8 && x.Código.Substring(0, 6) == "17 02 0" &&
-                                                                                                                                   x.Código.ElementAt(7) == Patrones.CaracteresCódigoEuropeoResiduos[0]).ToList(), 1000),
+                                                                                           bolsaDeResiduosConcurrentes.Where(x => x.CódigoLer.Length >= 8 && x.CódigoLer.Substring(0, 6) == "17 02 0" &&
+                                                                                                                                   x.CódigoLer.ElementAt(7) == Patrones.CaracteresCódigoEuropeoResiduos[0]).ToList(), 1000),
                                                                  new ResiduoDeExportación (this, NivelDeResiduo.II, Resources.MAMBAlibrary_General_CualquierClase_PlásticosAbreviatura,
                                                                                            Resources.MAMBAlibrary_General_CualquierClase_Plásticos, 0, 0,
-                                                                                           bolsaDeResiduosConcurrentes.Where(x => x.Código.Length >= 8 && x.Código.Substring(0, 6) == "17 02 0" &&
-                                                                                                                                   x.Código.ElementAt(7) == Patrones.CaracteresCódigoEuropeoResiduos[1]).ToList(), 500),
+                                                                                           bolsaDeResiduosConcurrentes.Where(x => x.CódigoLer.Length >= 8 && x.CódigoLer.Substring(0, 6) == "17 02 0" &&
+                                                                                                                                   x.CódigoLer.ElementAt(7) == Patrones.CaracteresCódigoEuropeoResiduos[1]).ToList(), 500),
                                                                  new ResiduoDeExportación (this, NivelDeResiduo.II, Resources.MAMBAlibrary_General_CualquierClase_PapelesAbreviatura,
                                                                                            Resources.MAMBAlibrary_General_CualquierClase_Papeles, 0, 0,
-                                                                                           bolsaDeResiduosConcurrentes.Where(x => x.Código.Length >= 8 && x.Código.Substring(0, 6) == "20 01 0" &&
-                                                                                                                                   x.Código.ElementAt(7) == Patrones.CaracteresCódigoEuropeoResiduos[8]).ToList(), 500)
+                                                                                           bolsaDeResiduosConcurrentes.Where(x => x.CódigoLer.Length >= 8 && x.CódigoLer.Substring(0, 6) == "20 01 0" &&
+                                                                                                                                   x.CódigoLer.ElementAt(7) == Patrones.CaracteresCódigoEuropeoResiduos[8]).ToList(), 500)
                                                              };
         }
         public void AnularResiduosDeExportación()

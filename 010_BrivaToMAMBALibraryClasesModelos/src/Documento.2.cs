@@ -5,6 +5,7 @@ using BrivaTo.MAMBA.Utilities.Clases.Modelos.Atributos;
 using BrivaTo.MAMBA.Utilities.Clases.Modelos.Base;
 using BrivaTo.MAMBA.Utilities.Clases.Modelos.Eventos;
 using BrivaTo.MAMBA.Utilities.Recursos;
+using static BrivaTo.MAMBA.Utilities.Recursos.Resources;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Serialization;
 using System;
@@ -42,7 +43,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                 // The root breakdown is built lazily on first read and only once the root chapter
                 // exists; until then an empty collection is returned and later reads retry. The
                 // lock keeps two threads from both seeing it empty and adding two roots.
-                lock (this.descomposiciónRaiz)
+                lock (this.descomposiciones)
                 {
                     if (!this.descomposiciones.Any())
                     {
@@ -280,7 +281,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
 
                         // The previous value comes from the local copy taken before assignment, so
                         // listeners receive both the old and the new selection.
-                        this.NotificarModificaciónEnAlgúnObjeto?.Invoke(this, new ArgumentosDelEventoDeObjetoModificado(
+                        this.EventoDeObjetoModificado?.Invoke(this, new ArgumentosDelEventoDeObjetoModificado(
                             nameof(this.ObjetoSeleccionado),
                             typeof(IEnumerable<Object>),
                             objetoSeleccionado,
@@ -325,7 +326,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                     // saving, unlike the purely visual selection properties.
                     this.SeHaModificado = true;
 
-                    this.NotificarModificaciónEnAlgúnObjeto?.Invoke(this, new ArgumentosDelEventoDeObjetoModificado(
+                    this.EventoDeObjetoModificado?.Invoke(this, new ArgumentosDelEventoDeObjetoModificado(
                         nameof(this.RótuloDeIdentificaciónSeleccionado),
                         typeof(RótuloDeIdentificación),
                         rótuloOriginal,
@@ -708,7 +709,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                     // The event is raised with the configuration instance as the sender, not the
                     // document. The active template also does not mark the document as modified or
                     // record an undo entry.
-                    this.NotificarModificaciónEnAlgúnObjeto?.Invoke(ConfiguraciónDeModelo.InstanciaÚnicaDeConfiguración, new ArgumentosDelEventoDeObjetoModificado(
+                    this.EventoDeObjetoModificado?.Invoke(ConfiguraciónDeModelo.InstanciaÚnicaDeConfiguración, new ArgumentosDelEventoDeObjetoModificado(
                         nameof(this.PlantillaDeDocumentoActiva),
                         typeof(PlantillaDeInforme),
                         plantillaOriginal,

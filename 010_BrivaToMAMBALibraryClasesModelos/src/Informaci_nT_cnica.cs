@@ -151,7 +151,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                     DatosGenerales.NotificarAVistaCambioEnLaPropiedad(DatosGenerales.UnidadesDeInformacionesTécnicas.Keys.ToArray());
                     // The document's list of existing items is refreshed as well, since it
                     // presents units.
-                    DatosGenerales.Documento.NotificarAVistaCambioEnLaPropiedad(nameof(Documento.InformacionesTécnicasExistentes));
+                    DatosGenerales.Documento.NotificarAVistaCambioEnLaPropiedad("InformacionesTécnicasExistentes");
                 }
             }
         }

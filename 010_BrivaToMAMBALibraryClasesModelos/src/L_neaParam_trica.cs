@@ -87,7 +87,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
 
                         // The undo entry is recorded before the field changes; its section name is
                         // Capitulo or Partida for a concept and Informacion for general data.
-                        this.AncestroParamétrico.Documento.DeshacerRehacer.PropiedadModificada(this, () => this.Valor, Resources.MAMBAlibrary_Mementor_LíneaParamétrica_ValorCambiado, this.AncestroParamétrico is Concepto ? (this.AncestroParamétrico as Concepto).EsCapítulo ? nameof(ConceptoDesPro.DatosMaestros.ElementosDeTipoSeccion.Capitulo) : nameof(ConceptoDesPro.DatosMaestros.ElementosDeTipoSeccion.Partida) : nameof(ConceptoDesPro.DatosMaestros.ElementosDeTipoSeccion.Informacion));
+                        this.AncestroParamétrico.Documento.DeshacerRehacer.PropiedadModificada(this, () => this.Valor, Resources.MAMBAlibrary_Mementor_LíneaParamétrica_ValorCambiado, this.AncestroParamétrico is Concepto ? (this.AncestroParamétrico as Concepto).EsCapítulo ? "Capitulo" : "Partida" : "Informacion");
                         this.valor = valorAPon;
 
                         this.AncestroParamétrico.Documento.SeHaModificado = true;

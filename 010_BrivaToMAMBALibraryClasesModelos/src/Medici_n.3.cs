@@ -58,7 +58,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                 // Also notifies MedicionesHijas and ModeloBim, unlike the other setters, so the
                 // parent's list of measurements refreshes.
                 NotificarAVistaCambioEnLaPropiedad(nameof(Documento.SeHaModificado),
-                    nameof(DescomposiciónAsociada.MedicionesHijas), nameof(ModeloBim));
+                    "MedicionesHijas", nameof(ModeloBim));
                 // The modified-object event fires last, after the document is flagged and views
                 // are notified, carrying old and new values.
                 EventoDePropiedadModificada?.Invoke(this,

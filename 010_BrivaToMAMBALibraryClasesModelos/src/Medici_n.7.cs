@@ -241,7 +241,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
             this.códigoDeHabitación = códigoDeHabitación;
             IdentificadoresDeElementosBim = new ColecciónObservableConcurrente<string> ();
             // A null list of openings becomes an empty one so the collection is always created.
-            IdentificadoresDeHuecosBim = new ColecciónObservableConcurrente<string> (huecosBim ?? new List<string> (default));
+            IdentificadoresDeHuecosBim = new ColecciónObservableConcurrente<string> (huecosBim ?? new List<string> ());
             this.modeloBim = modeloBim;
             congelada = false;
             this.generadaManualmente = generadaManualmente;

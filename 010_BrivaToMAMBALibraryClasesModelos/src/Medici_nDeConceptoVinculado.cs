@@ -594,7 +594,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
         /// Direct construction also starts unlocked with a multiplier of 1. Setting the fields
         /// directly records no undo entry and marks nothing as stale.
         /// </summary>
-        public MediciónDeConceptoVinculado(ConceptoVinculado conceptoVinculado, string longitud, string latitud, string altura, decimal? cuantíaMínimaDeducción, string expresión = null)
+        public MediciónDeConceptoVinculado(ConceptoVinculado conceptoVinculado, string longitud, string latitud, string altura, decimal? cuantíaMínimaDeducción = null, string expresión = null)
         {
             this.ConceptoVinculado = conceptoVinculado;
             _desbloqueado = true;

@@ -6,11 +6,12 @@ using DocumentFormat.OpenXml.Packaging;
 using BrivaTo.MAMBA.Library.Clases.Modelos.Ayudantes;
 using BrivaTo.MAMBA.Library.Clases.Base;
 using BrivaTo.MAMBA.Library.Interfaces;
-using Recursos = BrivaTo.MAMBA.Utilities.Recursos.Resources;
 
 
 namespace BrivaTo.MAMBA.Library.Clases.Modelos
 {
+    using Recursos = BrivaTo.MAMBA.Utilities.Recursos.Resources;
+
     /// <summary>
     /// Representa una orden de iteración de <see cref="Medición"/>es.
     /// </summary>

@@ -131,7 +131,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
             // elsewhere valid.
             InstanciaÚnica.PropiedadesEnÁrbol.Clear();
             InstanciaÚnica.PropiedadesEnÁrbol.AddRange(TypeDescriptor.GetProperties(nuevaInstancia).OfType<PropertyDescriptor>().Where(cualquierPropiedad => cualquierPropiedad.EsUnaPropiedadDeExportación()).
-                Select(cualquierMiembro => new PropiedadDeObjetoDeExportación(cualquierMiembro)).
+                Select(cualquierMiembro => new PropiedadDeObjetoDeExportación(cualquierMiembro, cualquierMiembro.GetValue(nuevaInstancia))).
                 Where(cualquierPropiedad => cualquierPropiedad.TiposALosQuePertenece.Contains(TiposDeObjetoDeOrdenDeIteración.Descomposición) || cualquierPropiedad.TiposALosQuePertenece.Contains(TiposDeObjetoDeOrdenDeIteración.Todos)));
             var nuevasPropiedades = new List<PropiedadDeObjetoDeExportación>();
             // ObtenerListadoPlanoDePropiedades reads PropiedadesEnÁrbol, so the tree must be refilled before this call.

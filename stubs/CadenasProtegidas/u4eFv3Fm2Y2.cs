@@ -5,6 +5,6 @@ namespace TbfvuIFvgEW598kyhCRI
 {
     public static class Dx5LnoFvbQWwqL4qPwpQ
     {
-        public static string u4eFv3Fm2Y2(int número) => global::CadenasProtegidas.Marcador;
+        public static string u4eFv3Fm2Y2(long número) => global::CadenasProtegidas.Marcador;
     }
 }

@@ -565,9 +565,10 @@ namespace BrivaTo.MAMBA.Shared.Clases.VistasModelo
         public virtual ICommand ImportarPlantillasDeInforme => new ComandoDelegado(parámetroDelComando => { if (RutaDelComando(parámetroDelComando) is string ruta && File.Exists(ruta)) ImportarPlantillas(ruta); });
 
         /// <summary>
-        /// Importa las plantillas de informe que se instalan con la aplicación (Plantillas/*.mbp junto al ejecutable).
+        /// Importa las plantillas de informe por defecto: los .json de la carpeta común de la aplicación, la misma de la que
+        /// la configuración del modelo las toma en el primer arranque.
         /// </summary>
-        public virtual ICommand ImportarPlantillasDeInformePorDefecto => new ComandoDelegado(parámetroDelComando => { string carpeta = Path.Combine(AppContext.BaseDirectory, "Plantillas"); if (Directory.Exists(carpeta)) foreach (string ruta in Directory.GetFiles(carpeta, "*.mbp")) ImportarPlantillas(ruta); });
+        public virtual ICommand ImportarPlantillasDeInformePorDefecto => new ComandoDelegado(parámetroDelComando => { string carpeta = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData), "MAMBA"); if (Directory.Exists(carpeta)) foreach (string ruta in Directory.GetFiles(carpeta, "*.json")) ImportarPlantillas(ruta); });
 
         private void ImportarPlantillas(string ruta)
         {

@@ -5,8 +5,8 @@ using System;
 namespace BrivaTo.MAMBA.Library.Clases.Modelos
 {
     /// <summary>
-    /// Configuración del documento que los constructores de los datos generales asignan y ninguna
-    /// pieza declara. No se guarda con el documento.
+    /// Configuración y datos del proyecto que los constructores y la copia de los datos generales
+    /// asignan y ninguna pieza declara. No se guardan con el documento.
     /// </summary>
     public partial class DatosGenerales
     {
@@ -71,5 +71,69 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
 
         [JsonIgnore]
         public decimal PorcentajeAdicionalDefectoTexto { get; set; }
+    
+
+        [JsonIgnore]
+        public string PorcentajeGastosGeneralesObra { get; set; }
+
+        [JsonIgnore]
+        public decimal CoeficienteDeParticipaciónPorDefecto { get; set; }
+
+        [JsonIgnore]
+        public string NDecimalesPlanDeObra { get; set; }
+
+        [JsonIgnore]
+        public string NDecimalesMediciones { get; set; }
+
+        [JsonIgnore]
+        public string DictaminadorPorDefecto { get; set; }
+
+        [JsonIgnore]
+        public string CalificaciónEnergéticaGlobal { get; set; }
+
+        [JsonIgnore]
+        public string Dirección { get; set; }
+
+        [JsonIgnore]
+        public Uri EnlaceDelProyecto { get; set; }
+
+        [JsonIgnore]
+        public string Cliente { get; set; }
+
+        [JsonIgnore]
+        public string Provincia { get; set; }
+
+        [JsonIgnore]
+        public string Municipio { get; set; }
+
+        [JsonIgnore]
+        public string CódigoPostal { get; set; }
+
+        [JsonIgnore]
+        public string NIF { get; set; }
+
+        [JsonIgnore]
+        public string Licencia { get; set; }
+
+        [JsonIgnore]
+        public bool EstudioAdaptadoAlRD { get; set; }
+
+        [JsonIgnore]
+        public string DirecciónFacultativa { get; set; }
+
+        [JsonIgnore]
+        public decimal PresupuestoGeneral { get; set; }
+
+        [JsonIgnore]
+        public string FirmaPromotor { get; set; }
+
+        [JsonIgnore]
+        public string FirmaFacultativo { get; set; }
+
+        [JsonIgnore]
+        public string Promotor { get; set; }
+
+        [JsonIgnore]
+        public string Observaciones { get; set; }
     }
 }

@@ -33,10 +33,11 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos.Ayudantes
 		public static bool EqualsIgnoreCase(this string cadena, string otraCadena) => string.Equals(cadena, otraCadena, StringComparison.OrdinalIgnoreCase);
 
 		/// <summary>
-		/// Redondea el valor a los decimales indicados (9 si son negativos) con la regla de punto medio indicada.
+		/// Redondea el valor a los decimales indicados (9 si son negativos) con la regla de punto medio indicada,
+		/// o con la de la configuración si no se indica.
 		/// </summary>
-		public static decimal Redondear(this decimal valor, int decimales, bool redondeoDePuntoMedioAPar)
-			=> Math.Round(valor, decimales < 0 ? 9 : decimales, redondeoDePuntoMedioAPar ? MidpointRounding.ToEven : MidpointRounding.AwayFromZero);
+		public static decimal Redondear(this decimal valor, int decimales, bool? redondeoDePuntoMedioAPar = null)
+			=> Math.Round(valor, decimales < 0 ? 9 : decimales, (redondeoDePuntoMedioAPar ?? ConfiguraciónDeModelo.InstanciaÚnicaDeConfiguración.RedondeoDePuntoMedioAPar) ? MidpointRounding.ToEven : MidpointRounding.AwayFromZero);
 
 		/// <summary>
 		/// Añade el elemento a la colección si no está ya en ella.
@@ -149,6 +150,16 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos.Ayudantes
 			}
 			while (!unaSolaPasada && resultado != anterior);
 			return resultado;
+		}
+
+		/// <summary>
+		/// Vuelve a generar las sentencias paramétricas a partir de las líneas paramétricas: una sentencia por cada línea con valor.
+		/// </summary>
+		public static void ActualizarSentenciasParamétricas(this HashSet<SentenciaParamétrica> sentencias, IEnumerable<LíneaParamétrica> líneasParamétricas, bool asociadasADatosGenerales)
+		{
+			sentencias.Clear();
+			foreach (LíneaParamétrica líneaParamétrica in líneasParamétricas.Where(línea => !string.IsNullOrWhiteSpace(línea.Valor)))
+				sentencias.Add(new SentenciaParamétrica(líneaParamétrica.Valor, new[] { líneaParamétrica }, asociadasADatosGenerales));
 		}
 
 		/// <summary>
