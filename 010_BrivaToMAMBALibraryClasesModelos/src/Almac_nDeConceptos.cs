@@ -152,7 +152,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
 			HashSet<Descomposición> todasLasDescomposiciones = new HashSet<Descomposición>();
 			// Every decomposition under the root is gathered once into a set. A decomposition
 			// reachable from several parents is therefore indexed only once.
-			this.Documento.DescomposiciónRaiz.FirstOrDefault()?.ObtenerDescomposicionesAnidadasRecursivamente(ref todasLasDescomposiciones);
+			this.Documento.DescomposiciónRaiz.FirstOrDefault()?.ObtenerDescomposicionesAnidadasRecursivamente(ref todasLasDescomposiciones, true, true);
 			foreach (var cualquierConcepto in this.ColecciónObservable)
 			{
 				// Códigos
@@ -727,8 +727,8 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
 				}
 
 				// Lo añadimos a los almacenes visibles en caso de que cumpla los requisitos:
-				if (nuevoValor.Equals(TipoDeConcepto.Auxiliar) ||
-					 nuevoValor.Equals(TipoDeConcepto.Simple) ||
+				if (concepto.EsAuxiliar ||
+					 concepto.EsSimple ||
 					 nuevoValor.Equals(TipoDeConcepto.Material) ||
 					 nuevoValor.Equals(TipoDeConcepto.MaquinariaMotorizada) ||
 					 nuevoValor.Equals(TipoDeConcepto.EquipoAuxiliar) ||
@@ -1362,7 +1362,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
 				// The removal goes through the undo manager so the purge can be undone. The
 				// following Eliminar call then only touches the indexes and the visible simple
 				// collection, which may already have been updated by the change handler.
-				_ = this.Documento.DeshacerRehacer.EliminarElemento(this.ColecciónObservable, conceptoNoUtilizado, Resources.MAMBAlibrary_Mementor_Documento_ConceptosNoUtilizadosVaciados, nameof(this.PurgarConceptosNoUtilizados));
+				this.Documento.DeshacerRehacer.EliminarElemento(this.ColecciónObservable, conceptoNoUtilizado, Resources.MAMBAlibrary_Mementor_Documento_ConceptosNoUtilizadosVaciados, nameof(this.PurgarConceptosNoUtilizados));
 				// Se elimina el código del almacén de conceptos.
 				_ = this.Eliminar(conceptoNoUtilizado);
 				// Se eliminan las referencias a él y sus derivados de los padres otros.
@@ -1395,7 +1395,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
 			bool loteComenzado = this.Documento.DeshacerRehacer.ComenzarLote(Resources.MAMBAlibrary_Mementor_Documento_ConceptosDescompuestosSinRendimientoVaciados, nameof(this.PurgarDescompuestosSinRendimiento));
 			HashSet<Descomposición> eliminaciones = new HashSet<Descomposición>();
 			// Obtengo la lista anidada
-			this.Documento.DescomposiciónRaiz.First().ObtenerDescomposicionesAnidadasRecursivamente(ref eliminaciones, omitirConceptosHijosVacíos: false);
+			this.Documento.DescomposiciónRaiz.First().ObtenerDescomposicionesAnidadasRecursivamente(ref eliminaciones, true, true);
 			// After this filter, the set holds only zero-yield lines whose child is neither a
 			// chapter, nor an auxiliary, nor a simple concept of a type other than Descompuesto.
 			_ = eliminaciones.RemoveWhere(cualquierDescomposición => cualquierDescomposición.Rendimiento != decimal.Zero || cualquierDescomposición.ConceptoHijo.EsCapítulo || cualquierDescomposición.ConceptoHijo.EsAuxiliar || (cualquierDescomposición.ConceptoHijo.EsSimple && cualquierDescomposición.ConceptoHijo.Tipo != TipoDeConcepto.Descompuesto));

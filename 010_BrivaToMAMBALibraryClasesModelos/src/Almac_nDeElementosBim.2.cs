@@ -364,7 +364,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
 
             // The selection is cleared in the native model last, after every index has dropped the
             // element.
-            Selección.EliminarSelección(c.Modelo.ObtenerModeloNativo(), c.Identificador);
+            Selección.QuitarElementoDeSelección(c);
         }
 
         /// <summary>
@@ -476,7 +476,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
         public IEnumerable<ElementoBim> ObtenerElementos(IEnumerable<IElementoBim> colecciónDeElementosOriginales)
         {
             // A null input gives an empty list. Identifiers that are not found contribute nothing.
-            return colecciónDeElementosOriginales?.SelectMany(e => ObtenerElementos(e.Identificador.IdentificadorDeElemento, out ConcurrentHashSet<ElementoBim> ElementosEncontrados) ? ElementosEncontrados : Enumerable.Empty<ElementoBim>()).Where(e => e != null) ?? new List<ElementoBim>();
+            return colecciónDeElementosOriginales?.SelectMany(e => ObtenerElementos(e.Identificador, out ConcurrentHashSet<ElementoBim> ElementosEncontrados) ? ElementosEncontrados : Enumerable.Empty<ElementoBim>()).Where(e => e != null) ?? new List<ElementoBim>();
         }
 
         /// <summary>
@@ -493,7 +493,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
         /// </summary>
         public IEnumerable<IElementoBim> ObtenerElementosNativosNoReglados()
         {
-            return ObtenerElementosNoReglados().Select(e => e.ElementoNativo);
+            return ObtenerElementosNoReglados().Select(e => e.ObtenerElementoOriginal());
         }
 
         /// <summary>

@@ -78,10 +78,10 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
             if (!this._NivelesPorModelo.ContainsKey(modeloBim))
                 this._NivelesPorModelo.TryAdd(modeloBim, new ConcurrentDictionary<string, ConcurrentHashSet<ElementoBim>>());
 
-            // The list filled by the openings lookup is passed by ref to the levels and spaces
-            // lookups, so each call may overwrite what the previous one left; only the returned
-            // bool decides whether the element is stored here.
-            if (elementoOriginal.Modelo.ObtenerNiveles(elementoOriginal.Identificador, ref elementosRelacionados))
+            // The list filled by the openings lookup is reused as the out argument of the levels
+            // and spaces lookups, so each call overwrites what the previous one left; only the
+            // returned bool decides whether the element is stored here.
+            if (elementoOriginal.Modelo.ObtenerNiveles(elementoOriginal.Identificador, out elementosRelacionados))
                 if (this._NivelesPorModelo.TryGetValue(modeloBim, out ConcurrentDictionary<string, ConcurrentHashSet<ElementoBim>> nivelesDeModelo))
                     if (nivelesDeModelo.TryGetValue(nuevoElementoBim.Identificador, out ConcurrentHashSet<ElementoBim> nivelesPorCategoría))
                         nivelesPorCategoría.Add(nuevoElementoBim);
@@ -94,7 +94,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
             // Each of these collections is keyed by the element identifier, so an element is
             // stored under its own identifier and several elements sharing an identifier end up in
             // the same set.
-            if (elementoOriginal.Modelo.ObtenerEspacios(elementoOriginal.Identificador, ref elementosRelacionados))
+            if (elementoOriginal.Modelo.ObtenerEspacios(elementoOriginal.Identificador, out elementosRelacionados))
                 if (this._EspaciosPorModelo.TryGetValue(modeloBim, out ConcurrentDictionary<string, ConcurrentHashSet<ElementoBim>> espaciosDeModelo))
                     if (espaciosDeModelo.TryGetValue(nuevoElementoBim.Identificador, out ConcurrentHashSet<ElementoBim> espaciosDeCategoría))
                         espaciosDeCategoría.Add(nuevoElementoBim);
@@ -129,6 +129,13 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
             // stored as a level.
             Selección.ActualizarNivelesSeleccionados(elementoOriginal.Modelo, elementoOriginal.Identificador);
         }
+
+        /// <summary>
+        /// Devuelve el elemento ya almacenado en el mismo modelo con el mismo identificador, o el
+        /// propio elemento si no hay ninguno.
+        /// </summary>
+        private ElementoBim ObtenerElementoUnificado(ElementoBim elemento) =>
+            _ElementosPorModelo.TryGetValue(elemento.Modelo, out var elementosDeModelo) && elementosDeModelo.TryGetValue(elemento.Identificador, out var elementos) && elementos.FirstOrDefault() is ElementoBim existente ? existente : elemento;
 
         /// <summary>
         /// Procesa una categoría BIM.
@@ -253,13 +260,13 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                 if (Environment.ProcessorCount >= ConfiguraciónDeModelo.InstanciaÚnicaDeConfiguración.NúmeroMínimoDeCoresParalelismo)
                     // En bucle paralelo
                     Parallel.ForEach(elementosDelModelo.SelectMany(e => e.Value), (ElementoBim elemento) =>
-                        EliminarElementoDeLaFamiliaAsociada(elemento));
+                        EliminarElementoBimDeColecciones(elemento));
                 else
                     // Recorrer cada uno de ellos
                     foreach (var elementosPorIdentificador in elementosDelModelo.Values)
                         // Eliminar elemento
                         foreach (var elemento in elementosPorIdentificador)
-                            EliminarElementoDeLaFamiliaAsociada(elemento);
+                            EliminarElementoBimDeColecciones(elemento);
             }
             // Eliminar los elementos por familia asociados al modelo
             this._ElementosPorRegla.TryRemove(modeloAEliminar, out ConcurrentDictionary<string, ConcurrentHashSet<ElementoBim>> colecciónEliminada);
@@ -277,7 +284,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
             this._CategoríasPorModelo.TryRemove(modeloAEliminar, out _);
 
             // Eliminar el modelo de la selección y notificar a la vista
-            Selección.EliminarModeloDeSelección(modeloAEliminar);
+            Selección.QuitarModeloCompletoDeLaSelección(modeloAEliminar);
             this.NotificarAVistaCambioEnLaPropiedad(new string[] {
                 nameof(this._MetadatosDeModelosBim),
                 nameof(this._ElementosPorModelo),

@@ -83,7 +83,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
         {
             // First throws InvalidOperationException when no selection set carries this filter's
             // identifier, so one must exist before this is called.
-            return this._ancestro.ConjuntosDeSelección.First(x => x.IdentificadorDeFiltro == cualquierGrupo.Identificador);
+            return this._ancestro.ConjuntosDeSelección.First(x => x.FiltroBim == cualquierGrupo.FiltroBim);
         }
     }
 }

@@ -148,7 +148,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                             return;
                         }
 
-                        Procesar(cualquierElemento, modeloAProcesar, tareaDondeSeEjecutaElMétodo);
+                        Procesar(cualquierElemento.ObtenerElementoOriginal(), modeloAProcesar, tareaDondeSeEjecutaElMétodo);
                     }
                     );
 

@@ -19,7 +19,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
         {
             ProcesandoAlmacénDeElementosBim = true;
             var tareasDeFiltro = new List<TareaAsíncrona>();
-            foreach (var reglaDeMedición in Modelo.ReglasDeMedición) tareasDeFiltro.Add(FiltrarElementosBim(reglaDeMedición.FiltroBim));
+            foreach (var reglaDeMedición in _ancestro.ReglasDeMedición) tareasDeFiltro.Add(ProcesarFiltro(reglaDeMedición.FiltroBim));
 
             // Polls the task states on a pool thread so the caller's thread is not held while
             // filters run.
@@ -36,10 +36,10 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
 
             // Runs only after the loop sees zero tasks in progress, so the selection reflects
             // every rule's filter result.
-            Modelo.AlmacénDeElementosBim.Selección.ModificarSelección(conjuntosOReglasASeleccionarAlFinalizar, true, false, true);
+            _ancestro.AlmacénDeElementosBim.Selección.ModificarSelección(conjuntosOReglasASeleccionarAlFinalizar, true, false, true);
             // The flag is not simply cleared: it takes the button's disabled state, so it can stay
             // true after processing ends.
-            ProcesandoAlmacénDeElementosBim = Modelo.AlmacénDeElementosBim.DebeDesactivarseElBotónMedir();
+            ProcesandoAlmacénDeElementosBim = _ancestro.AlmacénDeElementosBim.DebeDesactivarseElBotónMedir();
 
         }
     }

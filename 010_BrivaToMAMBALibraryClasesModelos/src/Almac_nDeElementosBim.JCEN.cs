@@ -62,7 +62,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
             // This yields one set per key. A key is created only together with an element and
             // removed when its last element goes, so empty sets are not listed.
             return _ElementosPorConjuntoDeSelección.Keys
-                .Select(x => x.ConjuntoAsociado);
+                .OfType<ConjuntoDeSelección>();
         }
 
         /// <summary>
@@ -172,26 +172,26 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                     continue;
 
                 regla.FiltroBim.EventoDeRefrescoDeElementosBIM -=
-                    MétodoCallbackEventoRefrescoElementos;
+                    AlRefrescarElementosDeReglaDeMedición;
                 regla.FiltroBim.EventoDeRefrescoDeElementosBIM +=
-                    MétodoCallbackEventoRefrescoElementos;
+                    AlRefrescarElementosDeReglaDeMedición;
             }
 
             foreach (var conjunto in _ancestro.ConjuntosDeSelección)
             {
                 conjunto.FiltroBim.EventoDeRefrescoDeElementosBIM -=
-                    MétodoCallbackEventoRefrescoElementosConjuntos;
+                    AlRefrescarElementosDeConjuntoDeSelección;
                 conjunto.FiltroBim.EventoDeRefrescoDeElementosBIM +=
-                    MétodoCallbackEventoRefrescoElementosConjuntos;
+                    AlRefrescarElementosDeConjuntoDeSelección;
             }
 
             // The cast is needed to reach FiltroBim on the visual concepts.
-            foreach (var conceptoVisual in _ancestro.ReglasDeMedición.SelectMany(x => x.ConceptosVisuales))
+            foreach (var conceptoVisual in _ancestro.ReglasDeMedición.SelectMany(x => x.ConceptosVinculados))
             {
                 ((IContenedorDeFiltroBim)conceptoVisual).FiltroBim.EventoDeRefrescoDeElementosBIM -=
-                    MétodoCallbackEventoRefrescoElementosConceptosVinculados;
+                    AlRefrescarElementosDeConceptoVinculado;
                 ((IContenedorDeFiltroBim)conceptoVisual).FiltroBim.EventoDeRefrescoDeElementosBIM +=
-                    MétodoCallbackEventoRefrescoElementosConceptosVinculados;
+                    AlRefrescarElementosDeConceptoVinculado;
             }
         }
 
@@ -453,7 +453,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
             TareaAsíncrona tareaDondeSeEjecutaElMétodo,
             int tamañoDelPaquete)
         {
-            if (tareaDondeSeEjecutaElMétodo.SePuedeCancelar
+            if (tareaDondeSeEjecutaElMétodo.MostrarBotónDeCancelación
                 && tareaDondeSeEjecutaElMétodo.PeticionDeCancelacion != null
                 && tareaDondeSeEjecutaElMétodo.PeticionDeCancelacion.IsCancellationRequested)
             {
@@ -464,18 +464,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
             //Using Task.Run to avoid freezing the UI while in the local thread
             await Task.Run(async () =>
             {
-                // BIMMODEL mode fills parameters synchronously inside the worker. Every other mode
-                // uses the asynchronous IFC path.
-                if (_ancestro.ModoAddin == Documento.TiposDeModoAddin.BIMMODEL)
-                {
-                    RellenarParámetrosDeElementosParaUnModeloBIMMODEL(modeloAProcesar,
-                        tareaDondeSeEjecutaElMétodo);
-                }
-                else
-                {
-                    await RellenarParámetrosDeElementosAsyncParaUnModeloIFC(modeloAProcesar,
-                        tareaDondeSeEjecutaElMétodo);
-                }
+                AlmacenarElementosBim(modeloAProcesar, tareaDondeSeEjecutaElMétodo, tamañoDelPaquete);
             }).ConfigureAwait(false);
         }
 
@@ -487,12 +476,11 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
             {
                 // The label shows Environment.ProcessorCount. On an eight-core machine it reads
                 // "(8 threads)".
-                TareaAsíncrona tarea = new TareaAsíncrona(
+                TareaAsíncrona tarea = new TareaAsíncrona(_ancestro, Constantes.TipoDeTareaAsíncrona.ModelosBim,
                     $"Calculating rules... ({Environment.ProcessorCount} threads)",
-                    true,
                     true);
 
-                await Task.Run(() => ProcesarReglas(conjuntosOReglasASeleccionarAlFinalizar, tarea));
+                await Task.Run(() => RealizarMediciónSobreBimSiCorresponde(conjuntosOReglasASeleccionarAlFinalizar));
             }
         }
 
@@ -510,8 +498,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                 .DesactivarEspaciosAlCargar)
             {
                 categoríasOcultables.AddRange(
-                    categorías.Where(x => x.Id == IdentificadoresConocidosBim.IdentificaciónDeCategoríaEspacio)
-                    .SelectMany(x => x.Elementos)
+                    modeloBim.ObtenerEspacios()
                     );
             }
 
@@ -520,8 +507,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                 .DesactivarHuecosAlCargar)
             {
                 categoríasOcultables.AddRange(
-                    categorías.Where(x => x.Id == IdentificadoresConocidosBim.IdentificaciónDeCategoríaHueco)
-                    .SelectMany(x => x.Elementos)
+                    modeloBim.ObtenerHuecos()
                     );
             }
 

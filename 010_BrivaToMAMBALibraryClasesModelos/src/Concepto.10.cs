@@ -281,6 +281,12 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
         }
 
         /// <summary>
+        /// Líneas de descomposición del documento cuyo concepto hijo es este concepto.
+        /// </summary>
+        private IList<Descomposición> ObtenerDecomposicionesDeEsteDocumentoYDocumentosSubordinados()
+            => ConceptosPadre.SelectMany(conceptoPadre => conceptoPadre.Descomposición.Where(descomposición => descomposición.ConceptoHijo == this)).ToList();
+
+        /// <summary>
         /// <para xml:lang="es_ES">Reemplaza el código actual en todos los conceptos del documento por el especificado.</para>
         /// <para xml:lang="en_US">Replaces the current code in all the concepts of the document with the specified one.</para>
         /// </summary>

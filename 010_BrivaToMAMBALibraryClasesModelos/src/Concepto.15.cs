@@ -103,7 +103,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                                     // The recursive call reads the configuration again, so under
                                     // the Recursivamente algorithm it may create and register a
                                     // nested task of its own.
-                                    desc.ConceptoPadre.RecodificarConcepto(this.Documento.ListaDeRotulosDeCódigos.FirstOrDefault(x => x.Valor == rplt), this.ValorDeCódigoAsociadoARótuloSeleccionado);
+                                    desc.ConceptoPadre.RecodificarConcepto(this.Documento.DatosGenerales.RótulosDeCódigos.FirstOrDefault(x => x.Valor == rplt), this.ValorDeCódigoAsociadoARótuloSeleccionado);
                                 }
                                 else InformaciónDeProgreso.InstanciaÚnicaDeInformaciónDeProgreso.AvanzarUnaIteración(ta.TemporizadorRemanente.Elapsed);
                             }

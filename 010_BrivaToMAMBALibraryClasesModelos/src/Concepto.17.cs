@@ -208,6 +208,24 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
             }
         }
 
+        /// <summary>
+        /// Suscribe el concepto a los cambios de sus claves, de su descomposición y, si no es capítulo, de sus
+        /// líneas paramétricas; se llama al crear el concepto y tras deserializarlo.
+        /// </summary>
+        [OnDeserialized]
+        private void PropiedadDescriptorMatricial(StreamingContext contexto)
+        {
+            Claves.CollectionChanged += Claves_CollectionChanged;
+            Descomposición.CollectionChanged += Descomposición_CollectionChanged;
+
+            if (!EsCapítulo)
+            {
+                LíneasParamétricas.CollectionChanged += LíneasParamétricas_CollectionChanged;
+                foreach (LíneaParamétrica líneaParamétrica in LíneasParamétricas)
+                    líneaParamétrica.EventoDeCambioDeValor += LíneaParamétrica_EventoDeCambioDeValor;
+            }
+        }
+
         #endregion Métodos
         #region Métodos de apoyo
 
@@ -217,7 +235,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
         /// <param name="rótulo">Rótulo que se buscará en los precios almacenados en el concepto.</param>
         /// <returns>verdadero si no existe el rótulo, falso en caso contrario.</returns>
         private bool existeRótuloDeNuevoPrecio(RótuloDeIdentificación rótulo)
-            => !this.Precios.Any(PreciosExistentes => PreciosExistentes.LaBaseDePrecios.Rótulo.Equals(rótulo));
+            => !this.Precios.Any(PreciosExistentes => PreciosExistentes.RótuloDeIdentificación.Equals(rótulo));
         /// <summary>
         /// Comprueba si existe un rótulo de código en los códigos de este concepto.
         /// </summary>

@@ -68,7 +68,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
 							// entity's set and joins the new one. Either side may be null when
 							// linking or unlinking.
 							EntidadOriginal?.Conceptos.Remove(this);
-							_ = _Entidad?.Conceptos.Add(this);
+							_Entidad?.Conceptos.Add(this);
 							Documento.SeHaModificado = true;
 							// Both handlers receive the same arguments with the original and new
 							// entity, raised after the links are updated so listeners see the

@@ -154,7 +154,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                 // A NUL character in the code field marks the concept as a global heading,
                 // whatever the type field says. Any other type not found in the known list becomes
                 // Undefined.
-                _Tipo = Regex.IsMatch(c[1], @"\x00") ? Tipos.GlobalHeading : (Constantes.TiposDeConcepto.Tipos.ContainsKey(c[6]) ? c[6] : Tipos.Undefined);
+                _Tipo = Regex.IsMatch(c[1], @"\x00") ? Constantes.TiposDeConcepto.SinClasificar : (Constantes.TiposDeConcepto.Tipos.ContainsKey(c[6]) ? c[6] : Constantes.TiposDeConcepto.SinClasificar);
             }
         }
 
@@ -171,8 +171,8 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                 // Se asegura que los cálculos con decimales se realicen de forma estándar, independientemente del punto decimal del instalador con el que se ejecute.
                 NumberFormatInfo nfi = new NumberFormatInfo()
                 {
-                    NumberDecimalSeparator = BrivaTo.MAMBA.Library.Constantes.DecimalChar,
-                    CurrencyDecimalSeparator = BrivaTo.MAMBA.Library.Constantes.DecimalChar,
+                    NumberDecimalSeparator = ".",
+                    CurrencyDecimalSeparator = ".",
                     NumberGroupSeparator = string.Empty,
                     CurrencyGroupSeparator = string.Empty
                 };
@@ -188,7 +188,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                 {
                     // For each label this writes the price followed by its decimal count. A
                     // negative decimal setting, or export at maximum precision, writes 9 instead.
-                    s.Append(string.Join(@"\", Documento.DatosGenerales.RótulosDeIdentificación.Select(z => (z?.Precios[this]?.ValorDePrecio ?? Precios[0].ValorDePrecio) + @"\" + (Documento.DatosGenerales.DecimalesDePrecios < 0 || ConfiguraciónDeModelo.InstanciaÚnicaDeConfiguración.ExportarConMáximaPrecisión ? 9 : Documento.DatosGenerales.DecimalesDePrecios) + @"\")) + @"\");
+                    s.Append(string.Join(@"\", Documento.DatosGenerales.RótulosDeIdentificación.Select(z => (ObtenerPrecio(z)?.ValorDePrecio ?? Precios[0].ValorDePrecio) + @"\" + (Documento.DatosGenerales.DecimalesDePrecios < 0 || ConfiguraciónDeModelo.InstanciaÚnicaDeConfiguración.ExportarConMáximaPrecisión ? 9 : Documento.DatosGenerales.DecimalesDePrecios) + @"\")) + @"\");
                 }
                 else
                 {
@@ -196,7 +196,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                     // with the fixed separator and no grouping, so the output does not depend on
                     // the machine culture. For example, with 2 decimals and rounding to even,
                     // 2.125 becomes 2.12.
-                    s.Append((Math.Round(obtenerPrecioCalculado(null, true), Documento.DatosGenerales.DecimalesDePrecios < 0 || ConfiguraciónDeModelo.InstanciaÚnicaDeConfiguración.ExportarConMáximaPrecisión ? 9 : Documento.DatosGenerales.DecimalesDePrecios, ConfiguraciónDeModelo.InstanciaÚnicaDeConfiguración.RedondeoDePuntoMedioAPar ? MidpointRounding.ToEven : MidpointRounding.AwayFromZero)).ToString("F" + (Documento.DatosGenerales.DecimalesDePrecios < 0 || ConfiguraciónDeModelo.InstanciaÚnicaDeConfiguración.ExportarConMáximaPrecisión ? 9 : Documento.DatosGenerales.DecimalesDePrecios).ToString(), nfi) + @"\");
+                    s.Append((Math.Round(CalcularPrecioDescompuesto(null, true), Documento.DatosGenerales.DecimalesDePrecios < 0 || ConfiguraciónDeModelo.InstanciaÚnicaDeConfiguración.ExportarConMáximaPrecisión ? 9 : Documento.DatosGenerales.DecimalesDePrecios, ConfiguraciónDeModelo.InstanciaÚnicaDeConfiguración.RedondeoDePuntoMedioAPar ? MidpointRounding.ToEven : MidpointRounding.AwayFromZero)).ToString("F" + (Documento.DatosGenerales.DecimalesDePrecios < 0 || ConfiguraciónDeModelo.InstanciaÚnicaDeConfiguración.ExportarConMáximaPrecisión ? 9 : Documento.DatosGenerales.DecimalesDePrecios).ToString(), nfi) + @"\");
                 }
                 s.Append(string.Join(@"\", Precios.Select(x => x.Fecha + @"\")) + @"|");
                 // Versions after 2004 always write the type. Earlier versions write it only for
@@ -205,7 +205,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                 {
                     s.Append(Tipo + @"|");
                 }
-                else if (!Tipo.Equals(Tipos.Material) && !Tipo.Equals(Tipos.Labor) && !Tipo.Equals(Tipos.Equipment))
+                else if (!Tipo.Equals(Constantes.TiposDeConcepto.Materiales) && !Tipo.Equals(Constantes.TiposDeConcepto.ManoDeObra) && !Tipo.Equals(Constantes.TiposDeConcepto.Maquinaria))
                 {
                     s.Append(@"|");
                 }
@@ -259,6 +259,93 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
             s.Append(Códigos.First().Valor.Replace('\\', '?').Replace('|', '?') + (incluirInformaciónDeCapítuloPadre && EsCapítulo ? (Documento.Conceptos.CapítuloRaiz != this ? @"/$" + BrivaTo.MAMBA.Library.Constantes.CapítuloMarkDecomp + @"/" : @"/$" + BrivaTo.MAMBA.Library.Constantes.SuperCapítuloMarkDecomp + @"/" + @"|" + @"/$" + BrivaTo.MAMBA.Library.Constantes.BalanceMark + @"/") : string.Empty) + @"|");
             s.Append(Descripción.Replace('\\', '?').Replace('|', '?') + @"|");
             return s.ToString();
+        }
+
+        /// <summary>
+        /// Lee un registro ~A (claves del concepto): una clave por cada subcampo del tercer campo.
+        /// </summary>
+        private void ProcesarRegistroTipoA(string contenido)
+        {
+            string[] c = contenido.Split('|');
+            if (c.Length >= 3)
+                foreach (string clave in c[2].Split('\\').Where(clave => !string.IsNullOrWhiteSpace(clave)))
+                    Claves.Add(new Clave(this, clave));
+        }
+
+        /// <summary>
+        /// Lee un registro ~X (informaciones técnicas): pares de código y valor; solo se guardan los códigos que
+        /// el documento declara y que el concepto aún no tiene.
+        /// </summary>
+        private void ProcesarRegistroTipoX(string contenido)
+        {
+            string[] c = contenido.Split('|');
+            if (c.Length < 3 || Documento is null) return;
+            string[] campos = c[2].Split('\\');
+            for (int i = 0; i + 1 < campos.Length; i += 2)
+            {
+                InformaciónTécnica informaciónTécnica = Documento.DatosGenerales.InformacionesTécnicas.FirstOrDefault(información => información.CódigoIT == campos[i]);
+                if (informaciónTécnica != null && !ParesDeDatosDeInformaciónTécnica.Any(par => par.InformaciónTécnica == informaciónTécnica))
+                    ParesDeDatosDeInformaciónTécnica.Add(new ParDeInformaciónTécnica(this, informaciónTécnica, campos[i + 1]));
+            }
+        }
+
+        /// <summary>
+        /// Lee un registro ~R (residuos): a cada descomposición cuyo hijo tiene el código indicado se le asigna el
+        /// tipo de residuo que le precede.
+        /// </summary>
+        private void ProcesarRegistroTipoR(string contenido)
+        {
+            string[] c = contenido.Split('|');
+            if (c.Length < 3) return;
+            string[] campos = c[2].Split('\\');
+            for (int i = 0; i + 1 < campos.Length; i++)
+            {
+                if (!int.TryParse(campos[i], out int tipo) || !Enum.IsDefined(typeof(TipoDeResiduo), tipo)) continue;
+                foreach (Descomposición descomposición in Descomposición.Where(d => d.ConceptoHijo?.Códigos.Any(código => código.Valor == campos[i + 1]) == true))
+                    descomposición.tipoDeResiduo = (TipoDeResiduo)tipo;
+            }
+        }
+
+        /// <summary>
+        /// Lee un registro ~G (imágenes): un archivo de imagen por cada subcampo del tercer campo.
+        /// </summary>
+        private void ProcesarRegistroTipoG(string contenido)
+        {
+            string[] c = contenido.Split('|');
+            if (c.Length >= 3)
+                foreach (string archivo in c[2].Split('\\').Where(archivo => !string.IsNullOrWhiteSpace(archivo)))
+                    Imágenes.Add(new Uri(archivo, UriKind.RelativeOrAbsolute));
+        }
+
+        /// <summary>
+        /// Lee un registro ~F (documentos adjuntos): grupos de tipo, archivos (separados por ';') y descripción.
+        /// </summary>
+        private void ProcesarRegistroTipoF(string contenido)
+        {
+            string[] c = contenido.Split('|');
+            if (c.Length < 3) return;
+            string[] campos = c[2].Split('\\');
+            for (int i = 0; i + 1 < campos.Length; i += 3)
+            {
+                TipoDeDocumentoAdjunto tipo = int.TryParse(campos[i], out int númeroDeTipo) && Enum.IsDefined(typeof(TipoDeDocumentoAdjunto), númeroDeTipo) ? (TipoDeDocumentoAdjunto)númeroDeTipo : TipoDeDocumentoAdjunto.Otros;
+                string descripción = i + 2 < campos.Length ? campos[i + 2] : string.Empty;
+                foreach (string archivo in campos[i + 1].Split(';').Where(archivo => !string.IsNullOrWhiteSpace(archivo)))
+                    DocumentosAdjuntos.Add(new DocumentoAdjunto(this, tipo, new Uri(archivo, UriKind.RelativeOrAbsolute), descripción));
+            }
+        }
+
+        /// <summary>
+        /// Lee un registro ~O (información comercial): el concepto queda asociado a la entidad cuyo código precede
+        /// a "#" en el segundo campo, si el documento la tiene.
+        /// </summary>
+        private void ProcesarRegistroTipoO(string contenido)
+        {
+            string[] c = contenido.Split('|');
+            if (c.Length < 2 || Documento is null) return;
+            string códigoDeEntidad = c[1].Split('#').First();
+            Entidad entidad = Documento.Entidades.FirstOrDefault(cualquierEntidad => cualquierEntidad.Código == códigoDeEntidad);
+            if (entidad != null)
+                _Entidad = entidad;
         }
 
         /// <summary>

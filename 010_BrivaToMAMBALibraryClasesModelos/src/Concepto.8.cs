@@ -22,7 +22,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
         private string GenerarCódigo(Versión versión, bool añadirCapítulo = false)
         {
             // Without an entity, or for versions before 2015, no code record is written.
-            if (this.Entidad == null || versión < Versión.Versión2015)
+            if (this.Entidad == null || versión < Versión.FIEBDC3_2016)
             {
                 return string.Empty;
             }
@@ -153,7 +153,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                             // BIM element identifiers are appended only for document versions
                             // above 2024 and are joined with "?" after a backslash inside the
                             // comment field.
-                            if (((int)this.Documento.DatosGenerales.Versión > (int)Versión.Versión2024) && medición.IdentificadoresDeElementosBim != null && medición.IdentificadoresDeElementosBim.Any())
+                            if (((int)this.Documento.DatosGenerales.Versión > (int)Versión.FIEBDC3_2020v2) && medición.IdentificadoresDeElementosBim != null && medición.IdentificadoresDeElementosBim.Any())
                             {
                                 códigoBuilder.Append("\\" + string.Join("?", medición.IdentificadoresDeElementosBim));
                             }
@@ -175,7 +175,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                     códigoBuilder.Append("!");
                     // The tag field and its closing "!" are written only from version 2021 on; a
                     // null tag becomes an empty field.
-                    if (versión >= Versión.Versión2021)
+                    if (versión >= Versión.FIEBDC3_2020v2)
                     {
                         códigoBuilder.Append((this._Etiqueta?.Replace('\\', '?').Replace('|', '?') ?? string.Empty) + "!");
                     }
@@ -215,9 +215,9 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                             {
                                 // Pairs whose key matches no specification type in the document,
                                 // or with an empty key or text, are skipped.
-                                if (this.Documento.DatosGenerales.TiposDePliego.Any(tp => tp.TestaMatriz == testamatrices))
+                                if (this.Documento.DatosGenerales.TiposDePliego.Any(tp => tp.Código == testamatrices))
                                 {
-                                    SecciónDePliego sección = new SecciónDePliego(this, this.Documento.DatosGenerales.TiposDePliego.First(tp => tp.TestaMatriz == testamatrices), seccion);
+                                    SecciónDePliego sección = new SecciónDePliego(this, this.Documento.DatosGenerales.TiposDePliego.First(tp => tp.Código == testamatrices), seccion);
 
                                     this.SeccionesDePliego.Add(sección);
                                 }
@@ -237,11 +237,11 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                             var seccion = campostp[i + 1];
                             if (!string.IsNullOrEmpty(testamatrices) && !string.IsNullOrEmpty(seccion))
                             {
-                                if (this.Documento.DatosGenerales.TiposDePliego.Any(tp => tp.TestaMatriz == testamatrices))
+                                if (this.Documento.DatosGenerales.TiposDePliego.Any(tp => tp.Código == testamatrices))
                                 {
                                     // These later fields pass the section text before the type,
                                     // unlike the field 2 branch.
-                                    SecciónDePliego sección = new SecciónDePliego(this, seccion, this.Documento.DatosGenerales.TiposDePliego.First(tp => tp.TestaMatriz == testamatrices));
+                                    SecciónDePliego sección = new SecciónDePliego(this, seccion, this.Documento.DatosGenerales.TiposDePliego.First(tp => tp.Código == testamatrices));
 
                                     this.SeccionesDePliego.Add(sección);
                                 }
@@ -260,9 +260,9 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                             var seccion = campostp[i + 1];
                             if (!string.IsNullOrEmpty(testamatrices) && !string.IsNullOrEmpty(seccion))
                             {
-                                if (this.Documento.DatosGenerales.TiposDePliego.Any(tp => tp.TestaMatriz == testamatrices))
+                                if (this.Documento.DatosGenerales.TiposDePliego.Any(tp => tp.Código == testamatrices))
                                 {
-                                    SecciónDePliego sección = new SecciónDePliego(this, seccion, this.Documento.DatosGenerales.TiposDePliego.First(tp => tp.TestaMatriz == testamatrices));
+                                    SecciónDePliego sección = new SecciónDePliego(this, seccion, this.Documento.DatosGenerales.TiposDePliego.First(tp => tp.Código == testamatrices));
 
                                     this.SeccionesDePliego.Add(sección);
                                 }

@@ -76,6 +76,18 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
         }
 
         /// <summary>
+        /// Obtiene el registro ~A con las claves del concepto.
+        /// </summary>
+        private string ObtenerRegistroDeClaves(Versión versión, bool añadirIdentificadorDeCapítulo = false)
+            => "~A|" + Códigos.First().Valor.Replace('\\', '?').Replace('|', '?') + "|" + string.Concat(Claves.Select(clave => clave.Valor.Replace('\\', '?').Replace('|', '?') + "\\")) + "|";
+
+        /// <summary>
+        /// Obtiene los registros ~M de las líneas de medición de las descomposiciones del concepto.
+        /// </summary>
+        private string ObtenerRegistroDeRelaciónConMedicionesAuxiliares(Versión versión, bool añadirIdentificadorDeCapítulo = false)
+            => string.Join(Environment.NewLine, Descomposición.SelectMany(descomposición => descomposición.Mediciones ?? descomposición.MedicionesManuales).Select(medición => medición.GenerarRegistroTipoM(versión, añadirIdentificadorDeCapítulo)));
+
+        /// <summary>
         /// Clona -no hace una copia referenciada- al concepto en otro documento.
         /// </summary>
         /// <param name="documentoAsociado">El documento al cual pertenecerá el concepto clonado.</param>

@@ -447,6 +447,36 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
         }
 
         /// <summary>
+        /// Obtiene o establece si las operaciones de precios intervienen también en los conceptos con el precio bloqueado.
+        /// </summary>
+        [JsonProperty(PropertyName = "intervenirConPreciosBloqueados")]
+        public bool IntervenirConPreciosBloqueados { get; set; }
+
+        /// <summary>
+        /// Obtiene o establece si las operaciones de precios intervienen en los precios calculados de conceptos simples.
+        /// </summary>
+        [JsonProperty(PropertyName = "intervenirEnPreciosCalculadosQueSeanConceptosSimples")]
+        public bool IntervenirEnPreciosCalculadosQueSeanConceptosSimples { get; set; }
+
+        /// <summary>
+        /// Extensión de los archivos BC3 que se guardan y de sus copias de seguridad.
+        /// </summary>
+        [JsonIgnore]
+        public string ExtensiónDeFichero => "bc3";
+
+        /// <summary>
+        /// Formato del número de las copias de seguridad (~BCKn~).
+        /// </summary>
+        [JsonIgnore]
+        public string FormatoNúmeroFichero => "D";
+
+        /// <summary>
+        /// Separador entre el nombre del documento y el código de la certificación en el nombre de archivo.
+        /// </summary>
+        [JsonIgnore]
+        public string SeparadorDeNombreDeFichero => "_";
+
+        /// <summary>
         /// Obtiene una lista con los tipos de concepto admitidos en operaciones de ajuste de precios.
         /// </summary>
         [JsonIgnore]
@@ -2052,7 +2082,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
         public void RefrescarFechaDeÚltimoAcceso(Documento documentoAsociadoAlArchivoARefrescar)
         {
             Archivo archivoASerRefrescado = InstanciaÚnicaDeConfiguración.PresupuestosRecientes.Concat(InstanciaÚnicaDeConfiguración.BancosDePreciosRecientes).FirstOrDefault(cualquierArchivo => cualquierArchivo.Ruta.Equals(documentoAsociadoAlArchivoARefrescar.RutaDeDocumento));
-            archivoASerRefrescado?.NotificarAVistaCambioEnLaPropiedad(nameof(archivoASerRefrescado.FechaDeÚltimoAccesoFormateada));
+            archivoASerRefrescado?.NotificarAVistaCambioEnLaPropiedad(nameof(archivoASerRefrescado.Fecha));
         }
         /// <summary>
         /// Actualiza la disponibilidad de los presupuestos y bancos recientes
@@ -2139,12 +2169,12 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                     else if (contenedorActual is ConjuntoDeSelección conjuntoDeSelecciónDeBloque)
                     {
                         reglaAInsertar = new ReglaDeMedición(null, conjuntoDeSelecciónDeBloque.Código, conjuntoDeSelecciónDeBloque.Nombre) { Claves = conjuntoDeSelecciónDeBloque.Claves };
-                        reglaAInsertar.FiltroBim.GenerarCondicionesDesdeContenedorDeFiltroBim(conjuntoDeSelecciónDeBloque);
+                        reglaAInsertar.FiltroBim.GenerarCondicionesDesdeContenedorDeFiltroBim(conjuntoDeSelecciónDeBloque, 0, false);
                     }
                     else if (contenedorActual is ConceptoVinculado conceptoVinculadoDeBloque)
                     {
                         reglaAInsertar = new ReglaDeMedición(null, conceptoVinculadoDeBloque.Código, conceptoVinculadoDeBloque.ResumenDeConcepto);
-                        reglaAInsertar.FiltroBim.GenerarCondicionesDesdeContenedorDeFiltroBim(conceptoVinculadoDeBloque);
+                        reglaAInsertar.FiltroBim.GenerarCondicionesDesdeContenedorDeFiltroBim(conceptoVinculadoDeBloque, 0, false);
                     }
 
                     tareaDeInserciónDeReglasEnAplicación.IncrementarIteraciónActual(string.Format(Resources.MAMBAlibrary_BarraDeEstado_ConfiguraciónDeModelo_InsertandoRegla, contenedorActual.Código));
@@ -2416,7 +2446,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                     ReferenceLoopHandling = ReferenceLoopHandling.Serialize,
                     TypeNameHandling = TypeNameHandling.Auto,
                 })
-                .GuardarComoMatrizBinariaEnArchivo(ruta);
+                .GuardarComoMatrizBinariaEnArchivo(ruta, false);
             }
             return false;
         }
@@ -2459,7 +2489,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
 
                 if (extension != "MBA" && extension == "BC3")
                 {
-                    if (!Documento.CargarFormatoBC3(ruta, out documentoAAñadir, restaurarConfiguraciónPorDefecto: true, tareaDondeSeEjecuta, paraMigrarSoloDescompuestosDePartidasAUnDocumento: true))
+                    if (!Documento.CargarFormatoBC3(ruta, out documentoAAñadir, true, tareaDondeSeEjecuta, esBancoDePrecios: true))
                     {
                         return false;
                     }
@@ -2677,7 +2707,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                     ReferenceLoopHandling = ReferenceLoopHandling.Serialize,
                     TypeNameHandling = TypeNameHandling.Auto,
                 })
-                .GuardarComoMatrizBinariaEnArchivo(ruta);
+                .GuardarComoMatrizBinariaEnArchivo(ruta, false);
             }
             return false;
         }
@@ -2912,7 +2942,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                     PreserveReferencesHandling = PreserveReferencesHandling.All,
                     ReferenceLoopHandling = ReferenceLoopHandling.Serialize,
                     TypeNameHandling = TypeNameHandling.Auto,
-                }).GuardarComoMatrizBinariaEnArchivo(ruta);
+                }).GuardarComoMatrizBinariaEnArchivo(ruta, false);
             }
             return false;
         }

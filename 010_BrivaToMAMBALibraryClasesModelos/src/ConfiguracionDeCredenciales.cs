@@ -251,7 +251,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
             // With no saved file nothing is reset, and the current values stay.
             if (InstanciaÚnica.ExisteArchivo("plano.sg2", TipoDeDatosAlmacén.Configuración, true))
             {
-                _ = InstanciaÚnica.EliminarArchivo("plano.sg2", TipoDeDatosAlmacén.Configuración, true);
+                InstanciaÚnica.EliminarArchivo("plano.sg2", TipoDeDatosAlmacén.Configuración, true);
                 AnularDatos(true);
             }
         }

@@ -32,8 +32,8 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
         {
             // Clears the current selection before the label list changes, so views never hold a
             // selection pointing at a list being rebuilt.
-            this.SeleccionarRótuloDeCódigos(null, notificarAVista);
-            var rótuloDeCódigo = new RótuloDeCódigo { SetValor = valor, Documento = null };
+            this.Documento.RótuloDeCódigosSeleccionado = null;
+            var rótuloDeCódigo = new RótuloDeCódigo(null, valor);
             using (var tareaAsíncrona = InformaciónDeProgreso.InstanciaÚnicaDeInformaciónDeProgreso.ComenzarTarea(Resources.MAMBAlibrary_Mementor_DatosGenerales_RótuloDeCódigosAgregado))
             {
                 var loteComenzado = this.Documento.DeshacerRehacer.ComenzarLote(string.Format(Resources.MAMBAlibrary_Mementor_DatosGenerales_RótuloDeCódigosAgregado, rótuloDeCódigo.Valor));
@@ -52,7 +52,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                         tareaAsíncrona.IncrementarIteraciónActual();
                         // Only the first matching code of each concept is linked. Later codes with
                         // the same text keep their current label.
-                        var cualquierCódigo = cualquierConcepto.Códigos.FirstOrDefault(cualquierCódigoInterno => cualquierCódigoInterno.Texto.Equals(valor));
+                        var cualquierCódigo = cualquierConcepto.Códigos.FirstOrDefault(cualquierCódigoInterno => cualquierCódigoInterno.Valor.Equals(valor));
                         if (cualquierCódigo != null)
                         {
                             // Interlocked is required because the action may run on several
@@ -79,12 +79,12 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
 
                     // The undo step is recorded before the list itself changes, within the batch
                     // opened above.
-                    this.Documento.DeshacerRehacer.AgregarElemento(this.RótulosDeCódigos, rótuloDeCódigo, string.Format(Resources.MAMBAlibrary_Mementor_DatosGenerales_RótuloDeCódigosAgregado, rótuloDeCódigo.Valor), default, posición);
+                    this.Documento.DeshacerRehacer.AñadirElemento(this.RótulosDeCódigos, rótuloDeCódigo, string.Format(Resources.MAMBAlibrary_Mementor_DatosGenerales_RótuloDeCódigosAgregado, rótuloDeCódigo.Valor), default);
                     if (posición.HasValue)
                     {
-                        // With a position, the element at the last index is moved to the requested
-                        // position; without one, the label is appended at the end.
-                        this.RótulosDeCódigos.Reposicionar(posición.Value, this.RótulosDeCódigos.Count - 1);
+                        // With a position, the label is inserted there; without one, it is appended
+                        // at the end.
+                        this.RótulosDeCódigos.Insert(posición.Value, rótuloDeCódigo);
                     }
                     else
                     {
@@ -369,8 +369,8 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                 return rótuloDeIdentificaciónExistente;
             }
 
-            this.SeleccionarRótuloDeIdentificación(null, notificarAVista);
-            var rótuloDeIdentificación = new RótuloDeIdentificación { SetValor = valor, Documento = null };
+            this.Documento.RótuloDeIdentificaciónSeleccionado = null;
+            var rótuloDeIdentificación = new RótuloDeIdentificación(null, valor);
             using (var tareaAsíncrona = InformaciónDeProgreso.InstanciaÚnicaDeInformaciónDeProgreso.ComenzarTarea(Resources.MAMBAlibrary_Mementor_DatosGenerales_RótuloDeIdentificaciónAgregado))
             {
                 // True when the document had no pending changes before the add; this value becomes
@@ -379,10 +379,10 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                 this.Documento.DeshacerRehacer.ComenzarLote(string.Format(Resources.MAMBAlibrary_Mementor_DatosGenerales_RótuloDeIdentificaciónAgregado, rótuloDeIdentificación.Valor));
                 try
                 {
-                    this.Documento.DeshacerRehacer.AgregarElemento(this.RótulosDeIdentificación, rótuloDeIdentificación, string.Format(Resources.MAMBAlibrary_Mementor_DatosGenerales_RótuloDeIdentificaciónAgregado, rótuloDeIdentificación.Valor), default, posición);
+                    this.Documento.DeshacerRehacer.AñadirElemento(this.RótulosDeIdentificación, rótuloDeIdentificación, string.Format(Resources.MAMBAlibrary_Mementor_DatosGenerales_RótuloDeIdentificaciónAgregado, rótuloDeIdentificación.Valor), default);
                     if (posición.HasValue)
                     {
-                        this.RótulosDeIdentificación.Reposicionar(posición.Value, this.RótulosDeIdentificación.Count - 1);
+                        this.RótulosDeIdentificación.Insert(posición.Value, rótuloDeIdentificación);
                     }
                     else
                     {

@@ -189,7 +189,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                 // the lower indexes valid; progress therefore counts down from the total to 1.
                 for (int i = this.TiposDePliego.Count - 1; i >= 0; i--)
                 {
-                    InformaciónDeProgreso.InstanciaÚnicaDeInformaciónDeProgreso.ActualizarProgreso(string.Format(Resources.MAMBAlibrary_BarraDeEstado_DatosGenerales_EliminandoTipoDePliego, this.TiposDePliego[i].Código), i + 1, this.TiposDePliego.Count);
+                    InformaciónDeProgreso.InstanciaÚnicaDeInformaciónDeProgreso.ActualizarProgreso(string.Format(Resources.MAMBAlibrary_BarraDeEstado_DatosGenerales_EliminandoTipoDePliego, this.TiposDePliego[i].Código), i + 1, this.TiposDePliego.Count, false);
 
                     TipoDePliego tipoDePliego = this.TiposDePliego[i];
                     var conceptos = tipoDePliego.Conceptos();
@@ -202,7 +202,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
 
                     // The undo record is created before removal so the undo history sees the
                     // element while it is still in the collection.
-                    this.Documento.DeshacerRehacer.EliminarElemento(this.TiposDePliego, tipoDePliego);       // Borramos lo primero para que el EDT se entere
+                    this.Documento.DeshacerRehacer.EliminarElemento(this.TiposDePliego, tipoDePliego, string.Format(Utilities.Recursos.Resources.MAMBAlibrary_Mementor_DatosGenerales_TipoDePliegoEliminado, tipoDePliego.Código));       // Borramos lo primero para que el EDT se entere
                     this.TiposDePliego.Remove(tipoDePliego);    // Eliminamos el tipo de pliego
                 }
 
@@ -258,7 +258,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                 this.Documento.SeHaModificado = true;
                 // Notifies every property key of the technical information units at once.
                 this.NotificarAVistaCambioEnLaPropiedad(this.UnidadesDeInformacionesTécnicas.Keys.ToArray());
-                this.Documento.ConceptoSeleccionado?.NotificarAVistaCambioEnLaPropiedad(nameof(Concepto.ParesDeInformacionTecnica));
+                this.Documento.ConceptoSeleccionado?.NotificarAVistaCambioEnLaPropiedad(nameof(Concepto.ParesDeDatosDeInformaciónTécnica));
                 this.Documento.NotificarAVistaCambioEnLaPropiedad(nameof(Documento.CoincidenciaDeInformacionesTecnicas));
 
                 ConfiguraciónDeModelo.InstanciaÚnicaDeConfiguración.SePermiteEdiciónEnÁrbolDeConceptos = configuraciónDeEdiciónAlFinalLote;
@@ -304,7 +304,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
             // it; its sections are removed from the concepts regardless.
             if (EstáCorrectamenteDefinida(tipoDePliego))
             {
-                tipoDePliego.Documento.DeshacerRehacer.EliminarElemento(TiposDePliego, tipoDePliego);     // Borramos lo primero para que el EDT se entere
+                tipoDePliego.DatosGenerales.Documento.DeshacerRehacer.EliminarElemento(TiposDePliego, tipoDePliego, string.Format(Utilities.Recursos.Resources.MAMBAlibrary_Mementor_DatosGenerales_TipoDePliegoEliminado, tipoDePliego.Código));     // Borramos lo primero para que el EDT se entere
                 TiposDePliego.Remove(tipoDePliego);
             }
 
@@ -320,12 +320,17 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
         #region Métodos privados
 
         /// <summary>
+        /// Un tipo de pliego está correctamente definido cuando pertenece a los tipos de pliego de este documento.
+        /// </summary>
+        private bool EstáCorrectamenteDefinida(TipoDePliego tipoDePliego) => tipoDePliego != null && TiposDePliego.Contains(tipoDePliego);
+
+        /// <summary>
         /// async void: the caller cannot await or observe exceptions from this method.
         /// </summary>
         private async void CambiarPorDivisaAsync(TipoDeDivisa divisaActual, TipoDeDivisa nuevaDivisa)
         {
             // Obtenemos el FactorDeCambio
-            var factorDeCambio = await Divisa.ObtenerFactorDeConversiónDeDivisa(divisaActual, nuevaDivisa);
+            var factorDeCambio = await Constantes.Divisa.ObtenerFactorDeConversiónDeDivisa(divisaActual, nuevaDivisa);
 
             // A zero factor is treated as a failed lookup: prices are left unchanged and the
             // message is shown in the status bar for 3000 ms.

@@ -72,14 +72,14 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
             // Optional fields are read only when the version already parsed from this record is
             // high enough. The version step must therefore run first. An unrecognised character
             // set name leaves the previous value unchanged.
-            if (versión >= Versión.v1_0 && campos.Length > 6 && Caracteres.Juegos.Any(juego => juego.Value == campos[5]))
+            if (versión >= Versión.FIEBDC3_98 && campos.Length > 6 && Caracteres.Juegos.Any(juego => juego.Value == campos[5]))
             {
                 juegoDeCaracteres = Caracteres.Juegos.First(juego => juego.Value == campos[5]).Key;
             }
 
-            if (versión >= Versión.v3_0 && campos.Length > 7) comentario = campos[6];
+            if (versión >= Versión.FIEBDC3_2004 && campos.Length > 7) comentario = campos[6];
 
-            if (versión >= Versión.v4_0)
+            if (versión >= Versión.FIEBDC3_2007)
             {
                 if (campos.Length > 7)
                 {
@@ -96,7 +96,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                 }
             }
 
-            if (versión >= Versión.v5_0 && campos.Length > 10)
+            if (versión >= Versión.FIEBDC3_2012 && campos.Length > 10)
             {
                 // Only absolute http or https addresses are accepted. Anything else, including an
                 // empty field, is replaced by the fixed default address.
@@ -192,7 +192,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
 
             if (sbyte.TryParse(decimalDeMagnitudesAreaMedicion, NumberStyles.Any, CultureInfo.InvariantCulture, out sbytePorDefecto))
             {
-                decimalesDeMediciones = sbytePorDefecto >= 0 ? sbytePorDefecto : 9;
+                this.decimalesDeMediciones = sbytePorDefecto >= 0 ? sbytePorDefecto : 9;
             }
 
             if (sbyte.TryParse(decimalDeMagnitudesVolumétricasMedicion, NumberStyles.Any, CultureInfo.InvariantCulture, out sbytePorDefecto))
@@ -209,16 +209,16 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                 decimalesDePrecios = sbytePorDefecto >= 0 ? sbytePorDefecto : 9;
             }
 
-            divisa = divisa;
+            this.divisa = divisa;
 
             // Percentages are stored as fractions, so "13" becomes 0.13. Negative values are
             // stored as 0.
             if (decimal.TryParse(gastosGenerales, NumberStyles.Any, CultureInfo.InvariantCulture, out decimal decimalPorDefecto)) costesIndirectos = decimalPorDefecto < 0 ? 0 : decimalPorDefecto / 100;
-            if (decimal.TryParse(beneficiosIndustriales, NumberStyles.Any, CultureInfo.InvariantCulture, out decimalPorDefecto)) gastosGenerales = decimalPorDefecto < 0 ? 0 : decimalPorDefecto / 100;
+            if (decimal.TryParse(beneficiosIndustriales, NumberStyles.Any, CultureInfo.InvariantCulture, out decimalPorDefecto)) this.gastosGenerales = decimalPorDefecto < 0 ? 0 : decimalPorDefecto / 100;
             if (decimal.TryParse(bajaDelLicitador, NumberStyles.Any, CultureInfo.InvariantCulture, out decimalPorDefecto)) beneficioIndustrial = decimalPorDefecto < 0 ? 0 : decimalPorDefecto / 100;
             // Unlike the other percentages, a negative tax is kept, so "-5" becomes -0.05.
             if (decimal.TryParse(iva, NumberStyles.Any, CultureInfo.InvariantCulture, out decimalPorDefecto)) baja = decimalPorDefecto / 100;
-            if (decimal.TryParse(tipoDeRendimientoPorDefecto, NumberStyles.Any, CultureInfo.InvariantCulture, out decimalPorDefecto)) iva = decimalPorDefecto < 0 ? 0 : decimalPorDefecto / 100;
+            if (decimal.TryParse(tipoDeRendimientoPorDefecto, NumberStyles.Any, CultureInfo.InvariantCulture, out decimalPorDefecto)) this.iva = decimalPorDefecto < 0 ? 0 : decimalPorDefecto / 100;
         }
 
         /// <summary>
@@ -245,14 +245,14 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
             c.Append(ProgramaDeEmisión.Replace('\\', '?').Replace('|', '?') + "|");
 
             //e) Subcampos (en el caso de tener campos con más de un subcampo, el separador de subcampo será el carácter “\”):
-            if (RótulosDeIdentificación.Any()) c.Append(Cabecera.Replace('\\', '?').Replace('|', '?') + "\\" + string.Join("\\", RótulosDeIdentificación.Select(RótuloDeIdentificación => RótuloDeIdentificación.Texto.Replace('\\', '?').Replace('|', '?'))) + "\\");
+            if (RótulosDeIdentificación.Any()) c.Append(Cabecera.Replace('\\', '?').Replace('|', '?') + "\\" + string.Join("\\", RótulosDeIdentificación.Select(RótuloDeIdentificación => RótuloDeIdentificación.Valor.Replace('\\', '?').Replace('|', '?'))) + "\\");
 
             c.Append("|");
 
             // Indexing Caracteres.Juegos throws if the current character set has no entry.
-            if (versión >= Versión.v1_0) c.Append(Caracteres.Juegos[JuegoDeCaracteres] + "|");
+            if (versión >= Versión.FIEBDC3_98) c.Append(Caracteres.Juegos[JuegoDeCaracteres] + "|");
 
-            if (versión >= Versión.v3_0)
+            if (versión >= Versión.FIEBDC3_2004)
             {
                 // When serialising for a certification, its comment replaces the document comment.
                 string Comentario = certificación == null ? this.Comentario : certificación.Comentario;
@@ -260,7 +260,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                 c.Append(Comentario.Replace('\\', '?').Replace('|', '?') + "|");
             }
 
-            if (versión >= Versión.v4_0)
+            if (versión >= Versión.FIEBDC3_2007)
             {
                 if (certificación == null)
                 {
@@ -279,7 +279,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
 
             // A missing base URL is written as an empty field. On reading, that empty field
             // becomes the default address.
-            if (versión >= Versión.v5_0) c.Append((UrlBase != null ? UrlBase.ToString() : string.Empty) + "|");
+            if (versión >= Versión.FIEBDC3_2012) c.Append((UrlBase != null ? UrlBase.ToString() : string.Empty) + "|");
 
             return c.ToString();
         }

@@ -109,7 +109,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
 			sbCaptura.Append("[");
 			// The field order depends on the format version, so positions must not be reordered
 			// within a branch.
-			if (versión <= Versión.v1)
+			if (versión <= Versión.FIEBDC3_98)
 			{
 				sbCaptura.Append(strNPI + ", ");
 				sbCaptura.Append(strNMag + ", ");
@@ -131,7 +131,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
 				sbCaptura.Append(strIva + "]");
 				sbCaptura.Append(xCIn + ", ");
 				sbCaptura.Append(xIVA + ", ");
-				if (versión > Versión.v3)
+				if (versión > Versión.FIEBDC3_2004)
 				{
 					sbCaptura.Append(", ");
 				}
@@ -142,7 +142,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
 
 				sbCaptura.Append(xBIn + ", ");
 				sbCaptura.Append(xBaj + ", ");
-				if (versión > Versión.v3)
+				if (versión > Versión.FIEBDC3_2004)
 				{
 					sbCaptura.Append(", ");
 				}
@@ -157,7 +157,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
 				sbCaptura.Append(strNPI + ", ");
 				sbCaptura.Append(strNMag + ", ");
 				sbCaptura.Append(strNMed + ", ");
-				if (versión <= Versión.v3)
+				if (versión <= Versión.FIEBDC3_2004)
 				{
 					sbCaptura.Append(strDiv + "]");
 				}
@@ -212,7 +212,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
 		/// </summary>
 		private string GenerarTextoInformacionesTécnicas(Versión versión)
 		{
-			if (versión >= Versión.v1)
+			if (versión >= Versión.FIEBDC3_98)
 			{
 				var sbITs = new StringBuilder();
 				sbITs.Append("\"");
@@ -343,7 +343,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
 		private string GenerarTextoModelosBim(Versión versión)
 		{
 			// Linked models are written only from v7 on. Older versions get an empty field.
-			if (this.Documento.ModelosBim.Any() && versión >= Versión.v7)
+			if (this.Documento.ModelosBim.Any() && versión >= Versión.FIEBDC3_2020)
 			{
 				var sbModelosBim = new StringBuilder();
 				sbModelosBim.Append("\"");

@@ -51,7 +51,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                     nuevaInformaciónTécnica.EventoDeCódigoCambiado += InformacionesTécnicas_EventoDeCódigoCambiado;
                     // One dynamic unit entry is created per technical information, keyed by its
                     // CódigoIT, and read and written through the getter and setter pairs.
-                    UnidadesDeInformacionesTécnicas.Add(nuevaInformaciónTécnica.CódigoIT, new ValorDinámico(ObtenerUnidadDeInformaciónTécnica, EstablecerUnidadDeInformaciónTécnica));
+                    UnidadesDeInformacionesTécnicas.Add(nuevaInformaciónTécnica.CódigoIT, new ValorDinámico(() => nuevaInformaciónTécnica.UnidadDeMedida, info => nuevaInformaciónTécnica.UnidadDeMedida = (string)info));
                 }
             }
             {
@@ -118,7 +118,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
             }
             if (!string.IsNullOrEmpty(registroTipoL))
             {
-                RegistroTipoL(registroTipoL);
+                ProcesarRegistroTipoP(registroTipoL);
             }
             if (!string.IsNullOrEmpty(registroTipoX))
             {
@@ -220,7 +220,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
             // Technical informations are cloned with the new DatosGenerales as their owner, not
             // the document.
             datosGeneralesClonados.InformacionesTécnicas = new ColecciónObservableConcurrente<InformaciónTécnica>(InformacionesTécnicas.Select(información => información.Clonar(datosGeneralesClonados)));
-            datosGeneralesClonados.TiposDePliego = new ColecciónObservableConcurrente<TipoDePliego>(TiposDePliego.Select(tiposDePliego => tiposDePliego.Clonar(datosGeneralesClonados.Documento)));
+            datosGeneralesClonados.TiposDePliego = new ColecciónObservableConcurrente<TipoDePliego>(TiposDePliego.Select(tiposDePliego => tiposDePliego.Clonar(datosGeneralesClonados)));
 
             return datosGeneralesClonados;
         }
@@ -380,7 +380,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                             if ((conceptoAProcesar + 1) % 10000 == 0)
                             {
                                 Thread.Sleep(1);
-                                InformaciónDeProgreso.InstanciaÚnicaDeInformaciónDeProgreso.TareaAsíncronaAsociada.ContadorElementosCompletados = conceptoAProcesar + 1;
+                                InformaciónDeProgreso.InstanciaÚnicaDeInformaciónDeProgreso.TareaAsíncronaAsociada.IteraciónActual = conceptoAProcesar + 1;
                                 InformaciónDeProgreso.InstanciaÚnicaDeInformaciónDeProgreso.IteraciónActual = conceptoAProcesar + 1;
                             }
                         }
@@ -481,7 +481,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
             {
                 return null;
             }
-            else if (InformacionesTécnicas.Any(existente => existente.Código == código))
+            else if (InformacionesTécnicas.Any(existente => existente.CódigoIT == código))
             {
                 return null;
             }

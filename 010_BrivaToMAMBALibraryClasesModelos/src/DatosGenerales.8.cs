@@ -532,7 +532,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                 NotificarAVistaCambioEnLaPropiedad(nameof(TiposDePliego));
                 // The selected concept is refreshed because its specification options come from
                 // this list.
-                Documento.ConceptoSeleccionado?.NotificarAVistaCambioEnLaPropiedad(nameof(Concepto.Pliego));
+                Documento.ConceptoSeleccionado?.NotificarAVistaCambioEnLaPropiedad(nameof(Concepto.TiposDePliegoDisponibles));
 
                 return tipoDePliego;
             }

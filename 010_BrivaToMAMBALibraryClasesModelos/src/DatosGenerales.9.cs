@@ -130,13 +130,13 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
             Documento.DeshacerRehacer.Lote(new Action(() =>
             {
                 // Procesamiento.
-                ConcurrentHashSet<Concepto> conceptos = Documento.Conceptos;
+                var conceptos = Documento.Conceptos.ColecciónObservable;
 
                 if (Environment.ProcessorCount >= ConfiguraciónDeModelo.InstanciaÚnicaDeConfiguración.NúmeroMínimoDeCoresParalelismo)
-                    _ = Parallel.ForEach(conceptos, (cualquierConcepto, EstadoDeBuclePararlelo) => VaciarSeccionesDePliego(cualquierConcepto));
+                    _ = Parallel.ForEach(conceptos, (cualquierConcepto, EstadoDeBuclePararlelo) => cualquierConcepto.VaciarSeccionesDePliego(contextoDeLaIU));
                 else
-                    foreach (Concepto cualquierConcepto in Documento.Conceptos)
-                        VaciarSeccionesDePliego(cualquierConcepto);
+                    foreach (Concepto cualquierConcepto in Documento.Conceptos.ColecciónObservable)
+                        cualquierConcepto.VaciarSeccionesDePliego(contextoDeLaIU);
 
                 // Clearing the collection is posted to the UI context because its change
                 // notifications must be raised on that thread. It therefore runs after the
@@ -274,6 +274,11 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
         /// <returns>Las propiedades de la instancia del objetos.</returns>
         public PropertyDescriptorCollection GetProperties(Attribute[] atributos) => GetProperties();
         /// <summary>
+        /// Propiedades que se muestran en los editores (las de <see cref="GetProperties()"/>).
+        /// </summary>
+        [Browsable(false)]
+        public PropertyDescriptorCollection PropiedadesFiltradas => GetProperties();
+        /// <summary>
         /// Devuelve el objeto que contiene las propiedades.
         /// </summary>
         /// <param name="descriptorDePropiedad">Descriptor de la propiedad buscada.</param>
@@ -315,7 +320,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
             // The constructor for a new document: it sets the default settings and then runs the
             // creation hook once every collection exists.
             Documento = documento;
-            VersiónDelDocumento = UltimaVersión.Número;
+            versión = VersionesFIEBDC3.Versiones.Keys.Max();
             VersiónPrograma = Versión.FIEBDC3_2020;
             FechaModificaciónPrecios = DateTime.Today;
             ResumenDocumento = string.Empty;

@@ -277,6 +277,12 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
             }
         }
 
+        /// <summary>
+        /// Indica si la línea reparte un porcentaje (costes indirectos) por tener código de porcentaje.
+        /// </summary>
+        [JsonIgnore, Browsable(false)]
+        public bool EsRedistribución => !string.IsNullOrEmpty(CódigoDePorcentaje);
+
         [JsonIgnore, Browsable(false)]
         public string IconoDeTipoDeResiduo
         {

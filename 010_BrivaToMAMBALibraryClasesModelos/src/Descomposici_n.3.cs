@@ -113,7 +113,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                         // When converting to a lump sum, only the "Delimitador" type is passed and
                         // no ordering by amount is needed, because every remaining composite child
                         // is scaled by the same ratio.
-                        ObtenerDescomposicionesAnidadasRecursivamente(ref descomposiciones, ConfiguraciónDeModelo.InstanciaÚnicaDeConfiguración!.TipoDeAjusteDePrecios == TipoDeAjusteDePrecios.ConvertirAPartidaAlzada ? new() { "Delimitador" } : ConfiguraciónDeModelo.InstanciaÚnicaDeConfiguración!.TiposDeConceptoAdmitidosEnAjusteDePrecios, descomposiciónDeAjusteAValorCertificado: false, orderByImporte: ConfiguraciónDeModelo.InstanciaÚnicaDeConfiguración!.TipoDeAjusteDePrecios != TipoDeAjusteDePrecios.ConvertirAPartidaAlzada, refrescarImportesDeConjuntoDeDescomposiciones: false);
+                        ObtenerDescomposicionesAnidadasRecursivamente(ref descomposiciones, ConfiguraciónDeModelo.InstanciaÚnicaDeConfiguración!.TipoDeAjusteDePrecios == TipoDeAjusteDePrecios.ConvertirAPartidaAlzada ? new() { "Delimitador" } : ConfiguraciónDeModelo.InstanciaÚnicaDeConfiguración!.TiposDeConceptoAdmitidosEnAjusteDePrecios);
                         if (ConfiguraciónDeModelo.InstanciaÚnicaDeConfiguración!.TipoDeAjusteDePrecios == TipoDeAjusteDePrecios.ConvertirAPartidaAlzada)
                         {
                             // The total is read before any child is flattened, because every child
@@ -288,7 +288,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                     }
                     // Amounts are refreshed while collecting, because the factors and yields of
                     // the previous pass have changed the prices that feed the next one.
-                    ObtenerDescomposicionesAnidadasRecursivamente(ref descomposiciones, ConfiguraciónDeModelo.InstanciaÚnicaDeConfiguración.TiposDeConceptoAdmitidosEnAjusteDePrecios, descomposiciónDeAjusteAValorCertificado: false, orderByImporte: false, refrescarImportesDeConjuntoDeDescomposiciones: true);
+                    ObtenerDescomposicionesAnidadasRecursivamente(ref descomposiciones, ConfiguraciónDeModelo.InstanciaÚnicaDeConfiguración.TiposDeConceptoAdmitidosEnAjusteDePrecios);
                     /// Elimina de la lista los conceptos hijo que sean capítulos o descompuestos.
                     for (int i = descomposiciones.Count - 1; i >= 0; i--)
                     {
@@ -399,7 +399,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
             // caller's batch.
             bool loteIniciado = Documento!.DeshacerRehacer.ComenzarLote(String.Format(Resources.MAMBAlibrary_Mementor_Descomposición_CuantíaAOrigenCertificada, cuantía.ToString($"N{(Documento.DatosGenerales.DecimalesDeMagnitudes < 0 ? 9 : Documento.DatosGenerales.DecimalesDeMagnitudes)}"), ConceptoHijo.Unidad, ConceptoHijo.ValorDeCódigoAsociadoARótuloSeleccionado, certificación.Código));
             // Determina si la operación se hará sobre descomposición simple o compuesta.
-            if (ConceptoHijo.EsDescompuesto || (ConceptoHijo.EsSimple && ConceptoHijo.Tipo == TiposDeConcepto.Partida.Keys.ElementAt(0)))
+            if (ConceptoHijo.EsDescompuesto || (ConceptoHijo.EsSimple && ConceptoHijo.Tipo == "Partida"))
             {
                 if (Mediciones.Any())
                 {
@@ -451,7 +451,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                     // Composite and item-type children take the amount converted to quantity by
                     // dividing by their price; a price of zero or less gives zero. Other children
                     // take the amount directly.
-                    if (descomposición.ConceptoHijo.EsDescompuesto || (descomposición.ConceptoHijo.EsSimple && descomposición.ConceptoHijo.Tipo == TiposDeConcepto.Partida.Keys.ElementAt(0)))
+                    if (descomposición.ConceptoHijo.EsDescompuesto || (descomposición.ConceptoHijo.EsSimple && descomposición.ConceptoHijo.Tipo == "Partida"))
                         descomposición.CertificarCuantíaDeDescomposición(certificación, (descomposición.Precio > 0 ? (cuantía * proporción / descomposición.Precio) : 0), tareaAsíncrona);
                     else
                         descomposición.CertificarCuantíaDeDescomposición(certificación, cuantía * proporción, tareaAsíncrona);

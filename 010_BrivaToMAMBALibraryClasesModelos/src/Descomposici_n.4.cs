@@ -222,8 +222,8 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
         {
             // Event handlers are not serialized, so every subscription has to be rebuilt after
             // deserialization.
-            InformacionesTécnicas.PropertyChanged += InformacionesTécnicas_PropertyChanged;
-            ConceptoHijo.PropertyChanged += ConceptoHijo_PropertyChanged;
+            InformacionesTécnicas.PropertyChanged += NotificarCambiosDePropiedadesISustituta;
+            ConceptoHijo.PropertyChanged += StandarizPropertyDesContructor;
 
             // Without a document there are no labels and no technical information, so the dynamic
             // dictionaries stay empty.
@@ -285,14 +285,14 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                     }
                 }
             }
-            ConceptoHijo.EventoDeCambioDeTipo += ConceptoHijo_EventoDeCambioDeTipo;
-            ConceptoHijo.EventoDeCambioDeValorDeParDeDatosDeInformaciónTécnica += ConceptoHijo_EventoDeCambioDeValorDeParDeDatosDeInformaciónTécnica;
-            MedicionesManuales.CollectionChanged += Medición_CollectionChanged;
-            MedicionesAutomáticas.CollectionChanged += Medición_CollectionChanged;
+            ConceptoHijo.EventoDeCambioDeTipo += AlModificarseTipoDeConcepto;
+            ConceptoHijo.EventoDeCambioDeValorDeParDeDatosDeInformaciónTécnica += AlModificarseObjeto;
+            MedicionesManuales.CollectionChanged += AlCambiarMediciones;
+            MedicionesAutomáticas.CollectionChanged += AlCambiarMediciones;
             // Mediciones combines automatic measurements first, then manual ones.
             Mediciones = new ColecciónObservableConcurrente<Medición>(MedicionesAutomáticas.Concat(MedicionesManuales));
 
-            ValoresCertificados.CollectionChanged += ValoresCertificados_CollectionChanged;
+            ValoresCertificados.CollectionChanged += AlCambiarLaColecciónDeValoresCertificados;
         }
 
         /// <summary>
@@ -302,11 +302,11 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
         /// </summary>
         public void AnularSuscripciónAEventos()
         {
-            ConceptoHijo.EventoDeCambioDeTipo -= ConceptoHijo_EventoDeCambioDeTipo;
-            ConceptoHijo.EventoDeCambioDeValorDeParDeDatosDeInformaciónTécnica -= ConceptoHijo_EventoDeCambioDeValorDeParDeDatosDeInformaciónTécnica;
-            MedicionesManuales.CollectionChanged -= Medición_CollectionChanged;
-            MedicionesAutomáticas.CollectionChanged -= Medición_CollectionChanged;
-            ValoresCertificados.CollectionChanged -= ValoresCertificados_CollectionChanged;
+            ConceptoHijo.EventoDeCambioDeTipo -= AlModificarseTipoDeConcepto;
+            ConceptoHijo.EventoDeCambioDeValorDeParDeDatosDeInformaciónTécnica -= AlModificarseObjeto;
+            MedicionesManuales.CollectionChanged -= AlCambiarMediciones;
+            MedicionesAutomáticas.CollectionChanged -= AlCambiarMediciones;
+            ValoresCertificados.CollectionChanged -= AlCambiarLaColecciónDeValoresCertificados;
         }
 
         /// <summary>
@@ -327,7 +327,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
             {
                 // The handler is detached while measurements are rebuilt, so that bulk additions
                 // raise no per-item handling. It is reattached afterwards.
-                DescomposiciónClonada.MedicionesManuales.CollectionChanged -= DescomposiciónClonada.Medición_CollectionChanged;
+                DescomposiciónClonada.MedicionesManuales.CollectionChanged -= DescomposiciónClonada.AlCambiarMediciones;
                 DescomposiciónClonada.MedicionesManuales.Clear();
                 // Both manual and automatic source measurements become manual measurements on the
                 // clone.
@@ -340,7 +340,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                     return MediciónClonada;
                 }));
                 DescomposiciónClonada.Mediciones.AddRange(DescomposiciónClonada.MedicionesManuales);
-                DescomposiciónClonada.MedicionesManuales.CollectionChanged += DescomposiciónClonada.Medición_CollectionChanged;
+                DescomposiciónClonada.MedicionesManuales.CollectionChanged += DescomposiciónClonada.AlCambiarMediciones;
             }
             // The batch is closed only if this call opened it, so that an outer batch stays open.
             if (HaSidoNecesarioCrearLote)

@@ -280,7 +280,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
 
                 // The yield is reset only for decomposed concepts and for simple concepts of the
                 // line-item type. Other types keep their yield when emptied.
-                if (ConceptoHijo.EsDescompuesto || (ConceptoHijo.EsSimple && ConceptoHijo.Tipo == TipoConceptoSimple.Partida))
+                if (ConceptoHijo.EsDescompuesto || (ConceptoHijo.EsSimple && ConceptoHijo.Tipo == "Partida"))
                 {
                     Rendimiento = 0;
                 }
@@ -507,7 +507,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                 {
                     // Limpiamos los factores y los rendimientos de las partidas para que cambie
                     // el precio unitario de la partida (sin importar que no tenga mediciones manuales)
-                    if (ConceptoHijo.EsDescompuesto || (ConceptoHijo.EsSimple && ConceptoHijo.Tipo == TipoConceptoSimple.Partida))
+                    if (ConceptoHijo.EsDescompuesto || (ConceptoHijo.EsSimple && ConceptoHijo.Tipo == "Partida"))
                     {
                         // Factor and yield are reset only when the parent is a chapter.
                         if (ConceptoPadre.EsCapítulo)

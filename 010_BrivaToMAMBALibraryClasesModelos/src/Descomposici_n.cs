@@ -164,6 +164,12 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
 
 			private bool oCwwMINTJ8;
 
+			/// <summary>
+			/// Indica que la recodificación encontró en esta línea un concepto hijo derivado.
+			/// </summary>
+			[JsonIgnore]
+			internal bool HabíaConceptoHijoDerivado;
+
 			#endregion Otros campos
 			
 			#endregion Campos

@@ -272,6 +272,12 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
 		}
 
 		/// <summary>
+		/// Suma de las cuantías certificadas parciales de las descomposiciones del concepto hijo en la certificación indicada.
+		/// </summary>
+		private decimal ObtenerCuantíaCertificadaParcialDeDescomposicionesHija(Certificación certificaciónAsociada)
+			=> ConceptoHijo.Descomposición.Sum(descomposiciónHija => descomposiciónHija.ObtenerCuantíaCertificadaParcial(certificaciónAsociada));
+
+		/// <summary>
 		/// Refreshes the certified quantities and percentages against the active certification,
 		/// then refreshes its children. Returns early if cancellation is requested, which leaves
 		/// the children stale.

@@ -72,16 +72,14 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                     if (raízAPegar != null)
                     {
                         // Pegue recursivamente el «Concepto» desde el portapapeles y todos su hijos también
-                        PegarEstructuraDelPortapapelesRecursivo(raízAPegar, capítuloRaízSeleccionadoAPegar);
+                        AñadirConcepto(raízAPegar, capítuloRaízSeleccionadoAPegar);
                         SeHaModificado = true;
                     }
                 }
 
                 // Haga que la vista se refresque en cualquier caso
                 capítuloRaízSeleccionadoAPegar.NotificarAVistaCambioEnLaPropiedad(
-                    nameof(Concepto.Hijos),
-                    nameof(Concepto.Descomposiciones),
-                    nameof(Concepto.Conceptos));
+                    nameof(Concepto.Descomposición));
 
                 // Sólo si estamos tratando de un lote anterior, siga la misma lógica que en todos los demás casos de lotes en la aplicación
                 if (refrescaPropiedadesVistaModelo)
@@ -111,14 +109,14 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
             bool refrescaPropiedadesVistaModelo = DeshacerRehacer.ComenzarLote(string.Format(Utilities.Recursos.Resources.MAMBAlibrary_Mementor_Documento_EntidadAñadida, código), "FF58D745");
 
             Entidad entidadNueva = new Entidad(
-                ancestro: this,
+                documento: this,
                 código: código,
                 resumen: resumen,
-                descripción: string.Empty,
-                codificación: string.Empty,
-                urlEtiqueta: new Uri("https://etiqueta.example/"),
-                nombreEntidadCorta: string.Empty,
-                urlEntidadCorta: new Uri("https://entidad.example/"));
+                nombre: string.Empty,
+                cif: string.Empty,
+                web: new Uri("https://etiqueta.example/"),
+                email: string.Empty,
+                logo: new Uri("https://entidad.example/"));
             Entidades.Add(entidadNueva);
 
             DeshacerRehacer.AñadirElemento(Entidades, entidadNueva, string.Format(Utilities.Recursos.Resources.MAMBAlibrary_Mementor_Documento_EntidadAñadida, código), "FF58D745");
@@ -285,9 +283,9 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
             if (!ModelosBim.Any(x => x.RutaDeArchivo == uri.OriginalString))
             {
                 MetadatosDeModeloBim nuevoModelo = new MetadatosDeModeloBim(
-                    ancestro: this,
-                    rutaDeArchivo: uri.OriginalString,
-                    cargarComoReferencia: cargarComoReferencia,
+                    documento: this,
+                    ruta: uri.OriginalString,
+                    cargadoComoReferencia: cargarComoReferencia,
                     nombreDeParámetroDeComentarioDeEjemplar: nombreDeParámetroDeComentarioDeEjemplar,
                     nombreDeParámetroDeComentarioDeTipo: nombreDeParámetroDeComentarioDeTipo,
                     nombreDeParámetroDeFase: nombreDeParámetroDeFase,
@@ -324,12 +322,8 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
             {
                 Task.Run(() =>
                 {
-                    IModeloBim modeloRecargado = modeloARecargar.Recargar();
-
-                    if (modeloRecargado != null)
-                    {
-                        ProcesadorPrincipalDeTareas.PublicarActividad(modeloRecargado.GenerarActividadDeCargarModelo(true));
-                    }
+                    // Processing the model opens its file again.
+                    ProcesarModeloBim(modeloARecargar);
 
                     // Fuerce el refresco de las propiedades, según su resolución final
                     ForzarActualizaciónDePropiedadesDeSelecciónEnVistaModelo();
@@ -415,7 +409,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
         /// El modelo registrado en el documento al que pertenece el modelo nativo
         /// o <see langword="null"/> si no pertenece a este documento o este no lo contiene.
         /// </returns>
-        public MetadatosDeModeloBim ObtenerModeloBim(IModeloBim modeloNativo) => ModelosBim.FirstOrDefault(modelo => modelo.ModeloBim == modeloNativo);
+        public MetadatosDeModeloBim ObtenerModeloBim(IModeloBim modeloNativo) => ModelosBim.FirstOrDefault(modelo => modelo.ObtenerModeloNativo() == modeloNativo);
 
         /// <summary>
         /// Intenta dar con os modelos registrados en este documento a los que los modelos nativos recibidos pertenecen.

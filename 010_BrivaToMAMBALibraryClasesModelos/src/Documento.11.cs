@@ -274,7 +274,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
             var loteExistente =
                 DeshacerRehacer.ComenzarLote(Resources.MAMBAlibrary_Mementor_Documento_ModelosBimMedidos, nameof(ReglaDeMedición));
             
-            // Captured but not used by the code shown.
+            // The rules post their measurements back to this context.
             var synchronizationContext = SynchronizationContext.Current ?? new SynchronizationContext();
             var seEncontróError = false;
             var seCompletóCorrectamente = true;
@@ -302,28 +302,31 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
             {
                 // Runs on a worker task started by whoever runs the TareaAsíncrona, so the undo
                 // batch and the refresh below happen off the calling thread. Elements are measured
-                // in parallel, which means SincronizarMediciones and Completar are called
-                // concurrently from several threads.
+                // in parallel, which means GenerarMedición and IncrementarIteraciónActual are
+                // called concurrently from several threads.
                 Parallel.ForEach(elementosAMedir,
                     (elementoBim, state) =>
                     {
                         // Cancellation is polled once per element. Break stops new iterations from
                         // starting, but elements already running still finish, so a cancelled run
                         // can leave part of the model measured.
-                        if (InformaciónDeProgreso.InstanciaÚnicaDeInformaciónDeProgreso.Cancelar)
+                        if (tareaAsíncrona.SeHaSolicitadoCancelación)
                         {
                             seCompletóCorrectamente = false;
                             state.Break();
                             return;
                         }
 
-                        var elementosMedidos = this.AlmacénDeElementosBim.BuscarReferenciasAElemento(elementoBim);
-                        var mediciones = Árbol.MedirColecciónDeElementosBim(elementosMedidos).ToList();
-                    
-                        SincronizarMediciones(mediciones);
-                        mediciones.Clear();
+                        // Each rule that selects the element measures it.
+                        foreach (ReglaDeMedición reglaDeMedición in this.AlmacénDeElementosBim.ObtenerReglasPorElemento(elementoBim).OfType<ReglaDeMedición>())
+                        {
+                            if (!reglaDeMedición.GenerarMedición(elementoBim, synchronizationContext))
+                            {
+                                seEncontróError = true;
+                            }
+                        }
 
-                        tareaAsíncrona.Completar();
+                        tareaAsíncrona.IncrementarIteraciónActual();
                     });
 
                 // Closes the batch from inside the task, without checking loteExistente. Callback
@@ -356,26 +359,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
 
             void RunAsTask()
             {
-                var bancosIterados = new HashSet<BancoDePreciosAlmacenable>();
-                foreach (var concepto in Conceptos.ColecciónObservable)
-                {
-                    // Only concepts that are projects, have no codes, or whose last code has Tipo
-                    // 4 have their price bank loaded. Each bank is loaded at most once, tracked by
-                    // reference in bancosIterados.
-                    if (!concepto.EsProyecto && concepto.Códigos != null && concepto.Códigos.Any() && concepto.Códigos.Last().Tipo != 4)
-                    {
-                        continue;
-                    }
-                    var bancoDelConcepto =
-                        concepto.BancoDePreciosAlmacenable as BancoDePreciosAlmacenable;
-                    if (bancoDelConcepto == null || bancosIterados.Contains(bancoDelConcepto))
-                    {
-                        continue;
-                    }
-
-                    bancoDelConcepto.CargarConceptos();
-                    bancosIterados.Add(bancoDelConcepto);
-                }
+                AplicarBancosDePreciosRequeridos(tareaAsíncrona);
             }
             return tareaAsíncrona;
         }        
@@ -394,13 +378,13 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
         {
             resultado = null;
             // The walk starts at the first root breakdown line. Each path entry picks the first
-            // child whose main code (EsPrincipal) matches. The final match is made by concept
+            // child whose main (first) code matches. The final match is made by concept
             // identity, not by code.
             var descomposiciónActual = DescomposiciónRaiz.First();
 
             foreach (var códigoDeLaRuta in ruta)
             {
-                var descomposiciónPorLaRuta = descomposiciónActual.ConceptoHijo.Descomposición.FirstOrDefault(d => d.ConceptoHijo.Códigos.Any(c => c.Código == códigoDeLaRuta.Código && c.EsPrincipal==true));
+                var descomposiciónPorLaRuta = descomposiciónActual.ConceptoHijo.Descomposición.FirstOrDefault(d => d.ConceptoHijo.Códigos.FirstOrDefault()?.Valor == códigoDeLaRuta.Código);
                 if (descomposiciónPorLaRuta == null)
                 {
                     return false;
@@ -451,7 +435,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                     {
                         continue;
                     }
-                    if (descomposiciónActual.ConceptoHijo.Códigos.Any(c => c.Código == codigoDeConceptoPadre))
+                    if (descomposiciónActual.ConceptoHijo.Códigos.Any(c => c.Valor == codigoDeConceptoPadre))
                     {
                         continue;
                     }
@@ -465,7 +449,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
             if (descomposiciónActual.ConceptoHijo.EsDescompuesto ||
                 descomposiciónActual.ConceptoHijo.EsSimple && descomposiciónActual.ConceptoHijo.Tipo == "4")
             {
-                if (descomposiciónActual.ConceptoHijo.Códigos.Any(c => c.Código == códigoDeConceptoDescompuesto))
+                if (descomposiciónActual.ConceptoHijo.Códigos.Any(c => c.Valor == códigoDeConceptoDescompuesto))
                 {
                     resultado = descomposiciónActual;
                 }
@@ -701,7 +685,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                     Resources.MAMBAlibrary_Mementor_Documento_ReglaDeMediciónAsignaciónDeEstado, nameof(ReglaDeMedición));
             foreach (var documentoReglaDeMedicion in ReglasDeMedición)
             {
-                documentoReglaDeMedicion.FiltroBim.AsignarEstado(nuevoEstado);
+                documentoReglaDeMedicion.FiltroBim.NotificarResultadoDeMedición(nuevoEstado);
                 documentoReglaDeMedicion.AsignarEstadoDeMediciónAConceptosVinculados(nuevoEstado);
             }
             if (loteExistente)

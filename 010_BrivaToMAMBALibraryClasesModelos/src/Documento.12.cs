@@ -33,7 +33,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
             // duplicates collapse.
             foreach (var regla in ReglasDeMedición.Except<IContenedorDeFiltroBim>(AlmacénDeElementosBim.ObtenerReglas()).OfType<ReglaDeMedición>())
             {
-                regla.FiltroBim.EstablecerResultadoDeMedición(EstadoDeMedición.NoMedido);
+                regla.FiltroBim.NotificarResultadoDeMedición(EstadoDeMedición.NoMedido);
                 regla.AsignarEstadoDeMediciónAConceptosVinculados(EstadoDeMedición.NoMedido);
             }
             #endregion
@@ -46,7 +46,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                     // A stored rule with no linked concepts is reset to not measured.
                     if (!regla.ConceptosVinculados.Any())
                     {
-                        regla.FiltroBim.EstablecerResultadoDeMedición(EstadoDeMedición.NoMedido);
+                        regla.FiltroBim.NotificarResultadoDeMedición(EstadoDeMedición.NoMedido);
                         regla.AsignarEstadoDeMediciónAConceptosVinculados(EstadoDeMedición.NoMedido);
                     }
                     else if (regla.ConceptosVinculados.Any(x => x.TiposDeConcepto.HasFlag(TipoDeConcepto.Elemental))
@@ -61,7 +61,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                                                                  regla.NúmeroElementosBimQueCumplenLasCondiciones, regla.ConceptosVinculados.Count),
                             Properties = {{nameof(ReglaDeMedición), regla}}
                         });
-                        regla.FiltroBim.EstablecerResultadoDeMedición(EstadoDeMedición.NoMedido);
+                        regla.FiltroBim.NotificarResultadoDeMedición(EstadoDeMedición.NoMedido);
                         regla.AsignarEstadoDeMediciónAConceptosVinculados(EstadoDeMedición.NoMedido);
                     }
                 }

@@ -31,7 +31,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
         public TareaAsíncrona ImportarConjuntosDeSelección(string nombreDeArchivo)
         {
             TareaAsíncrona tareaImportación = null;
-            byte[] matrizDeJson = null;
+            string matrizDeJson = null;
 
             if (MétodosEstáticos.CargarMatrizBinariaDesdeArchivo(ref matrizDeJson,
                     new Uri(nombreDeArchivo)))
@@ -39,10 +39,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                 tareaImportación = new TareaAsíncrona(this, TipoDeTareaAsíncrona.Exportación,
                     Resources.MAMBAlibrary_Tareas_Documento_ImportaciónDeConjuntosDeSelección, false);
 
-                // The body is an async lambda passed to the Task constructor, so the Task finishes
-                // at the first await; whoever waits on Tarea is not waiting for the
-                // deserialization and undo batch that follow.
-                tareaImportación.Tarea = new System.Threading.Tasks.Task(async () =>
+                tareaImportación.Tarea = new System.Threading.Tasks.Task(() =>
                 {
                     // The worker thread gets the application culture so that culture-sensitive
                     // formatting inside the import matches the rest of the program.
@@ -51,25 +48,10 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
 
                     System.Collections.Generic.IEnumerable<ConjuntoDeSelección> nuevosConjuntos = null;
 
-                    // With the compression setting on, the file bytes are read as UTF-16 text
-                    // holding a compressed, Base64-encoded JSON payload, which is decoded before
-                    // deserializing; otherwise the same bytes are taken as plain UTF-16 JSON.
-                    if (ComprimirJsonsDeConjuntosDeSelección)
-                    {
-                        var cadenaGZipeadaYBase64Codificada =
-                            System.Text.Encoding.Unicode.GetString(matrizDeJson);
-
-                        var cadenaDescomprimida = await
-                            parser.InteraccionOffice.DescomprimirCadena(cadenaGZipeadaYBase64Codificada);
-
-                        nuevosConjuntos = Newtonsoft.Json.JsonConvert.DeserializeObject<System.Collections.Generic.IEnumerable<ConjuntoDeSelección>>(cadenaDescomprimida);
-                    } else
-                    {
-                        nuevosConjuntos =
-                            Newtonsoft.Json.JsonConvert
-                            .DeserializeObject<System.Collections.Generic.IEnumerable<ConjuntoDeSelección>>(
-                                System.Text.Encoding.Unicode.GetString(matrizDeJson));
-                    }
+                    // The loader has already decompressed the file into its JSON text.
+                    nuevosConjuntos =
+                        Newtonsoft.Json.JsonConvert
+                        .DeserializeObject<System.Collections.Generic.List<ConjuntoDeSelección>>(matrizDeJson);
 
                     // The undo batch is opened after deserializing, so malformed JSON throws
                     // before any batch is started.
@@ -77,7 +59,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
 
                     // The whole range goes into the collection first; the loop below only records
                     // each set in the undo history and does not add it again.
-                    ConjuntosDeSelección.AddRangeOnScheduler(nuevosConjuntos);
+                    ConjuntosDeSelección.AddRange(nuevosConjuntos.ToList());
 
                     // nuevosConjuntos is enumerated a second time here, so it must be a
                     // materialized collection and not a lazy sequence.
@@ -123,9 +105,9 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
         }
 
         /// <summary>
-        /// Only models not already loaded as reference are processed. Step 1 extracts properties
-        /// from the IFC, and only when it has finished does it create and queue step 2, so step 2
-        /// always sees the planning mode and properties that step 1 set.
+        /// Only models not already loaded as reference are processed. Step 1 opens the native IFC
+        /// model and processes it, and only then queues step 2, the parameter task that the
+        /// processing fills.
         /// </summary>
         public void ProcesarModeloBim(MetadatosDeModeloBim modeloAProcesar)
         {
@@ -139,82 +121,15 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
 
                 tareaAsíncronaPaso1.Tarea = new System.Threading.Tasks.Task(() =>
                 {
-                    var respuesta = MétodosAuxiliaresParaIFC.CargarJSONdesdeIFC(modeloAProcesar.RutaAbsoluta, this);
-
-                    // A null response from the IFC loader falls back to the Cls planning mode and
-                    // leaves Propiedades as it was, so step 2 works on whatever properties the
-                    // model already held.
-                    if (respuesta == null)
+                    // The native model is opened before its processing, which needs its memory
+                    // position; a file that is not an IFC model is not processed.
+                    if (modeloAProcesar.Recargar() != null)
                     {
-                        modeloAProcesar.ModeloPlanificación = ModeloPlanificación.Cls;
+                        ProcesarModeloBim(modeloAProcesar, tareaAsíncronaPaso1, tareaAsíncronaPaso2);
+
+                        InformaciónDeProgreso.InstanciaÚnicaDeInformaciónDeProgreso.AñadirTareaAsíncrona(
+                            tareaAsíncronaPaso2);
                     }
-                    else
-                    {
-                        var resultadoDecodificado = JsonConvert.DeserializeObject<JObject>((string)respuesta);
-
-                        if (resultadoDecodificado is not null)
-                        {
-                            #region Añadimos los elementos de navisworks al MetadatoDeModeloBim pertinente
-
-                            modeloAProcesar.ModeloPlanificación = parser.InteraccionOffice
-                                .DecodificadorAdministradorDeCaches
-                                .ObtenerModeloPlanificación(modeloAProcesar.NombreDeArchivo);
-
-                            // Properties are replaced only when the response decodes to a JSON
-                            // object; CompletarEstructura is cleared only on that path.
-                            modeloAProcesar.Propiedades = moor.ObterElementosPropiedades(resultadoDecodificado);
-
-                            modeloAProcesar.CompletarEstructura = false;
-
-                            #endregion
-                        }                      
-                    }
-
-                    // Step 2 is built inside step 1 so that it cannot be queued before the
-                    // planning mode has been decided.
-                    tareaAsíncronaPaso2.Tarea = new System.Threading.Tasks.Task(async () =>
-                    {
-                        // The reference flag is set from the Revit parameter generation first; the
-                        // Bim360 branch below then forces it back to false.
-                        modeloAProcesar.CargadoComoReferencia = await MAMBArtf.FicherosRevit.GenerarParámetrosDeExtensionable(
-                            modeloAProcesar.RutaAbsoluta);
-
-                        var IDeMetadatos = ConfiguraciónDeModelo.InstanciaÚnicaDeConfiguración.IDMetadatoPorDefecto;
-
-                        // Bim360 models get an extra integer ID property taken from the configured
-                        // default metadata ID and no discretized 3D model.
-                        if (modeloAProcesar.ModeloPlanificación == ModeloPlanificación.Bim360)
-                        {                   
-                            modeloAProcesar.Propiedades.Add(
-                                   new Propiedad("AddedInformation", "ID", IDeMetadatos, TipoDeDato.Integer, 20));
-
-                            modeloAProcesar.Modelo3d = null;
-
-                            modeloAProcesar.CargadoComoReferencia = false;
-                        }
-                        else
-                        {
-                            // When a DataFaseRS label exists under Data.BuildComponents, phases
-                            // come from its date. Otherwise they come from the non-blank
-                            // decomposition GUIDs across the properties.
-                            var datosDeconstruccion7 = modeloAProcesar.Propiedades.Where(s => s.NombreDeGrupo == "Data.BuildComponents" && s.NombreDeEtiqueta == "DataFaseRS").ToList();
-
-                            if (datosDeconstruccion7.Any())
-                            {
-                                // The TryParse result is ignored, so a value that cannot be parsed
-                                // becomes DateTime.MinValue and is still passed to
-                                // DiscretizarFases.
-                                DateTime.TryParse(datosDeconstruccion7.FirstOrDefault().ObtenerValor as string,
-                                      System.Globalization.CultureInfo.CurrentCulture, System.Globalization.DateTimeStyles.None, out DateTime dataz);
-                                modeloAProcesar.Modelo3d = DiscretizarFases(dataz);
-                            }
-                            else
-                                modeloAProcesar.Modelo3d = DiscretizarFases(modeloAProcesar.Propiedades.Where(m => !string.IsNullOrWhiteSpace(m.GuidDescomposición)).Select(n => n.GuidDescomposición).ToList());
-                        }
-                    });
-
-                    InformaciónDeProgreso.InstanciaÚnicaDeInformaciónDeProgreso.AñadirTareaAsíncrona(
-                        tareaAsíncronaPaso2);
                 });
 
                 InformaciónDeProgreso.InstanciaÚnicaDeInformaciónDeProgreso.AñadirTareaAsíncrona(
@@ -243,298 +158,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
 
                 tareaImportación.Tarea = new System.Threading.Tasks.Task(() =>
                 {
-                    // The XBASE records are loaded once and reused by the three parallel passes
-                    // below, each with its own filter: subaccounts, then units, then measurements.
-                    var todosOsConceptos = MétodosAuxiliaresParaPrecios.TraerFormatoRegistroXBASE(this, rutaDeArchivo)
-                        .AsParallel();
-
-                    // Entities that already exist are renamed in fire-and-forget tasks, each of
-                    // which reports a completed step. A document with no entities gets the three
-                    // default roles instead.
-                    if (Entidades is {Count: >0})
-                    {
-                        var entidadPaga = (
-                            from entidad in Entidades
-                            where entidad.ResumenDeEntidad == ConfiguraciónDeEntidades.Paga
-                            select entidad as Entidad).FirstOrDefault();
-
-                        var entidadFacturadora = (
-                            from entidad in Entidades
-                            where entidad.ResumenDeEntidad == ConfiguraciónDeEntidades.Facturadora
-                            select entidad as Entidad).FirstOrDefault();
-
-                        var entidadPropietaria = (
-                            from entidad in Entidades
-                            where entidad.ResumenDeEntidad == ConfiguraciónDeEntidades.Propietaria
-                            select entidad as Entidad).FirstOrDefault();
-
-                        if (entidadPaga != null)
-                        {
-                            _ = Task.Factory.StartNew(
-                                    () => { entidadPaga.NombreCompleto = "Administración Ejemplo"; }, tareaImportación.Token,
-                                    TaskCreationOptions.None, TaskScheduler.Default)
-                                .ContinueWith(_ => tareaImportación.PasoCompletado(), tareaImportación.Token,
-                                    TaskContinuationOptions.RunContinuationsAsynchronously, TaskScheduler.Default);
-                        }
-
-                        if (entidadFacturadora != null)
-                        {
-                            _ = Task.Factory.StartNew(() => entidadFacturadora.NombreCompleto = "Suministros Ejemplo", tareaImportación.Token,
-                                    TaskCreationOptions.None, TaskScheduler.Default)
-                                .ContinueWith(_ => tareaImportación.PasoCompletado(), tareaImportación.Token,
-                                    TaskContinuationOptions.RunContinuationsAsynchronously, TaskScheduler.Default);
-                        }
-
-                        if (entidadPropietaria != null)
-                        {
-                            _ = Task.Factory.StartNew(() => entidadPropietaria.NombreCompleto = "Administración Ejemplo", tareaImportación.Token,
-                                    TaskCreationOptions.None, TaskScheduler.Default)
-                                .ContinueWith(_ => tareaImportación.PasoCompletado(), tareaImportación.Token,
-                                    TaskContinuationOptions.RunContinuationsAsynchronously, TaskScheduler.Default);
-                        }
-                    }
-                    else
-                    {
-                        var nuevasEntidades = new ColecciónObservableConcurrente<Entidad>();
-
-                        nuevasEntidades.Add(new Entidad(this, ConfiguraciónDeEntidades.Paga, "Administración Ejemplo", "CategoríaProfesional"));
-                        nuevasEntidades.Add(new Entidad(this, ConfiguraciónDeEntidades.Facturadora, "Estudio Técnico Ejemplo", "CategoríaProfesional"));
-                        nuevasEntidades.Add(new Entidad(this, ConfiguraciónDeEntidades.Propietaria, "Administración Ejemplo", "CategoríaProfesional"));
-
-                        Entidades = nuevasEntidades;
-                    }
-                    
-                    // A record is a subaccount candidate when its code is empty, does not start
-                    // with '$', or is recognised as a subaccount.
-                    Expression<Func<Concepto, bool>> condicionesBusquedaSubcuenta =
-                        b => (String.IsNullOrEmpty(b.Código) || b.Código[0] != '$' ||
-                              ProcesadorExpresiones.EsSubcuenta(b.Código));
-
-                    int subcuentasNecesarias = 0;
-
-                    Task.Run(() => InformaciónDeProgreso.InstanciaÚnicaDeInformaciónDeProgreso
-                                       .PublicarMensajeEnBarraDeEstado(Resources.MAMBAlibrary_BarraDeEstado_Documento_InicioAsignacionSubcuentas))
-                                   .ConfigureAwait(false);
-
-                    // Inserts run concurrently at index 0, so the final order of concepts depends
-                    // on thread scheduling. A duplicate code is counted and the record is skipped.
-                    _ = Parallel.ForEach(todosOsConceptos.Where(condicionesBusquedaSubcuenta.Compile()),
-                        (cualquierRegistro) =>
-                        {
-                            var codigoDeSubcuenta = cualquierRegistro.Código;
-
-                            try
-                            {
-                                _ = Conceptos.Insert(0, new Concepto(codigoDeSubcuenta, contextoDeTexto,
-                                    cualquierRegistro.ResumenDeConceptoCorto, cualquierRegistro.ResumenDeConceptoLargo,
-                                    cualquierRegistro, this));
-
-                                // Buscamos un concepto padre en el nivel superior
-                                if (Conceptos.FirstOrDefault(alt =>
-                                        (alt.Código[alt.Código.Length - 1] == '#' ||
-                                         (alt.Código[alt.Código.Length - 1] != '#' &&
-                                          alt.ConceptosHijos.Contains(codigoDeSubcuenta)))) is not Concepto conceptoPadre)
-                                {
-                                    // The counter is shared across threads, so it is incremented
-                                    // under a lock; the units pass does the same job with
-                                    // Interlocked.
-                                    lock (SeleccionPorLoteForzada.ReferenciaDelSemáforo)
-                                    {
-                                        ++subcuentasNecesarias;
-                                    }
-                                }
-                            }
-                            catch (ArgumentException ex)
-                            {
-                                if (ex.Message == Resources.MAMBAlibrary_Excepciones_Documento_ConceptoDuplicado)
-                                {
-                                    lock (SeleccionPorLoteForzada.ReferenciaDelSemáforo)
-                                    {
-                                        ++subcuentasNecesarias;
-                                    }
-                                }
-
-                                return;
-                            }
-                        });
-
-                    // A record is a unit candidate when its code is empty, or does not start with
-                    // '$' and does not end in "###", or has '#' only as a trailing run shorter
-                    // than two and is recognised as a unit.
-                    Expression<Func<Concepto, bool>> condicionesBusquedaUnidad =
-                        b => String.IsNullOrEmpty(b.Código) ||
-                             ((b.Código[0] != '$' && !b.Código.EndsWith("###", StringComparison.Ordinal)) ||
-                              (!b.Código.EndsWith("##", StringComparison.Ordinal) &&
-                               !b.Código.TrimEnd('#').Contains("#") &&
-                               ProcesadorExpresiones.EsUnidad(b.Código)));
-
-                    int unidadesNecesarias = 0;
-
-                    Task.Run(() => InformaciónDeProgreso.InstanciaÚnicaDeInformaciónDeProgreso
-                                                        .PublicarMensajeEnBarraDeEstado(Resources.MAMBAlibrary_BarraDeEstado_Documento_InicioAsignacionUnidades))
-                                                    .ConfigureAwait(false);
-
-                    _ = Parallel.ForEach(todosOsConceptos.Where(condicionesBusquedaUnidad.Compile()),
-                        (cualquierRegistro) =>
-                        {
-                            var codigoDeUnidad = cualquierRegistro.Código;
-
-                            try
-                            {
-                                _ = Conceptos.Insert(0, new Concepto(codigoDeUnidad, contextoDeTexto,
-                                    cualquierRegistro.ResumenDeConceptoCorto, cualquierRegistro.ResumenDeConceptoLargo,
-                                    cualquierRegistro, this));
-
-                                // Buscamos un concepto padre en el nivel superior
-                                if (Conceptos.FirstOrDefault(alt =>
-                                        (alt.Código[alt.Código.Length - 1] == '#' ||
-                                         (alt.Código[alt.Código.Length - 1] != '#' &&
-                                          alt.ConceptosHijos.Contains(codigoDeUnidad)))) is not Concepto conceptoPadre)
-                                {
-                                    _ = Interlocked.Increment(ref unidadesNecesarias);
-                                }
-                            }
-                            catch (ArgumentException ex)
-                            {
-                                if (ex.Message == Resources.MAMBAlibrary_Excepciones_Documento_ConceptoDuplicado)
-                                {
-                                    _ = Interlocked.Increment(ref unidadesNecesarias);
-                                }
-                            }
-                        });
-
-                    // A record is a measurement when it starts with '$' or ends in "###" and has
-                    // no inner '#', or ends in "##" and is not a subaccount, or is recognised as a
-                    // measurement. Code[0] is read without checking, so an empty code throws here.
-                    Expression<Func<Concepto, bool>> condicionesBusquedaMedidas =
-                        b => ((b.Código[0] == '$' || b.Código.EndsWith("###", StringComparison.Ordinal)) &&
-                              !b.Código.EndsWith("##", StringComparison.Ordinal) &&
-                              !b.Código.TrimEnd('#').Contains("#")) ||
-                             (b.Código.EndsWith("##", StringComparison.Ordinal) && !ProcesadorExpresiones.EsSubcuenta(b.Código)) ||
-                             ProcesadorExpresiones.EsMedida(b.Código);
-
-                    Task.Run(() => InformaciónDeProgreso.InstanciaÚnicaDeInformaciónDeProgreso
-                                                        .PublicarMensajeEnBarraDeEstado(Resources.MAMBAlibrary_BarraDeEstado_Documento_InicioAsignacionMedidas))
-                                                    .ConfigureAwait(false);
-
-                    // The sort puts records that are not EsMedida first, but Parallel.ForEach does
-                    // not guarantee that order is kept during processing.
-                    _ = Parallel.ForEach(todosOsConceptos.Where(condicionesBusquedaMedidas.Compile()).OrderBy(m => ProcesadorExpresiones.EsMedida(m.Código)),
-                        (cualquierRegistro) =>
-                        {
-                            string codigoDeMedida = string.Empty;
-
-                            // The parent measurement code is derived from the record code. "ABC##"
-                            // gives "ABC". "#a#b#123#c" splits into six parts whose fourth has
-                            // length 3, giving "#a#b#123#". Any other shape leaves the code empty.
-                            if (cualquierRegistro.Código.EndsWith("##", StringComparison.Ordinal))
-                            {
-                                codigoDeMedida = cualquierRegistro.Código.TrimEnd('#');
-                            }
-                            else if (cualquierRegistro.Código.Split('#') is var partesCodigoMedida &&
-                                partesCodigoMedida.Length == 6)
-                            {
-                                if (partesCodigoMedida[3].Length == 3)
-                                {
-                                    codigoDeMedida = $"#{partesCodigoMedida[1]}#{partesCodigoMedida[2]}#{partesCodigoMedida[3]}#";
-                                }
-                            }
-
-                            /** Marcamos os datos como tal o concepto que son relativos a medicións que ven de natureaza controlada XBASE **/
-                            bool datosXBaseRelativosAMediciones =
-                                (cualquierRegistro.Código.Split('#') is var partesDelCódigo &&
-                                partesDelCódigo.Length == 6 && partesDelCódigo[3].Length == 3);
-
-                            // The whole insert and tree update is serialized on this document,
-                            // because it changes ConceptosHijos lists that other iterations also
-                            // read and insert into.
-                            lock (this)
-                            {
-                                try
-                                {
-                                    // An empty codigoDeMedida is still offered to Insert; a
-                                    // duplicate, which throws ArgumentException, is ignored, and
-                                    // the record is then placed below.
-                                    _ = Conceptos.Insert(0, new Concepto(codigoDeMedida, contextoDeTexto,
-                                        cualquierRegistro.ResumenDeConceptoCorto, cualquierRegistro.ResumenDeConceptoLargo,
-                                        cualquierRegistro, this));
-                                }
-                                catch (ArgumentException) { }
-
-                                Concepto conceptoPadreDelAnterior1, conceptoPadreDelAnterior2;
-
-                                if (codigoDeMedida != string.Empty)
-                                {
-                                    // The base concept is found by its alternative measurement
-                                    // code. The record code is inserted right after the base in
-                                    // the parent's child list, so it stays next to its base.
-                                    if (Conceptos.FirstOrDefault(a => a.Código ==
-                                        ObtenerCódigoAlternativoDeMedición(codigoDeMedida)) is Concepto conceptoBase)
-                                    {
-                                        int posiciónDelCódigoPadreDeMedida;
-
-                                        //Añadimos as medicións en modo control de natureza a todas as descomposicions das medicións
-                                        if (datosXBaseRelativosAMediciones && conceptoBase.IdentificadorDeConceptoPadre != Guid.Empty &&
-                                            (conceptoPadreDelAnterior1 =
-                                                 Conceptos.FirstOrDefault(c => c.Identificador ==
-                                                                               conceptoBase.IdentificadorDeConceptoPadre)) is not null)
-                                        {
-                                            posiciónDelCódigoPadreDeMedida =
-                                                conceptoPadreDelAnterior1.ConceptosHijos.IndexOf(conceptoBase.Código);
-
-                                            if (posiciónDelCódigoPadreDeMedida != -1)
-                                            {
-                                                conceptoPadreDelAnterior1.ConceptosHijos.Insert(
-                                                    posiciónDelCódigoPadreDeMedida + 1,
-                                                    cualquierRegistro.Código);
-
-                                                _ = Conceptos.FirstOrDefault(c => c.Código.Equals(cualquierRegistro.Código))?.
-                                                    AsignarIdentificadorDePadre(conceptoPadreDelAnterior1.Identificador);
-                                            }
-                                        }
-                                        else
-                                        {
-                                            posiciónDelCódigoPadreDeMedida =
-                                                conceptoBase.ConceptosHijos.IndexOf(codigoDeMedida);
-
-                                            if (posiciónDelCódigoPadreDeMedida != -1)
-                                            {
-                                                conceptoBase.ConceptosHijos.Insert(
-                                                    posiciónDelCódigoPadreDeMedida + 1,
-                                                    cualquierRegistro.Código);
-                                            }
-                                            else
-                                            {
-                                                //Buscamos un segundo grado de descendencia para cando medición non se atope dentro de concepto
-                                                if ((conceptoPadreDelAnterior2 =
-                                                        Conceptos.
-                                                        FirstOrDefault(c => c.Identificador == conceptoBase.IdentificadorDeConceptoPadre)
-                                                        ) is not null)
-                                                {
-                                                    posiciónDelCódigoPadreDeMedida =
-                                                        conceptoPadreDelAnterior2.ConceptosHijos.IndexOf(conceptoBase.Código);
-
-                                                    if (posiciónDelCódigoPadreDeMedida != -1)
-                                                    {
-                                                        conceptoPadreDelAnterior2.ConceptosHijos.Insert(
-                                                            posiciónDelCódigoPadreDeMedida + 1,
-                                                            cualquierRegistro.Código);
-                                                    }
-                                                }
-                                            }
-                                        }
-                                    }
-                                    else
-                                    {
-                                        // Non se atopa código medición na colección, convertámolo en primeiro concepto sen código
-                                        // que actúe como contedor para a medición que verá de seguido
-                                        _ = Conceptos.Insert(0, new Concepto(codigoDeMedida, contextoDeTexto,
-                                            Conceptos.FirstOrDefault(c => c.Código == "#")!.ResumenDeConcepto,
-                                            Conceptos.FirstOrDefault(c => c.Código == "#")!.Comentario, this));
-                                    }
-                                }
-                            }
-                        });
+                    ImportarPrecios(rutaDeArchivo, tareaImportación, contextoDeTexto);
                 });
                 InformaciónDeProgreso.InstanciaÚnicaDeInformaciónDeProgreso.AñadirTareaAsíncrona(
                     tareaImportación);

@@ -29,7 +29,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
             Documento documentoOrigen = new Documento(string.Empty, false);
             // Parsing runs on a worker thread; the continuation then changes this document's
             // collections, so it must resume on the caller's context.
-            var solicitudDeProcesado = await Task.Run(() => documentoOrigen.EstablecerRutaDeDocumentoAsync(contenidoBC3, true));
+            var solicitudDeProcesado = await Task.Run(() => documentoOrigen.ProcesarCadenaBC3(contenidoBC3, true));
 
             // A false result means the text was not accepted as exchange content; nothing has been
             // changed yet, so no undo batch is open here.
@@ -98,7 +98,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
             HashSet<Concepto> descendientes = new HashSet<Concepto>();
                 
             Documento documentoOrigen = new Documento(string.Empty, false);
-            var solicitudDeProcesado = await Task.Run(() => documentoOrigen.EstablecerRutaDeDocumentoAsync(contenidoBC3, true));
+            var solicitudDeProcesado = await Task.Run(() => documentoOrigen.ProcesarCadenaBC3(contenidoBC3, true));
 
             if(!solicitudDeProcesado)
             {
@@ -113,9 +113,9 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                 // Prefers the item marked as a budget item; otherwise falls back to the origin
                 // root, and First throws if neither exists.
                 Concepto conceptoOrigen = documentoOrigen.Conceptos.ColecciónObservable
-                                              .FirstOrDefault(c => c.EsPartida)
+                                              .FirstOrDefault(c => c.EsDescompuesto)
                                           ?? documentoOrigen.Conceptos.ColecciónObservable
-                                              .First(c => c.EsRaizDeOrigen);
+                                              .First(c => c.EsRaiz);
 
                 // Descendants are gathered before any checks because both rejection rules below
                 // inspect them.
@@ -135,7 +135,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                 }
 
                 //No se es capítulo y se tiene algún descendiente que es capítulo raíz o sí se es capítulo y se está trayendo al mismo documento conceptos raiz de capítulo
-                if((!conceptoDestino.EsCapítulo && descendientes.Any(d => d.EsRaizDeOrigen)) || (conceptoDestino.EsCapítulo && descendientes.Any(d => d.EsRaizDeOrigen && (d.ColecciónContenedora != this.Conceptos || d.Documento != this ))))
+                if((!conceptoDestino.EsCapítulo && descendientes.Any(d => d.EsRaiz)) || (conceptoDestino.EsCapítulo && descendientes.Any(d => d.EsRaiz && (d.Documento.Conceptos != this.Conceptos || d.Documento != this ))))
                 {
                     InformaciónDeProgreso
                         .InstanciaÚnicaDeInformaciónDeProgreso
@@ -199,7 +199,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
 
                 Concepto conceptoDescompuesto = documentoOrigen.Conceptos
                     .ColecciónObservable
-                    .FirstOrDefault(c => c.EsPartida);
+                    .FirstOrDefault(c => c.EsDescompuesto);
 
                 // Specification sections come from the first budget item of the origin, looked up
                 // again here, and are added by type code, so they rely on the types merged above.
@@ -231,9 +231,9 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
             }
 
             // Raised even when no refresh happened, so views bound to the destination item
-            // recompute facts, measurements and final result.
-            conceptoDestino.NotificarAVistaCambioEnLaPropiedad(nameof(conceptoDestino.ListaDeHechos),
-                nameof(conceptoDestino.ListaDeMediciones), nameof(conceptoDestino.ResultadoFinal));
+            // recompute breakdown, amount and total price.
+            conceptoDestino.NotificarAVistaCambioEnLaPropiedad(nameof(conceptoDestino.Descomposición),
+                nameof(conceptoDestino.Importe), nameof(conceptoDestino.PrecioTotal));
         }
 
         #endregion

@@ -49,7 +49,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                     {
                         // The cached root chapter is preferred; otherwise the first concept
                         // flagged as root is used. With neither, nothing is added.
-                        var capítuloRaiz = Conceptos.CapítuloRaiz ?? Conceptos.ColecciónObservable.FirstOrDefault(p => p.EsRaíz);
+                        var capítuloRaiz = Conceptos.CapítuloRaiz ?? Conceptos.ColecciónObservable.FirstOrDefault(p => p.EsRaiz);
                         if (capítuloRaiz != null)
                         {
                             // The root entry has no parent, factor and quantity of 1 and an empty
@@ -194,7 +194,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                                 this.HayUnaEntidadSeleccionada = false;
 
                                 this.AlmacénDeElementosBim.Selección.ModificarSelección(
-                                    this.listaDeObjetos.OfType<Concepto>().SelectMany(p => p.Descomposiciones),
+                                    this.listaDeObjetos.OfType<Concepto>().SelectMany(p => p.Descomposición),
                                     true, false, true);
                             }
                             else if (this.listaDeObjetos.First() is Entidad)
@@ -213,7 +213,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                                 }
 
                                 this.AlmacénDeElementosBim.Selección.ModificarSelección(
-                                    ascendientesRecursivos.Where(p => !p.EsRaíz).SelectMany(p => p.Descomposiciones),
+                                    ascendientesRecursivos.Where(p => !p.EsRaiz).SelectMany(p => p.Descomposición),
                                     true, false, true);
                             }
                             else if (this.listaDeObjetos.First() is Medición)
@@ -291,7 +291,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
 
                         // The views of the newly selected concept are told to re-read its
                         // breakdowns.
-                        this.ConceptoSeleccionado?.NotificarAVistaCambioEnLaPropiedad(nameof(Concepto.Descomposiciones));
+                        this.ConceptoSeleccionado?.NotificarAVistaCambioEnLaPropiedad(nameof(Concepto.Descomposición));
                     }
                 }
             }
@@ -362,7 +362,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                     this.NotificarAVistaCambioEnLaPropiedad(nameof(RótuloDeCódigosSeleccionado));
                     // Concept code identifiers depend on the selected code label, so the concept
                     // list is told to refresh them too.
-                    Conceptos.NotificarAVistaCambioEnLaPropiedad(nameof(Conceptos.IdentificadoresDeCódigo));
+                    Conceptos.NotificarAVistaCambioEnLaPropiedad(nameof(Conceptos.ColecciónObservable));
                     // The controls are refreshed only when editing in the concept tree is allowed.
                     if (ConfiguraciónDeModelo.InstanciaÚnicaDeConfiguración.SePermiteEdiciónEnÁrbolDeConceptos)
                     {

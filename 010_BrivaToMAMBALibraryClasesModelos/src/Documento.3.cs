@@ -159,14 +159,14 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                 foreach (ReglaDeMedición reglaDeMedición in ReglasDeMedición) {
                     foreach (CondiciónDeFiltroBim condicionDeFiltroBim in reglaDeMedición.FiltroBim.Condiciones) {
                         if (condicionDeFiltroBim.FiltroBim.Ancestro == null) {
-                            condicionDeFiltroBim.FiltroBim.HuPCc6LCWV(reglaDeMedición);
+                            condicionDeFiltroBim.FiltroBim.EstablecerAncestro(reglaDeMedición);
                         }
                     }
 
                     foreach (ConceptoVinculado? conceptoVinculado in reglaDeMedición.ConceptosVinculados) {
                         foreach (CondiciónDeFiltroBim condicion in conceptoVinculado.MediciónDeConceptoVinculado.DeducciónDeHuecos.FiltroBim.Condiciones) {
                             if (condicion.FiltroBim.Ancestro is null) {
-                                condicion.FiltroBim.HuPCc6LCWV(conceptoVinculado.MediciónDeConceptoVinculado.DeducciónDeHuecos);
+                                condicion.FiltroBim.EstablecerAncestro(conceptoVinculado.MediciónDeConceptoVinculado.DeducciónDeHuecos);
                             }
                         }
                     }
@@ -321,7 +321,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
         }
 
         /// <summary>
-        /// Adds concepto under conceptoPadre. When the parent has no child with the same Guid, a
+        /// Adds concepto under conceptoPadre. When the parent has no child with the same code, a
         /// clone is attached at the end. Otherwise its children are merged into the existing child
         /// recursively, so repeated adds do not create duplicates. The one-unit quantity in the new
         /// breakdown is set only for chapters; other items start at zero.
@@ -329,7 +329,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
         private void AñadirConcepto(Concepto concepto, Concepto conceptoPadre)
         {
             bool grupo = DeshacerRehacer.ComenzarLote(string.Format(Resources.MAMBAlibrary_Mementor_Documento_ConceptoAñadido, concepto.ValorDeCódigoAsociadoARótuloSeleccionado, conceptoPadre.ValorDeCódigoAsociadoARótuloSeleccionado), concepto.EsCapítulo ? Resources.AcciónIconoÁrbolCapítulos_Descripción : Resources.AcciónIconoÁrbolPartidas_Descripción);
-            Descomposición? descomposiciónDelConcepto = conceptoPadre.Descomposición.FirstOrDefault(d => d.ConceptoHijo.Guid == concepto.Guid);
+            Descomposición? descomposiciónDelConcepto = conceptoPadre.Descomposición.FirstOrDefault(d => d.ConceptoHijo.ValorDeCódigoAsociadoARótuloSeleccionado == concepto.ValorDeCódigoAsociadoARótuloSeleccionado);
             if (descomposiciónDelConcepto == null)
             {
                 descomposiciónDelConcepto = new Descomposición(conceptoPadre, concepto.Clonar(this, true, true, true, true, false), 1m, concepto.EsCapítulo ? 1m : 0m, string.Empty, false);
@@ -390,9 +390,9 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
 
         private void MetadatosDeModeloBim_PropiedadModificada(object sender, ArgumentosDelEventoDeObjetoModificado e)
         {
-            // A model is reloaded only when that one property changes; all other property changes
+            // A model is reloaded only when its file path changes; all other property changes
             // are ignored.
-            if (sender is MetadatosDeModeloBim mtdDeBim && e.NombreDeLaPropiedadModificada.Equals(nameof(MetadatosDeModeloBim.QAM4ueiXG9))) {
+            if (sender is MetadatosDeModeloBim mtdDeBim && e.NombreDeLaPropiedadModificada.Equals(nameof(MetadatosDeModeloBim.RutaDeArchivo))) {
                 RecargarModeloBim(mtdDeBim);
             }
         }

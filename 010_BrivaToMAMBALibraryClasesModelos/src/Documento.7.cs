@@ -62,7 +62,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
             ConcurrentBag<string> registrosDeInformaciónTécnica = new();
             ConcurrentBag<IGrouping<string, string>> registrosDeDescomposicionesAgrupadosPorCódigo = new();
             ConcurrentBag<IGrouping<string, string>> registrosDeDescomposicionesAdicionalesAgrupadosPorCódigo = new();
-            ConcurrentDictionary<string, IGrouping<string, string>> registrosDeDescomposiciónDeConceptos_procesadasPreviamente = new();
+            ConcurrentDictionary<string, IGrouping<string, string>> registrosDeDescomposiciónDeConceptos_procesadasPreviamente = registrosPendientesDeVincular;
             ConcurrentDictionary<string, IGrouping<string, string>> registrosDeMediciones_procesadasPreviamente = new();
             List<string> registrosDelCapítuloRaíz = new();
 
@@ -80,13 +80,13 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
             cadenaBC3 = Regex.Replace(cadenaBC3, ", ", string.Empty);
             // Removing CR, tab and LF joins the file into one line, and dropping ", " and "~\"
             // strips those sequences too, so the record pattern below only has to find a letter or
-            // '%' plus digits followed by '|', at the start or right after '~', and read up to the
+            // '%' plus any digits followed by '|', at the start or right after '~', and read up to the
             // next '~'.
             cadenaBC3 = Regex.Replace(cadenaBC3, @"~\\", string.Empty);
 
             //Lista de precarga de registros del BC3
 
-            ConcurrentBag<string> registrosDelBc3PreCargados = new(from Match c in Regex.Matches(cadenaBC3, @"(?m)(?<=^|~)[A-Z%][0-9]+(?=\|.+?)(?=~|$).*?(?=~|$)")
+            ConcurrentBag<string> registrosDelBc3PreCargados = new(from Match c in Regex.Matches(cadenaBC3, @"(?m)(?<=^|~)[A-Z%][0-9]*(?=\|).*?(?=~|$)")
                                                                    select c.Value);
 
             //Si no había registros en BC3, se muestra un mensaje de error
@@ -349,7 +349,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                 // warning through the error event. Loading still continues.
                 if(DatosGenerales.ProgramaDeEmisión.ToLower().Contains(@"presto") && DatosGenerales.ProgramaDeEmisión.ToLower().Contains(@"import")) // Documento importado por Presto
                 {
-                    PresentarMensajeErrorCargaArchivo?.Invoke(this, new ArgumentosDelEventoDeErrorCargaArchivo(Resources.MAMBAlibrary_General_CualquierClase_Advertencia, Resources.MAMBAlibrary_Excepciones_Documento_ErrorBc3Problemático, RutaDeDocumento));
+                    EventoDeErrorDeCargaDeArchivo?.Invoke(this, new ArgumentosDelEventoDeErrorCargaArchivo(Resources.MAMBAlibrary_General_CualquierClase_Advertencia, Resources.MAMBAlibrary_Excepciones_Documento_ErrorBc3Problemático, RutaDeDocumento));
                 }
             }
 
@@ -646,16 +646,16 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
             {
                 Concepto capítuloRaíz = new Concepto(this,
                                                      RegistroDelCapítuloRaíz(@"C|"),
-                                                     RegistroDelCapítuloRaíz(@"D|"),
-                                                     RegistroDelCapítuloRaíz(@"Y|"),
-                                                     RegistroDelCapítuloRaíz(@"R|"),
                                                      RegistroDelCapítuloRaíz(@"T|"),
+                                                     RegistroDelCapítuloRaíz(@"A|"),
+                                                     RegistroDelCapítuloRaíz(@"X|"),
+                                                     RegistroDelCapítuloRaíz(@"D|"),
                                                      RegistroDelCapítuloRaíz(@"P|"),
-                                                     RegistroDelCapítuloRaíz(@"L|"),
-                                                     RegistroDelCapítuloRaíz(@"Q|"),
-                                                     RegistroDelCapítuloRaíz(@"J|"),
+                                                     RegistroDelCapítuloRaíz(@"R|"),
                                                      RegistroDelCapítuloRaíz(@"G|"),
-                                                     RegistroDelCapítuloRaíz(@"E|"));
+                                                     RegistroDelCapítuloRaíz(@"F|"),
+                                                     RegistroDelCapítuloRaíz(@"O|"),
+                                                     RegistroDelCapítuloRaíz(@"L|"));
 
                 // Añadir returning false means a concept with that code already exists. The root
                 // chapter is then logged as a duplicate and not added again.
@@ -702,7 +702,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                                             }
                                             else
                                             {
-                                                ProcesarRegistroDeMediciones(seEstáGenerandoNuevamenteElContenidoDeUnDocumento, tareaQueLlamaAlMétodo, registroDeMediciones);
+                                                ProcesarMedición(seEstáGenerandoNuevamenteElContenidoDeUnDocumento, tareaQueLlamaAlMétodo, registroDeMediciones);
                                             }
                                         });
                 }
@@ -715,7 +715,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                             break;
                         }
 
-                        ProcesarRegistroDeMediciones(seEstáGenerandoNuevamenteElContenidoDeUnDocumento, tareaQueLlamaAlMétodo, registroDeMediciones);
+                        ProcesarMedición(seEstáGenerandoNuevamenteElContenidoDeUnDocumento, tareaQueLlamaAlMétodo, registroDeMediciones);
                     }
                 }
 
@@ -760,7 +760,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                                         }
                                         else
                                         {
-                                            ProcesarConcepto(seEstáGenerandoNuevamenteElContenidoDeUnDocumento, tareaQueLlamaAlMétodo, concepto);
+                                            CorregirCódigosDeConcepto(seEstáGenerandoNuevamenteElContenidoDeUnDocumento, tareaQueLlamaAlMétodo, concepto);
                                         }
                                     });
             }
@@ -773,7 +773,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                         break;
                     }
 
-                    ProcesarConcepto(seEstáGenerandoNuevamenteElContenidoDeUnDocumento, tareaQueLlamaAlMétodo, concepto);
+                    CorregirCódigosDeConcepto(seEstáGenerandoNuevamenteElContenidoDeUnDocumento, tareaQueLlamaAlMétodo, concepto);
                 }
             }
 
@@ -801,11 +801,10 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                 Certificación certificación = new(this, registroDeCertificación[8], string.Empty, TipoDeCertificación.Ordinaria, string.Empty, fechaRegistroDate, fechaRegistroDate, null, null);
                 Certificaciones.ColecciónDeCertificaciones.Add(certificación);
 
-                // The root decomposition is certified at 100% (1m) to origin. When that task
-                // completes, the calendar records are written into the header.
+                // The root decomposition is certified at 100% (1m) to origin.
                 lock (registrosPendientesDeVincular)
                 {
-                    DescomposiciónRaiz.First().CertificarPorcentajeAOrigen(certificación, 1m).Tarea.ContinueWith(_ => { GuardarRegistrosCalendariosEnEncabezado(); return false; });
+                    DescomposiciónRaiz.First().CertificarPorcentajeAOrigen(certificación, 1m);
                 }
             }
 
@@ -817,7 +816,6 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
             // code label become the selected ones.
             if (seEstáGenerandoNuevamenteElContenidoDeUnDocumento)
             {
-                RegistrandoCambios = false;
                 DeshacerRehacer.SeEstánRegistrandoLosCambios = true;
                 RótuloDeIdentificaciónSeleccionado = DatosGenerales.RótulosDeIdentificación.FirstOrDefault();
                 RótuloDeCódigosSeleccionado = DatosGenerales.RótulosDeCódigos.FirstOrDefault();

@@ -49,9 +49,9 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
 
 			foreach (var descomposición in descomposiciones)
 			{
-				// Collects every nested breakdown of these concept types into a set, so a concept
+				// Collects every nested breakdown of these concept types (units, chapters and items are all unclassified) into a set, so a concept
 				// reached from several parents yields a single entry.
-				descomposición.ObtenerDescomposicionesAnidadasRecursivamente(ref listaDescomposicionesAuxiliares, new List<String>() { TiposDeConcepto.Unidad, TiposDeConcepto.ManoDeObra, TiposDeConcepto.Maquinaria, TiposDeConcepto.Material, TiposDeConcepto.Partida, TiposDeConcepto.Capítulo, TiposDeConcepto.Texto }, true, false, false);
+				descomposición.ObtenerDescomposicionesAnidadasRecursivamente(ref listaDescomposicionesAuxiliares, new List<String>() { TiposDeConcepto.SinClasificar, TiposDeConcepto.ManoDeObra, TiposDeConcepto.Maquinaria, TiposDeConcepto.Materiales }, true, false, false);
 			}
 
 			// Each section has a "###" header with a localized title and a trailing colon. Each
@@ -428,38 +428,6 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
 			return descomposiciónRegresada;
 		}
 
-		// El concepto que arrastra la acción es y será ÚNICAMENTE un concepto de origen andaluz. El efecto que se va a aplicar es "Copiar" de forma forzada.
-		public async void ArrastrarDescomposición(string contenidoBC3, Concepto conceptoDestino, int posición)
-		{
-			try
-			{
-				var ficheroBC3Arrastrado = new FicheroDocumento(contenidoBC3);
-				await ficheroBC3Arrastrado.FicheroAndalucía.InterpretarCapítuloRaizAsociado();
-				// The dragged content is parsed into its own document, so the drop always takes
-				// the cross-document clone path whatever mode is wanted.
-				ArrastrarDescomposición(ficheroBC3Arrastrado.FicheroAndalucía.DocumentoAndalucía.CapítuloRaiz, conceptoDestino, posición, ModosDeArrastre.Copiar);
-			}
-			catch (Exception ex)
-			{
-				ex.IdentifiquéEsteError();
-			}
-		}
-
-		public async void ArrastrarEntidad(string contenidoBC3)
-		{
-			try
-			{
-				var ficheroBC3Arrastrado = new FicheroDocumento(contenidoBC3);
-				await ficheroBC3Arrastrado.FicheroAndalucía.InterpretarCapítuloRaizAsociado();
-				// Only the parsed root chapter's summary is used, as the name of a new entity with
-				// a freshly generated code.
-				var entidad = Entidades.Añadir(GenerarCódigoDeEntidad(), ficheroBC3Arrastrado.FicheroAndalucía.DocumentoAndalucía.CapítuloRaiz.Resumen, string.Empty);
-			}
-			catch (Exception ex)
-			{
-				ex.IdentifiquéEsteError();
-			}
-		}
 		#endregion
 		#region Privados
 		#endregion

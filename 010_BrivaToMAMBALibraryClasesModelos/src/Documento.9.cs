@@ -397,7 +397,7 @@ public sealed partial class Documento
         else
         {
             var conceptoSobreElQueSeRealizaLaOperación = ObjetoSeleccionado is IList<Object> objetosSeleccionados && objetosSeleccionados.Count() == 1 && objetosSeleccionados.FirstOrDefault() is Descomposición descomposiciónSeleccionada ? descomposiciónSeleccionada.ConceptoHijo : ObjetoSeleccionado is IList<Object> objetosSeleccionados2 && objetosSeleccionados2.Count() == 1 && objetosSeleccionados2.FirstOrDefault() is Concepto conceptoSeleccionado ? conceptoSeleccionado : Conceptos.CapítuloRaiz;
-            ArrastrarDescomposición(contenidoDelPortapapeles, conceptoSobreElQueSeRealizaLaOperación, conceptoSobreElQueSeRealizaLaOperación.Descomposición.Count);
+            RegistrarPegadoDeContenidoBC3Async(contenidoDelPortapapeles, conceptoSobreElQueSeRealizaLaOperación, conceptoSobreElQueSeRealizaLaOperación.Descomposición.Count);
             InformaciónDeProgreso.InstanciaÚnicaDeInformaciónDeProgreso.PublicarMensajeEnBarraDeEstado(Utilities.Recursos.Resources.MAMBAlibrary_BarraDeEstado_Documento_ContenidoDePortapapelesPegado, 3000);
         }
     }

@@ -81,7 +81,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                                 // A deactivated rule marks both its filter and its linked concepts
                                 // as not measured, so stale quantities are not reported as
                                 // current.
-                                reglaDeMedición.FiltroBim.ActualizarEstadoDeMedición(EstadoDeMedición.NoMedido);
+                                reglaDeMedición.FiltroBim.NotificarResultadoDeMedición(EstadoDeMedición.NoMedido);
                                 reglaDeMedición.AsignarEstadoDeMediciónAConceptosVinculados(EstadoDeMedición.NoMedido);
                             }
                             else

@@ -369,7 +369,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
             // Version 1 writes no tax ID, web or e-mail. It calls Replace on branch texts without
             // a null check, so a null subname or address throws here, while the other branch
             // guards it with IsNullOrEmpty.
-            if (versión == Versión.v1)
+            if (versión == Versión.FIEBDC3_98)
             {
                 if (Filiales.Any())
                 {

@@ -227,6 +227,18 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
         /// <summary>
         /// Only Running counts. A task that is created or waiting to run makes this false.
         /// </summary>
+        /// <summary>
+        /// Tarea comenzada con ComenzarTarea que está en curso, o null.
+        /// </summary>
+        public TareaAsíncrona? TareaAsíncronaAsociada { get; private set; }
+        /// <summary>
+        /// La barra de progreso se muestra mientras hay tareas en la colección.
+        /// </summary>
+        public bool BarraDeProgresoVisible => ColecciónDeTareas.Any();
+        /// <summary>
+        /// Número de tareas en la colección.
+        /// </summary>
+        public int TareasEnCola => ColecciónDeTareas.Count;
         public bool HayAlgunaTareaEnEjecución => ColecciónDeTareas.Any(cualquierTarea => cualquierTarea.Tarea.Status == TaskStatus.Running);
 
         /// <summary>
@@ -247,6 +259,28 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
             IteraciónActual = iteración;
             IteracionesTotales = iteracionesTotales;
             BotónCancelar = mostrarBotónCancelar;
+        }
+
+        /// <summary>
+        /// Comienza una tarea síncrona de interfaz con la descripción dada y la deja como tarea
+        /// asociada hasta que se libera.
+        /// </summary>
+        public TareaAsíncrona ComenzarTarea(string descripción)
+        {
+            TareaAsíncronaAsociada = new TareaAsíncrona(null, Constantes.TipoDeTareaAsíncrona.InterfazDeUsuario, descripción);
+            ActualizarProgreso(descripción);
+            return TareaAsíncronaAsociada;
+        }
+
+        /// <summary>
+        /// Deja de asociar la tarea dada si es la tarea en curso.
+        /// </summary>
+        public void FinalizarTarea(TareaAsíncrona tareaAsíncrona)
+        {
+            if (TareaAsíncronaAsociada == tareaAsíncrona)
+            {
+                TareaAsíncronaAsociada = null;
+            }
         }
 
         public void Limpiar()

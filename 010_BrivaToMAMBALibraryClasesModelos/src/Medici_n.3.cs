@@ -330,7 +330,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
         /// </summary>
         [Browsable(true)]
         [JsonIgnore]
-        public string CódigosDeReglasGeneradoras => string.Join(";",ReglasQueLaGeneran.Select(x=>x.CódigoDeRegla));
+        public string CódigosDeReglasGeneradoras => string.Join(";",ReglasQueLaGeneran.Select(x=>x.Código));
 
         [CategoríaAMostrar("MAMBAlibrary_Atributos_Medición_PorcentajeCertificadoParcialCategoría")]
         [Display(Order = 41)]

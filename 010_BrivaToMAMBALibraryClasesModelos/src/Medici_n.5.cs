@@ -271,7 +271,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
       sb.Append((this.Altura == null ? string.Empty : (this.Altura.Value).ToString($"N{(this.Documento.DatosGenerales.DecimalesDeMagnitudes < 0 ? 9 : this.Documento.DatosGenerales.DecimalesDeMagnitudes).ToString()}", numberFormat)) + Medición_GenerarRegistroTipoM_SeparadorAlturayConcepto);
       sb.Append(Textos.MAMBAlibrary_Instalación_SistemaDescomposición_TipoMConcepto);
       // The child concept's label is appended only for versions after v3.
-      if (versión > Versión.v3)
+      if (versión > Versión.FIEBDC3_98)
       {
         sb.Append(this.DescomposiciónAsociada.ConceptoHijo.Etiqueta?.Replace('\\', '?').Replace('|', '?') ?? string.Empty + Medición_GenerarRegistroTipoM_SaltoDeLínea);
       }

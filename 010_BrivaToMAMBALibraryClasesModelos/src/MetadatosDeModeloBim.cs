@@ -1348,6 +1348,31 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
             return _modeloBim;
         }
 
+        /// <summary>
+        /// Vuelve a abrir el archivo del modelo con el motor IFC y le asigna un modelo nativo nuevo,
+        /// listo para procesarse en la posición de memoria abierta. Devuelve null si el archivo no
+        /// es un modelo IFC.
+        /// </summary>
+        public IModeloBim Recargar()
+        {
+            string rutaAbsoluta = ObtenerRutaAbsoluta();
+            long posiciónDeMemoria = IfcEngine.IfcEngine.OpenModel(rutaAbsoluta);
+
+            if (posiciónDeMemoria == 0)
+                return null;
+
+            PosiciónDeMemoria = posiciónDeMemoria;
+            AsignarModeloBim(new BrivaTo.MAMBA.Ifc.Clases.Modelos.Ifc.ModeloIfc(new Uri(rutaAbsoluta), null));
+            return _modeloBim;
+        }
+
+        /// <summary>
+        /// Indica si el modelo tiene elementos, o null mientras su modelo nativo no se ha procesado.
+        /// </summary>
+        [JsonIgnore]
+        [Browsable(false)]
+        public bool? TieneElementos => _modeloBim != null && _modeloBim.SeHaProcesadoElModelo ? _modeloBim.NúmeroDeElementos > 0 : null;
+
         public int CompareTo(object otroObjeto)
         {
             // Any other kind of object sorts before this one.

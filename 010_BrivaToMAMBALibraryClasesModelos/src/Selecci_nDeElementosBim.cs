@@ -216,6 +216,26 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
 			}
 		}
 
+		/// <summary>
+		/// Registra un modelo añadido al documento con su selección vacía y su estado inicial.
+		/// </summary>
+		internal void AgregarMetadatosModelo([NotNull] MetadatosDeModeloBim modeloBim)
+		{
+			_selecciónDeModelos.TryAdd(modeloBim, new ConcurrentDictionary<string, ElementoBim>());
+			_estadoPorModelosBim.TryAdd(modeloBim, 0);
+		}
+
+		/// <summary>
+		/// Vuelve a aplicar el estado de seleccionado a un elemento recién procesado cuando la selección de su modelo lo contiene.
+		/// </summary>
+		internal void ActualizarNivelesSeleccionados(IModeloBim modeloNativo, string identificador)
+		{
+			if (_selecciónDeModelos.Any(modelo => modelo.Key.ObtenerModeloNativo() == modeloNativo && modelo.Value.ContainsKey(identificador)))
+			{
+				ModificarEstadoDeElementoBim(modeloNativo, identificador, TipoDeEstado.Seleccionado, true);
+			}
+		}
+
 		internal void QuitarElementoDeSelección([NotNull] ElementoBim elementoBim)
 		{
 			ElementoBim elementoQuitado;

@@ -1,4 +1,4 @@
-#region Directivas de compilación
+﻿#region Directivas de compilación
 #if ACTIVATE_LOGGING
 #define LOGGING_HABILITADO
 #else
@@ -26,7 +26,7 @@ using System.Threading.Tasks;
 #endregion
 namespace BrivaTo.MAMBA.Library.Clases.Modelos
 {
-  public class TareaAsíncrona : NotificaciónAVistas, ITareaAsíncrona
+  public class TareaAsíncrona : NotificaciónAVistas, ITareaAsíncrona, IDisposable
   {
     #region Campos
     private EventoDeFinalizaciónDeTarea _eventoDeFinalizaciónDeTarea;
@@ -43,6 +43,8 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
     private List<object> _colecciónDeObjetos;
     private bool _seHaSolicitadoCancelación;
     private TareaAsíncrona[] _tareasQueDebenHaberTerminadoParaIniciarse;
+    private readonly CancellationTokenSource _peticionDeCancelacion = new CancellationTokenSource();
+    private readonly System.Diagnostics.Stopwatch _temporizadorRemanente = new System.Diagnostics.Stopwatch();
     #endregion
     #region Eventos
     /// <summary>
@@ -211,6 +213,30 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
       get => _tareasQueDebenHaberTerminadoParaIniciarse;
       set => _tareasQueDebenHaberTerminadoParaIniciarse = value;
     }
+    /// <summary>
+    ///    Fuente de cancelación de la tarea: se cancela al solicitar la cancelación.
+    /// </summary>
+    public CancellationTokenSource PeticionDeCancelacion => _peticionDeCancelacion;
+    /// <summary>
+    ///    Token de cancelación de la tarea, para los pasos que se lanzan dentro de ella.
+    /// </summary>
+    public CancellationToken Token => _peticionDeCancelacion.Token;
+    /// <summary>
+    ///    Indica si la tarea no pudo llevarse a cabo (p. ej., por cancelación antes de empezar).
+    /// </summary>
+    public bool Fracasado { get; set; }
+    /// <summary>
+    ///    Indica si la tarea está siendo ejecutada en este momento.
+    /// </summary>
+    public bool ATareaSiendoEjecutada { get; set; }
+    /// <summary>
+    ///    Modelo BIM al que está vinculada la tarea, si lo hay.
+    /// </summary>
+    public MetadatosDeModeloBim VinculadaAModeloBim { get; set; }
+    /// <summary>
+    ///    Tiempo transcurrido desde que comenzó la tarea.
+    /// </summary>
+    public System.Diagnostics.Stopwatch TemporizadorRemanente => _temporizadorRemanente;
     #endregion
     #region Métodos
 
@@ -252,6 +278,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
       if (Tarea == null || Tarea.Status == TaskStatus.Running)
         return;
       await Task.Run(MediarHastaTareasConFinalizaciónDeseada);
+      _temporizadorRemanente.Start();
       Tarea.Start();
     }
     /// <summary>
@@ -268,6 +295,15 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
     public void CancelarTarea()
     {
       SeHaSolicitadoCancelación = true;
+      _peticionDeCancelacion.Cancel();
+    }
+    /// <summary>
+    ///    Libera la tarea al salir de su bloque: detiene su temporizador y deja de ser la tarea asociada a la información de progreso.
+    /// </summary>
+    public void Dispose()
+    {
+      _temporizadorRemanente.Stop();
+      InformaciónDeProgreso.InstanciaÚnicaDeInformaciónDeProgreso.FinalizarTarea(this);
     }
     /// <summary>
     ///    Añade la tarea asíncrona a la cola.

@@ -23,5 +23,13 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos.Aplicación
                         .AddMotherboardSerialNumber()
                         .AddSystemDriveSerialNumber()
                 ).ToString();
+
+        /// <summary>
+        /// Obtiene el valor del identificador actual cifrado como cifra la aplicación sus datos.
+        /// </summary>
+        /// <returns>
+        /// El valor cifrado del identificador del equipo.
+        /// </returns>
+        public static string ValorEncriptado() => Ayudantes.Encriptación.EncriptarCadena(Obtener(), Constantes.Constantes.TTitulo);
     }
 }

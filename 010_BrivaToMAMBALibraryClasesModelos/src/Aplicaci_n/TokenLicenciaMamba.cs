@@ -9,6 +9,19 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos.Aplicación
 {
     public class TokenLicenciaMamba
     {
+        /// <summary>
+        /// Tipos de los datos (claims) del token de licencia que se leen.
+        /// </summary>
+        private static class Clave
+        {
+            public static string Administrador = nameof(Administrador);
+            public static string Puesto = nameof(Puesto);
+            public static string DetallePuestos = nameof(DetallePuestos);
+            public static string TotalPuestos = nameof(TotalPuestos);
+            public static string TipoLicencia = nameof(TipoLicencia);
+            public static string FechaExpiraciónLicencia = nameof(FechaExpiraciónLicencia);
+        }
+
         private readonly Token                    datosToken;
         private readonly JwtSecurityToken         tokenJsonWeb;
         private readonly long                     expiraEn;
@@ -77,7 +90,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos.Aplicación
 
             // Enum.TryParse is case-sensitive here and also accepts numeric strings, including
             // numbers with no named member.
-            this.tipoDeLicencia             = !string.IsNullOrEmpty(tipoLicenciaAsString) && Enum.TryParse(tipoLicenciaAsString, out TipoDeLicencia parsedCode) ? parsedCode : TipoDeLicencia.PorDefecto;
+            this.tipoDeLicencia             = !string.IsNullOrEmpty(tipoLicenciaAsString) && Enum.TryParse(tipoLicenciaAsString, out TipoDeLicencia parsedCode) ? parsedCode : TipoDeLicencia.NoValida;
 
             // Only a claim that parses as true grants administrator rights; anything else,
             // including an absent claim, means false.

@@ -323,7 +323,8 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos.Constantes
         NoMedido,
         MedidoSinErrores,
         MedidoConErrores,
-        Desactualizado
+        Desactualizado,
+        Omitido
     };
 }
 
@@ -451,6 +452,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos.Constantes
         GestorAutorizadoRcdNoPeligrosos,
         GestorAutorizadoRcdPeligrosos,
         Vertedero,
+        SinValorPosible,
     }
     /// <summary>
     /// Members take implicit numbers from their position. Adding a currency anywhere but the end
@@ -611,7 +613,8 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos.Constantes
         LíneaNormal,
         SubtotalParcial,
         SubtotalAcumulado,
-        Expresión
+        Expresión,
+        ManualMetadatos
     };
     public enum TipoDeResiduo
     {
@@ -628,7 +631,8 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos.Constantes
         Reutilización,
         Valorización,
         Eliminación,
-        Reciclado
+        Reciclado,
+        SinValorPosible
     };
     /// <summary>
     /// Members take their numbers from their order (FIEBDC3_95 is 0, FIEBDC3_2020v2 is 8). Any
