@@ -53,7 +53,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
 
                 // The handler is detached only after the set's elements are processed, and only if
                 // the set was indexed.
-                c.FiltroBim.EventoDeRefrescoDeElementosBIM -= EliminarElementoDeConjuntoDeSelecciónPorUpdateDeFiltroBim;
+                c.FiltroBim.EventoDeRefrescoDeElementosBIM -= AlRefrescarElementosDeConjuntoDeSelección;
             }
         }
 
@@ -64,7 +64,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
         {
             if (_ElementoPorConceptoVinculado.TryRemove(c, out ConcurrentDictionary<IdentificadorDeElementoBim, ElementoBim> d))
             {
-                c.FiltroBim.EventoDeRefrescoDeElementosBIM -= EliminarElementosDeCVLPorUpdateDeFiltroBim;
+                c.FiltroBim.EventoDeRefrescoDeElementosBIM -= AlRefrescarElementosDeConceptoVinculado;
             }
         }
 
@@ -80,69 +80,9 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                 List<ReglaDeMedición> ListaDeReglasDeMedición = d.NewItems?.OfType<ReglaDeMedición>().ToList();
 
                 TareaAsíncrona TareaAppModel = new TareaAsíncrona(_ancestro, TipoDeTareaAsíncrona.ModelosBim, Resources.MAMBAlibrary_Tareas_AlmacénDeObjetosBim_AdiciónDeReglasDeMedición);
-                TareaAppModel.Tarea = new Task(() =>
-                {
-                    foreach (ReglaDeMedición ReglaDeMedición in ListaDeReglasDeMedición)
-                    {
-                        ReglaDeMedición.ElementosRelacionados.ForEach(ElementoDeReglaDeMediciónRelacionado =>
-                        {
-                            // Only support-relation items, or elements with a reference whose type
-                            // is flagged as support, are put into the unruled index when a rule is
-                            // added. The Remove branch tests the same condition, so the two stay
-                            // symmetric.
-                            if (ElementoDeReglaDeMediciónRelacionado.RelaciónConModelo == RelaciónDeModelo.Soporte || ElementoDeReglaDeMediciónRelacionado.ElementoBim != null && ElementoDeReglaDeMediciónRelacionado.ElementoBim.Referencia != null && ElementoDeReglaDeMediciónRelacionado.ElementoBim.Tipo.Soporte)
-                            {
-                                // The model's bucket is created lazily. If another thread adds the
-                                // bucket first, TryAdd fails and the element goes into the local
-                                // dictionary, which is never stored, so that add is lost.
-                                if (!eYNSe8jejM.TryGetValue(ElementoDeReglaDeMediciónRelacionado.ElementoBim.Modelo, out ConcurrentDictionary<string, ConcurrentHashSet<ElementoBim>> l))
-                                {
-                                    l = new ConcurrentDictionary<string, ConcurrentHashSet<ElementoBim>>();
-                                    eYNSe8jejM.TryAdd(ElementoDeReglaDeMediciónRelacionado.ElementoBim.Modelo, l);
-                                }
-
-                                // Inserts a new single-element set for the identifier, or adds
-                                // this element to the existing set. Elements sharing an identifier
-                                // are grouped in one set.
-                                l.AddOrUpdate(ElementoDeReglaDeMediciónRelacionado.ElementoBim.Identificador.IdentificadorDeElemento, new ConcurrentHashSet<ElementoBim>() { ElementoDeReglaDeMediciónRelacionado.ElementoBim },
-                                    (k, v) =>
-                                    {
-                                        v.Add(ElementoDeReglaDeMediciónRelacionado.ElementoBim);
-
-                                        return v;
-                                    });
-                            }
-
-                            // A refresh handler is attached to the rule for each related element.
-                            // It re-adds the element to the unruled index each time the rule's
-                            // elements are refreshed. No code here ever detaches it.
-                            ReglaDeMedición.EventoDeRefrescoDeElementosBIM += (o, a) =>
-                            {
-                                if (ElementoDeReglaDeMediciónRelacionado.RelaciónConModelo == RelaciónDeModelo.Soporte || ElementoDeReglaDeMediciónRelacionado.ElementoBim != null && ElementoDeReglaDeMediciónRelacionado.ElementoBim.Referencia != null && ElementoDeReglaDeMediciónRelacionado.ElementoBim.Tipo.Soporte)
-                                {
-                                    if (!eYNSe8jejM.TryGetValue(ElementoDeReglaDeMediciónRelacionado.ElementoBim.Modelo, out ConcurrentDictionary<string, ConcurrentHashSet<ElementoBim>> m))
-                                    {
-                                        m = new ConcurrentDictionary<string, ConcurrentHashSet<ElementoBim>>();
-                                        eYNSe8jejM.TryAdd(ElementoDeReglaDeMediciónRelacionado.ElementoBim.Modelo, m);
-                                    }
-
-                                    m.AddOrUpdate(ElementoDeReglaDeMediciónRelacionado.ElementoBim.Identificador.IdentificadorDeElemento, new ConcurrentHashSet<ElementoBim>() { ElementoDeReglaDeMediciónRelacionado.ElementoBim },
-                                        (n, p) =>
-                                        {
-                                            p.Add(ElementoDeReglaDeMediciónRelacionado.ElementoBim);
-
-                                            return p;
-                                        });
-                                }
-                            };
-                        });
-                    }
-                });
-
-                // ConfigurarElementoBim runs synchronously through Send on the captured context,
-                // before the background task is queued. When no context is captured, Send on a
-                // bare SynchronizationContext runs the callback inline on this thread.
-                ObtenedorDeContextoDeSincronización.Send(s => ListaDeReglasDeMedición.ForEach(e => e.ElementosRelacionados.ForEach(f => { if (f.ElementoBim != null) { ConfigurarElementoBim(f.ElementoBim); } })), null);
+                // Each added rule is indexed against the loaded elements and subscribed to its
+                // filter refresh by AñadirReglaDeMedición, inside the queued task.
+                TareaAppModel.Tarea = new Task(() => ListaDeReglasDeMedición.ForEach(AñadirReglaDeMedición));
 
                 InformaciónDeProgreso.InstanciaÚnicaDeInformaciónDeProgreso.AñadirTareaAsíncrona(TareaAppModel);
             }
@@ -151,46 +91,9 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                 List<ReglaDeMedición> ListaDeReglasDeMedición = d.OldItems?.OfType<ReglaDeMedición>().ToList();
 
                 TareaAsíncrona TareaAppModel = new TareaAsíncrona(_ancestro, TipoDeTareaAsíncrona.ModelosBim, Resources.MAMBAlibrary_Tareas_AlmacénDeObjetosBim_EliminaciónDeReglasDeMedición);
-                // An async lambda passed to new Task gives a Task that completes at the first
-                // await, not when all removals finish. Whoever waits on TareaAppModel.Tarea does
-                // not wait for the whole loop.
-                TareaAppModel.Tarea = new Task(async () =>
-                {
-                    foreach (ReglaDeMedición ReglaDeMedición in ListaDeReglasDeMedición)
-                    {
-                        foreach (ElementoModeloReglaDeMedición ElementoDeReglaDeMediciónRelacionado in ReglaDeMedición.ElementosRelacionados)
-                        {
-                            if (ElementoDeReglaDeMediciónRelacionado.RelaciónConModelo == RelaciónDeModelo.Soporte || ElementoDeReglaDeMediciónRelacionado.ElementoBim != null && ElementoDeReglaDeMediciónRelacionado.ElementoBim.Referencia != null && ElementoDeReglaDeMediciónRelacionado.ElementoBim.Tipo.Soporte)
-                            {
-                                if (!_ElementosPorRegla.TryGetValue(ElementoDeReglaDeMediciónRelacionado.ElementoBim.Modelo, out ConcurrentDictionary<string, ConcurrentHashSet<ElementoBim>> l))
-                                {
-                                    l = new ConcurrentDictionary<string, ConcurrentHashSet<ElementoBim>>();
-                                    _ElementosPorRegla.TryAdd(ElementoDeReglaDeMediciónRelacionado.ElementoBim.Modelo, l);
-                                }
-
-                                ConcurrentHashSet<ElementoBim> ListaDeElementosBim;
-                                if (l.TryGetValue(ElementoDeReglaDeMediciónRelacionado.ElementoBim.Identificador.IdentificadorDeElemento, out ListaDeElementosBim))
-                                {
-                                    if (await ListaDeElementosBim.TryRemoveAsync(ElementoDeReglaDeMediciónRelacionado.ElementoBim))
-                                    {
-                                        // Once the last element under an identifier is removed,
-                                        // the identifier entry is dropped too, so no empty sets
-                                        // are left for ObtenerElementosNoReglados to walk.
-                                        if (ListaDeElementosBim.Count == 0)
-                                        {
-                                            l.TryRemove(ElementoDeReglaDeMediciónRelacionado.ElementoBim.Identificador.IdentificadorDeElemento, out ListaDeElementosBim);
-                                        }
-                                    }
-                                }
-                            }
-                        }
-                    }
-                });
-
-                // DesconfigurarElementoBim runs synchronously on the captured context, before the
-                // removal task is queued. So the elements are unconfigured before the index is
-                // updated.
-                ObtenedorDeContextoDeSincronización.Send(s => ListaDeReglasDeMedición.ForEach(e => e.ElementosRelacionados.ForEach(f => { if (f.ElementoBim != null) { DesconfigurarElementoBim(f.ElementoBim); } })), null);
+                // Each removed rule leaves the indexes and is unsubscribed by EliminarReglaDeMedición,
+                // inside the queued task.
+                TareaAppModel.Tarea = new Task(() => ListaDeReglasDeMedición.ForEach(EliminarReglaDeMedición));
 
                 InformaciónDeProgreso.InstanciaÚnicaDeInformaciónDeProgreso.AñadirTareaAsíncrona(TareaAppModel);
             }
@@ -233,7 +136,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                     {
                         // Adding a set only subscribes to its filter refresh. Elements are indexed
                         // later, when that event fires, not here.
-                        ConjuntoDeSelección.FiltroBim.EventoDeRefrescoDeElementosBIM += EliminarConjuntoDeSelecciónDeModelosPorUpdateDeFiltroBim;
+                        ConjuntoDeSelección.FiltroBim.EventoDeRefrescoDeElementosBIM += AlRefrescarElementosDeConjuntoDeSelección;
                     }
                 });
 
@@ -279,13 +182,9 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                 {
                     foreach (ConceptoVinculado Elemento in ListaDeConceptosVinculados)
                     {
-                        Elemento.FiltroBim.EventoDeRefrescoDeElementosBIM += EliminarElementosDeCVLPorUpdateDeFiltroBim;
+                        Elemento.FiltroBim.EventoDeRefrescoDeElementosBIM += AlRefrescarElementosDeConceptoVinculado;
                     }
                 });
-
-                // Subscribing to element identification runs synchronously on the captured
-                // context. The filter refresh subscription is done in the queued task.
-                ObtenedorDeContextoDeSincronización.Send(s => ListaDeConceptosVinculados.ForEach(e => e.EventoDeElementoIdentificado += EventoDeConfiguraciónDeElemento), null);
 
                 InformaciónDeProgreso.InstanciaÚnicaDeInformaciónDeProgreso.AñadirTareaAsíncrona(TareaAppModel);
             }
@@ -301,8 +200,6 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                         ProcesarEliminaciónDeCVL(Elemento);
                     }
                 });
-
-                ObtenedorDeContextoDeSincronización.Send(s => ListaDeConceptosVinculados.ForEach(e => e.EventoDeElementoIdentificado -= EventoDeConfiguraciónDeElemento), null);
 
                 InformaciónDeProgreso.InstanciaÚnicaDeInformaciónDeProgreso.AñadirTareaAsíncrona(TareaAppModel);
             }

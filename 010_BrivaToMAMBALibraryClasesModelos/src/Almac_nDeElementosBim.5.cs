@@ -75,7 +75,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                             }
 
                             //Procesamos parámetro
-                            ProcesarValorCálculado(elemento.Parámetros, tareaDondeSeEjecutaElMétodo);
+                            elemento.LlamarMétodosPrivados();
                         }
                     }));
                 }
@@ -202,7 +202,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
 
                 // One notification covers every summary property, because they all depend on the
                 // rules, concepts and sets filled above.
-                NotificarAVistaCambioEnLaPropiedad(nameof(AlmacénDeElementosBim.UltimoToqueDesde), nameof(AlmacénDeElementosBim.ReglasProcesadas), nameof(AlmacénDeElementosBim.ReglasNoModificadas), nameof(AlmacénDeElementosBim.ConjuntosDeSelecciónProcesados), nameof(AlmacénDeElementosBim.ConceptosVinculadosProcesados), nameof(AlmacénDeElementosBim.TodasLasReglasProcesadas));
+                NotificarAVistaCambioEnLaPropiedad(nameof(AlmacénDeElementosBim.NúmeroDeElementosBim), nameof(AlmacénDeElementosBim.NúmeroDeHuecosBim), nameof(AlmacénDeElementosBim.NúmeroDeNivelesBim), nameof(AlmacénDeElementosBim.NúmeroDeEspaciosBim), nameof(AlmacénDeElementosBim.NúmeroDeMaterialesBim), nameof(AlmacénDeElementosBim.NúmeroDeCategoríasBim));
                 ProcesandoAlmacénDeElementosBim = DebeDesactivarseElBotónMedir();
 
                 // Progress is cleared even when cancellation stopped matching partway through.

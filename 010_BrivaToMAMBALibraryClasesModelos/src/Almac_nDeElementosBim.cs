@@ -253,6 +253,56 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
             InformaciónDeProgreso.InstanciaÚnicaDeInformaciónDeProgreso.AñadirTareaAsíncrona(tarea);
         }
 
+        /// <summary>
+        /// Vuelve a calcular los elementos de una regla o de un conjunto de selección tras refrescarse
+        /// su filtro: se quitan los que tenía y se añaden los que cumplen ahora sus condiciones. Al
+        /// terminar, el estado de procesamiento se actualiza en el contexto de la llamada.
+        /// </summary>
+        private void RefrescarElementosDeFiltro(FiltroBim filtro, SynchronizationContext contextoDeSincronización, TareaAsíncrona tarea)
+        {
+            var contenedor = filtro.Ancestro;
+            EliminarElementosDeContenedor(contenedor);
+
+            foreach (var elemento in ObtenerElementos())
+            {
+                if (tarea.SeHaSolicitadoCancelación)
+                    break;
+
+                if (elemento.CumpleCondiciones(filtro.Condiciones, false))
+                {
+                    if (contenedor is ReglaDeMedición)
+                        AñadirElementoAReglas(contenedor, elemento);
+                    else
+                        AñadirElementoAConjuntos(contenedor, elemento);
+                }
+            }
+
+            contextoDeSincronización.Post(_ => ProcesandoAlmacénDeElementosBim = DebeDesactivarseElBotónMedir(), null);
+        }
+
+        /// <summary>
+        /// Vuelve a calcular los elementos de un concepto vinculado tras refrescarse su filtro, entre
+        /// los elementos de su regla. Al terminar, el estado de procesamiento se actualiza en el
+        /// contexto de la llamada.
+        /// </summary>
+        private void RefrescarElementosDeConceptoVinculado(FiltroBim filtro, ConceptoVinculado concepto, SynchronizationContext contextoDeSincronización, TareaAsíncrona tarea)
+        {
+            if (_ElementoPorConceptoVinculado.TryGetValue(concepto, out var elementosActuales))
+                foreach (var elemento in elementosActuales.Values.ToList())
+                    EliminarElementoDeConceptosVinculados(concepto, elemento);
+
+            foreach (var elemento in ObtenerElementosPorRegla(concepto.ReglaDeMedición).ToList())
+            {
+                if (tarea.SeHaSolicitadoCancelación)
+                    break;
+
+                if (elemento.CumpleCondiciones(filtro.Condiciones, false))
+                    AñadirElementoAConceptosVinculados(concepto, elemento);
+            }
+
+            contextoDeSincronización.Post(_ => ProcesandoAlmacénDeElementosBim = DebeDesactivarseElBotónMedir(), null);
+        }
+
         private void AlCambiarMetadatosDeModelos(Object sender, NotifyCollectionChangedEventArgs e)
         {
             // Added models only register with the current selection; their elements are indexed
@@ -396,7 +446,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
             }
         }
 
-        private void EliminarReglaDeMedición(ReglaDeMedición regla)
+        internal void EliminarReglaDeMedición(ReglaDeMedición regla)
         {
             // TryRemove makes removal happen once: a second call, or a rule never added, finds no
             // entry and leaves the handlers untouched.
@@ -424,7 +474,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                 // these removals raise no further changes.
                 foreach (var concepto in regla.ConceptosVinculados)
                 {
-                    EliminarConceptoVinculado(concepto);
+                    ProcesarEliminaciónDeCVL(concepto);
 
                     concepto.FiltroBim.EventoDeRefrescoDeElementosBIM -= AlRefrescarElementosDeConceptoVinculado;
                 }

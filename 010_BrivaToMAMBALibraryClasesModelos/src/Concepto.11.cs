@@ -159,7 +159,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
 
 			// Nothing is added unless the document defines at least one technical data entry of
 			// location type.
-			if  (ubicacionesSinRepetir.Any() && Documento.DatosGenerales.InformacionesTécnicas.Any(informaciónTécnica => informaciónTécnica.TipoDeInformaciónTécnica == TipoDeInformaciónTécnica.Ubicación) ) 
+			if  (ubicacionesSinRepetir.Any() && Documento.DatosGenerales.InformacionesTécnicas.Any(informaciónTécnica => informaciónTécnica.CódigoIT == TiposDeInformaciónTécnica.Geolocalización) ) 
 			{
 				var loteIniciado = Documento.DeshacerRehacer.ComenzarLote(String.Format(Resources.MAMBAlibrary_Mementor_Concepto_UbicacionesAñadidas, ubicacionesSinRepetir.Count, ValorDeCódigoAsociadoARótuloSeleccionado), nameof(Ubicaciones));
 

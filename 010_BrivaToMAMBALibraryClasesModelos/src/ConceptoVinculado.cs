@@ -573,7 +573,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
         {
             bool comienzaLoteAAsignarEstadosDeMediciónADeducciones = Documento?.DeshacerRehacer.ComenzarLote(Resources.MAMBAlibrary_Mementor_ReglaDeMedición_ConceptosVinculadosAsignaciónDeEstados) ?? false;
 
-            MediciónDeConceptoVinculado.DeducciónDeHuecos.FiltroBim.ModificarEstadoDeMedición(nuevoEstado);
+            MediciónDeConceptoVinculado.DeducciónDeHuecos.FiltroBim.NotificarResultadoDeMedición(nuevoEstado);
 
             if (comienzaLoteAAsignarEstadosDeMediciónADeducciones)
             {

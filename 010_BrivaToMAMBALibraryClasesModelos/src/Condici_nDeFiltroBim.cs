@@ -102,6 +102,12 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
         }
 
         /// <summary>
+        /// Indica si la condición selecciona valores, es decir, si tiene algún valor con el que comparar.
+        /// </summary>
+        [JsonIgnore]
+        public bool SeleccionarValores => ValoresPosibles != null && ValoresPosibles.Any();
+
+        /// <summary>
         /// The list order is kept as it is: insert, move and the reverse loops below all preserve
         /// positions.
         /// </summary>

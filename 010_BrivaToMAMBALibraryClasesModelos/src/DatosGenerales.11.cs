@@ -259,7 +259,6 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                 // Notifies every property key of the technical information units at once.
                 this.NotificarAVistaCambioEnLaPropiedad(this.UnidadesDeInformacionesTécnicas.Keys.ToArray());
                 this.Documento.ConceptoSeleccionado?.NotificarAVistaCambioEnLaPropiedad(nameof(Concepto.ParesDeDatosDeInformaciónTécnica));
-                this.Documento.NotificarAVistaCambioEnLaPropiedad(nameof(Documento.CoincidenciaDeInformacionesTecnicas));
 
                 ConfiguraciónDeModelo.InstanciaÚnicaDeConfiguración.SePermiteEdiciónEnÁrbolDeConceptos = configuraciónDeEdiciónAlFinalLote;
 

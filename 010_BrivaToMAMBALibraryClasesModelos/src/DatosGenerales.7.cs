@@ -501,8 +501,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
             // Every unit key is notified, so views bound to any technical information unit
             // refresh.
             NotificarAVistaCambioEnLaPropiedad(UnidadesDeInformacionesTécnicas.Keys.ToArray());
-            Documento.NotificarAVistaCambioEnLaPropiedad(nameof(Documento.IlImprimiblesMedicionesConceptoSeleccionado));
-            Documento.ConceptoSeleccionado?.NotificarAVistaCambioEnLaPropiedad(nameof(Concepto.CódigoIT));
+            Documento.ConceptoSeleccionado?.NotificarAVistaCambioEnLaPropiedad(nameof(Concepto.ParesDeDatosDeInformaciónTécnica));
             return nuevaIT;
         }
         /// <summary>

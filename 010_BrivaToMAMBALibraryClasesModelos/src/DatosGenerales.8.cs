@@ -145,8 +145,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
             // Every technical information unit key is notified, because removing one can change
             // any of the unit columns shown.
             NotificarAVistaCambioEnLaPropiedad(UnidadesDeInformacionesTécnicas.Keys.ToArray());
-            Documento.ConceptoSeleccionado?.NotificarAVistaCambioEnLaPropiedad(nameof(Concepto.CantidadDeIT));
-            Documento.NotificarAVistaCambioEnLaPropiedad(nameof(Documento.CamposDeIT));
+            Documento.ConceptoSeleccionado?.NotificarAVistaCambioEnLaPropiedad(nameof(Concepto.ParesDeDatosDeInformaciónTécnica));
 
             return true;
         }

@@ -355,7 +355,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                 // or density change until the cache is cleared. If the density lookup does not
                 // yield a number, the cached mass is zero.
                 if (!Hk2hDI4LOi.HasValue)
-                    Hk2hDI4LOi = CalcularInformaciónTécnicaRecusivamente(this.Documento.DatosGenerales.InformacionesTécnicas.FirstOrDefault(x => x.TipoDeInformaciónTécnica == TipoDeInformaciónTécnica.RefPropiedadDensidad), true).ToString().EsNúmero(out decimal? masa) ? masa.Value : decimal.Zero;
+                    Hk2hDI4LOi = CalcularInformaciónTécnicaRecusivamente(this.Documento.DatosGenerales.InformacionesTécnicas.FirstOrDefault(x => x.CódigoIT == TiposDeInformaciónTécnica.Densidad), true).ToString().EsNúmero(out decimal? masa) ? masa.Value : decimal.Zero;
 
                 // The cache is known to hold a value here because it is filled just above when
                 // empty.

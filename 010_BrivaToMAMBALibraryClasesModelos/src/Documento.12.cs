@@ -49,7 +49,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                         regla.FiltroBim.NotificarResultadoDeMedición(EstadoDeMedición.NoMedido);
                         regla.AsignarEstadoDeMediciónAConceptosVinculados(EstadoDeMedición.NoMedido);
                     }
-                    else if (regla.ConceptosVinculados.Any(x => x.TiposDeConcepto.HasFlag(TipoDeConcepto.Elemental))
+                    else if (regla.ConceptosVinculados.Any(x => Conceptos.IntentarObtenerConcepto(x.CódigoDeConcepto, out Concepto conceptoVinculado) && conceptoVinculado.EsSimple)
                              && !AlmacénDeElementosBim.ObtenerElementosPorConceptoVinculado(regla.ConceptosVinculados).Any())
                     {
                         // A rule with elemental linked concepts but no BIM elements for them is
@@ -163,7 +163,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                     // The progress advance on the next line can therefore run ahead of the copies
                     // themselves. Since C# 5 a foreach variable is new on each pass, so each
                     // posted callback keeps its own concept.
-                    contextoDeSincronización?.Post(_ => concepto.AñadirPrecioDeSalida(rótuloDeIdentificaciónDestino, concepto.Precios[rótuloADuplicar]), null);
+                    contextoDeSincronización?.Post(_ => concepto.AñadirPrecio(rótuloDeIdentificaciónDestino, concepto.ObtenerPrecio(rótuloADuplicar).ValorDePrecio, DateTime.Today, false), null);
                     lotePrecios.IncrementarIteraciónActual();
                 }
 
@@ -185,19 +185,17 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
             // An empty or null property name returns null and creates no task.
             if (!string.IsNullOrEmpty(nombreDePropiedad))
             {
-                // The context is captured but the loop below writes properties directly on the
-                // task thread.
+                // The properties are written on the captured context, through Send.
                 var contextoDeSincronización = SynchronizationContext.Current ?? new SynchronizationContext();
                 var tareaModificarPropiedades = new TareaAsíncrona(this, TipoDeTareaAsíncrona.InterfazDeUsuario, Resources.MAMBAlibrary_Tareas_Documento_ModificadoDePropiedadesDeObjetos, false, iteracionesTotales: colecciónDeObjetos.Count());
                 tareaModificarPropiedades.Tarea = new Task(() =>
                                                            {
-                                                               foreach (var objeto in colecciónDeObjetos)
-                                                               {
-                                                                   // The result is ignored. Progress advances for every
-                                                                   // object whether or not its property was editable.
-                                                                   Tipo.EstablecerPropiedadAOmitirYDevolverTrueSiEsEditable(objeto, nombreDePropiedad, valorAEscribir);
-                                                                   tareaModificarPropiedades.IncrementarIteraciónActual();
-                                                               }
+                                                               // The path, the objects and the progress task are what
+                                                               // CambiarValoresDePropiedadesEnObjetos works on.
+                                                               PropiedadModificada = nombreDePropiedad;
+                                                               OrigenesDeModificacion = colecciónDeObjetos;
+                                                               BarraDeProgreso = tareaModificarPropiedades;
+                                                               contextoDeSincronización.Send(_ => CambiarValoresDePropiedadesEnObjetos(valorAEscribir), null);
                                                            });
                 InformaciónDeProgreso.InstanciaÚnicaDeInformaciónDeProgreso.AñadirTareaAsíncrona(tareaModificarPropiedades);
                 return tareaModificarPropiedades;
@@ -216,7 +214,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
         public void GenerarMetadatosDeRutaDesdeEstructuraDeCapítulosDeOtroDocumento(Documento documentoDeDondeObtenerEstructuraDeCapítulos)
         {
             var loteComenzado = DeshacerRehacer.ComenzarLote(Resources.MAMBAlibrary_Mementor_Documento_MetadatosDeRutaClonadosDesdeCapítulos, nameof(GenerarMetadatosDeRutaDesdeEstructuraDeCapítulosDeOtroDocumento));
-            MetadatosDeRuta metadatosDeRuta = documentoDeDondeObtenerEstructuraDeCapítulos.ObtenerMetadatosDeRutaDesdeEstructura();
+            MetadatosDeRuta metadatosDeRuta = documentoDeDondeObtenerEstructuraDeCapítulos.ObtenerMetadatosDeRuta();
             // The structure is replaced before the loop below, so linked concepts take their route
             // metadata from the new chapters.
             EstructuraDeCapítulos.ReemplazarEstructuraDeCapítulos(metadatosDeRuta, this);

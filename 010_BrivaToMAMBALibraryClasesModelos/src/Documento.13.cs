@@ -143,9 +143,8 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
         /// </summary>
         public TareaAsíncrona ImportarPrecios(string rutaDeArchivo)
         {
-            // Captures the caller's synchronization context, or a default one, so that Concepto
-            // instances built on worker threads can post notifications back to the original
-            // thread.
+            // Captures the caller's synchronization context, or a default one, so that the
+            // identification labels of the import are added on the original thread.
             var contextoDeTexto = SynchronizationContext.Current ?? new SynchronizationContext();
 
             TareaAsíncrona tareaImportación = null;

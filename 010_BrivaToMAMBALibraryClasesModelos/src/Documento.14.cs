@@ -52,7 +52,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
         {
             // Captured before the await, so every setter below is run synchronously on the
             // caller's context through Send.
-            SynchronizationContext ContextoDeSincronización = SynchronizationContext.Current;
+            SynchronizationContext ContextoDeSincronización = SynchronizationContext.Current ?? new SynchronizationContext();
 
             // Only when this call opened the batch are the batch closing, the refresh and the
             // recalculation at the end run.

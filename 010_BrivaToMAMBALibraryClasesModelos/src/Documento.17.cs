@@ -231,9 +231,9 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
             }
 
             // Raised even when no refresh happened, so views bound to the destination item
-            // recompute breakdown, amount and total price.
+            // recompute breakdown and amount.
             conceptoDestino.NotificarAVistaCambioEnLaPropiedad(nameof(conceptoDestino.Descomposición),
-                nameof(conceptoDestino.Importe), nameof(conceptoDestino.PrecioTotal));
+                nameof(conceptoDestino.Importe));
         }
 
         #endregion

@@ -124,7 +124,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                     reglaDeMedición.Condiciones = null;
 
                     foreach (ConceptoVinculado conceptoVinculado in reglaDeMedición.ConceptosVinculados) {
-                        conceptoVinculado.W0OBQGuhPB();
+                        conceptoVinculado.EstablecerVínculoConMedición();
                         if (conceptoVinculado.MediciónDeConceptoVinculado.DeducciónDeHuecos.FiltroBim == null) {
                             conceptoVinculado.MediciónDeConceptoVinculado.DeducciónDeHuecos.FiltroBim = new FiltroBim(conceptoVinculado.MediciónDeConceptoVinculado.DeducciónDeHuecos);
                         } else {
@@ -188,12 +188,12 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
             // subscriptions dropped first so the move raises no notifications.
             if (NúmeroDeVersión.Major < 21 || (NúmeroDeVersión.Major == 21 && NúmeroDeVersión.Minor < 7) || (NúmeroDeVersión.Major == 21 && NúmeroDeVersión.Minor == 7 && NúmeroDeVersión.Build < 1)) {
                 DatosGenerales.AnularSuscripciónAEventos();
-                DatosGenerales.LíneasParamétricas.AddRange(DatosGenerales.pRh4kismgX);
+                DatosGenerales.LíneasParamétricas.AddRange(DatosGenerales.líneasParamétricasObsoletas);
                 DatosGenerales.AlDeserializar(default(StreamingContext));
                 foreach (Concepto conceptoParamétrico in Conceptos.ColecciónDeParamétricos) {
                     conceptoParamétrico.AnularSuscripciónAEventos();
-                    conceptoParamétrico.LíneasParamétricas.AddRange(conceptoParamétrico.GBJUaVqBkS);
-                    conceptoParamétrico.hsFvEK2U0T(default(StreamingContext));
+                    conceptoParamétrico.LíneasParamétricas.AddRange(conceptoParamétrico._LíneasParamétricasObsoletas);
+                    conceptoParamétrico.PropiedadDescriptorMatricial(default(StreamingContext));
                 }
             }
             #endregion
@@ -248,7 +248,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
             // Parents are rebuilt and parametric statements regenerated only after all upgrades,
             // because the upgrades above change the structure they depend on.
             RecalcularPadres();
-            Conceptos.mgsWXvHEuI();
+            Conceptos.RellenarDatosConceptos();
             DatosGenerales.GenerarSentenciasParamétricas();
 
             // From here on the document counts as the running assembly's version, so saving it

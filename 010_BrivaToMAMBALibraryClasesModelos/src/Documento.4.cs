@@ -131,9 +131,9 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
 
             Entidad nuevaEntidad = new Entidad(this, linea);
 
-            // Duplicates are detected by comparing Digestión, and the first entity with a given
+            // Duplicates are detected by comparing Código, and the first entity with a given
             // value wins. The scan is linear for each new entity.
-            if (!Entidades.Any(e => e.Digestión == nuevaEntidad.Digestión))
+            if (!Entidades.Any(e => e.Código == nuevaEntidad.Código))
             {
                 Entidades.Add(nuevaEntidad);
                 return;
@@ -153,17 +153,17 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
             }
 
             Concepto nuevoConcepto = new Concepto(this,
-                id1: grupoDeRegistros.FirstOrDefault(n => n.StartsWith(@"ID|1|")),
-                id2: grupoDeRegistros.FirstOrDefault(n => n.StartsWith(@"ID|2|")),
-                id3: grupoDeRegistros.FirstOrDefault(n => n.StartsWith(@"ID|3|")),
-                idE: grupoDeRegistros.FirstOrDefault(n => n.StartsWith(@"ID|E|")),
-                idF: grupoDeRegistros.FirstOrDefault(n => n.StartsWith(@"ID|F|")),
-                idG: grupoDeRegistros.FirstOrDefault(n => n.StartsWith(@"ID|G|")),
-                idI: grupoDeRegistros.FirstOrDefault(n => n.StartsWith(@"ID|I|")),
-                idJ: grupoDeRegistros.FirstOrDefault(n => n.StartsWith(@"ID|J|")),
-                idN: grupoDeRegistros.FirstOrDefault(n => n.StartsWith(@"ID|N|")),
-                idu: grupoDeRegistros.FirstOrDefault(n => n.StartsWith(@"ID|u|")),
-                m: grupoDeRegistros.FirstOrDefault(n => n.StartsWith(@"M|")));
+                registroTipoC: grupoDeRegistros.FirstOrDefault(n => n.StartsWith(@"ID|1|")),
+                registroTipoT: grupoDeRegistros.FirstOrDefault(n => n.StartsWith(@"ID|2|")),
+                registroTipoA: grupoDeRegistros.FirstOrDefault(n => n.StartsWith(@"ID|3|")),
+                registroTipoX: grupoDeRegistros.FirstOrDefault(n => n.StartsWith(@"ID|E|")),
+                registroTipoD: grupoDeRegistros.FirstOrDefault(n => n.StartsWith(@"ID|F|")),
+                registroTipoP: grupoDeRegistros.FirstOrDefault(n => n.StartsWith(@"ID|G|")),
+                registroTipoR: grupoDeRegistros.FirstOrDefault(n => n.StartsWith(@"ID|I|")),
+                registroTipoG: grupoDeRegistros.FirstOrDefault(n => n.StartsWith(@"ID|J|")),
+                registroTipoF: grupoDeRegistros.FirstOrDefault(n => n.StartsWith(@"ID|N|")),
+                registroTipoO: grupoDeRegistros.FirstOrDefault(n => n.StartsWith(@"ID|u|")),
+                registroTipoL: grupoDeRegistros.FirstOrDefault(n => n.StartsWith(@"M|")));
             // Añadir returning false means the concept already exists. The concept is then only
             // logged.
             if (!Conceptos.Añadir(nuevoConcepto))
@@ -220,17 +220,17 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
             }
 
             Concepto nuevoConcepto = new Concepto(this,
-                id1: kvp.Value.FirstOrDefault(n => n.StartsWith(@"ID|1|")),
-                id2: kvp.Value.FirstOrDefault(n => n.StartsWith(@"ID|2|")),
-                id3: kvp.Value.FirstOrDefault(n => n.StartsWith(@"ID|3|")),
-                idE: kvp.Value.FirstOrDefault(n => n.StartsWith(@"ID|E|")),
-                idF: kvp.Value.FirstOrDefault(n => n.StartsWith(@"ID|F|")),
-                idG: kvp.Value.FirstOrDefault(n => n.StartsWith(@"ID|G|")),
-                idI: kvp.Value.FirstOrDefault(n => n.StartsWith(@"ID|I|")),
-                idJ: kvp.Value.FirstOrDefault(n => n.StartsWith(@"ID|J|")),
-                idN: kvp.Value.FirstOrDefault(n => n.StartsWith(@"ID|N|")),
-                idu: kvp.Value.FirstOrDefault(n => n.StartsWith(@"ID|u|")),
-                m: kvp.Value.FirstOrDefault(n => n.StartsWith(@"M|")));
+                registroTipoC: kvp.Value.FirstOrDefault(n => n.StartsWith(@"ID|1|")),
+                registroTipoT: kvp.Value.FirstOrDefault(n => n.StartsWith(@"ID|2|")),
+                registroTipoA: kvp.Value.FirstOrDefault(n => n.StartsWith(@"ID|3|")),
+                registroTipoX: kvp.Value.FirstOrDefault(n => n.StartsWith(@"ID|E|")),
+                registroTipoD: kvp.Value.FirstOrDefault(n => n.StartsWith(@"ID|F|")),
+                registroTipoP: kvp.Value.FirstOrDefault(n => n.StartsWith(@"ID|G|")),
+                registroTipoR: kvp.Value.FirstOrDefault(n => n.StartsWith(@"ID|I|")),
+                registroTipoG: kvp.Value.FirstOrDefault(n => n.StartsWith(@"ID|J|")),
+                registroTipoF: kvp.Value.FirstOrDefault(n => n.StartsWith(@"ID|N|")),
+                registroTipoO: kvp.Value.FirstOrDefault(n => n.StartsWith(@"ID|u|")),
+                registroTipoL: kvp.Value.FirstOrDefault(n => n.StartsWith(@"M|")));
             if (!Conceptos.Añadir(nuevoConcepto))
             {
                 Registro.Warn(new LogEventInfo { Message = string.Format(BrivaTo.MAMBA.Utilities.Recursos.Resources.MAMBAlibrary_Logger_Documento_ErrorConceptoDuplicado, nuevoConcepto.ValorDeCódigoAsociadoARótuloSeleccionado), Properties = { { BrivaTo.MAMBA.Utilities.Recursos.Resources.MAMBAlibrary_General_Documento_Concepto, nuevoConcepto } } });

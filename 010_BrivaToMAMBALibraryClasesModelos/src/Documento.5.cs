@@ -246,7 +246,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
             {
                 regla.Versión=NúmeroDeVersión;
             }
-            string matrizBinaria=BJaTKlMOAd();
+            string matrizBinaria=SerializarComoJson();
             string rutaDocumentoCopiaBackUp=Path.GetDirectoryName(RutaDeDocumento);
             string[] listaDocumentosBackUp=Directory.GetFiles(rutaDocumentoCopiaBackUp).Where(rutaDocumentoBackUp => rutaDocumentoBackUp.Contains(TbfvuIFvgEW598kyhCRI.Dx5LnoFvbQWwqL4qPwpQ.u4eFv3Fm2Y2(74776696921317334)))
                                                      .OrderBy(rutaDocumentoBackUp => rutaDocumentoBackUp)
@@ -283,7 +283,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                 File.Move(RutaDeDocumento,
                           Path.Combine(rutaDocumentoCopiaBackUp, NombreDeDocumento+TbfvuIFvgEW598kyhCRI.Dx5LnoFvbQWwqL4qPwpQ.u4eFv3Fm2Y2(24082)));
             }
-            if(matrizBinaria.GuardarComoMatrizBinariaEnArchivo(new Uri(RutaDeDocumento)))
+            if(matrizBinaria.GuardarComoMatrizBinariaEnArchivo(new Uri(RutaDeDocumento), false))
             {
                 SeHaModificado=false;
                 InformaciónDeProgreso.InstanciaÚnicaDeInformaciónDeProgreso.PublicarMensajeEnBarraDeEstado(

@@ -274,9 +274,9 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
             if (registrosDeDatosGenerales.Any())
             {
                 StringBuilder lecturaDeIdentificadoresDeRótulo = new(@"~");
-                // First general-data record containing "~v|". It is passed as the
+                // First general-data record containing "~V|". It is passed as the
                 // identification-label source and checked for the delegation marker.
-                string rótulosIDDatosGenerales = registrosDeDatosGenerales.FirstOrDefault(registro => registro?.Contains(@"~v|") == true);
+                string rótulosIDDatosGenerales = registrosDeDatosGenerales.FirstOrDefault(registro => registro?.Contains(@"~V|") == true);
 
                 if (ConfiguraciónDeModelo.InstanciaÚnicaDeConfiguración.IgnorarITSinUsar && registrosDeInformaciónTécnica.Any())
                 {
@@ -337,13 +337,13 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                 // in range. When unused technical information is ignored, the synthetic label
                 // string replaces the J record.
                 DatosGenerales.LeerFormatoBC3(rótulosIDDatosGenerales, 
-                                              registrosDeDatosGenerales.FirstOrDefault(registroName => !string.IsNullOrEmpty(registroName) && registroName.Length >= 4 && registroName[0..3].Equals(RegistroBc3.InicioDeDatosGenerales + @"C|")),
-                                              registrosDeDatosGenerales.FirstOrDefault(registroName => !string.IsNullOrEmpty(registroName) && registroName.Length >= 4 && registroName[0..3].Equals(RegistroBc3.InicioDeDatosGenerales + @"A|")),
-                                              registrosDeDatosGenerales.FirstOrDefault(registroName => !string.IsNullOrEmpty(registroName) && registroName.Length >= 4 && registroName[0..3].Equals(RegistroBc3.InicioDeDatosGenerales + @"L|")),
                                               registrosDeDatosGenerales.FirstOrDefault(registroName => !string.IsNullOrEmpty(registroName) && registroName.Length >= 4 && registroName[0..3].Equals(RegistroBc3.InicioDeDatosGenerales + @"K|")),
+                                              registrosDeDatosGenerales.FirstOrDefault(registroName => !string.IsNullOrEmpty(registroName) && registroName.Length >= 4 && registroName[0..3].Equals(RegistroBc3.InicioDeDatosGenerales + @"P|")),
+                                              registrosDeDatosGenerales.FirstOrDefault(registroName => !string.IsNullOrEmpty(registroName) && registroName.Length >= 4 && registroName[0..3].Equals(RegistroBc3.InicioDeDatosGenerales + @"L|")),
                                               ConfiguraciónDeModelo.InstanciaÚnicaDeConfiguración.IgnorarITSinUsar ? lecturaDeIdentificadoresDeRótulo.ToString() : registrosDeDatosGenerales.FirstOrDefault(registroName => !string.IsNullOrEmpty(registroName) && registroName.Length >= 4 && registroName[0..3].Equals(RegistroBc3.InicioDeDatosGenerales + @"J|")),
-                                              registrosDeDatosGenerales.FirstOrDefault(registroName => !string.IsNullOrEmpty(registroName) && registroName.Length >= 4 && registroName[0..3].Equals(RegistroBc3.InicioDeDatosGenerales + @"V|")),
-                                              registrosDeDatosGenerales.FirstOrDefault(registroName => !string.IsNullOrEmpty(registroName) && registroName.Length >= 4 && registroName[0..3].Equals(RegistroBc3.InicioDeDatosGenerales + @"M|")));
+                                              registrosDeDatosGenerales.FirstOrDefault(registroName => !string.IsNullOrEmpty(registroName) && registroName.Length >= 4 && registroName[0..3].Equals(RegistroBc3.InicioDeDatosGenerales + @"W|")),
+                                              registrosDeDatosGenerales.FirstOrDefault(registroName => !string.IsNullOrEmpty(registroName) && registroName.Length >= 4 && registroName[0..3].Equals(RegistroBc3.InicioDeDatosGenerales + @"X|")),
+                                              registrosDeDatosGenerales.FirstOrDefault(registroName => !string.IsNullOrEmpty(registroName) && registroName.Length >= 4 && registroName[0..3].Equals(RegistroBc3.InicioDeDatosGenerales + @"I|")));
                 
                 // A file whose issuing program names Presto together with "import" raises a load
                 // warning through the error event. Loading still continues.

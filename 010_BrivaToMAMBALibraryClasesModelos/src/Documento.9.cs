@@ -81,7 +81,7 @@ public sealed partial class Documento
             {
                 if (precio.RótuloDeIdentificación is not null)
                 {
-                    if (!DatosGenerales.RótulosDeIdentificación.Any(rótuloSimple => rótuloSimple.EsSimilar(precio.RótuloDeIdentificación)))
+                    if (!DatosGenerales.RótulosDeIdentificación.Any(rótuloSimple => rótuloSimple.Valor == precio.RótuloDeIdentificación.Valor))
                     {
                         var rótuloAAñadir = precio.RótuloDeIdentificación.Clonar(this);
                         DatosGenerales.RótulosDeIdentificación.Add(rótuloAAñadir);
@@ -90,7 +90,7 @@ public sealed partial class Documento
                     }
                     else
                     {
-                        precio.RótuloDeIdentificación = DatosGenerales.RótulosDeIdentificación.First(rótuloSimple => rótuloSimple.EsSimilar(precio.RótuloDeIdentificación));
+                        precio.RótuloDeIdentificación = DatosGenerales.RótulosDeIdentificación.First(rótuloSimple => rótuloSimple.Valor == precio.RótuloDeIdentificación.Valor);
                     }
                 }
             }
@@ -353,7 +353,7 @@ public sealed partial class Documento
                             //Añadir la informaction técnica si hay coordenadas en la entidad
                             if (entidadDelObjeto.UbicacionesDeEntidad.Any())
                             {
-                                if (!DatosGenerales.InformacionesTécnicas.Any(inforamcionTécnica => inforamcionTécnica.TiposDeInformaciónTécnica == InformacionesTecnicas.TiposDeInformaciónTécnica.GeoLocalizaciones))
+                                if (!DatosGenerales.InformacionesTécnicas.Any(inforamcionTécnica => inforamcionTécnica.TipoDeInformaciónTécnica == TipoDeInformaciónTécnica.GeoLocalizaciones))
                                     DatosGenerales.AñadirGeolocalización();
                             }
                         }

@@ -192,6 +192,18 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
             }
         }
 
+        /// <summary>
+        /// Obtiene o establece el tipo con el que el documento busca esta información técnica entre las de sus datos generales.
+        /// </summary>
+        [JsonProperty("tipoDeInformaciónTécnica"), Browsable(false)]
+        public TipoDeInformaciónTécnica TipoDeInformaciónTécnica { get; set; }
+
+        /// <summary>
+        /// Obtiene o establece el modelo de información técnica con el que se calcula la fianza de residuos.
+        /// </summary>
+        [JsonProperty("modeloInformaciónTécnicaApertura"), Browsable(false)]
+        public EIdaInformaciónTécnica ModeloInformaciónTécnicaApertura { get; set; }
+
         #endregion PROPIEDADES
 
         #region METODOS NO PERSONALIZABLES

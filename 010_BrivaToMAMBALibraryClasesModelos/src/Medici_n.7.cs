@@ -184,7 +184,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
             {
                 // Elements whose hierarchy marks them as openings to take into account go to the
                 // opening list; every other identifier goes to the element list.
-                IdentificadoresDeElementosBim = new ColecciónObservableConcurrente<string> (elementosBim.Where (cualquierElementoBim => cualquierElementoBim.Jerarquía != BrivaTo.MAMBA.Interfaces.Clases.Modelos.Constantes.TipoDeJerarquíaBim.HuecoATenerEnCuenta).Select(cualquierElementoBim => cualquierElementoBim.Identificador));
+                IdentificadoresDeElementosBim = new ColecciónObservableConcurrente<string> (elementosBim.Where (cualquierElementoBim => cualquierElementoBim.Jerarquía != BrivaTo.MAMBA.Interfaces.Clases.Modelos.Constantes.TipoDeJerarquíaBim.Hueco).Select(cualquierElementoBim => cualquierElementoBim.Identificador));
                 // Openings are computed as all identifiers minus those already kept as elements,
                 // so an identifier present in both roles ends up only as an element.
                 IdentificadoresDeHuecosBim = new ColecciónObservableConcurrente<string> (elementosBim.Select (cualquierElementoBim => cualquierElementoBim.Identificador).Except (IdentificadoresDeElementosBim));

@@ -17,7 +17,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
         #region Propiedades
 
         [JsonProperty("ConceptoVinculado")]
-        public ConceptoVinculado ConceptoVinculado { get; private set; }
+        public ConceptoVinculado ConceptoVinculado { get; internal set; }
 
         [JsonProperty("desbloqueado")]
         private bool _desbloqueado;

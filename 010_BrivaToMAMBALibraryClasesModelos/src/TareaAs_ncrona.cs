@@ -287,7 +287,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
     public void LimpiarTarea()
     {
       _eventoDeFinalizaciónDeTarea?.Invoke(this, new ArgumentosDelEventoDeFinalizaciónDeTarea(_colecciónDeObjetos));
-      NotificarAVistaCambioEnLaPropiedad(new[] { nameof(Documento), nameof(Documento.ColecciónDeDocumentos), nameof(Documento.TieneTareasEnCola), nameof(InformaciónDeProgreso.InstanciaÚnicaDeInformaciónDeProgreso.BarraDeProgresoVisible), nameof(InformaciónDeProgreso.InstanciaÚnicaDeInformaciónDeProgreso.TareasEnCola) });
+      NotificarAVistaCambioEnLaPropiedad(new[] { nameof(Documento), nameof(InformaciónDeProgreso.InstanciaÚnicaDeInformaciónDeProgreso.BarraDeProgresoVisible), nameof(InformaciónDeProgreso.InstanciaÚnicaDeInformaciónDeProgreso.TareasEnCola) });
     }
     /// <summary>
     ///    Cancela la tarea asíncrona.

@@ -42,7 +42,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
         }
 
         /// <summary>
-        /// Clasifica un registro por su tipo: V, K, I, J y los L, P y X sin código son datos generales;
+        /// Clasifica un registro por su tipo: V, K, I, J, W y los L, P y X sin código son datos generales;
         /// M y N son mediciones; el resto pertenece a un concepto. Los X van además a la información
         /// técnica y los C de códigos con '#' (y no '##') a los capítulos.
         /// </summary>
@@ -61,7 +61,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                 registrosDeInformaciónTécnica.Add(registro);
             }
 
-            if (tipo == 'V' || tipo == 'K' || tipo == 'I' || tipo == 'J' || ((tipo == 'L' || tipo == 'P' || tipo == 'X') && código.Length == 0))
+            if (tipo == 'V' || tipo == 'K' || tipo == 'I' || tipo == 'J' || tipo == 'W' || ((tipo == 'L' || tipo == 'P' || tipo == 'X') && código.Length == 0))
             {
                 registrosDeDatosGenerales.Add(RegistroBc3.InicioDeDatosGenerales + registro);
             }
@@ -82,8 +82,8 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
         /// <summary>
         /// Crea el concepto de un grupo de registros con el mismo código, sin su descomposición, que
         /// se procesa cuando ya existen todos los conceptos. Los registros del capítulo raíz ("##")
-        /// se guardan para crearlo al final; un grupo sin registro C solo aporta su descomposición,
-        /// que queda pendiente hasta que exista su padre.
+        /// se guardan para crearlo al final; los registros E crean sus entidades; un grupo sin registro
+        /// C solo aporta su descomposición, que queda pendiente hasta que exista su padre.
         /// </summary>
         private void ProcesarConceptoAgrupadoPorCódigo(bool mostrarProgreso, TareaAsíncrona tareaAsíncrona, IGrouping<string, string> grupoDeRegistros, ref List<string> registrosDelCapítuloRaíz, ref ConcurrentDictionary<string, IGrouping<string, string>> registrosDeMedicionesPendientes, ref ConcurrentBag<IGrouping<string, string>> registrosDeDescomposicionesAdicionales, ref ConcurrentBag<IGrouping<string, string>> registrosDeDescomposiciones, ref ConcurrentDictionary<string, IGrouping<string, string>> registrosDeDescomposicionesPendientes)
         {
@@ -104,6 +104,11 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
             bool tieneDescomposición = grupoDeRegistros.Any(registro => registro.StartsWith("D|"));
             bool tieneDescomposiciónAdicional = grupoDeRegistros.Any(registro => registro.StartsWith("Y|"));
             string registroTipoC = RegistroDeTipo("C|");
+
+            foreach (string registroTipoE in grupoDeRegistros.Where(registro => registro.StartsWith("E|")))
+            {
+                CrearEntidad(mostrarProgreso, tareaAsíncrona, registroTipoE);
+            }
 
             if (registroTipoC == null)
             {

@@ -29,6 +29,29 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
         private AlmacénDeIncidencias JDm8taM3ZT;
 
         /// <summary>
+        /// Ruta de la propiedad que cambia <see cref="CambiarValoresDePropiedadesEnObjetos"/>, con sus niveles separados por puntos.
+        /// </summary>
+        private string PropiedadModificada;
+
+        /// <summary>
+        /// Objetos cuya propiedad cambia <see cref="CambiarValoresDePropiedadesEnObjetos"/>.
+        /// </summary>
+        private IEnumerable<object> OrigenesDeModificacion;
+
+        /// <summary>
+        /// Tarea cuyo progreso avanza <see cref="CambiarValoresDePropiedadesEnObjetos"/> por cada objeto.
+        /// </summary>
+        private TareaAsíncrona BarraDeProgreso;
+
+        /// <summary>
+        /// Borra una copia de seguridad del directorio del documento.
+        /// </summary>
+        private static void BorrarFichero(string directorio, string rutaDelFichero)
+        {
+            System.IO.File.Delete(System.IO.Path.Combine(directorio, rutaDelFichero));
+        }
+
+        /// <summary>
         /// Publica en la barra de estado el avance de la lectura de un archivo .mba.
         /// </summary>
         private static void D6XTaIPZCE(object remitente, ArgumentosDelEventoDeInformeDeProgresoDelFlujo argumentosDelEvento)

@@ -14,13 +14,13 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
         public const string Tip_Concepto_ProductoFabricado = TiposDeConcepto.Materiales;
 
         /// <summary>Clave de la información técnica de masa.</summary>
-        public const string Json_Concepto_ITMasa = "Masa";
+        public const string Json_Concepto_ITMasa = TiposDeInformaciónTécnica.Masa;
 
         /// <summary>Clave de la información técnica de volumen.</summary>
-        public const string Json_Concepto_ITVolumen = "Volumen";
+        public const string Json_Concepto_ITVolumen = TiposDeInformaciónTécnica.Volumen;
 
-        /// <summary>Clave de la información técnica con el código de residuo.</summary>
-        public const string Json_Concepto_Codigo = "Código";
+        /// <summary>Clave de la información técnica con el código de residuo (LER).</summary>
+        public const string Json_Concepto_Codigo = TiposDeInformaciónTécnica.CódigoDeResiduos;
 
         /// <summary>Formato del código de un residuo que se resta (masa negativa).</summary>
         public const string Concepto_CódigoItemResiduo = "-{0}";
