@@ -908,7 +908,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
         {
             // The task is marked indeterminate, and its final iteration is the number of
             // identifiers, for example 250 for 250 elements.
-            TareaAsíncrona tarea = new TareaAsíncrona(documento: Documento, tipoDeTarea: TipoDeTareaAsíncrona.Certificación, descripción: string.Format(Resources.MAMBAlibrary_Tareas_Certificación_CertificaciónDePorcentajeAOrigen, identificadoresDeElementosBim.Count, Código), indeterminada: true, iteraciónFinal: identificadoresDeElementosBim.Count);
+            TareaAsíncrona tarea = new TareaAsíncrona(documento: Documento, tipoDeTarea: TipoDeTareaAsíncrona.Certificación, descripción: string.Format(Resources.MAMBAlibrary_Tareas_Certificación_CertificaciónDePorcentajeAOrigen, identificadoresDeElementosBim.Count, Código), mostrarBotónDeCancelación: true, iteracionesTotales: identificadoresDeElementosBim.Count);
             // This only builds the task. It runs later, once it is queued in the progress
             // information, so the method returns before anything is certified.
             tarea.Tarea = new Task(() => {
@@ -1116,7 +1116,9 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                         {
                             Persona personaAEliminar = Autores[índice];
                             Documento.DeshacerRehacer.EliminarElemento(colección: Autores,
-                                                                        elemento: personaAEliminar);
+                                                                        elemento: personaAEliminar,
+                                                                        descripción: string.Format(Resources.MAMBAlibrary_Mementor_Certificación_AutorEliminado, personaAEliminar.NombreYApellidos, Código),
+                                                                        rutaDelIcono: $"{GetType().FullName}:{nameof(CopiarAutoresOAgentes)}:{nameof(personaAEliminar)}");
                             Autores.Remove(item: personaAEliminar);
                         }
                     }
@@ -1126,7 +1128,9 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                         {
                             Persona personaAEliminar = OtrosAgentes[índice];
                             Documento.DeshacerRehacer.EliminarElemento(colección: OtrosAgentes,
-                                                                        elemento: personaAEliminar);
+                                                                        elemento: personaAEliminar,
+                                                                        descripción: string.Format(Resources.MAMBAlibrary_Mementor_Certificación_AgenteEliminado, personaAEliminar.NombreYApellidos, Código),
+                                                                        rutaDelIcono: $"{GetType().FullName}:{nameof(CopiarAutoresOAgentes)}:{nameof(personaAEliminar)}");
                             OtrosAgentes.Remove(item: personaAEliminar);
                         }
                     }
@@ -1184,7 +1188,9 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                     {
                         Persona personaAEliminar = Autores[índice];
                         Documento.DeshacerRehacer.EliminarElemento(colección: Autores,
-                                                                    elemento: personaAEliminar);
+                                                                    elemento: personaAEliminar,
+                                                                    descripción: string.Format(Resources.MAMBAlibrary_Mementor_Certificación_AutorEliminado, personaAEliminar.NombreYApellidos, Código),
+                                                                    rutaDelIcono: $"{GetType().FullName}:{nameof(VaciarAutores)}:{nameof(personaAEliminar)}");
                         Autores.Remove(item: personaAEliminar);
                     }
                 },
@@ -1213,7 +1219,9 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                     {
                         Persona personaAEliminar = OtrosAgentes[índice];
                         Documento.DeshacerRehacer.EliminarElemento(colección: OtrosAgentes,
-                                                                    elemento: personaAEliminar);
+                                                                    elemento: personaAEliminar,
+                                                                    descripción: string.Format(Resources.MAMBAlibrary_Mementor_Certificación_AgenteEliminado, personaAEliminar.NombreYApellidos, Código),
+                                                                    rutaDelIcono: $"{GetType().FullName}:{nameof(VaciarAgentes)}:{nameof(personaAEliminar)}");
                         OtrosAgentes.Remove(item: personaAEliminar);
                     }
                 },

@@ -75,7 +75,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                 // Se determina la unidad de este Concepto.
                 if (Regex.IsMatch(c[1], @"\x00"))
                 {
-                    _Unidad = UnidadesDeConcepto.TextoLibre;
+                    _Unidad = UnidadesDeConcepto.SinDefinir;
                 }
                 else if (UnidadesDeConcepto.Unidades.ContainsKey(c[2].ToLower()))
                 {

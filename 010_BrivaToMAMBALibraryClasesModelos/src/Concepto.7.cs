@@ -424,7 +424,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
 
             if (string.IsNullOrEmpty(identificadorEntidad))
             {
-                Entidad ent = Documento.Entidades.FirstOrDefault(_ => _.Nombre == nombreEntidad);
+                Entidad ent = Documento.Entidades.FirstOrDefault(_ => _.NombreCompleto == nombreEntidad);
                 if (ent != null)
                 {
                     _Entidad = ent;

@@ -184,7 +184,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                                     }
                                     else if (Regex.IsMatch(sentenciaParamétrica.Valor, @"^SUSTITUCIÓN\\(SIGLA|CÓDIGO_DE_ORDEN_TÉCNICO){1}$"))
                                     {
-                                        this.ConceptoDerivado.CódigoDeOrden = valor;
+                                        this.ConceptoDerivado.Etiqueta = valor;
                                     }
                                     else if (Regex.IsMatch(sentenciaParamétrica.Valor, @"^SUSTITUCIÓN\\(PLIEGO){1}$"))
                                     {

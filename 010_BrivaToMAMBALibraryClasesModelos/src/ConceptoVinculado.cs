@@ -581,6 +581,17 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
             }
         }
 
+        /// <summary>
+        /// Vincula la medición de este concepto vinculado con él, y la crea vacía si el archivo leído no la tenía.
+        /// </summary>
+        public void EstablecerVínculoConMedición()
+        {
+            if (_mediciónDeConceptoVinculado is null)
+                _mediciónDeConceptoVinculado = new MediciónDeConceptoVinculado(this, string.Empty, string.Empty, string.Empty) { Multiplicador = 1M };
+            else
+                _mediciónDeConceptoVinculado.ConceptoVinculado = this;
+        }
+
         public EnlaceParamétrico AñadirEnlaceParamétrico()
         {
             EnlaceParamétrico nuevoEnlace = new EnlaceParamétrico(this, "A", string.Empty);

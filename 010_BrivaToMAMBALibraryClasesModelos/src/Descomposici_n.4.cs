@@ -129,7 +129,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                             ));
                         // This companion key holds the original value: Rendimiento when the child
                         // has the code, otherwise the default of the technical information.
-                        InformacionesTécnicas.Add(item.CódigoIT + ParámetrosDelSistema.SufijoClaveValorOriginalParaValoresDinámicos, new ValorDinámico(() => conceptoHijo.InformacionesTécnicas.TryGetValue(item.CódigoIT, out object Valor) ? Rendimiento.ToString() : item.VDefecto ?? "", null));
+                        InformacionesTécnicas.Add(item.CódigoIT + ParámetrosDelSistema.SufijoClaveValorOriginalParaValoresDinámicos, new ValorDinámico(() => conceptoHijo.InformacionesTécnicas.TryGetValue(item.CódigoIT, out object Valor) ? Rendimiento.ToString() : item.Valor ?? "", null));
                     }
                 }
             }
@@ -281,7 +281,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                                     InformacionesTécnicas[InformaciónTécnica.CódigoIT].PorDefecto = Valor;
                             }
                             ));
-                        InformacionesTécnicas.Add(InformaciónTécnica.CódigoIT + ParámetrosDelSistema.SufijoClaveValorOriginalParaValoresDinámicos, new ValorDinámico(() => conceptoHijo.InformacionesTécnicas.TryGetValue(InformaciónTécnica.CódigoIT, out object Valor) ? Rendimiento.ToString() : InformaciónTécnica.VDefecto ?? "", null));
+                        InformacionesTécnicas.Add(InformaciónTécnica.CódigoIT + ParámetrosDelSistema.SufijoClaveValorOriginalParaValoresDinámicos, new ValorDinámico(() => conceptoHijo.InformacionesTécnicas.TryGetValue(InformaciónTécnica.CódigoIT, out object Valor) ? Rendimiento.ToString() : InformaciónTécnica.Valor ?? "", null));
                     }
                 }
             }

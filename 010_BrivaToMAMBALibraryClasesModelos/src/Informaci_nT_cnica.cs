@@ -193,6 +193,12 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
         }
 
         /// <summary>
+        /// Obtiene o establece el valor general de la información técnica en el documento, que leen los conceptos que no la tienen propia.
+        /// </summary>
+        [JsonProperty("valor"), Browsable(false)]
+        public string Valor { get; set; }
+
+        /// <summary>
         /// Obtiene o establece el tipo con el que el documento busca esta información técnica entre las de sus datos generales.
         /// </summary>
         [JsonProperty("tipoDeInformaciónTécnica"), Browsable(false)]

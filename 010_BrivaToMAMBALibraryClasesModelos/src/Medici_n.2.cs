@@ -390,6 +390,13 @@ public partial class Medición : NotificaciónAVistas, ICertificable
     public decimal? MediciónParcial => this.mediciónParcial;
 
     /// <summary>
+    /// Indica si la línea separa un subtotal parcial: las líneas de subtotal parcial cierran el tramo que suman.
+    /// </summary>
+    [Newtonsoft.Json.JsonIgnore]
+    [Browsable(false)]
+    public bool EsSeparadorParcial => this.TipoDeMedición == TipoDeMedición.SubtotalParcial;
+
+    /// <summary>
     ///     Recupera la procedencia original del modelo.
     /// </summary>
     [DescripciónAMostrarAttribute(nameof(Resources.MAMBAlibrary_Atributos_Medición_ProcedenciaDescripción))]

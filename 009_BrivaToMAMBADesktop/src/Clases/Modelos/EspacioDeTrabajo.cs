@@ -116,7 +116,7 @@ namespace BrivaTo.MAMBA.Desktop.Clases.Modelos
 			// counts as absent, and EliminarEspacioDeTrabajo will not delete it.
 			get
 			{
-				return AlmacenamientoMamba.InstanciaÚnica.ExisteArchivo(RutaArchivoConfiguracion, AlmacenamientoMamba.TipoDeDatosAlmacén.Definitivo) && AlmacenamientoMamba.InstanciaÚnica.ExisteArchivo(RutaArchivoConfiguracionGestorDeVentanas, AlmacenamientoMamba.TipoDeDatosAlmacén.Definitivo);
+				return AlmacenamientoMamba.InstanciaÚnica.ExisteArchivo(RutaArchivoConfiguracion, AlmacenamientoMamba.TipoDeDatosAlmacén.EspacioDeTrabajoPersistente) && AlmacenamientoMamba.InstanciaÚnica.ExisteArchivo(RutaArchivoConfiguracionGestorDeVentanas, AlmacenamientoMamba.TipoDeDatosAlmacén.EspacioDeTrabajoPersistente);
 			}
 		}
 
@@ -391,7 +391,7 @@ namespace BrivaTo.MAMBA.Desktop.Clases.Modelos
 			// keeps one entry per workspace by dropping the window-manager files and the two
 			// reserved names. For example, "Obra_Configuración.edt" becomes "Obra".
 			return AlmacenamientoMamba.InstanciaÚnica
-				.NombresDeArchivosExistentesPorTipoDedatos(AlmacenamientoMamba.TipoDeDatosAlmacén.Definitivo).Where(
+				.NombresDeArchivosExistentesPorTipoDedatos(AlmacenamientoMamba.TipoDeDatosAlmacén.EspacioDeTrabajoPersistente).Where(
 					cualquierRuta => 
 						!cualquierRuta.StartsWith(NombreEspacioDeTrabajoGestorPrincipal) && 
 						!string.IsNullOrEmpty(cualquierRuta) && 
@@ -452,8 +452,8 @@ namespace BrivaTo.MAMBA.Desktop.Clases.Modelos
 			// The JSON and the XML are written under the same name and to the same store. A
 			// definitive save therefore makes ExisteEnElAlmacenamiento true only once both writes
 			// have happened.
-			AlmacenamientoMamba.InstanciaÚnica.GuardarContenidoEnArchivo(RutaArchivoConfiguracion,espacioDeTrabajoJson, esTemporal ? AlmacenamientoMamba.TipoDeDatosAlmacén.Temporal : AlmacenamientoMamba.TipoDeDatosAlmacén.Definitivo);
-			AlmacenamientoMamba.InstanciaÚnica.GuardarContenidoEnArchivo(RutaArchivoConfiguracionGestorDeVentanas,DocumentoXml.InnerXml, esTemporal ? AlmacenamientoMamba.TipoDeDatosAlmacén.Temporal : AlmacenamientoMamba.TipoDeDatosAlmacén.Definitivo);
+			AlmacenamientoMamba.InstanciaÚnica.GuardarContenidoEnArchivo(RutaArchivoConfiguracion,espacioDeTrabajoJson, esTemporal ? AlmacenamientoMamba.TipoDeDatosAlmacén.EspaciosDeTrabajoTemporales : AlmacenamientoMamba.TipoDeDatosAlmacén.EspacioDeTrabajoPersistente);
+			AlmacenamientoMamba.InstanciaÚnica.GuardarContenidoEnArchivo(RutaArchivoConfiguracionGestorDeVentanas,DocumentoXml.InnerXml, esTemporal ? AlmacenamientoMamba.TipoDeDatosAlmacén.EspaciosDeTrabajoTemporales : AlmacenamientoMamba.TipoDeDatosAlmacén.EspacioDeTrabajoPersistente);
 		}
 
 		/// <summary>
@@ -479,8 +479,8 @@ namespace BrivaTo.MAMBA.Desktop.Clases.Modelos
 					ReferenceLoopHandling = ReferenceLoopHandling.Serialize, TypeNameHandling = TypeNameHandling.Auto
 				});
 
-			AlmacenamientoMamba.InstanciaÚnica.GuardarContenidoEnArchivo(RutaArchivoConfiguracion,espacioDeTrabajoJson, esTemporal ? AlmacenamientoMamba.TipoDeDatosAlmacén.Temporal : AlmacenamientoMamba.TipoDeDatosAlmacén.Definitivo);
-			AlmacenamientoMamba.InstanciaÚnica.GuardarContenidoEnArchivo(RutaArchivoConfiguracionGestorDeVentanas,DocumentoXml.InnerXml, esTemporal ? AlmacenamientoMamba.TipoDeDatosAlmacén.Temporal : AlmacenamientoMamba.TipoDeDatosAlmacén.Definitivo);
+			AlmacenamientoMamba.InstanciaÚnica.GuardarContenidoEnArchivo(RutaArchivoConfiguracion,espacioDeTrabajoJson, esTemporal ? AlmacenamientoMamba.TipoDeDatosAlmacén.EspaciosDeTrabajoTemporales : AlmacenamientoMamba.TipoDeDatosAlmacén.EspacioDeTrabajoPersistente);
+			AlmacenamientoMamba.InstanciaÚnica.GuardarContenidoEnArchivo(RutaArchivoConfiguracionGestorDeVentanas,DocumentoXml.InnerXml, esTemporal ? AlmacenamientoMamba.TipoDeDatosAlmacén.EspaciosDeTrabajoTemporales : AlmacenamientoMamba.TipoDeDatosAlmacén.EspacioDeTrabajoPersistente);
 		}
 
 		/// <summary>
@@ -490,11 +490,11 @@ namespace BrivaTo.MAMBA.Desktop.Clases.Modelos
 		/// </summary>
 		private void ObtenerYAsignarDocumentoXml()
 		{
-			if (AlmacenamientoMamba.InstanciaÚnica.ExisteArchivo(RutaArchivoConfiguracionGestorDeVentanas, AlmacenamientoMamba.TipoDeDatosAlmacén.Definitivo))
+			if (AlmacenamientoMamba.InstanciaÚnica.ExisteArchivo(RutaArchivoConfiguracionGestorDeVentanas, AlmacenamientoMamba.TipoDeDatosAlmacén.EspacioDeTrabajoPersistente))
 			{
 				try
 				{
-					DocumentoXml.LoadXml(AlmacenamientoMamba.InstanciaÚnica.ObtenerTextoDeArchivo(RutaArchivoConfiguracionGestorDeVentanas, AlmacenamientoMamba.TipoDeDatosAlmacén.Definitivo));
+					DocumentoXml.LoadXml(AlmacenamientoMamba.InstanciaÚnica.ObtenerTextoDeArchivo(RutaArchivoConfiguracionGestorDeVentanas, AlmacenamientoMamba.TipoDeDatosAlmacén.EspacioDeTrabajoPersistente));
 				}
 				catch (Exception e)
 				{
@@ -662,7 +662,7 @@ namespace BrivaTo.MAMBA.Desktop.Clases.Modelos
 		public static void EliminarTodosLosEspaciosTemporales()
 		{
 			// This removes every temporal file, including the temporal layouts of all documents.
-			AlmacenamientoMamba.InstanciaÚnica.EliminarTodosLosArchivosDeUnTipo(AlmacenamientoMamba.TipoDeDatosAlmacén.Temporal);
+			AlmacenamientoMamba.InstanciaÚnica.EliminarTodosLosArchivosDeUnTipo(AlmacenamientoMamba.TipoDeDatosAlmacén.EspaciosDeTrabajoTemporales);
 		}
 
 		public void EliminarEspacioDeTrabajo()
@@ -671,8 +671,8 @@ namespace BrivaTo.MAMBA.Desktop.Clases.Modelos
 			// the shared list.
 			if (ExisteEnElAlmacenamiento)
 			{
-				AlmacenamientoMamba.InstanciaÚnica.EliminarArchivo(RutaArchivoConfiguracion,AlmacenamientoMamba.TipoDeDatosAlmacén.Definitivo);
-				AlmacenamientoMamba.InstanciaÚnica.EliminarArchivo(RutaArchivoConfiguracionGestorDeVentanas, AlmacenamientoMamba.TipoDeDatosAlmacén.Definitivo);
+				AlmacenamientoMamba.InstanciaÚnica.EliminarArchivo(RutaArchivoConfiguracion,AlmacenamientoMamba.TipoDeDatosAlmacén.EspacioDeTrabajoPersistente);
+				AlmacenamientoMamba.InstanciaÚnica.EliminarArchivo(RutaArchivoConfiguracionGestorDeVentanas, AlmacenamientoMamba.TipoDeDatosAlmacén.EspacioDeTrabajoPersistente);
 
 				espaciosDeTrabajoExistentesEnAlmacenamiento.Remove(Nombre);
 			}
@@ -777,7 +777,7 @@ namespace BrivaTo.MAMBA.Desktop.Clases.Modelos
 
 			// After the named workspaces, every remaining definitive file is wiped. This includes
 			// the main-window and last-used layouts.
-			AlmacenamientoMamba.InstanciaÚnica.EliminarTodosLosArchivosDeUnTipo(AlmacenamientoMamba.TipoDeDatosAlmacén.Definitivo);
+			AlmacenamientoMamba.InstanciaÚnica.EliminarTodosLosArchivosDeUnTipo(AlmacenamientoMamba.TipoDeDatosAlmacén.EspacioDeTrabajoPersistente);
 		}
 
 		public static EspacioDeTrabajo GuardarEspacioDeTrabajoTemporal(ControlDeGestorDeVentanasDeDocumento controlDeGestorDeVentanasDeDocumento)
@@ -802,7 +802,7 @@ namespace BrivaTo.MAMBA.Desktop.Clases.Modelos
 		{
 			// An empty or missing file yields null rather than a new workspace, so callers must
 			// handle null.
-			var contenidoDeArchivoComprimido = AlmacenamientoMamba.InstanciaÚnica.ObtenerTextoDeArchivo($"{nombre}_Configuración.edt", esTemporal ? AlmacenamientoMamba.TipoDeDatosAlmacén.Temporal : AlmacenamientoMamba.TipoDeDatosAlmacén.Definitivo);
+			var contenidoDeArchivoComprimido = AlmacenamientoMamba.InstanciaÚnica.ObtenerTextoDeArchivo($"{nombre}_Configuración.edt", esTemporal ? AlmacenamientoMamba.TipoDeDatosAlmacén.EspaciosDeTrabajoTemporales : AlmacenamientoMamba.TipoDeDatosAlmacén.EspacioDeTrabajoPersistente);
 			EspacioDeTrabajo espacioDeTrabajo = null;
 			
 			if (!string.IsNullOrEmpty(contenidoDeArchivoComprimido))
@@ -823,7 +823,7 @@ namespace BrivaTo.MAMBA.Desktop.Clases.Modelos
 				var documentoDeDiseño = new XmlDocument();
 				
 				//ASIGNO EL DISEÑO VÁLIDO
-				documentoDeDiseño.LoadXml(AlmacenamientoMamba.InstanciaÚnica.ObtenerTextoDeArchivo($"{nombre}_GestorDeVentanas.edt", esTemporal ? AlmacenamientoMamba.TipoDeDatosAlmacén.Temporal : AlmacenamientoMamba.TipoDeDatosAlmacén.Definitivo));
+				documentoDeDiseño.LoadXml(AlmacenamientoMamba.InstanciaÚnica.ObtenerTextoDeArchivo($"{nombre}_GestorDeVentanas.edt", esTemporal ? AlmacenamientoMamba.TipoDeDatosAlmacén.EspaciosDeTrabajoTemporales : AlmacenamientoMamba.TipoDeDatosAlmacén.EspacioDeTrabajoPersistente));
 
 				espacioDeTrabajo.DocumentoXml = documentoDeDiseño;
 			}

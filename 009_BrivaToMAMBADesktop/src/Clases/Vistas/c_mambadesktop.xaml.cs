@@ -135,7 +135,7 @@ namespace BrivaTo.MAMBA.Desktop.Clases.Vistas
 
                             if (ventanaDeDescarga.Resultado)
                             {
-                                string rutaInstalador = AlmacenamientoMamba.InstanciaÚnica.ObtenerRutaDeArchivo("installer.exe", AlmacenamientoMamba.TipoDeDatosAlmacén.Temporal);
+                                string rutaInstalador = AlmacenamientoMamba.InstanciaÚnica.ObtenerRutaDeArchivo("installer.exe", AlmacenamientoMamba.TipoDeDatosAlmacén.Instalador);
                                 if (File.Exists(rutaInstalador) && new FileInfo(rutaInstalador).Length > 0)
                                 {
                                     Process proceso = Process.Start(new ProcessStartInfo(rutaInstalador) { UseShellExecute = true, Verb = "runas" });
@@ -156,9 +156,9 @@ namespace BrivaTo.MAMBA.Desktop.Clases.Vistas
                         ventanaDeDescarga.ShowDialog();
                     }
                 }
-                else if (AlmacenamientoMamba.InstanciaÚnica.ExisteArchivo("installer.exe", AlmacenamientoMamba.TipoDeDatosAlmacén.Temporal, false))
+                else if (AlmacenamientoMamba.InstanciaÚnica.ExisteArchivo("installer.exe", AlmacenamientoMamba.TipoDeDatosAlmacén.Instalador, false))
                 {
-                    AlmacenamientoMamba.InstanciaÚnica.EliminarTodosLosArchivosDeUnTipo(AlmacenamientoMamba.TipoDeDatosAlmacén.Temporal, false);
+                    AlmacenamientoMamba.InstanciaÚnica.EliminarTodosLosArchivosDeUnTipo(AlmacenamientoMamba.TipoDeDatosAlmacén.Instalador, false);
                 }
 
                 if (ConfiguraciónDeModelo.InstanciaÚnicaDeConfiguración.ConexiónMamba.TokenLicenciaMAMBA == null)

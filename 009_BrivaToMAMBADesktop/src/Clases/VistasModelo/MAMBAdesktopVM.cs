@@ -10,7 +10,6 @@ using System.Threading;
 using System.Threading.Tasks;
 using System.Collections.Generic;
 using System.Xml.Linq;
-using BrivaTo.MAMBA.Shared.Clases.Modelos.Excepciones;
 using System.Windows.Controls;
 
 using Microsoft.Win32;
@@ -24,7 +23,6 @@ using Syncfusion.Windows.Tools.Controls;
 using System.Text.RegularExpressions;
 using Syncfusion.Data.Extensions;
 using Syncfusion.UI.Xaml.Grid;
-using BrivaTo.MAMBA.Library.Clases.Modelos.Enumeradores;
 using System.IO;
 
 using NLog;
@@ -52,18 +50,13 @@ using BrivaTo.MAMBA.Utilities.Clases.Modelos.Almacenamiento;
 using BrivaTo.MAMBA.Shared.Clases.Vistas;
 using BrivaTo.MAMBA.Shared.Clases.VistasModelo;
 using BrivaTo.MAMBA.Shared.Clases.Modelos;
-using BrivaTo.MAMBA.Shared.Clases.Modelos.Mediadores;
 using BrivaTo.MAMBA.Shared.Recursos.Xaml;
-using BrivaTo.MAMBA.Shared.Clases.Modelos.Eventos;
-using BrivaTo.MAMBA.Shared.Clases.Modelos.GestoresDeVentanas;
-using BrivaTo.MAMBA.Shared.Clases.Modelos.BarraDeEstado;
 
 #endregion
 
 #region Referencias a BrivaTo.MambaLibrary
 
 using BrivaTo.MAMBA.Library.Clases.Modelos;
-using BrivaTo.MAMBA.Library.Clases.Modelos.Bases;
 
 #endregion
 
@@ -72,8 +65,6 @@ using BrivaTo.MAMBA.Library.Clases.Modelos.Bases;
 using BrivaTo.MAMBA.Utilities.Recursos;
 using BrivaTo.MAMBA.Utilities.Clases.Modelos.Ayudantes;
 using BrivaTo.MAMBA.Utilities.Clases.Modelos.Eventos;
-using BrivaTo.MAMBA.Utilities.Clases.Vistas;
-using BrivaTo.MAMBA.Utilities.Clases.Excepciones;
 
 #endregion
 
@@ -870,7 +861,7 @@ namespace BrivaTo.MAMBA.Desktop.Clases.VistasModelo
 
         public ICommand VaciarCategoríasIfcDeConfiguraciónActiva { get { return new ComandoDelegado(parámetroDelComando => { ConfiguraciónDeModelo.InstanciaÚnicaDeConfiguración.ConfiguraciónParaMediciónDeCategoríasIfcActiva?.VaciarCategorías(); ÍndiceDeFichaSeleccionada = 7; });  } }
 
-        public ICommand EliminarArchivosIfcProcesados { get { return new ComandoDelegado(parámetroDelComando => { DirectoryInfo información = new DirectoryInfo(AlmacenamientoMamba.InstanciaÚnica.ObtenerRutaDeArchivo(string.Empty, AlmacenamientoMamba.TipoDeDatosAlmacén.ModelosIfcConvertidos)); FileInfo[] archivosEnDisco = información.GetFiles("*.*"); List<FileInfo> archivosAEliminar = new List<FileInfo>(archivosEnDisco); List<FileInfo> archivosEliminados = new List<FileInfo>();
+        public ICommand EliminarArchivosIfcProcesados { get { return new ComandoDelegado(parámetroDelComando => { DirectoryInfo información = new DirectoryInfo(AlmacenamientoMamba.InstanciaÚnica.ObtenerRutaDeArchivo(string.Empty, AlmacenamientoMamba.TipoDeDatosAlmacén.ModelosBim)); FileInfo[] archivosEnDisco = información.GetFiles("*.*"); List<FileInfo> archivosAEliminar = new List<FileInfo>(archivosEnDisco); List<FileInfo> archivosEliminados = new List<FileInfo>();
                     // Determina los archivos que están protegidos por tener un modelo BIM asociado
                     foreach (Documento cualquierDocumento in DocumentosAbiertos)
                         foreach (MetadatosDeModeloBim cualquierModelo in cualquierDocumento.ModelosBim)

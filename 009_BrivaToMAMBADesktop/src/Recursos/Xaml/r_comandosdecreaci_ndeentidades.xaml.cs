@@ -8,7 +8,6 @@ using BrivaTo.MAMBA.Shared.Recursos.Xaml;
 using IX.Observable;
 using Syncfusion.Windows.Tools;
 using Syncfusion.Windows.Tools.Controls;
-using IX.StandardExtensions;
 using Syncfusion.Windows.Shared;
 using VistaModeloBase = BrivaTo.MAMBA.Shared.Clases.VistasModelo.VistaModeloBase;
 
