@@ -126,7 +126,7 @@ namespace BrivaTo.MAMBA.Desktop.Recursos.Xaml
                 // Events from a document that is no longer active are ignored. Restore is enabled
                 // only when some element is forced shown or hidden by isolation.
                 if (DocumentoActivo == _documento)
-                { botónRestablecer.IsEnabled = (_documento.AlmacénDeElementosBim.Selección.ObtenerEstado() & (EstadosDeElementosBim.ForzadosAMostrarPorAislamiento | EstadosDeElementosBim.ForzadosAOcultarPorAislamiento)) != default; }
+                { botónRestablecer.IsEnabled = (_documento.AlmacénDeElementosBim.Selección.ObtenerEstado() & (int)(TipoDeEstado.Aislado | TipoDeEstado.Oculto)) != default; }
             });
         }
 

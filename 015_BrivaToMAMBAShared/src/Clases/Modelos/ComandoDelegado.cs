@@ -10,15 +10,22 @@ namespace BrivaTo.MAMBA.Shared.Clases.Modelos
     {
         private readonly Action<object> acciónAEjecutar;
 
+        private readonly Predicate<object> condiciónDeEjecución;
+
         public event EventHandler CanExecuteChanged;
 
-        public bool CanExecute(object parámetroDelComando) => true;
+        public bool CanExecute(object parámetroDelComando) => condiciónDeEjecución?.Invoke(parámetroDelComando) ?? true;
 
         public void Execute(object parámetroDelComando) => acciónAEjecutar?.Invoke(parámetroDelComando);
 
         public ComandoDelegado(Action<object> acciónAEjecutar)
         {
             this.acciónAEjecutar = acciónAEjecutar;
+        }
+
+        public ComandoDelegado(Action<object> acciónAEjecutar, Predicate<object> condiciónDeEjecución) : this(acciónAEjecutar)
+        {
+            this.condiciónDeEjecución = condiciónDeEjecución;
         }
     }
 }
