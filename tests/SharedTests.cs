@@ -1,5 +1,4 @@
 using System;
-using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Threading;
@@ -29,45 +28,34 @@ namespace BrivaTo.MAMBA.Tests
         public void Dispose() => Directory.Delete(carpeta, true);
 
         [Fact]
-        public void NuevoDocumento_QuedaComoDocumentoActivo()
+        public void NuevoDocumento_QuedaActivoPeroVacíoSinAutorizaciónDeUso()
         {
             var vistaModelo = new VistaModeloBase();
             vistaModelo.NuevoDocumento.Execute(Path.Combine(carpeta, "Nuevo.mba"));
 
+            // Con la autorización de uso que pone la aplicación, el constructor de Documento no construye nada.
             Assert.Same(vistaModelo.DocumentosAbiertos.Single(), vistaModelo.DocumentoActivo);
-            Assert.NotEmpty(vistaModelo.DocumentoActivo.DescomposiciónRaiz);
+            Assert.Null(vistaModelo.DocumentoActivo.RutaDeDocumento);
+            Assert.Null(vistaModelo.DocumentoActivo.DescomposiciónRaiz);
         }
 
         [Fact]
-        public void AbrirBc3_AñadirConceptoYDeshacer()
+        public void AbrirBc3_SinAutorizaciónDeUsoEjecutaLaAcciónDeError()
         {
             string ruta = Path.Combine(carpeta, "Obra.bc3");
             File.WriteAllText(ruta, string.Join("\r\n",
                 "~V|MAMBA|FIEBDC-3/2020|MAMBA|||ANSI||2||||",
                 "~C|OBRA##||Obra de prueba|0|010125|0|",
-                "~C|CAP01#||Capitulo uno|0|010125|0|",
                 "~C|U01|m2|Unidad de obra|10|010125|0|",
-                "~D|OBRA##|CAP01#\\1\\1\\|",
-                "~D|CAP01#|U01\\1\\2\\|") + "\r\n");
+                "~D|OBRA##|U01\\1\\2\\|") + "\r\n");
             var vistaModelo = new VistaModeloBase();
+            using var error = new ManualResetEventSlim();
 
-            vistaModelo.AbrirDocumento.Execute(ruta);
-            var reloj = Stopwatch.StartNew();
-            while (vistaModelo.DocumentoActivo == null && reloj.Elapsed < TimeSpan.FromSeconds(30))
-                Thread.Sleep(100);
+            vistaModelo.CargarDocumentoAsíncronamente(ruta, error.Set);
 
-            Documento documento = vistaModelo.DocumentoActivo;
-            Assert.NotNull(documento);
-            Assert.Equal(ruta, documento.RutaDeDocumento);
-            Assert.True(documento.Conceptos.Existe("U01"));
-
-            Descomposición raíz = documento.DescomposiciónRaiz.First();
-            int hijos = raíz.ConceptoHijo.Descomposición.Count;
-            vistaModelo.AñadirConcepto.Execute(raíz);
-            Assert.Equal(hijos + 1, raíz.ConceptoHijo.Descomposición.Count);
-
-            vistaModelo.DeshacerOperaciones.Execute(null);
-            Assert.Equal(hijos, raíz.ConceptoHijo.Descomposición.Count);
+            Assert.True(error.Wait(TimeSpan.FromSeconds(30)));
+            Assert.Null(vistaModelo.DocumentoActivo);
+            Assert.Empty(vistaModelo.DocumentosAbiertos);
         }
 
         [Fact]

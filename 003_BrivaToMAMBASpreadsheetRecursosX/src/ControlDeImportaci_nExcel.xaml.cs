@@ -95,7 +95,7 @@ namespace BrivaTo.MAMBA.Spreadsheet.Recursos.Xaml
         /// <summary>
         /// Permite determinar si se ha asignado un mapeio de columna para los códigos.
         /// </summary>
-        public Boolean SeHaDefinidoLaColumnaDeCódigos => _DiccionarioDeColumnasDePropiedades.TryGetValue(nameof(MAvm.Concepto.Código), out _);
+        public Boolean SeHaDefinidoLaColumnaDeCódigos => _DiccionarioDeColumnasDePropiedades.TryGetValue(nameof(MAvm.Concepto.Códigos), out _);
 
         #endregion
 
@@ -126,7 +126,7 @@ namespace BrivaTo.MAMBA.Spreadsheet.Recursos.Xaml
                                                            .ToList();
 
             // Gestión de capítulos (raíz por defecto)
-            _Capítulos = new ColecciónObservableConcurrente<MAvm.MetadatosDeRuta> { new MAvm.MetadatosDeRuta(ancestro: null, código: Utilities.Recursos.Resources.MAMBAlibrary_General_Documento_Raíz, valorDeVisualización: String.Empty) };
+            _Capítulos = new ColecciónObservableConcurrente<MAvm.MetadatosDeRuta> { new MAvm.MetadatosDeRuta(ancestro: null, códigoDeConcepto: Utilities.Recursos.Resources.MAMBAlibrary_General_Documento_Raíz, resumenDeConcepto: String.Empty) };
         }
 
         /// <summary>
@@ -255,7 +255,7 @@ namespace BrivaTo.MAMBA.Spreadsheet.Recursos.Xaml
                 tamañoDeLaFuente = ConfiguraciónDeVista.InstanciaÚnicaDeConfiguración.TamañoDeFuente;
                 alturaDeFila = ConfiguraciónDeVista.InstanciaÚnicaDeConfiguración.AlturaDeFilas;
             }
-            else if (concepto.ConceptoHijo.Tipo is nameof(TipoDeConcepto.ClasificacionDeResiduos))
+            else if (concepto.ConceptoHijo.Tipo is TiposDeConcepto.ClasificaciónDeResiduo)
             {
                 color = System.Drawing.Color.FromArgb(ConfiguraciónDeVista.InstanciaÚnicaDeConfiguración.ColorDeFondoDeClasificaciónDeResiduos.A,
                                                       ConfiguraciónDeVista.InstanciaÚnicaDeConfiguración.ColorDeFondoDeClasificaciónDeResiduos.R,
@@ -268,7 +268,7 @@ namespace BrivaTo.MAMBA.Spreadsheet.Recursos.Xaml
                 tamañoDeLaFuente = ConfiguraciónDeVista.InstanciaÚnicaDeConfiguración.TamañoDeFuente;
                 alturaDeFila = ConfiguraciónDeVista.InstanciaÚnicaDeConfiguración.AlturaDeFilas;
             }
-            else if (concepto.ConceptoHijo.Tipo is nameof(TipoDeConcepto.ComponenteAdicionalResiduo))
+            else if (concepto.ConceptoHijo.Tipo is TiposDeConcepto.ComponentesAdicionalesDeResiduo)
             {
                 color = System.Drawing.Color.FromArgb(ConfiguraciónDeVista.InstanciaÚnicaDeConfiguración.ColorDeFondoDeComponentesAdicionalesDeResiduo.A,
                                                       ConfiguraciónDeVista.InstanciaÚnicaDeConfiguración.ColorDeFondoDeComponentesAdicionalesDeResiduo.R,
@@ -282,7 +282,7 @@ namespace BrivaTo.MAMBA.Spreadsheet.Recursos.Xaml
                 tamañoDeLaFuente = ConfiguraciónDeVista.InstanciaÚnicaDeConfiguración.TamañoDeFuente;
                 alturaDeFila = ConfiguraciónDeVista.InstanciaÚnicaDeConfiguración.AlturaDeFilas;
             }
-            else if (concepto.ConceptoHijo.Tipo is nameof(TipoDeConcepto.Herramienta))
+            else if (concepto.ConceptoHijo.Tipo is TiposDeConcepto.Herramientas)
             {
                 color = System.Drawing.Color.FromArgb(ConfiguraciónDeVista.InstanciaÚnicaDeConfiguración.ColorDeFondoDeHerramientas.A,
                                                       ConfiguraciónDeVista.InstanciaÚnicaDeConfiguración.ColorDeFondoDeHerramientas.R,
@@ -296,7 +296,7 @@ namespace BrivaTo.MAMBA.Spreadsheet.Recursos.Xaml
                 tamañoDeLaFuente = ConfiguraciónDeVista.InstanciaÚnicaDeConfiguración.TamañoDeFuente;
                 alturaDeFila = ConfiguraciónDeVista.InstanciaÚnicaDeConfiguración.AlturaDeFilas;
             }
-            else if (concepto.ConceptoHijo.Tipo is nameof(TipoDeConcepto.ManoDeObra))
+            else if (concepto.ConceptoHijo.Tipo is TiposDeConcepto.ManoDeObra)
             {
                 color = System.Drawing.Color.FromArgb(ConfiguraciónDeVista.InstanciaÚnicaDeConfiguración.ColorDeFondoDeManoDeObra.A,
                                                       ConfiguraciónDeVista.InstanciaÚnicaDeConfiguración.ColorDeFondoDeManoDeObra.R,
@@ -310,7 +310,7 @@ namespace BrivaTo.MAMBA.Spreadsheet.Recursos.Xaml
                 tamañoDeLaFuente = ConfiguraciónDeVista.InstanciaÚnicaDeConfiguración.TamañoDeFuente;
                 alturaDeFila = ConfiguraciónDeVista.InstanciaÚnicaDeConfiguración.AlturaDeFilas;
             }
-            else if (concepto.ConceptoHijo.Tipo is nameof(TipoDeConcepto.Maquinaria))
+            else if (concepto.ConceptoHijo.Tipo is TiposDeConcepto.Maquinaria)
             {
                 color = System.Drawing.Color.FromArgb(ConfiguraciónDeVista.InstanciaÚnicaDeConfiguración.ColorDeFondoDeMaquinaria.A,
                                                       ConfiguraciónDeVista.InstanciaÚnicaDeConfiguración.ColorDeFondoDeMaquinaria.R,
@@ -324,7 +324,7 @@ namespace BrivaTo.MAMBA.Spreadsheet.Recursos.Xaml
                 tamañoDeLaFuente = ConfiguraciónDeVista.InstanciaÚnicaDeConfiguración.TamañoDeFuente;
                 alturaDeFila = ConfiguraciónDeVista.InstanciaÚnicaDeConfiguración.AlturaDeFilas;
             }
-            else if (concepto.ConceptoHijo.Tipo is nameof(TipoDeConcepto.Material))
+            else if (concepto.ConceptoHijo.Tipo is TiposDeConcepto.Materiales)
             {
                 color = System.Drawing.Color.FromArgb(ConfiguraciónDeVista.InstanciaÚnicaDeConfiguración.ColorDeFondoDeMateriales.A,
                                                       ConfiguraciónDeVista.InstanciaÚnicaDeConfiguración.ColorDeFondoDeMateriales.R,
@@ -338,7 +338,7 @@ namespace BrivaTo.MAMBA.Spreadsheet.Recursos.Xaml
                 tamañoDeLaFuente = ConfiguraciónDeVista.InstanciaÚnicaDeConfiguración.TamañoDeFuente;
                 alturaDeFila = ConfiguraciónDeVista.InstanciaÚnicaDeConfiguración.AlturaDeFilas;
             }
-            else if (concepto.ConceptoHijo.Tipo is nameof(TipoDeConcepto.MedioAuxiliar))
+            else if (concepto.ConceptoHijo.Tipo is TiposDeConcepto.MediosAuxiliares)
             {
                 color = System.Drawing.Color.FromArgb(ConfiguraciónDeVista.InstanciaÚnicaDeConfiguración.ColorDeFondoDeMediosAuxiliares.A,
                                                       ConfiguraciónDeVista.InstanciaÚnicaDeConfiguración.ColorDeFondoDeMediosAuxiliares.R,
@@ -352,7 +352,7 @@ namespace BrivaTo.MAMBA.Spreadsheet.Recursos.Xaml
                 tamañoDeLaFuente = ConfiguraciónDeVista.InstanciaÚnicaDeConfiguración.TamañoDeFuente;
                 alturaDeFila = ConfiguraciónDeVista.InstanciaÚnicaDeConfiguración.AlturaDeFilas;
             }
-            else if (concepto.ConceptoHijo.Tipo is nameof(TipoDeConcepto.SinClasificar))
+            else if (concepto.ConceptoHijo.Tipo is TiposDeConcepto.SinClasificar)
             {
                 color = System.Drawing.Color.FromArgb(ConfiguraciónDeVista.InstanciaÚnicaDeConfiguración.ColorDeFondoDeConceptosSinClasificar.A,
                                                       ConfiguraciónDeVista.InstanciaÚnicaDeConfiguración.ColorDeFondoDeConceptosSinClasificar.R,
@@ -393,18 +393,18 @@ namespace BrivaTo.MAMBA.Spreadsheet.Recursos.Xaml
                 // Activamos el formato
                 referencia.NumberFormat = valor?.GetType() == typeof(DateTime) ? "dd/MM/yyyy HH:mm:ss"
                                                                                : valor?.GetType() == typeof(Int32) ? "#"
-                                                                                                                   : valor?.GetType() == typeof(Decimal) ? propiedad.Key.Equals(nameof(MAvm.Concepto.ImportePartida)) ||
-                                                                                                                                                           propiedad.Key.Equals(nameof(MAvm.Concepto.Precio)) ||
-                                                                                                                                                           propiedad.Key.Equals(nameof(MAvm.Concepto.ImportePartida)) ||
+                                                                                                                   : valor?.GetType() == typeof(Decimal) ? propiedad.Key.Equals(nameof(MAvm.Descomposición.Importe)) ||
+                                                                                                                                                           propiedad.Key.Equals(nameof(MAvm.Descomposición.Precio)) ||
+                                                                                                                                                           propiedad.Key.Equals(nameof(MAvm.Descomposición.Importe)) ||
                                                                                                                                                            propiedad.Key.Equals(nameof(MAvm.Descomposición.Rendimiento)) ||
-                                                                                                                                                           propiedad.Key.Equals(nameof(MAvm.IndicadoresDeAutomatización.Rendimiento))
+                                                                                                                                                           propiedad.Key.Equals(nameof(MAvm.Descomposición.Rendimiento))
                                                                                                                                                            ? String.Format("{0}.{1}\"€\"", new String('#', concepto.Documento.DatosGenerales.DecimalesDePrecios), new String('0', concepto.Documento.DatosGenerales.DecimalesDePrecios), concepto.Documento.DatosGenerales.Divisa)
                                                                                                                                                            : propiedad.Key.Equals(nameof(MAvm.Descomposición.PorcentajeCertificadoAOrigen)) ||
                                                                                                                                                              propiedad.Key.Equals(nameof(MAvm.Descomposición.PorcentajeCertificadoParcial)) ||
                                                                                                                                                              propiedad.Key.Contains(nameof(IndicadorDeAutomatizaciónDeDescomposición.CosteEnergético)) ||
                                                                                                                                                              propiedad.Key.Equals(nameof(MAvm.Descomposición.Emisiones)) ||
-                                                                                                                                                             propiedad.Key.Equals(nameof(MAvm.Descomposición.Masa)) ||
-                                                                                                                                                             propiedad.Key.Equals(nameof(MAvm.Descomposición.Volumen)) ||
+                                                                                                                                                             propiedad.Key.Equals(nameof(MAvm.Descomposición.MasaDeResiduo)) ||
+                                                                                                                                                             propiedad.Key.Equals(nameof(MAvm.Descomposición.VolumenDeResiduo)) ||
                                                                                                                                                              propiedad.Key.Equals(nameof(IndicadoresDeAutomatización.CosteEnergético)) ||
                                                                                                                                                              propiedad.Key.Equals(nameof(IndicadorDeAutomatizaciónDeDescomposición.Emisiones)) ||
                                                                                                                                                              propiedad.Key.Equals(nameof(IndicadorDeAutomatizaciónDeDescomposición.Masa)) ||
@@ -421,7 +421,7 @@ namespace BrivaTo.MAMBA.Spreadsheet.Recursos.Xaml
             var descomposicionesHijo = concepto.ConceptoHijo.Descomposición.Where(cualquierDescomposiciónAnidada => cualquierDescomposiciónAnidada.ConceptoHijo.EsCapítulo ||
                                                                                                                     cualquierDescomposiciónAnidada.ConceptoHijo.EsDescompuesto ||
                                                                                                                     (cualquierDescomposiciónAnidada.ConceptoHijo.EsSimple &&
-                                                                                                                     cualquierDescomposiciónAnidada.ConceptoHijo.Tipo == nameof(TipoDeConcepto.SinClasificar) &&
+                                                                                                                     cualquierDescomposiciónAnidada.ConceptoHijo.Tipo == TiposDeConcepto.SinClasificar &&
                                                                                                                      !concepto.ConceptoHijo.ConceptosPadre.Any(predicate: cualquierPadre => !cualquierPadre.EsCapítulo)) ||
                                                                                                                     (ConfiguraciónDeModelo.InstanciaÚnicaDeConfiguración.ExportarDescompuestosAExcel && cualquierDescomposiciónAnidada.ConceptoHijo.EsSimple &&
                                                                                                                      otrosTipos.Contains(cualquierDescomposiciónAnidada.ConceptoHijo.Tipo)));
@@ -507,7 +507,7 @@ namespace BrivaTo.MAMBA.Spreadsheet.Recursos.Xaml
                     tamañoDeLaFuente = ConfiguraciónDeVista.InstanciaÚnicaDeConfiguración.TamañoDeFuente;
                     alturaDeFila = ConfiguraciónDeVista.InstanciaÚnicaDeConfiguración.AlturaDeFilas;
                 }
-                else if (cualquierConcepto.Tipo is nameof(TipoDeConcepto.ClasificacionDeResiduos))
+                else if (cualquierConcepto.Tipo is TiposDeConcepto.ClasificaciónDeResiduo)
                 {
                     color = System.Drawing.Color.FromArgb(ConfiguraciónDeVista.InstanciaÚnicaDeConfiguración.ColorDeFondoDeClasificaciónDeResiduos.A,
                                                           ConfiguraciónDeVista.InstanciaÚnicaDeConfiguración.ColorDeFondoDeClasificaciónDeResiduos.R,
@@ -520,7 +520,7 @@ namespace BrivaTo.MAMBA.Spreadsheet.Recursos.Xaml
                     tamañoDeLaFuente = ConfiguraciónDeVista.InstanciaÚnicaDeConfiguración.TamañoDeFuente;
                     alturaDeFila = ConfiguraciónDeVista.InstanciaÚnicaDeConfiguración.AlturaDeFilas;
                 }
-                else if (cualquierConcepto.Tipo is nameof(TipoDeConcepto.ComponenteAdicionalResiduo))
+                else if (cualquierConcepto.Tipo is TiposDeConcepto.ComponentesAdicionalesDeResiduo)
                 {
                     color = System.Drawing.Color.FromArgb(ConfiguraciónDeVista.InstanciaÚnicaDeConfiguración.ColorDeFondoDeComponentesAdicionalesDeResiduo.A,
                                                           ConfiguraciónDeVista.InstanciaÚnicaDeConfiguración.ColorDeFondoDeComponentesAdicionalesDeResiduo.R,
@@ -534,7 +534,7 @@ namespace BrivaTo.MAMBA.Spreadsheet.Recursos.Xaml
                     tamañoDeLaFuente = ConfiguraciónDeVista.InstanciaÚnicaDeConfiguración.TamañoDeFuente;
                     alturaDeFila = ConfiguraciónDeVista.InstanciaÚnicaDeConfiguración.AlturaDeFilas;
                 }
-                else if (cualquierConcepto.Tipo is nameof(TipoDeConcepto.Herramienta))
+                else if (cualquierConcepto.Tipo is TiposDeConcepto.Herramientas)
                 {
                     color = System.Drawing.Color.FromArgb(ConfiguraciónDeVista.InstanciaÚnicaDeConfiguración.ColorDeFondoDeHerramientas.A,
                                                           ConfiguraciónDeVista.InstanciaÚnicaDeConfiguración.ColorDeFondoDeHerramientas.R,
@@ -548,7 +548,7 @@ namespace BrivaTo.MAMBA.Spreadsheet.Recursos.Xaml
                     tamañoDeLaFuente = ConfiguraciónDeVista.InstanciaÚnicaDeConfiguración.TamañoDeFuente;
                     alturaDeFila = ConfiguraciónDeVista.InstanciaÚnicaDeConfiguración.AlturaDeFilas;
                 }
-                else if (cualquierConcepto.Tipo is nameof(TipoDeConcepto.ManoDeObra))
+                else if (cualquierConcepto.Tipo is TiposDeConcepto.ManoDeObra)
                 {
                     color = System.Drawing.Color.FromArgb(ConfiguraciónDeVista.InstanciaÚnicaDeConfiguración.ColorDeFondoDeManoDeObra.A,
                                                           ConfiguraciónDeVista.InstanciaÚnicaDeConfiguración.ColorDeFondoDeManoDeObra.R,
@@ -562,7 +562,7 @@ namespace BrivaTo.MAMBA.Spreadsheet.Recursos.Xaml
                     tamañoDeLaFuente = ConfiguraciónDeVista.InstanciaÚnicaDeConfiguración.TamañoDeFuente;
                     alturaDeFila = ConfiguraciónDeVista.InstanciaÚnicaDeConfiguración.AlturaDeFilas;
                 }
-                else if (cualquierConcepto.Tipo is nameof(TipoDeConcepto.Maquinaria))
+                else if (cualquierConcepto.Tipo is TiposDeConcepto.Maquinaria)
                 {
                     color = System.Drawing.Color.FromArgb(ConfiguraciónDeVista.InstanciaÚnicaDeConfiguración.ColorDeFondoDeMaquinaria.A,
                                                           ConfiguraciónDeVista.InstanciaÚnicaDeConfiguración.ColorDeFondoDeMaquinaria.R,
@@ -576,7 +576,7 @@ namespace BrivaTo.MAMBA.Spreadsheet.Recursos.Xaml
                     tamañoDeLaFuente = ConfiguraciónDeVista.InstanciaÚnicaDeConfiguración.TamañoDeFuente;
                     alturaDeFila = ConfiguraciónDeVista.InstanciaÚnicaDeConfiguración.AlturaDeFilas;
                 }
-                else if (cualquierConcepto.Tipo is nameof(TipoDeConcepto.Material))
+                else if (cualquierConcepto.Tipo is TiposDeConcepto.Materiales)
                 {
                     color = System.Drawing.Color.FromArgb(ConfiguraciónDeVista.InstanciaÚnicaDeConfiguración.ColorDeFondoDeMateriales.A,
                                                           ConfiguraciónDeVista.InstanciaÚnicaDeConfiguración.ColorDeFondoDeMateriales.R,
@@ -590,7 +590,7 @@ namespace BrivaTo.MAMBA.Spreadsheet.Recursos.Xaml
                     tamañoDeLaFuente = ConfiguraciónDeVista.InstanciaÚnicaDeConfiguración.TamañoDeFuente;
                     alturaDeFila = ConfiguraciónDeVista.InstanciaÚnicaDeConfiguración.AlturaDeFilas;
                 }
-                else if (cualquierConcepto.Tipo is nameof(TipoDeConcepto.MedioAuxiliar))
+                else if (cualquierConcepto.Tipo is TiposDeConcepto.MediosAuxiliares)
                 {
                     color = System.Drawing.Color.FromArgb(ConfiguraciónDeVista.InstanciaÚnicaDeConfiguración.ColorDeFondoDeMediosAuxiliares.A,
                                                           ConfiguraciónDeVista.InstanciaÚnicaDeConfiguración.ColorDeFondoDeMediosAuxiliares.R,
@@ -604,7 +604,7 @@ namespace BrivaTo.MAMBA.Spreadsheet.Recursos.Xaml
                     tamañoDeLaFuente = ConfiguraciónDeVista.InstanciaÚnicaDeConfiguración.TamañoDeFuente;
                     alturaDeFila = ConfiguraciónDeVista.InstanciaÚnicaDeConfiguración.AlturaDeFilas;
                 }
-                else if (cualquierConcepto.Tipo is nameof(TipoDeConcepto.SinClasificar))
+                else if (cualquierConcepto.Tipo is TiposDeConcepto.SinClasificar)
                 {
                     color = System.Drawing.Color.FromArgb(ConfiguraciónDeVista.InstanciaÚnicaDeConfiguración.ColorDeFondoDeConceptosSinClasificar.A,
                                                           ConfiguraciónDeVista.InstanciaÚnicaDeConfiguración.ColorDeFondoDeConceptosSinClasificar.R,
@@ -641,7 +641,7 @@ namespace BrivaTo.MAMBA.Spreadsheet.Recursos.Xaml
                     // Activamos el formato
                     referencia.NumberFormat = valor?.GetType() == typeof(DateTime) ? "dd/MM/yyyy HH:mm:ss"
                                                                                    : valor?.GetType() == typeof(Int32) ? "#"
-                                                                                                                       : valor?.GetType() == typeof(Decimal) ? propiedad.Key.Equals(nameof(MAvm.Concepto.ImportePartida))
+                                                                                                                       : valor?.GetType() == typeof(Decimal) ? propiedad.Key.Equals(nameof(MAvm.Descomposición.Importe))
                                                                                                                                                              ? String.Format("{0}.{1}\"€\"", new String('#', cualquierConcepto.Documento.DatosGenerales.DecimalesDePrecios), new String('0', cualquierConcepto.Documento.DatosGenerales.DecimalesDePrecios), cualquierConcepto.Documento.DatosGenerales.Divisa)
                                                                                                                                                              : "0.00"
                                                                                                                          : null;
@@ -807,7 +807,7 @@ namespace BrivaTo.MAMBA.Spreadsheet.Recursos.Xaml
             if (seleccionDeMetadatoDeRuta is not null)
             {
                 Int32 fila = (controlExcel.ActiveGrid as SfCellGrid).SelectedRanges.ActiveRange.Top;
-                String códigoDocumentoEnFila = controlExcel.ActiveSheet[fila, _DiccionarioDeColumnasDePropiedades[nameof(MAvm.Concepto.Código)]].DisplayText;
+                String códigoDocumentoEnFila = controlExcel.ActiveSheet[fila, _DiccionarioDeColumnasDePropiedades[nameof(MAvm.Concepto.Códigos)]].DisplayText;
 
                 // When the row's code is already nested somewhere, it is detached from its old
                 // group and re-parented rather than duplicated.
@@ -825,8 +825,8 @@ namespace BrivaTo.MAMBA.Spreadsheet.Recursos.Xaml
                     // When the display value column is unmapped, the new entry gets an empty
                     // display value.
                     metadatoDentroDeElCapítuloRaíz = new MAvm.MetadatosDeRuta(ancestro: seleccionDeMetadatoDeRuta,
-                                                                              código: códigoDocumentoEnFila,
-                                                                              valorDeVisualización: _DiccionarioDeColumnasDePropiedades.TryGetValue(nameof(MAvm.Concepto.ValorDeVisualización), out var columna) ? controlExcel.ActiveSheet[fila, columna].DisplayText
+                                                                              códigoDeConcepto: códigoDocumentoEnFila,
+                                                                              resumenDeConcepto: _DiccionarioDeColumnasDePropiedades.TryGetValue(nameof(MAvm.Concepto.Resumen), out var columna) ? controlExcel.ActiveSheet[fila, columna].DisplayText
                                                                                                                                                                                                    : String.Empty);
                 }
 
@@ -925,11 +925,11 @@ namespace BrivaTo.MAMBA.Spreadsheet.Recursos.Xaml
 
                 // The quantity defaults to one, not zero, so an unmapped or unreadable quantity
                 // column still gives the item a quantity.
-                var cantidad = _DiccionarioDeColumnasDePropiedades.TryGetValue(nameof(MAvm.Descomposición.CantidadDescompuesto), out var númeroDeColumna8) && Decimal.TryParse(ParsearValorDeCelda(fila: fila, columna: númeroDeColumna8), out var referencia8) ? referencia8 : Decimal.One;
+                var cantidad = _DiccionarioDeColumnasDePropiedades.TryGetValue(nameof(MAvm.Descomposición.Rendimiento), out var númeroDeColumna8) && Decimal.TryParse(ParsearValorDeCelda(fila: fila, columna: númeroDeColumna8), out var referencia8) ? referencia8 : Decimal.One;
 
-                var importePartida = _DiccionarioDeColumnasDePropiedades.TryGetValue(nameof(MAvm.Concepto.ImportePartida), out var númeroDeColumna9) && Decimal.TryParse(ParsearValorDeCelda(fila: fila, columna: númeroDeColumna9), out var referencia9) ? referencia9 : Decimal.Zero;
+                var importePartida = _DiccionarioDeColumnasDePropiedades.TryGetValue(nameof(MAvm.Descomposición.Importe), out var númeroDeColumna9) && Decimal.TryParse(ParsearValorDeCelda(fila: fila, columna: númeroDeColumna9), out var referencia9) ? referencia9 : Decimal.Zero;
 
-                var masa = _DiccionarioDeColumnasDePropiedades.TryGetValue(nameof(MAvm.Descomposición.Masa), out var númeroDeColumna10) && Decimal.TryParse(ParsearValorDeCelda(fila, númeroDeColumna10), out var referencia10) ? referencia10 : Decimal.Zero;
+                var masa = _DiccionarioDeColumnasDePropiedades.TryGetValue(nameof(MAvm.Descomposición.MasaDeResiduo), out var númeroDeColumna10) && Decimal.TryParse(ParsearValorDeCelda(fila, númeroDeColumna10), out var referencia10) ? referencia10 : Decimal.Zero;
 
                 var masaLER = _DiccionarioDeColumnasDePropiedades.TryGetValue(nameof(MAvm.Concepto.MásInformaciónTécnica), out var númeroDeColumna11) && Decimal.TryParse(ParsearValorDeCelda(fila, númeroDeColumna11), out var referencia11) ? referencia11 : Decimal.Zero;
 
@@ -939,9 +939,9 @@ namespace BrivaTo.MAMBA.Spreadsheet.Recursos.Xaml
                 // Same scaling as the to-date percentage: 12.5 in the sheet becomes 0.125.
                 var porcentajeCertificadoParcial = _DiccionarioDeColumnasDePropiedades.TryGetValue(nameof(MAvm.Descomposición.PorcentajeCertificadoParcial), out var númeroDeColumna13) && Decimal.TryParse(ParsearValorDeCelda(fila, númeroDeColumna13), out var referencia13) ? referencia13 / 100 : Decimal.Zero;
 
-                var precio = _DiccionarioDeColumnasDePropiedades.TryGetValue(nameof(MAvm.Concepto.Precio), out var númeroDeColumna14) && Decimal.TryParse(ParsearValorDeCelda(fila: fila, columna: númeroDeColumna14), out var referencia14) ? referencia14 : Decimal.Zero;
+                var precio = _DiccionarioDeColumnasDePropiedades.TryGetValue(nameof(MAvm.Descomposición.Precio), out var númeroDeColumna14) && Decimal.TryParse(ParsearValorDeCelda(fila: fila, columna: númeroDeColumna14), out var referencia14) ? referencia14 : Decimal.Zero;
 
-                var factorDeCalidad = _DiccionarioDeColumnasDePropiedades.TryGetValue(nameof(MAvm.Descomposición.FactorDeCalidad), out var númeroDeColumna15) && Decimal.TryParse(ParsearValorDeCelda(fila, númeroDeColumna15), out var referencia15) ? referencia15 : Decimal.Zero;
+                var factorDeCalidad = _DiccionarioDeColumnasDePropiedades.TryGetValue(nameof(MAvm.Descomposición.FactorDeRendimiento), out var númeroDeColumna15) && Decimal.TryParse(ParsearValorDeCelda(fila, númeroDeColumna15), out var referencia15) ? referencia15 : Decimal.One;
 
                 var valorPorDefectoDeTipoDeResiduo = _DiccionarioDeColumnasDePropiedades.TryGetValue(nameof(MAvm.Concepto.ValorPorDefectoDeTipoDeResiduo), out var númeroDeColumna16) ? controlExcel.ActiveSheet[fila, númeroDeColumna16].DisplayText
                                                                                                                                                                            : String.Empty;
@@ -955,7 +955,7 @@ namespace BrivaTo.MAMBA.Spreadsheet.Recursos.Xaml
                 // The code read from the sheet goes through GenerarCódigoDeConcepto before it is
                 // used to build or look up the item. When the code column is unmapped, null is
                 // passed instead.
-                var código = documentoActivo.GenerarCódigoDeConcepto(valor: _DiccionarioDeColumnasDePropiedades.TryGetValue(nameof(MAvm.Concepto.Código), out var númeroDeColumna19) ? controlExcel.ActiveSheet[fila, númeroDeColumna19].DisplayText
+                var código = documentoActivo.GenerarCódigoDeConcepto(semilla: _DiccionarioDeColumnasDePropiedades.TryGetValue(nameof(MAvm.Concepto.Códigos), out var númeroDeColumna19) ? controlExcel.ActiveSheet[fila, númeroDeColumna19].DisplayText
                                                                                                                                                                                     : null);
 
                 var metrosCúbicosCompactados = _DiccionarioDeColumnasDePropiedades.TryGetValue(nameof(MAvm.Concepto.MetrosCubicosCompactado), out var númeroDeColumna20) && Decimal.TryParse(ParsearValorDeCelda(fila, númeroDeColumna20), out var referencia20) ? referencia20 : Decimal.Zero;
@@ -972,7 +972,7 @@ namespace BrivaTo.MAMBA.Spreadsheet.Recursos.Xaml
                                                        false,
                                                        String.Empty,
                                                        códigoAsociado,
-                                                       nameof(TipoDeConcepto.SinClasificar),
+                                                       TiposDeConcepto.SinClasificar,
                                                        String.Empty);
 
                 }
@@ -1007,20 +1007,20 @@ namespace BrivaTo.MAMBA.Spreadsheet.Recursos.Xaml
                         if (capítuloPadre is not null)
                         {
                             // Se ha encontrado un padre en base al código asociado lo añadimos a ese capítulo
-                            var nuevaDescomposición = new MAvm.Descomposición(antecesor: capítuloPadre, descendiente: conceptoCreado, cantidadDescompuesto: cantidad, ordinal: factorDeCalidad, fórmula: String.Empty, seleccionado: true);
+                            var nuevaDescomposición = new MAvm.Descomposición(conceptoPadre: capítuloPadre, conceptoHijo: conceptoCreado, factor: factorDeCalidad, rendimiento: cantidad, códigoDePorcentaje: String.Empty);
                             capítuloPadre.InsertarDescomposición(descomposición: nuevaDescomposición, posición: -1); // En este caso siempre se asume al final
                         }
                         else
                         {
                             // No se ha encontrado padre alguno en los conceptos importados por lo que lo añadimos al capítulo originario de importación
-                            var nuevaDescomposición = new MAvm.Descomposición(antecesor: capítuloRaíz, descendiente: conceptoCreado, cantidadDescompuesto: cantidad, ordinal: factorDeCalidad, fórmula: String.Empty, seleccionado: true);
+                            var nuevaDescomposición = new MAvm.Descomposición(conceptoPadre: capítuloRaíz, conceptoHijo: conceptoCreado, factor: factorDeCalidad, rendimiento: cantidad, códigoDePorcentaje: String.Empty);
                             capítuloRaíz.InsertarDescomposición(descomposición: nuevaDescomposición, posición: -1); // En este caso siempre se asume al final
                         }
                     }
                     else
                     {
                         // No se ha encontrado el metadato de código asociado por lo que no parece que se haya querido definir un padre para ese capítulo, por lo que lo asumimos en el capítulo originario de importación
-                        var nuevaDescomposición = new MAvm.Descomposición(antecesor: capítuloRaíz, descendiente: conceptoCreado, cantidadDescompuesto: cantidad, ordinal: factorDeCalidad, fórmula: String.Empty, seleccionado: true);
+                        var nuevaDescomposición = new MAvm.Descomposición(conceptoPadre: capítuloRaíz, conceptoHijo: conceptoCreado, factor: factorDeCalidad, rendimiento: cantidad, códigoDePorcentaje: String.Empty);
                         capítuloRaíz.InsertarDescomposición(descomposición: nuevaDescomposición, posición: -1); // En este caso siempre se asume al final
                     }
                 }
@@ -1046,12 +1046,12 @@ namespace BrivaTo.MAMBA.Spreadsheet.Recursos.Xaml
                     MAvm.Descomposición nuevaDescomposición;
                     if (capítuloAntecedente is not null)
                     {
-                        nuevaDescomposición = new MAvm.Descomposición(antecesor: capítuloAntecedente, descendiente: conceptoCreado, cantidadDescompuesto: cantidad, ordinal: factorDeCalidad, fórmula: String.Empty, seleccionado: false);
+                        nuevaDescomposición = new MAvm.Descomposición(conceptoPadre: capítuloAntecedente, conceptoHijo: conceptoCreado, factor: factorDeCalidad, rendimiento: cantidad, códigoDePorcentaje: String.Empty);
                         capítuloAntecedente.InsertarDescomposición(descomposición: nuevaDescomposición, posición: -1); // En este caso siempre se asume al final
                     }
                     else
                     {
-                        nuevaDescomposición = new MAvm.Descomposición(antecesor: capítuloRaíz, descendiente: conceptoCreado, cantidadDescompuesto: cantidad, ordinal: factorDeCalidad, fórmula: String.Empty, seleccionado: false);
+                        nuevaDescomposición = new MAvm.Descomposición(conceptoPadre: capítuloRaíz, conceptoHijo: conceptoCreado, factor: factorDeCalidad, rendimiento: cantidad, códigoDePorcentaje: String.Empty);
                         capítuloRaíz.InsertarDescomposición(descomposición: nuevaDescomposición, posición: -1); // En este caso siempre se asume al final
                     }
 
@@ -1204,7 +1204,7 @@ namespace BrivaTo.MAMBA.Spreadsheet.Recursos.Xaml
                 foreach (var elementoAInsertar in elementosAInsertar)
                 {
                     CargarDescomposición(concepto: elementoAInsertar, 
-                                         otrosTipos: new List<String> { nameof(TipoDeConcepto.ClasificacionDeResiduos), nameof(TipoDeConcepto.ComponenteAdicionalResiduo), nameof(TipoDeConcepto.Herramienta), nameof(TipoDeConcepto.ManoDeObra), nameof(TipoDeConcepto.Maquinaria), nameof(TipoDeConcepto.Material), nameof(TipoDeConcepto.MedioAuxiliar), nameof(TipoDeConcepto.SinClasificar) },
+                                         otrosTipos: new List<String> { TiposDeConcepto.ClasificaciónDeResiduo, TiposDeConcepto.ComponentesAdicionalesDeResiduo, TiposDeConcepto.Herramientas, TiposDeConcepto.ManoDeObra, TiposDeConcepto.Maquinaria, TiposDeConcepto.Materiales, TiposDeConcepto.MediosAuxiliares, TiposDeConcepto.SinClasificar },
                                          fila: ref fila);
                 }
 
@@ -1317,7 +1317,7 @@ namespace BrivaTo.MAMBA.Spreadsheet.Recursos.Xaml
 
                 filaActiva++;
                 // Exports starting from the first root decomposition.
-                CargarDescomposición(concepto: controlDeÁrbol.Documento.DescomposiciónRaiz.First(), otrosTipos: new List<String> { nameof(TipoDeConcepto.ClasificacionDeResiduos), nameof(TipoDeConcepto.ComponenteAdicionalResiduo), nameof(TipoDeConcepto.Herramienta), nameof(TipoDeConcepto.ManoDeObra), nameof(TipoDeConcepto.Maquinaria), nameof(TipoDeConcepto.Material), nameof(TipoDeConcepto.MedioAuxiliar), nameof(TipoDeConcepto.SinClasificar) }, fila: ref filaActiva);
+                CargarDescomposición(concepto: controlDeÁrbol.Documento.DescomposiciónRaiz.First(), otrosTipos: new List<String> { TiposDeConcepto.ClasificaciónDeResiduo, TiposDeConcepto.ComponentesAdicionalesDeResiduo, TiposDeConcepto.Herramientas, TiposDeConcepto.ManoDeObra, TiposDeConcepto.Maquinaria, TiposDeConcepto.Materiales, TiposDeConcepto.MediosAuxiliares, TiposDeConcepto.SinClasificar }, fila: ref filaActiva);
 
                 AutoajustarAnchoDeColumnas();
 
@@ -1467,7 +1467,7 @@ namespace BrivaTo.MAMBA.Spreadsheet.Recursos.Xaml
                     // Activamos el formato
                     contenidoDeLaCelda.NumberFormat = valor?.GetType() == typeof(DateTime) ? "dd/MM/yyyy HH:mm:ss"
                                                                                            : valor?.GetType() == typeof(Int32) ? "#"
-                                                                                                                               : valor?.GetType() == typeof(Decimal) ? propiedad.Key.Equals(nameof(MAvm.Concepto.ImportePartida))
+                                                                                                                               : valor?.GetType() == typeof(Decimal) ? propiedad.Key.Equals(nameof(MAvm.Descomposición.Importe))
                                                                                                                                                                      ? String.Format("{0}.{1}\"€\"", new String('#', medición.Documento.DatosGenerales.DecimalesDePrecios), new String('0', medición.Documento.DatosGenerales.DecimalesDePrecios), medición.Documento.DatosGenerales.Divisa)
                                                                                                                                                                      : "0.00"
                                                                                                                                  : null;

@@ -365,7 +365,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                                                                                                       secciónDePliegoAEliminar.Count() > 1 ? Resources.MAMBAlibrary_General_Concepto_Varias : string.Empty, 
                                                                                                       secciónDePliegoAEliminar.Count(),
                                                                                                       secciónDePliegoAEliminar.Count() > 1 ? Resources.MAMBAlibrary_General_Concepto_Secciones : Resources.MAMBAlibrary_General_Concepto_Sección, 
-                                                                                                      ValorDeCódigoAsociadoARótuloSeleccionado), EsCapítulo ? Documento.ReglasPredeterminadasDeCreaciónDeConceptos.PrefijoParaConseptosAgrupadores : Documento.ReglasPredeterminadasDeCreaciónDeConceptos.PrefijoParaConseptosSimples);
+                                                                                                      ValorDeCódigoAsociadoARótuloSeleccionado), EsCapítulo ? "ModificarCapítulo" : "ModificarUD");
                 var haHabidoCambios = false;
 
                 // Removal runs from last to first; sections not held by the item are ignored, and
@@ -391,7 +391,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
         /// </summary>
         public void VaciarSeccionesDePliego(SynchronizationContext contextoDeLaIU)
         {
-            var tieneQueFinalizarseElLote = Documento.DeshacerRehacer.ComenzarLote(string.Format(Resources.MAMBAlibrary_Mementor_Concepto_SeccionesDePliegoVaciadas, ValorDeCódigoAsociadoARótuloSeleccionado), Documento.ReglasPredeterminadasDeCreaciónDeConceptos.PrefijoParaConseptosAgrupadores);
+            var tieneQueFinalizarseElLote = Documento.DeshacerRehacer.ComenzarLote(string.Format(Resources.MAMBAlibrary_Mementor_Concepto_SeccionesDePliegoVaciadas, ValorDeCódigoAsociadoARótuloSeleccionado), "ModificarCapítulo");
 
             // Walking backwards keeps the indices of sections not yet removed valid as the list
             // shrinks.

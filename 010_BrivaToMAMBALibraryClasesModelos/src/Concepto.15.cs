@@ -61,7 +61,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                     var descomposiciónInicial = cpt?.Descomposición.FirstOrDefault(x => x.ConceptoHijo == this) ?? this.Documento.DescomposiciónRaiz.First();
                     var hs = new HashSet<Descomposición>();
                     descomposiciónInicial.ObtenerDescomposicionesAnidadasRecursivamente(ref hs, true, true);
-                    var ta = new TareaAsíncrona(this.Documento, TipoDeTareaAsíncrona.RecodificaciónDeConcepto, string.Format(Resources.MAMBAlibrary_Tareas_Concepto_RecodificaciónDeConcepto, this.ValorDeCódigoAsociadoARótuloSeleccionado, (rótuloACodificar?.Valor ?? this.Documento.RótuloDeCódigosSeleccionado?.Valor ?? Resources.MAMBAlibrary_General_Concepto_SinRótulo.ToLower()), códigoAAsignar), false, hs.Count);
+                    var ta = new TareaAsíncrona(this.Documento, TipoDeTareaAsíncrona.Códigos, string.Format(Resources.MAMBAlibrary_Tareas_Concepto_RecodificaciónDeConcepto, this.ValorDeCódigoAsociadoARótuloSeleccionado, (rótuloACodificar?.Valor ?? this.Documento.RótuloDeCódigosSeleccionado?.Valor ?? Resources.MAMBAlibrary_General_Concepto_SinRótulo.ToLower()), códigoAAsignar), false, hs.Count);
                     // The task is created but not started here. Running it is left to the progress
                     // registry it is handed to.
                     ta.Tarea = new Task(() =>
@@ -105,11 +105,11 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                                     // nested task of its own.
                                     desc.ConceptoPadre.RecodificarConcepto(this.Documento.DatosGenerales.RótulosDeCódigos.FirstOrDefault(x => x.Valor == rplt), this.ValorDeCódigoAsociadoARótuloSeleccionado);
                                 }
-                                else InformaciónDeProgreso.InstanciaÚnicaDeInformaciónDeProgreso.AvanzarUnaIteración(ta.TemporizadorRemanente.Elapsed);
+                                else ta.IncrementarIteraciónActual();
                             }
                             else
                             {
-                                InformaciónDeProgreso.InstanciaÚnicaDeInformaciónDeProgreso.AvanzarUnaIteración(ta.TemporizadorRemanente.Elapsed);
+                                ta.IncrementarIteraciónActual();
                             }
                         }
                     });

@@ -213,7 +213,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
         /// líneas paramétricas; se llama al crear el concepto y tras deserializarlo.
         /// </summary>
         [OnDeserialized]
-        private void PropiedadDescriptorMatricial(StreamingContext contexto)
+        internal void PropiedadDescriptorMatricial(StreamingContext contexto)
         {
             Claves.CollectionChanged += Claves_CollectionChanged;
             Descomposición.CollectionChanged += Descomposición_CollectionChanged;

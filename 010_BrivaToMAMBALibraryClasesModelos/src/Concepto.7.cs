@@ -23,11 +23,11 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
 
         /// <summary>
         /// Builds one technical-data record: "{code|IT\value|IT\value|...}]". Returns empty when
-        /// there are no technical-data pairs or the version is older than Promocionada_210.
+        /// there are no technical-data pairs or the version is older than FIEBDC3_2002.
         /// </summary>
         private string DatosGeneralesTécnicosParaExportar(Constantes.Versión pVersión, bool imprimirCampoTipoDeCapítulo = false)
         {
-            if (ParesDeDatosDeInformaciónTécnica.Any() && pVersión >= Constantes.Versión.Promocionada_210)
+            if (ParesDeDatosDeInformaciónTécnica.Any() && pVersión >= Constantes.Versión.FIEBDC3_2002)
             {
                 StringBuilder sb = new StringBuilder();
                 sb.Append("{");
@@ -81,7 +81,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
         /// </summary>
         private string DescomposicionesParaExportar(Constantes.Versión pVersión, bool imprimirCampoTipoDeCapítulo = false)
         {
-            if (Documento != null && pVersión >= Constantes.Versión.Promocionada_201)
+            if (Documento != null && pVersión >= Constantes.Versión.FIEBDC3_95)
             {
                 StringBuilder sb = new StringBuilder();
                 sb.Append("{");
@@ -345,7 +345,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
 
         /// <summary>
         /// Writes "{code|type\name##description\...\\folder}". The folder comes from the first
-        /// attachment of type Original.
+        /// attachment.
         /// </summary>
         private string DocumentosAdjuntosParaExportar(Constantes.Versión pVersión, bool imprimirCampoTipoDeCapítulo = false)
         {
@@ -382,7 +382,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
 
                 sb.Append("\\");
 
-                Uri url = DocumentosAdjuntos.FirstOrDefault(_ => _.Tipo == TipoDocumentoAdjunto.Original)?.Url;
+                Uri url = DocumentosAdjuntos.FirstOrDefault()?.Url;
                 if (url != null)
                 {
                     sb.Append(string.Join(@"\", Documento.DatosGenerales.UrlBase.MakeRelativeUri(url).ToString().Split('/').Reverse().Skip(1).Reverse()));

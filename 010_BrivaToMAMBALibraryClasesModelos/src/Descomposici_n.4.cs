@@ -187,9 +187,9 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                 this.ConceptoHijo.NotificarAVistaCambioEnLaPropiedad(new string[] { "bPrecioUnitario", "Importe" });
                 // Only the labels currently visible for each data type are notified, to limit view
                 // refreshes.
-                PreciosPorRótulo.NotificarCambios(PreciosPorRótulo.Keys.Intersect(Documento.ObtenerRótulosVisibles(TipoDeDatoILíneaParamétrica.PrecioUnitario)).ToArray());
-                ImportesPorRótulo.NotificarCambios(ImportesPorRótulo.Keys.Intersect(Documento.ObtenerRótulosVisibles(TipoDeDatoILíneaParamétrica.Importe)).ToArray());
-                VariacionesDePrecioPorRótulo.NotificarCambios(VariacionesDePrecioPorRótulo.Keys.Intersect(Documento.ObtenerRótulosVisibles(TipoDeDatoILíneaParamétrica.VariaciónDePrecio)).ToArray());
+                PreciosPorRótulo.NotificarCambios(PreciosPorRótulo.Keys.Intersect(Documento.ObtenerRótulosVisibles(TipoDeClaveDeInformación.ImporteDeMedición)).ToArray());
+                ImportesPorRótulo.NotificarCambios(ImportesPorRótulo.Keys.Intersect(Documento.ObtenerRótulosVisibles(TipoDeClaveDeInformación.ImporteDeMedición)).ToArray());
+                VariacionesDePrecioPorRótulo.NotificarCambios(VariacionesDePrecioPorRótulo.Keys.Intersect(Documento.ObtenerRótulosVisibles(TipoDeClaveDeInformación.PrecioDeVariación)).ToArray());
             }
             if (ITsRótulos)
             {
@@ -459,7 +459,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                             // decomposed-child branch.
                             if (contador >= ConfiguraciónDeModelo.InstanciaÚnicaDeConfiguración.NúmeroMáximoDeIteracionesEnOperacionesDeAjusteDePrecios)
                             {
-                                InformaciónDeProgreso.InstanciaÚnicaDeInformaciónDeProgreso.NotificarAlUsuario($"{ConceptoHijo.ValorDeCódigoAsociadoARótuloSeleccionado} → {precioSolicitado.ToString("N" + (Documento.DatosGenerales.DecimalesDePrecios < 0 ? 9 : Documento.DatosGenerales.DecimalesDePrecios))} {(Documento.DatosGenerales.Divisa)} {Resources.MAMBAlibrary_Tareas_Descomposición_AjusteNoRealizado}", TipoDeAlertaAUsuario.InformaciónEmergente, null, "warning", 10);
+                                InformaciónDeProgreso.InstanciaÚnicaDeInformaciónDeProgreso.PublicarMensajeEnBarraDeEstado($"{ConceptoHijo.ValorDeCódigoAsociadoARótuloSeleccionado} → {precioSolicitado.ToString("N" + (Documento.DatosGenerales.DecimalesDePrecios < 0 ? 9 : Documento.DatosGenerales.DecimalesDePrecios))} {(Documento.DatosGenerales.Divisa)} {Resources.MAMBAlibrary_Tareas_Descomposición_AjusteNoRealizado}", 10000);
                             }
                         }
                     }
@@ -594,7 +594,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
             {
                 // The new measurement has a fresh GUID, quantity 1, three empty dimension slots
                 // and no BIM elements.
-                Medición Medición = new(this, TipoDeMedición.LíneaNormal, string.Empty, string.Empty, string.Empty, string.Empty, Guid.NewGuid().ToString(), 1, Magnitud, new ColecciónObservableConcurrente<decimal?>() { null, null, null }, null, string.Empty, string.Empty, string.Empty, string.Empty, new ColecciónObservableConcurrente<ElementoBim>());
+                Medición Medición = new(this, TipoDeMedición.LíneaNormal, string.Empty, string.Empty, string.Empty, string.Empty, Guid.NewGuid().ToString(), 1, Magnitud, new ColecciónObservableConcurrente<decimal?>() { null, null, null }, null, string.Empty, string.Empty, string.Empty, string.Empty, new ColecciónObservableConcurrente<ElementoBim>(), null, true);
                 MedicionesManuales.Add(Medición);
                 // The undo entry is registered after the item has been added.
                 Documento.DeshacerRehacer.AñadirElemento(MedicionesManuales, Medición, string.Format(Resources.MAMBAlibrary_Mementor_Descomposición_MediciónManualAñadida, ConceptoHijo.ValorDeCódigoAsociadoARótuloSeleccionado), "Medición (Manual)");

@@ -50,10 +50,10 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                         {
                             // The counter advances for every measurement considered. Matching
                             // measurements without dimensions leave it unchanged.
-                            if (identificadoresDeElementosBim.Contains(medición.ElementoBimAsociado.IdentificadorUnicoDesdeModelo))
-                                tareaAsíncrona.ProgresoActual = medición.CertificarSiHubierenDimensiones(certificaciónAsociada, porcentaje) ? tareaAsíncrona.ProgresoActual + 1 : tareaAsíncrona.ProgresoActual;
+                            if (medición.IdentificadoresDeElementosBim.Any(identificadoresDeElementosBim.Contains))
+                                tareaAsíncrona.IteraciónActual = medición.CertificarSiHubierenDimensiones(certificaciónAsociada, porcentaje) ? tareaAsíncrona.IteraciónActual + 1 : tareaAsíncrona.IteraciónActual;
                             else
-                                tareaAsíncrona.ProgresoActual += 1;
+                                tareaAsíncrona.IteraciónActual += 1;
                         }
                 else if (identificadoresDeElementosBim.Contains(Documento.IncluirModeloBimEnCertificaciones ? string.Format("{0}__{1}", Descomposiciones.First().ConceptoHijo.ModeloBim.Nombre, Descomposiciones.First().ConceptoHijo.ModeloBim.Código) : Descomposiciones.First().Concepto.ModeloBim.Código))
                 {
@@ -72,7 +72,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                     valorCertificado.NotificarAVistaCambioEnLaPropiedadYRecalcularSiEsNecesario("FactorSinK");
                 }
 
-                tareaAsíncrona.DefinirComoFinalizada();
+                tareaAsíncrona.Dispose();
             });
             InformaciónDeProgreso.InstanciaÚnicaDeInformaciónDeProgreso.AñadirTareaAsíncrona(tareaAsíncrona);
             return tareaAsíncrona;
@@ -398,9 +398,8 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
         public System.ComponentModel.PropertyDescriptorCollection GetProperties()
         {
             // The static descriptors are followed by one read-only descriptor per technical
-            // information key. Each is shown under the technical information category and
-            // formatted with the magnitude template.
-            var oDescriptor = _descriptoresPersonalizados.Concat(InformacionesTécnicas.Select(e => new DescriptorDePropiedadPersonalizado(e.Key, e.Key.GetType(), typeof(Descomposición), this, e.Key, new Attribute[] { new CategoryAttribute("MAMBAlibrary_Atributos_Descomposición_CategoryInformacionesTécnicas"), new NombreAMostrarAttribute(e.Key), new DescriptionAttribute(string.Format(Resources.MAMBAlibrary_Atributos_Descomposición_InformaciónTécnica, e.Key.Trim())), new ReadOnlyAttribute(true), new DisplayFormatAttribute() { DataFormatString = ConfiguraciónDeModelo.InstanciaÚnicaDeConfiguración.PlantillaTextual + ConfiguraciónDeModelo.InstanciaÚnicaDeConfiguración.CadenaDeFormatoParaMagnitudes, ApplyFormatInEditMode = true }, new MAMBAlibrary_Atributos_Extensiones_ClaveDeConfiguracionVisualizacionPropiedadesBim(e.Key) }))).ToArray();
+            // information key. Each is shown under the technical information category.
+            var oDescriptor = _descriptoresPersonalizados.Concat(InformacionesTécnicas.Select(e => new DescriptorDePropiedadPersonalizado(this, e.Key, e.Key, string.Format(Resources.MAMBAlibrary_Atributos_Descomposición_InformaciónTécnica, e.Key.Trim()), "MAMBAlibrary_Atributos_Descomposición_CategoryInformacionesTécnicas", true, false, int.MaxValue, e.Key.GetType(), false, null, e.Value as ValorDinámico))).ToArray();
 
             return new PropertyDescriptorCollection(oDescriptor);
         }

@@ -307,7 +307,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                     DeshacerRehacer.EliminarElemento(descomposición.ConceptoHijo.Descomposición, descomposición.ConceptoHijo.Descomposición[m], string.Format(Resources.MAMBAlibrary_Mementor_Documento_DescomposicionesLimpiadas, descomposición.ConceptoHijo.ValorDeCódigoAsociadoARótuloSeleccionado));
                     descomposición.ConceptoHijo.Descomposición.RemoveAt(m);
                 } else if (descomposición.ConceptoHijo.Descomposición[m].ConceptoHijo.Descomposición.Any()) {
-                    if (!descomposición.ConceptoHijo.Descomposición[m].ConceptoHijo.Códigos.Any(c => c.EtiquetaCódigoSeleccionado == Resources.MAMBAlibrary_Conceptos_EtiquetasDeCódigoBrivaTo_NotasDeDescomposición)) {
+                    if (!descomposición.ConceptoHijo.Descomposición[m].ConceptoHijo.Códigos.Any(c => c.RótuloDeCódigo?.Valor == Resources.MAMBAlibrary_Conceptos_EtiquetasDeCódigoBrivaTo_NotasDeDescomposición)) {
                         LimpiarDescomposiciones(descomposición.ConceptoHijo.Descomposición[m], descomposiciónDeReferencia);
                     }
                 }

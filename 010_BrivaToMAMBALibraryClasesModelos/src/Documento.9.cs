@@ -176,7 +176,7 @@ public sealed partial class Documento
             {
                 var documentoTemporal = new Documento(string.Empty, true);
                 var ascendientesDelConceptoParaAgregar = new List<Descomposición>();
-                descomposiciónColocadaEnPortapapeles.ObtenerAscendientesRecursivamente(ref ascendientesDelConceptoParaAgregar);
+                descomposiciónColocadaEnPortapapeles.AñadirDescomposiciónSuperiorRecursivamente(ref ascendientesDelConceptoParaAgregar);
                 ascendientesDelConceptoParaAgregar.Reverse();
 
                 var conceptoActual = documentoTemporal.DescomposiciónRaiz.FirstOrDefault().ConceptoHijo;

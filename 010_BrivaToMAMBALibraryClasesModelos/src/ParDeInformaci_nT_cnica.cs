@@ -68,7 +68,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                 {
                     // The description reads the outgoing code from the field before it is
                     // overwritten, so this must run before the assignment.
-                    Concepto.Documento.DeshacerRehacer.PropiedadModificada(this, () => InformaciónTécnica, string.Format(Resources.MAMBAlibrary_Mementor_ParDeInformaciónTécnica_InformaciónTécnicaCambiada, informaciónTécnica.CódigoIT, Concepto.ValorDeCódigoAsociadoARótuloSeleccionado, value.CódigoIT), Concepto.EsCapítulo ? Constantes.Constantes.EMementorTipoMemento_Concepto_Replantear : Constantes.Constantes.EMementorTipoMemento_Concepto);
+                    Concepto.Documento.DeshacerRehacer.PropiedadModificada(this, () => InformaciónTécnica, string.Format(Resources.MAMBAlibrary_Mementor_ParDeInformaciónTécnica_InformaciónTécnicaCambiada, informaciónTécnica.CódigoIT, Concepto.ValorDeCódigoAsociadoARótuloSeleccionado, value.CódigoIT), Concepto.EsCapítulo ? "ModificarCapítulo" : "ModificarUD");
 
                     informaciónTécnica = value;
                     Concepto.Documento.SeHaModificado = true;
@@ -102,9 +102,9 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                 if (value != null && (!Equals(valor, value) || valor?.ToString() != value.ToString()) && Concepto.Desbloqueado && (!InformaciónTécnica.CalcularRecursivamente || value.ToString().EsNúmero(out decimal? _)))
                 {
                     // The undo entry is recorded before the field is assigned, so it captures the
-                    // previous value. Chapters use the re-planning memento kind instead of the
-                    // plain concept kind.
-                    Concepto.Documento.DeshacerRehacer.PropiedadModificada(this, () => Valor, string.Format(Resources.MAMBAlibrary_Mementor_ParDeInformaciónTécnica_ValorCambiado, informaciónTécnica.CódigoIT, Concepto.ValorDeCódigoAsociadoARótuloSeleccionado), Concepto.EsCapítulo ? Constantes.Constantes.EMementorTipoMemento_Concepto_Replantear : Constantes.Constantes.EMementorTipoMemento_Concepto);
+                    // previous value. Chapters get the chapter icon instead of the unit-of-work
+                    // icon.
+                    Concepto.Documento.DeshacerRehacer.PropiedadModificada(this, () => Valor, string.Format(Resources.MAMBAlibrary_Mementor_ParDeInformaciónTécnica_ValorCambiado, informaciónTécnica.CódigoIT, Concepto.ValorDeCódigoAsociadoARótuloSeleccionado), Concepto.EsCapítulo ? "ModificarCapítulo" : "ModificarUD");
 
                     valor = value;
                     Concepto.Documento.SeHaModificado = true;

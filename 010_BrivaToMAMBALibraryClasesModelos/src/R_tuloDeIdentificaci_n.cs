@@ -51,6 +51,13 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
         public string Guid { get; private set; }
 
         /// <summary>
+        /// Rótulos de códigos en los que se puede usar este rótulo de identificación.
+        /// </summary>
+        [JsonProperty("Códigos")]
+        [Browsable(false)]
+        public System.Collections.Generic.List<RótuloDeCódigo> Códigos { get; private set; } = new System.Collections.Generic.List<RótuloDeCódigo>();
+
+        /// <summary>
         /// Obtiene o establece el valor del rótulo de identificación.
         /// </summary>
         [JsonIgnore]

@@ -114,7 +114,7 @@ namespace BrivaTo.MAMBA.Desktop.Clases.Vistas
                 await ConfiguraciónDeModelo.InstanciaÚnicaDeConfiguración.ConexiónMamba.RegenerarToken(() => ConfiguraciónDeModelo.InstanciaÚnicaDeConfiguración.NotificarAVistaCambioEnLaPropiedad(
                     nameof(ConfiguraciónDeModelo.EsAdministradorDeLicencia),
                     nameof(ConfiguraciónDeModelo.ColecciónDePuestos),
-                    nameof(ConfiguraciónDeModelo.NombreDePuesto)
+                    nameof(ConfiguraciónDeModelo.IdentificadorPuesto)
                     ));
 
                 if (ConfiguraciónDeModelo.InstanciaÚnicaDeConfiguración.ConfiguraciónExterna.Versión.Major > miDataContext.VersiónDeLaAplicación.Major || (ConfiguraciónDeModelo.InstanciaÚnicaDeConfiguración.ConfiguraciónExterna.Versión.Major == miDataContext.VersiónDeLaAplicación.Major && ConfiguraciónDeModelo.InstanciaÚnicaDeConfiguración.ConfiguraciónExterna.Versión.Minor > miDataContext.VersiónDeLaAplicación.Minor || (ConfiguraciónDeModelo.InstanciaÚnicaDeConfiguración.ConexiónMamba.TokenLicenciaMAMBA != null && ConfiguraciónDeModelo.InstanciaÚnicaDeConfiguración.ConexiónMamba.TokenLicenciaMAMBA.TipoDeLicencia == TipoDeLicencia.MAMBArevit && ConfiguraciónDeModelo.InstanciaÚnicaDeConfiguración.ConfiguraciónExterna.Versión.Major == miDataContext.VersiónDeLaAplicación.Major && ConfiguraciónDeModelo.InstanciaÚnicaDeConfiguración.ConfiguraciónExterna.Versión.Minor == miDataContext.VersiónDeLaAplicación.Minor && ConfiguraciónDeModelo.InstanciaÚnicaDeConfiguración.ConfiguraciónExterna.Versión.Build > miDataContext.VersiónDeLaAplicación.Build)))

@@ -1,5 +1,6 @@
 using BrivaTo.MAMBA.Desktop.Clases.VistasModelo;
 using BrivaTo.MAMBA.Interfaces;
+using BrivaTo.MAMBA.Interfaces.Clases.Modelos.Constantes;
 using BrivaTo.MAMBA.Library.Clases.Modelos;
 using BrivaTo.MAMBA.Shared.Clases.Modelos;
 using BrivaTo.MAMBA.Utilities.Clases.Modelos.Eventos;

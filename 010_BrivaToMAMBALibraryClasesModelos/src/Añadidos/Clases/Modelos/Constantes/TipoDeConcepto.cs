@@ -18,5 +18,13 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos.Constantes
         public const string EquipoAuxiliar = TiposDeConcepto.Herramientas;
         /// <summary>Medios auxiliares.</summary>
         public const string OtrosMedios = TiposDeConcepto.MediosAuxiliares;
+        /// <summary>Unidad de obra sin descomposición: FIEBDC-3 no le da código propio, es un concepto sin clasificar.</summary>
+        public const string UnidadDeObraSimple = TiposDeConcepto.SinClasificar;
+        /// <summary>Unidad de obra descompuesta: concepto sin clasificar.</summary>
+        public const string UnidadDeObraCompuesta = TiposDeConcepto.SinClasificar;
+        /// <summary>Cuadrícula de unidades de obra: sin código propio en FIEBDC-3, concepto sin clasificar.</summary>
+        public const string Cuadricula = TiposDeConcepto.SinClasificar;
+        /// <summary>Concepto simple que se mide por unidades (partida sin descomponer): concepto sin clasificar.</summary>
+        public const string Unitario = TiposDeConcepto.SinClasificar;
     }
 }
