@@ -2,6 +2,7 @@ using BrivaTo.MAMBA.Collections.Clases.Modelos;
 using BrivaTo.MAMBA.Library.Clases.Modelos.Ayudantes;
 using BrivaTo.MAMBA.Library.Clases.Modelos.Constantes;
 using BrivaTo.MAMBA.Library.Interfaces;
+using BrivaTo.MAMBA.Memento.Clases.Modelos;
 using BrivaTo.MAMBA.Utilities.Clases.Modelos.Atributos;
 using BrivaTo.MAMBA.Utilities.Clases.Modelos.Ayudantes;
 using BrivaTo.MAMBA.Utilities.Clases.Modelos.Base;
@@ -38,31 +39,32 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
             {
                 foreach (RótuloDeIdentificación Rótulo in e.NewItems)
                 {
-                    PreciosPorRótulo.Add(Rótulo.Guid, new ValorDinámico(() =>
+                    ValorDinámico PrecioDelRótulo = null;
+                    PreciosPorRótulo.Add(Rótulo.Guid, PrecioDelRótulo = new ValorDinámico(() =>
                     {
                         // Precio × FactorDeRendimiento is written into PorDefecto only for labels
                         // that exist in the child's production prices. For any other label, the
                         // stored value is returned unchanged.
                         if (conceptoHijo.PreciosProducción.ContainsKey(Rótulo.Guid))
-                            return PreciosPorRótulo[Rótulo.Guid].PorDefecto = Precio * FactorDeRendimiento;
+                            return PrecioDelRótulo.PorDefecto = Precio * FactorDeRendimiento;
                         else
-                            return PreciosPorRótulo[Rótulo.Guid].PorDefecto;
+                            return PrecioDelRótulo.PorDefecto;
                     }, Precio =>
                     {
                         // The setter undoes the factor for production-price labels. For example,
                         // 12 with a factor of 1.2 stores 10. A FactorDeRendimiento of 0 would make
                         // this division throw.
                         if (conceptoHijo?.PreciosProducción.ContainsKey(Rótulo.Guid) == true)
-                            PreciosPorRótulo[Rótulo.Guid].PorDefecto = (decimal)Precio / FactorDeRendimiento;
+                            PrecioDelRótulo.PorDefecto = (decimal)Precio / FactorDeRendimiento;
                         else
-                            PreciosPorRótulo[Rótulo.Guid].PorDefecto = (decimal)Precio;
+                            PrecioDelRótulo.PorDefecto = (decimal)Precio;
                     })); ;
                     // The amount is the label's stored price times Rendimiento, or 0 once the
                     // label's price entry has been removed.
                     ImportesPorRótulo.Add(Rótulo.Guid, new ValorDinámico(() =>
                       {
                           if (PreciosPorRótulo.ContainsKey(Rótulo.Guid))
-                              return PreciosPorRótulo[Rótulo.Guid].PorDefecto * Rendimiento;
+                              return PrecioDelRótulo.PorDefecto * Rendimiento;
                           else return 0;
                       }, null));
                     // The price variation is the production variation times FactorDeResiduo. A
@@ -113,18 +115,19 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                         // The value shown is the stored factor × the child's numeric technical
                         // value × Rendimiento. A value that cannot be parsed counts as 0. If the
                         // child lacks the code, the stored value is shown as is.
-                        InformacionesTécnicas.Add(item.CódigoIT, new ValorDinámico(
-                            () => conceptoHijo.InformacionesTécnicas.TryGetValue(item.CódigoIT, out object Valor) ? InformacionesTécnicas[item.CódigoIT].PorDefecto *
-                                                                                                                      (double.TryParse(Valor?.ToString(), out double Multiplicador) ? Multiplicador : 0) * Rendimiento : InformacionesTécnicas[item.CódigoIT].PorDefecto,
+                        ValorDinámico ValorDeIT = null;
+                        InformacionesTécnicas.Add(item.CódigoIT, ValorDeIT = new ValorDinámico(
+                            () => conceptoHijo.InformacionesTécnicas.TryGetValue(item.CódigoIT, out object Valor) ? ValorDeIT.PorDefecto *
+                                                                                                                      (double.TryParse(Valor?.ToString(), out double Multiplicador) ? Multiplicador : 0) * Rendimiento : ValorDeIT.PorDefecto,
                             Valor =>
                             {
                                 // The setter inverts the getter. For example, a shown 30 with a
                                 // child value of 5 and a Rendimiento of 2 stores 3. If either
                                 // value is zero or does not parse, the value is stored raw.
                                 if (conceptoHijo.InformacionesTécnicas.TryGetValue(item.CódigoIT, out object VAntiguo) && double.TryParse(VAntiguo?.ToString(), out double Multiplicador) && double.TryParse(Valor?.ToString(), out double Multiplicador1) && Multiplicador != 0 && Rendimiento != 0)
-                                    InformacionesTécnicas[item.CódigoIT].PorDefecto = Multiplicador1 / (Multiplicador * (double)Rendimiento);
+                                    ValorDeIT.PorDefecto = Multiplicador1 / (Multiplicador * (double)Rendimiento);
                                 else
-                                    InformacionesTécnicas[item.CódigoIT].PorDefecto = Valor;
+                                    ValorDeIT.PorDefecto = Valor;
                             }
                             ));
                         // This companion key holds the original value: Rendimiento when the child
@@ -233,23 +236,24 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                 {
                     // This must stay identical to the per-label entries built in
                     // Descomposición_CollectionChanged.
-                    PreciosPorRótulo.Add(Rótulo.Guid, new ValorDinámico(() =>
+                    ValorDinámico PrecioDelRótulo = null;
+                    PreciosPorRótulo.Add(Rótulo.Guid, PrecioDelRótulo = new ValorDinámico(() =>
                     {
                         if (conceptoHijo.PreciosProducción.ContainsKey(Rótulo.Guid))
-                            return PreciosPorRótulo[Rótulo.Guid].PorDefecto = Precio * FactorDeRendimiento;
+                            return PrecioDelRótulo.PorDefecto = Precio * FactorDeRendimiento;
                         else
-                            return PreciosPorRótulo[Rótulo.Guid].PorDefecto;
+                            return PrecioDelRótulo.PorDefecto;
                     }, Precio =>
                     {
                         if (conceptoHijo?.PreciosProducción.ContainsKey(Rótulo.Guid) == true)
-                            PreciosPorRótulo[Rótulo.Guid].PorDefecto = (decimal)Precio / FactorDeRendimiento;
+                            PrecioDelRótulo.PorDefecto = (decimal)Precio / FactorDeRendimiento;
                         else
-                            PreciosPorRótulo[Rótulo.Guid].PorDefecto = (decimal)Precio;
+                            PrecioDelRótulo.PorDefecto = (decimal)Precio;
                     }));
                     ImportesPorRótulo.Add(Rótulo.Guid, new ValorDinámico(() =>
                     {
                         if (PreciosPorRótulo.ContainsKey(Rótulo.Guid))
-                            return PreciosPorRótulo[Rótulo.Guid].PorDefecto * Rendimiento;
+                            return PrecioDelRótulo.PorDefecto * Rendimiento;
                         else return 0;
                     }, null));
                     VariacionesDePrecioPorRótulo.Add(Rótulo.Guid, new ValorDinámico(() =>
@@ -270,15 +274,16 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                     if (InformaciónTécnica.CódigoIT != ParámetrosDelSistema.CódigoITResidualNoRetirable && InformaciónTécnica.CódigoIT != ParámetrosDelSistema.CódigoITResidualRetirable)
                     {
                         InformaciónTécnica.EventoDeCódigoCambiado += ObjetoITModificado_Código;
-                        InformacionesTécnicas.Add(InformaciónTécnica.CódigoIT, new ValorDinámico(
-                            () => conceptoHijo.InformacionesTécnicas.TryGetValue(InformaciónTécnica.CódigoIT, out object Valor) ? InformacionesTécnicas[InformaciónTécnica.CódigoIT].PorDefecto *
-                                                                                                                      (double.TryParse(Valor?.ToString(), out double Multiplicador) ? Multiplicador : 0) * Rendimiento : InformacionesTécnicas[InformaciónTécnica.CódigoIT].PorDefecto,
+                        ValorDinámico ValorDeIT = null;
+                        InformacionesTécnicas.Add(InformaciónTécnica.CódigoIT, ValorDeIT = new ValorDinámico(
+                            () => conceptoHijo.InformacionesTécnicas.TryGetValue(InformaciónTécnica.CódigoIT, out object Valor) ? ValorDeIT.PorDefecto *
+                                                                                                                      (double.TryParse(Valor?.ToString(), out double Multiplicador) ? Multiplicador : 0) * Rendimiento : ValorDeIT.PorDefecto,
                             Valor =>
                             {
                                 if (conceptoHijo.InformacionesTécnicas.TryGetValue(InformaciónTécnica.CódigoIT, out object VAntiguo) && double.TryParse(VAntiguo?.ToString(), out double Multiplicador) && double.TryParse(Valor?.ToString(), out double Multiplicador1) && Multiplicador != 0 && Rendimiento != 0)
-                                    InformacionesTécnicas[InformaciónTécnica.CódigoIT].PorDefecto = Multiplicador1 / (Multiplicador * (double)Rendimiento);
+                                    ValorDeIT.PorDefecto = Multiplicador1 / (Multiplicador * (double)Rendimiento);
                                 else
-                                    InformacionesTécnicas[InformaciónTécnica.CódigoIT].PorDefecto = Valor;
+                                    ValorDeIT.PorDefecto = Valor;
                             }
                             ));
                         InformacionesTécnicas.Add(InformaciónTécnica.CódigoIT + ParámetrosDelSistema.SufijoClaveValorOriginalParaValoresDinámicos, new ValorDinámico(() => conceptoHijo.InformacionesTécnicas.TryGetValue(InformaciónTécnica.CódigoIT, out object Valor) ? Rendimiento.ToString() : InformaciónTécnica.Valor ?? "", null));
@@ -426,7 +431,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                                 // into the shared set. The last two flags reuse the same
                                 // configuration value for both "only simple concepts" and "allow
                                 // repeated children".
-                                Descomposición.ObtenerDescomposicionesAnidadasRecursivamente(ref DescomposicionesAnidadas, ConfiguraciónDeModelo.InstanciaÚnicaDeConfiguración.TiposDeConceptoAIntervenirEnOperACionesDePrecios, !ConfiguraciónDeModelo.InstanciaÚnicaDeConfiguración.IntervenirConPreciosBloqueados, ConfiguraciónDeModelo.InstanciaÚnicaDeConfiguración.IntervenirEnPreciosCalculadosQueSeanConceptosSimples, ConfiguraciónDeModelo.InstanciaÚnicaDeConfiguración.IntervenirEnPreciosCalculadosQueSeanConceptosSimples);
+                                Descomposición.ObtenerDescomposicionesAnidadasRecursivamente(ref DescomposicionesAnidadas, ConfiguraciónDeModelo.InstanciaÚnicaDeConfiguración.TiposDeConceptoAdmitidosEnAjusteDePrecios, !ConfiguraciónDeModelo.InstanciaÚnicaDeConfiguración.IntervenirConPreciosBloqueados, ConfiguraciónDeModelo.InstanciaÚnicaDeConfiguración.IntervenirEnPreciosCalculadosQueSeanConceptosSimples, ConfiguraciónDeModelo.InstanciaÚnicaDeConfiguración.IntervenirEnPreciosCalculadosQueSeanConceptosSimples);
                             }
                             // This collects the direct sub-lines of every nested line. The lambda
                             // returns false in every case.

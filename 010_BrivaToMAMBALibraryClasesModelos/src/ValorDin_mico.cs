@@ -2,7 +2,7 @@ using System;
 
 namespace BrivaTo.MAMBA.Library.Clases.Modelos
 {
-    public class ValorDinámico
+    public partial class ValorDinámico
     {
         #region Campos
 

@@ -13,7 +13,7 @@ namespace BrivaTo.MAMBA.Memento.Clases.Modelos {
     /// Keeps an undo stack, a redo stack and at most one open batch. Registration can be switched
     /// off so that applying an undo or redo is not itself recorded.
     /// </summary>
-    public sealed class Mementor : NotificaciónAVistas, IDisposable {
+    public sealed partial class Mementor : NotificaciónAVistas, IDisposable {
         private static readonly NLog.Logger logger = NLog.LogManager.GetCurrentClassLogger();
         #region Campos
 

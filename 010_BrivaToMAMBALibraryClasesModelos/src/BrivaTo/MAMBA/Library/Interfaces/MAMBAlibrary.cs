@@ -571,6 +571,9 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos.Constantes
         public const string ConsumoDeCombustible = "cdc";
         public const string TipoDeTransporte = "tdt";
         public const string ModoDeTransporte = "mdt";
+        public const string Índice_de_descomposición = "Índice_de_descomposición";
+        public const string IndNumA3 = "IndNumA3";
+        public const string Indicador_de_Categoria = "Indicador_de_Categoria";
     }
 }
 namespace BrivaTo.MAMBA.Library.Clases.Modelos.Constantes
@@ -639,7 +642,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos.Constantes
     /// comparison or stored integer that relies on that order breaks if a member is inserted
     /// anywhere but the end.
     /// </summary>
-    public enum Versión { FIEBDC3_95, FIEBDC3_98, FIEBDC3_2002, FIEBDC3_2004, FIEBDC3_2007, FIEBDC3_2012, FIEBDC3_2016, FIEBDC3_2020, FIEBDC3_2020v2 };
+    public enum Versión { FIEBDC3_95, FIEBDC3_98, FIEBDC3_2002, FIEBDC3_2004, FIEBDC3_2007, FIEBDC3_2012, FIEBDC3_2016, FIEBDC3_2020, FIEBDC3_2020v2, BiMMatch3Premium, BiMMatch2Plus, BiMMatch3 };
     public enum EstadoDeVigencia { Vigente, Descatalogado, Desconocido }
     public enum TiposDeModelosBimAdmitidos
     {
