@@ -10,6 +10,7 @@ using System.Text;
 using BrivaTo.MAMBA.Utilities.Recursos;
 
 namespace BrivaTo.MAMBA.Library.Clases.Modelos;
+using Recursos = BrivaTo.MAMBA.Utilities.Recursos;
 
 /// <summary>
 /// <para>Permite el almacenamiento de los datos de los conceptos de un documento.</para>
