@@ -256,7 +256,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
             // Only the first code is written. When a chapter is marked, the root chapter gets the
             // super-chapter mark plus the balance mark as an extra field, and every other chapter
             // gets the plain chapter mark.
-            s.Append(Códigos.First().Valor.Replace('\\', '?').Replace('|', '?') + (incluirInformaciónDeCapítuloPadre && EsCapítulo ? (Documento.Conceptos.CapítuloRaiz != this ? @"/$" + BrivaTo.MAMBA.Library.Constantes.CapítuloMarkDecomp + @"/" : @"/$" + BrivaTo.MAMBA.Library.Constantes.SuperCapítuloMarkDecomp + @"/" + @"|" + @"/$" + BrivaTo.MAMBA.Library.Constantes.BalanceMark + @"/") : string.Empty) + @"|");
+            s.Append(Códigos.First().Valor.Replace('\\', '?').Replace('|', '?') + (incluirInformaciónDeCapítuloPadre && EsCapítulo ? (Documento.Conceptos.CapítuloRaiz != this ? @"/$" + Constantes.Constantes.CapítuloMarkDecomp + @"/" : @"/$" + Constantes.Constantes.SuperCapítuloMarkDecomp + @"/" + @"|" + @"/$" + Constantes.Constantes.BalanceMark + @"/") : string.Empty) + @"|");
             s.Append(Descripción.Replace('\\', '?').Replace('|', '?') + @"|");
             return s.ToString();
         }

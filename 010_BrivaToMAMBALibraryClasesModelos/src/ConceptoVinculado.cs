@@ -16,7 +16,7 @@ using BrivaTo.MAMBA.Library.Clases.Modelos.Constantes;
 namespace BrivaTo.MAMBA.Library.Clases.Modelos
 {
     [NombreAMostrarAttribute(nameof(Resources.MAMBAlibrary_Atributos_ConceptoVinculado_NombreDeClaseTexto))]
-    public class ConceptoVinculado : NotificaciónAVistas, IContenedorDeFiltroBim, IRutaDeBancoDePrecios
+    public partial class ConceptoVinculado : NotificaciónAVistas, IContenedorDeFiltroBim, IRutaDeBancoDePrecios
     {
         private static readonly Logger _log = LogManager.GetCurrentClassLogger();
 

@@ -55,7 +55,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                             else
                                 tareaAsíncrona.IteraciónActual += 1;
                         }
-                else if (identificadoresDeElementosBim.Contains(Documento.IncluirModeloBimEnCertificaciones ? string.Format("{0}__{1}", Descomposiciones.First().ConceptoHijo.ModeloBim.Nombre, Descomposiciones.First().ConceptoHijo.ModeloBim.Código) : Descomposiciones.First().Concepto.ModeloBim.Código))
+                else if (identificadoresDeElementosBim.Contains(Documento.IncluirModeloBimEnCertificaciones ? string.Format("{0}__{1}", Descomposiciones.First().ConceptoHijo.ModeloBim.Nombre, Descomposiciones.First().ConceptoHijo.ModeloBim.Código) : Descomposiciones.First().ConceptoPadre.ModeloBim.Código))
                 {
                     // This branch is reached only without measurements. The whole line is
                     // certified as one element, keyed by "name__code" of the model when the

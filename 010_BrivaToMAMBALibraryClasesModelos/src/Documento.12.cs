@@ -306,38 +306,38 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                                                                           Resources.MAMBAlibrary_General_CualquierClase_Rcd, 0, 0,
                                                                           new List<ResiduoDeExportación> {rcdTierras, rcdOtros}, 0);
 
-            // The capacity of 7 matches the seven groups listed. Each group tests a 6-character
+            // The capacity of 7 matches the seven groups listed. Each group tests a 7-character
             // prefix plus the character at index 7, and the code must be at least 8 characters
             // long.
             ResiduosDeConstrucciónYDemoliciónPorNaturaleza = new List<ResiduoDeExportación>(7)
                                                              {
                                                                  new ResiduoDeExportación (this, NivelDeResiduo.II, Resources.MAMBAlibrary_General_CualquierClase_HormigonesAbreviatura,
                                                                                            Resources.MAMBAlibrary_General_CualquierClase_Hormigones, 0, 0,
-                                                                                           bolsaDeResiduosConcurrentes.Where(x => x.CódigoLer.Length >= 8 && x.CódigoLer.Substring(0, 6) == "17 01 0" &&
+                                                                                           bolsaDeResiduosConcurrentes.Where(x => x.CódigoLer.Length >= 8 && x.CódigoLer.Substring(0, 7) == "17 01 0" &&
                                                                                                                                    x.CódigoLer.ElementAt(7) == Patrones.CaracteresCódigoEuropeoResiduos[0]).ToList(), 80000),
                                                                  new ResiduoDeExportación (this, NivelDeResiduo.II, Resources.MAMBAlibrary_General_CualquierClase_CerámicosAbreviatura,
                                                                                            Resources.MAMBAlibrary_General_CualquierClase_Cerámicos, 0, 0,
-                                                                                           bolsaDeResiduosConcurrentes.Where(x => x.CódigoLer.Length >= 8 && x.CódigoLer.Substring(0, 6) == "17 01 0" &&
+                                                                                           bolsaDeResiduosConcurrentes.Where(x => x.CódigoLer.Length >= 8 && x.CódigoLer.Substring(0, 7) == "17 01 0" &&
                                                                                                                                    x.CódigoLer.ElementAt(7) == Patrones.CaracteresCódigoEuropeoResiduos[3]).ToList(), 40000),
                                                                  new ResiduoDeExportación (this, NivelDeResiduo.II, Resources.MAMBAlibrary_General_CualquierClase_MetalesAbreviatura,
                                                                                            Resources.MAMBAlibrary_General_CualquierClase_Metales, 0, 0,
-                                                                                           bolsaDeResiduosConcurrentes.Where(x => x.CódigoLer.Length >= 8 && x.CódigoLer.Substring(0, 6) == "17 04 0" &&
+                                                                                           bolsaDeResiduosConcurrentes.Where(x => x.CódigoLer.Length >= 8 && x.CódigoLer.Substring(0, 7) == "17 04 0" &&
                                                                                                                                    x.CódigoLer.ElementAt(7) == Patrones.CaracteresCódigoEuropeoResiduos[2]).ToList(), 2000),
                                                                  new ResiduoDeExportación (this, NivelDeResiduo.II, Resources.MAMBAlibrary_General_CualquierClase_MaderasAbreviatura,
                                                                                            Resources.MAMBAlibrary_General_CualquierClase_Maderas, 0, 0,
-                                                                                           bolsaDeResiduosConcurrentes.Where(x => x.CódigoLer.Length >= 8 && x.CódigoLer.Substring(0, 6) == "17 04 0" &&
+                                                                                           bolsaDeResiduosConcurrentes.Where(x => x.CódigoLer.Length >= 8 && x.CódigoLer.Substring(0, 7) == "17 04 0" &&
                                                                                                                                    x.CódigoLer.ElementAt(7) == Patrones.CaracteresCódigoEuropeoResiduos[1]).ToList(), 1000),
                                                                  new ResiduoDeExportación (this, NivelDeResiduo.II, Resources.MAMBAlibrary_General_CualquierClase_VidriosAbreviatura,
                                                                                            Resources.MAMBAlibrary_General_CualquierClase_Vidrios, 0, 0,
-                                                                                           bolsaDeResiduosConcurrentes.Where(x => x.CódigoLer.Length >= 8 && x.CódigoLer.Substring(0, 6) == "17 02 0" &&
+                                                                                           bolsaDeResiduosConcurrentes.Where(x => x.CódigoLer.Length >= 8 && x.CódigoLer.Substring(0, 7) == "17 02 0" &&
                                                                                                                                    x.CódigoLer.ElementAt(7) == Patrones.CaracteresCódigoEuropeoResiduos[0]).ToList(), 1000),
                                                                  new ResiduoDeExportación (this, NivelDeResiduo.II, Resources.MAMBAlibrary_General_CualquierClase_PlásticosAbreviatura,
                                                                                            Resources.MAMBAlibrary_General_CualquierClase_Plásticos, 0, 0,
-                                                                                           bolsaDeResiduosConcurrentes.Where(x => x.CódigoLer.Length >= 8 && x.CódigoLer.Substring(0, 6) == "17 02 0" &&
+                                                                                           bolsaDeResiduosConcurrentes.Where(x => x.CódigoLer.Length >= 8 && x.CódigoLer.Substring(0, 7) == "17 02 0" &&
                                                                                                                                    x.CódigoLer.ElementAt(7) == Patrones.CaracteresCódigoEuropeoResiduos[1]).ToList(), 500),
                                                                  new ResiduoDeExportación (this, NivelDeResiduo.II, Resources.MAMBAlibrary_General_CualquierClase_PapelesAbreviatura,
                                                                                            Resources.MAMBAlibrary_General_CualquierClase_Papeles, 0, 0,
-                                                                                           bolsaDeResiduosConcurrentes.Where(x => x.CódigoLer.Length >= 8 && x.CódigoLer.Substring(0, 6) == "20 01 0" &&
+                                                                                           bolsaDeResiduosConcurrentes.Where(x => x.CódigoLer.Length >= 8 && x.CódigoLer.Substring(0, 7) == "20 01 0" &&
                                                                                                                                    x.CódigoLer.ElementAt(7) == Patrones.CaracteresCódigoEuropeoResiduos[8]).ToList(), 500)
                                                              };
         }

@@ -12,6 +12,7 @@ using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Threading.Tasks;
+using MétodosDeExtensión = BrivaTo.MAMBA.Library.Clases.Modelos.Ayudantes.MétodosDeExtensión;
 
 namespace BrivaTo.MAMBA.Library.Clases.Modelos
 {

@@ -334,7 +334,7 @@ public sealed partial class Documento
                         ilegalInsertions++;
                     else
                     {
-                        if (medición is not null && (conceptoSobreElQueSeRealizaLaOperación is null || (!conceptoSobreElQueSeRealizaLaOperación.EsDescompuesto && (!conceptoSobreElQueSeRealizaLaOperación.EsSimple || conceptoSobreElQueSeRealizaLaOperación.Tipo != Concepto.TiposDeConcepto.Suma) || colecciónDeObjetosSeleccionados?.FirstOrDefault() is not Descomposición)))
+                        if (medición is not null && (conceptoSobreElQueSeRealizaLaOperación is null || (!conceptoSobreElQueSeRealizaLaOperación.EsDescompuesto && (!conceptoSobreElQueSeRealizaLaOperación.EsSimple || conceptoSobreElQueSeRealizaLaOperación.Tipo != Constantes.TipoDeConcepto.Unitario) || colecciónDeObjetosSeleccionados?.FirstOrDefault() is not Descomposición)))
                         {
                             InformaciónDeProgreso.InstanciaÚnicaDeInformaciónDeProgreso.PublicarMensajeEnBarraDeEstado(Utilities.Recursos.Resources.MAMBAlibrary_BarraDeEstado_Documento_ErrorPegandoMediciones, 3000);
 

@@ -371,9 +371,9 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
         public void AplicarDiccionario(MetadatosDeRuta? cualquierRuta, TareaAsíncrona cualquierTarea, RótuloDeIdentificación rótuloDeIdentificación = null)
         {
             SynchronizationContext contextoDeTareaInterfaz = SynchronizationContext.Current;
-            // With no label given, the route must have a value, and a code whose name equals its
-            // price bank must exist. First throws otherwise.
-            RótuloDeIdentificación rótuloAplicado = rótuloDeIdentificación ?? Perfil.Códigos.First(r => r.Nombre.Equals(cualquierRuta.Value.BancoDePrecios));
+            // With no label given, the route must have a value, and an identification label whose
+            // value equals the route's code must exist. First throws otherwise.
+            RótuloDeIdentificación rótuloAplicado = rótuloDeIdentificación ?? DatosGenerales.RótulosDeIdentificación.First(r => r.Valor.Equals(cualquierRuta.Código));
             // This flag also decides whether the undo batch is closed at the end. The batch itself
             // is opened outside this method.
             bool rutaAplicada = cualquierRuta != null;

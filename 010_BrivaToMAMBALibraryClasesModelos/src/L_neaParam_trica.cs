@@ -15,7 +15,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
     /// Clase que modela una línea de un concepto paramétrico.
     /// </summary>
     [NombreAMostrar("MAMBAlibrary_Atributos_LíneaParamétrica_NombreDeClaseTexto")]
-    public class LíneaParamétrica : NotificaciónAVistas, IEditableObject
+    public partial class LíneaParamétrica : NotificaciónAVistas, IEditableObject
     {
         #region Campos
 

@@ -29,7 +29,7 @@ using BrivaTo.MAMBA.Library.Interfaces;
 namespace BrivaTo.MAMBA.Library.Clases.Modelos
 {
     [NombreAMostrar("MAMBAlibrary_Atributos_MetadatosDeModeloBim_NombreDeClaseTexto")]
-    public class MetadatosDeModeloBim : NotificaciónAVistas, IRutaDeBancoDePrecios, IComparable, IEquatable<MetadatosDeModeloBim>
+    public partial class MetadatosDeModeloBim : NotificaciónAVistas, IRutaDeBancoDePrecios, IComparable, IEquatable<MetadatosDeModeloBim>
     {
         #region Eventos
         [Browsable(false)]

@@ -21,7 +21,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
     /// Un valor de certificación de una medición.
     /// </summary>
     [NombreAMostrar(nameof(Resources.MAMBAlibrary_Atributos_ValorCertificado_NombreDeClaseTexto))]
-    public class ValorCertificado : NotificaciónAVistas, IEquatable<ValorCertificado>
+    public partial class ValorCertificado : NotificaciónAVistas, IEquatable<ValorCertificado>
     {
         /// <summary>
         /// Se produce cuando el valor certificado ha cambiado.

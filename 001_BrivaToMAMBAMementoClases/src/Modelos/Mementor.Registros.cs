@@ -37,14 +37,22 @@ namespace BrivaTo.MAMBA.Memento.Clases.Modelos {
         private LoteDeEventos loteConRegistrosAnulados;
 
         /// <summary>
-        /// Comienza a anular los registros de cambios en elementos del lote en curso: cada iteración de una operación puede anular el registro de la anterior.
+        /// Eventos que tenía ese lote al comenzar a anular: los anteriores no se anulan.
+        /// </summary>
+        private int eventosPreviosDelLote;
+
+        /// <summary>
+        /// Comienza a anular los registros de cambios en elementos que se hagan desde ahora en el lote en curso: cada iteración de una operación puede anular el registro de la anterior.
         /// </summary>
         public void AnularRegistrosDeCambiosEnElementos() {
-            lock (this.siHayUnLoteEnCursoObjeto) { this.loteConRegistrosAnulados = this.loteEnCurso; }
+            lock (this.siHayUnLoteEnCursoObjeto) {
+                this.loteConRegistrosAnulados = this.loteEnCurso;
+                this.eventosPreviosDelLote = this.loteEnCurso?.Contar ?? 0;
+            }
         }
 
         /// <summary>
-        /// Anula el último registro de cambio en elemento del lote en curso.
+        /// Anula el último registro de cambio en elemento hecho en el lote en curso desde <see cref="AnularRegistrosDeCambiosEnElementos"/>.
         /// </summary>
         /// <returns>La consecuencia de la anulación.</returns>
         public ConsecuenciaTrasOperacionRehacerDeshacer AnularÚltimoRegistroDeCambioEnElemento() {
@@ -53,7 +61,7 @@ namespace BrivaTo.MAMBA.Memento.Clases.Modelos {
                     this.loteConRegistrosAnulados = null;
                     return ConsecuenciaTrasOperacionRehacerDeshacer.TareaAsíncronaAbortada;
                 }
-                if (this.loteEnCurso.Contar > 0 && this.loteEnCurso.Peek() is OperaciónDeCambioDePropiedad) {
+                if (this.loteEnCurso.Contar > this.eventosPreviosDelLote && this.loteEnCurso.Peek() is OperaciónDeCambioDePropiedad) {
                     this.loteEnCurso.Pop();
                     return ConsecuenciaTrasOperacionRehacerDeshacer.RegistroAnulado;
                 }

@@ -7,7 +7,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos.Constantes
     /// Scope de constantes generales
     /// del sistema
     /// </summary>
-    public static class Constantes
+    public static partial class Constantes
     {
         /// <summary>
         /// Nombre del parámetro que almacena la colección de materiales

@@ -26,5 +26,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos.Constantes
         public const string Cuadricula = TiposDeConcepto.SinClasificar;
         /// <summary>Concepto simple que se mide por unidades (partida sin descomponer): concepto sin clasificar.</summary>
         public const string Unitario = TiposDeConcepto.SinClasificar;
+        /// <summary>Concepto cuyo precio es un porcentaje de los demás (%): no lleva precio propio.</summary>
+        public const string Precio = TiposDeConcepto.MediosAuxiliares;
     }
 }

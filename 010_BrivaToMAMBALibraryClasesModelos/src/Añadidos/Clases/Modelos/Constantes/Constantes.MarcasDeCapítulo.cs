@@ -1,17 +1,14 @@
-namespace BrivaTo.MAMBA.Library
+namespace BrivaTo.MAMBA.Library.Clases.Modelos.Constantes
 {
-    /// <summary>
-    /// Marcas de capítulo de los registros FIEBDC-3.
-    /// </summary>
-    public static class Constantes
+    public static partial class Constantes
     {
         /// <summary>
-        /// Marca de capítulo.
+        /// Marca FIEBDC-3 de capítulo.
         /// </summary>
         public const string CapítuloMarkDecomp = "#";
 
         /// <summary>
-        /// Marca del capítulo raíz (supercapítulo).
+        /// Marca FIEBDC-3 del capítulo raíz (supercapítulo).
         /// </summary>
         public const string SuperCapítuloMarkDecomp = "##";
 
