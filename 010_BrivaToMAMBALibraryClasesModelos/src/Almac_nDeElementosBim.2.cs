@@ -91,9 +91,9 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                 List<ReglaDeMedición> ListaDeReglasDeMedición = d.OldItems?.OfType<ReglaDeMedición>().ToList();
 
                 TareaAsíncrona TareaAppModel = new TareaAsíncrona(_ancestro, TipoDeTareaAsíncrona.ModelosBim, Resources.MAMBAlibrary_Tareas_AlmacénDeObjetosBim_EliminaciónDeReglasDeMedición);
-                // Each removed rule leaves the indexes and is unsubscribed by EliminarReglaDeMedición,
+                // Each removed rule leaves the indexes and is unsubscribed by DesvincularReglaDelAlmacén,
                 // inside the queued task.
-                TareaAppModel.Tarea = new Task(() => ListaDeReglasDeMedición.ForEach(EliminarReglaDeMedición));
+                TareaAppModel.Tarea = new Task(() => ListaDeReglasDeMedición.ForEach(DesvincularReglaDelAlmacén));
 
                 InformaciónDeProgreso.InstanciaÚnicaDeInformaciónDeProgreso.AñadirTareaAsíncrona(TareaAppModel);
             }

@@ -446,7 +446,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
             }
         }
 
-        internal void EliminarReglaDeMedición(ReglaDeMedición regla)
+        internal void DesvincularReglaDelAlmacén(ReglaDeMedición regla)
         {
             // TryRemove makes removal happen once: a second call, or a rule never added, finds no
             // entry and leaves the handlers untouched.

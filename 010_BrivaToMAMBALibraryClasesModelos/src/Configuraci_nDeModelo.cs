@@ -477,6 +477,12 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
         public string SeparadorDeNombreDeFichero => "_";
 
         /// <summary>
+        /// Nombre de la variable de la configuración del registro (NLog) que guarda el directorio de plantilla.
+        /// </summary>
+        [JsonIgnore]
+        public string ClaveVariableDeDirectorioPlantilla => nameof(ClaveVariableDeDirectorioPlantilla);
+
+        /// <summary>
         /// Obtiene una lista con los tipos de concepto admitidos en operaciones de ajuste de precios.
         /// </summary>
         [JsonIgnore]
@@ -1776,7 +1782,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                         cualquierRegla.Condiciones = null;
                         foreach (ConceptoVinculado X in cualquierRegla.ConceptosVinculados)
                         {
-                            X.MigrarMediciónDeConceptoVinculado();
+                            X.EstablecerVínculoConMedición();
 
                             X.MediciónDeConceptoVinculado.DeducciónDeHuecos.FiltroBim = new FiltroBim(X.MediciónDeConceptoVinculado.DeducciónDeHuecos);
                             foreach (CondiciónDeFiltroBim Y in X.MediciónDeConceptoVinculado.DeducciónDeHuecos.Condiciones)
@@ -2316,7 +2322,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                             cualquierRegla.Condiciones = null;
                             foreach (ConceptoVinculado X in cualquierRegla.ConceptosVinculados)
                             {
-                                X.MigrarMediciónDeConceptoVinculado();
+                                X.EstablecerVínculoConMedición();
 
                                 X.MediciónDeConceptoVinculado.DeducciónDeHuecos.FiltroBim = new FiltroBim(X.MediciónDeConceptoVinculado.DeducciónDeHuecos);
                                 foreach (CondiciónDeFiltroBim Y in X.MediciónDeConceptoVinculado.DeducciónDeHuecos.Condiciones)

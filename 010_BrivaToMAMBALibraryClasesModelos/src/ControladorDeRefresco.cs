@@ -103,10 +103,10 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                             }
                             // Nulling these fields discards cached quantities so they are
                             // recomputed on the next read.
-                            cualquierDescomposición.CantidadPorUnidad = null;
-                            cualquierDescomposición.UdsPorPartida = null;
-                            cualquierDescomposición.MultiplicadorCuantía = null;
-                            cualquierDescomposición.ValorDeDecremento = null;
+                            cualquierDescomposición.ImporteBase = null;
+                            cualquierDescomposición.Cantidad = null;
+                            cualquierDescomposición.CantidadSinFactorDeResiduo = null;
+                            cualquierDescomposición.CantidadAcumuladaSinFactorDeResiduo = null;
                             foreach (object cualquierPropiedad in cualquierDescomposición.InformacionesTécnicas.Values)
                             {
                                 if (nuevaTareaDeRefresco.SeHaSolicitadoCancelación)
@@ -185,10 +185,10 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                             {
                                 break;
                             }
-                            cualquierDescomposición.CantidadPorUnidad = null;
-                            cualquierDescomposición.UdsPorPartida = null;
-                            cualquierDescomposición.MultiplicadorCuantía = null;
-                            cualquierDescomposición.ValorDeDecremento = null;
+                            cualquierDescomposición.ImporteBase = null;
+                            cualquierDescomposición.Cantidad = null;
+                            cualquierDescomposición.CantidadSinFactorDeResiduo = null;
+                            cualquierDescomposición.CantidadAcumuladaSinFactorDeResiduo = null;
                             foreach (object cualquierPropiedad in cualquierDescomposición.InformacionesTécnicas.Values)
                             {
                                 if (nuevaTareaDeRefresco.SeHaSolicitadoCancelación)

@@ -34,6 +34,18 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
         #region Eventos
         [Browsable(false)]
         public event EventoDeObjetoModificado EventoDeModeloBimModificado;
+
+        /// <summary>
+        /// Identificadores actuales de los metadatos de los elementos del modelo en las condiciones de filtro.
+        /// </summary>
+        public const string NombreCifrado = nameof(NombreCifrado);
+        public const string Descripción = nameof(Descripción);
+        public const string Etiqueta = nameof(Etiqueta);
+        public const string Clave = nameof(Clave);
+        public const string CódigoEnElModelo = nameof(CódigoEnElModelo);
+        public const string PrecisiónLectura = nameof(PrecisiónLectura);
+        public const string Tipo = nameof(Tipo);
+        public const string ContainscBimFile = nameof(ContainscBimFile);
         #endregion
 
         #region Campos
