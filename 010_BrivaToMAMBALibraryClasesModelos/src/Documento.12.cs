@@ -169,7 +169,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
 
                 // Once the copies are queued, the default label becomes the source label, not the
                 // new one.
-                DatosGenerales.RótuloDeIdentificaciónPredefinido = rótuloADuplicar;
+                RótuloDeIdentificaciónSeleccionado = rótuloADuplicar;
 
                 if (loteComenzado)
                 {

@@ -25,11 +25,12 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos.Aplicación
                 ).ToString();
 
         /// <summary>
-        /// Obtiene el valor del identificador actual cifrado como cifra la aplicación sus datos.
+        /// Obtiene el valor del identificador actual cifrado en un solo sentido (SHA-256 en Base64),
+        /// para que el puesto se identifique sin enviar los datos del equipo.
         /// </summary>
         /// <returns>
         /// El valor cifrado del identificador del equipo.
         /// </returns>
-        public static string ValorEncriptado() => Ayudantes.Encriptación.EncriptarCadena(Obtener(), Constantes.Constantes.TTitulo);
+        public static string ValorEncriptado() => System.Convert.ToBase64String(System.Security.Cryptography.SHA256.HashData(System.Text.Encoding.UTF8.GetBytes(Obtener())));
     }
 }

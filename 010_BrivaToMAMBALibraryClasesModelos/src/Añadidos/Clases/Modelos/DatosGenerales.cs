@@ -135,11 +135,5 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
 
         [JsonIgnore]
         public string Observaciones { get; set; }
-    
-        /// <summary>
-        /// Rótulo de identificación que se toma por defecto (al duplicar precios pasa a ser el de origen).
-        /// </summary>
-        [JsonIgnore]
-        public RótuloDeIdentificación RótuloDeIdentificaciónPredefinido { get; set; }
     }
 }
