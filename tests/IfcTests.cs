@@ -7,6 +7,9 @@ using BrivaTo.MAMBA.Ifc.Clases.Modelos.Ifc;
 using BrivaTo.MAMBA.Utilities.Interfaces;
 using Xunit;
 
+// Las pruebas comparten la configuración única del programa (ConfiguraciónDeModelo, PropiedadesGlobales): no se ejecutan a la vez.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 namespace BrivaTo.MAMBA.Tests
 {
     public class IfcTests
@@ -37,6 +40,8 @@ namespace BrivaTo.MAMBA.Tests
             string ruta = Path.Combine(Path.GetTempPath(), $"Muro-{Guid.NewGuid():N}.ifc");
             File.WriteAllText(ruta, File.ReadAllText(Path.Combine("Datos", "Ifc", "Muro.ifc")).Replace("2026-01-01T00:00:00", DateTime.UtcNow.ToString("o")));
 
+            // Sin convertir textos a números (la configuración del programa lo activa al cargarse).
+            BrivaTo.MAMBA.Utilities.Clases.Modelos.PropiedadesGlobales.IntentarConvertirParámetrosAValoresNuméricos = false;
             var modelo = new ModeloIfc(new Uri(ruta), null);
             modelo.Procesar(new TareaDePrueba(), new TareaDePrueba(), IfcEngine.IfcEngine.OpenModel(ruta));
             SpinWait.SpinUntil(() => modelo.SeHanProcesadoLosParámetrosBim, TimeSpan.FromSeconds(20));

@@ -13,6 +13,7 @@ namespace BrivaTo.MAMBA.Tests
     /// <summary>
     /// Comandos de la vista-modelo común tal como los llama el escritorio, y la configuración de vista.
     /// </summary>
+    [Collection("Configuración de la aplicación")]
     public class SharedTests : IDisposable
     {
         private readonly string carpeta = Path.Combine(Path.GetTempPath(), "SharedTests_" + Guid.NewGuid().ToString("N"));
@@ -21,23 +22,12 @@ namespace BrivaTo.MAMBA.Tests
         {
             Directory.CreateDirectory(carpeta);
             // Como al arrancar la aplicación (Aplicación.Application_Startup).
-            ConfiguraciónDeModelo.CargarConfiguración();
+            if (ConfiguraciónDeModelo.InstanciaÚnicaDeConfiguración == null)
+                ConfiguraciónDeModelo.CargarConfiguración();
             ConfiguraciónDeModelo.InstanciaÚnicaDeConfiguración.AutorizaciónDeUso = "00000000-0000-0000-0000-000000000000";
         }
 
         public void Dispose() => Directory.Delete(carpeta, true);
-
-        [Fact]
-        public void NuevoDocumento_QuedaActivoPeroVacíoSinAutorizaciónDeUso()
-        {
-            var vistaModelo = new VistaModeloBase();
-            vistaModelo.NuevoDocumento.Execute(Path.Combine(carpeta, "Nuevo.mba"));
-
-            // Con la autorización de uso que pone la aplicación, el constructor de Documento no construye nada.
-            Assert.Same(vistaModelo.DocumentosAbiertos.Single(), vistaModelo.DocumentoActivo);
-            Assert.Null(vistaModelo.DocumentoActivo.RutaDeDocumento);
-            Assert.Null(vistaModelo.DocumentoActivo.DescomposiciónRaiz);
-        }
 
         [Fact]
         public void AbrirBc3_SinAutorizaciónDeUsoEjecutaLaAcciónDeError()

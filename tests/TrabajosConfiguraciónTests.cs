@@ -1,0 +1,239 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Threading.Tasks;
+using BrivaTo.MAMBA.Library.Clases.Base;
+using BrivaTo.MAMBA.Library.Clases.Modelos;
+using BrivaTo.MAMBA.Library.Clases.Modelos.Aplicación;
+using BrivaTo.MAMBA.Library.Clases.Modelos.Constantes;
+using BrivaTo.MAMBA.Shared.Clases.Modelos;
+using BrivaTo.MAMBA.Shared.Clases.VistasModelo;
+using BrivaTo.MAMBA.Utilities.Clases.Modelos.Almacenamiento;
+using ClosedXML.Excel;
+using DocumentFormat.OpenXml.Packaging;
+using Word = DocumentFormat.OpenXml.Wordprocessing;
+using Servidores;
+using Xunit;
+
+namespace BrivaTo.MAMBA.Tests
+{
+    /// <summary>
+    /// Plantillas de informe y exportación a Word, configuración, licencia, alimentadores, tareas, espacios de trabajo
+    /// e importación de Excel: lo que corre sin un Documento construido (la autorización de uso sigue en vigor).
+    /// </summary>
+    public class TrabajosConfiguraciónTests : IDisposable
+    {
+        private readonly string carpeta = Path.Combine(Path.GetTempPath(), "TrabajosConfiguración_" + Guid.NewGuid().ToString("N"));
+        private readonly VistaModeloBase vistaModelo;
+
+        public TrabajosConfiguraciónTests()
+        {
+            Directory.CreateDirectory(carpeta);
+            // Como al arrancar la aplicación (Aplicación.Application_Startup).
+            if (ConfiguraciónDeModelo.InstanciaÚnicaDeConfiguración == null)
+                ConfiguraciónDeModelo.CargarConfiguración();
+            ConfiguraciónDeModelo.InstanciaÚnicaDeConfiguración.AutorizaciónDeUso = "00000000-0000-0000-0000-000000000000";
+            vistaModelo = new VistaModeloBase();
+        }
+
+        public void Dispose() => Directory.Delete(carpeta, true);
+
+        private static ConfiguraciónDeModelo Configuración => ConfiguraciónDeModelo.InstanciaÚnicaDeConfiguración;
+
+        private static int PuertoLibre()
+        {
+            var libre = new TcpListener(IPAddress.Loopback, 0);
+            libre.Start();
+            int puerto = ((IPEndPoint)libre.LocalEndpoint).Port;
+            libre.Stop();
+            return puerto;
+        }
+
+        /// <summary>Una plantilla con nombre y una sección con un bloque de texto y, si se pide, una iteración con una condición, hecha con los comandos de la cinta.</summary>
+        private PlantillaDeInforme CrearPlantilla(string nombre, string texto, bool conIteración = true)
+        {
+            vistaModelo.AñadirPlantillaDeExportación.Execute(null);
+            PlantillaDeInforme plantilla = Configuración.PlantillasDeInforme.Last();
+            plantilla.Nombre = nombre;
+            vistaModelo.AñadirSecciónDePlantilla.Execute(plantilla);
+            SecciónDeDocumento sección = Assert.Single(plantilla.SeccionesDelDocumento);
+            vistaModelo.AñadirBloqueDeTexto.Execute(sección);
+            ((OrdenDeInserciónDePárrafo)sección.Cuerpo[0]).Documento = new Word.Document(new Word.Body(new Word.Paragraph(new Word.Run(new Word.Text(texto)))));
+            if (conIteración)
+            {
+                vistaModelo.AñadirIteración.Execute(sección);
+                OrdenDeIteración iteración = Assert.IsType<OrdenDeIteración>(sección.Cuerpo[1]);
+                iteración.ObjetoSubyacenteDeIteración = CapítuloDeOrdenDeIteración.InstanciaÚnica; // lo que se itera, elegido en la ventana de plantillas
+                vistaModelo.AñadirCondiciónAOrdenDeIteracíón.Execute(iteración);
+                // El comando de valores toma la condición de la selección del documento activo: se llama a la librería como él.
+                iteración.Condiciones.Single().AñadirValor("Capítulo", Comparador.IgualA);
+            }
+            return plantilla;
+        }
+
+        private static string ValorDeCondición(PlantillaDeInforme plantilla) => ((OrdenDeIteración)plantilla.SeccionesDelDocumento.Single().Cuerpo[1]).Condiciones.Single().ValoresPosibles.Single().Valor;
+
+        [Fact]
+        public void PlantillasDeInforme_AñadirDuplicarEliminarYVaciar()
+        {
+            PlantillaDeInforme plantilla = CrearPlantilla("Informe01", "Memoria");
+            vistaModelo.DuplicarPlantillaDeExportación.Execute(plantilla);
+
+            PlantillaDeInforme copia = Configuración.PlantillasDeInforme.Last();
+            Assert.Equal("Informe02", copia.Nombre);
+            Assert.NotSame(plantilla.SeccionesDelDocumento[0], copia.SeccionesDelDocumento.Single());
+            Assert.Equal("Capítulo", ValorDeCondición(copia));
+
+            vistaModelo.VaciarSeccionesDePlantilla.Execute(copia);
+            Assert.Empty(copia.SeccionesDelDocumento);
+            Assert.Single(plantilla.SeccionesDelDocumento);
+
+            vistaModelo.EliminarPlantillaDeExportación.Execute(plantilla);
+            Assert.DoesNotContain(plantilla, Configuración.PlantillasDeInforme);
+            vistaModelo.VaciarPlantillasDeExportación.Execute(null);
+            Assert.Empty(Configuración.PlantillasDeInforme);
+        }
+
+        [Fact]
+        public void PlantillasDeInforme_SeExportanYSeImportanUnaVezPorNombre()
+        {
+            vistaModelo.VaciarPlantillasDeExportación.Execute(null);
+            CrearPlantilla("Mediciones", "Memoria");
+            string ruta = Path.Combine(carpeta, "Plantillas.json");
+            vistaModelo.ExportarPlantillasDeInforme.Execute(ruta);
+            vistaModelo.VaciarPlantillasDeExportación.Execute(null);
+
+            vistaModelo.ImportarPlantillasDeInforme.Execute(ruta);
+            PlantillaDeInforme importada = Assert.Single(Configuración.PlantillasDeInforme);
+            Assert.Equal("Mediciones", importada.Nombre);
+            Assert.Equal("Capítulo", ValorDeCondición(importada));
+
+            // Una plantilla con el nombre de otra que ya está no se importa.
+            vistaModelo.ImportarPlantillasDeInforme.Execute(ruta);
+            Assert.Single(Configuración.PlantillasDeInforme);
+            vistaModelo.VaciarPlantillasDeExportación.Execute(null);
+        }
+
+        [Fact]
+        public void ExportarAWordYAPdf_EscribenElBloqueDeTextoDeLaPlantillaActiva()
+        {
+            // Iterar sobre los capítulos pide un documento construido: con la autorización en vigor solo se exporta el texto.
+            PlantillaDeInforme plantilla = CrearPlantilla("Word", "Memoria descriptiva de la obra", false);
+            vistaModelo.NuevoDocumento.Execute(Path.Combine(carpeta, "Obra.mba"));
+            vistaModelo.DocumentoActivo.PlantillaDeDocumentoActiva = plantilla;
+
+            string ruta = Path.Combine(carpeta, "Informe.docx");
+            vistaModelo.ExportarAWord.Execute(ruta);
+            using (WordprocessingDocument word = WordprocessingDocument.Open(ruta, false))
+                Assert.Contains("Memoria descriptiva de la obra", word.MainDocumentPart.Document.Body.InnerText);
+
+            // Sin conversor a PDF se escribe el documento de Word junto a la ruta pedida.
+            vistaModelo.ExportarAPdf.Execute(Path.Combine(carpeta, "Informe2.pdf"));
+            Assert.True(File.Exists(Path.Combine(carpeta, "Informe2.docx")));
+            vistaModelo.EliminarPlantillaDeExportación.Execute(plantilla);
+        }
+
+        [Fact]
+        public void RestaurarValoresPorDefecto_DeshaceLosAlternadoresYBorraLaConfiguraciónGuardada()
+        {
+            Assert.True(Configuración.CrearPartidaAlzadaCuandoLaMediciónAutomáticaNoPuedaEncontrarElConcepto);
+            bool negrita = ConfiguraciónDeVista.InstanciaÚnicaDeConfiguración.NegritaEnCapítulos;
+            vistaModelo.AlternarCreaciónDePartidasAlzadas.Execute(null);
+            vistaModelo.AlternarPropiedadDeConfiguraciónDeVista.Execute(nameof(ConfiguraciónDeVista.NegritaEnCapítulos));
+            Assert.False(Configuración.CrearPartidaAlzadaCuandoLaMediciónAutomáticaNoPuedaEncontrarElConcepto);
+            Assert.Equal(!negrita, ConfiguraciónDeVista.InstanciaÚnicaDeConfiguración.NegritaEnCapítulos);
+            Assert.True(AlmacenamientoMamba.InstanciaÚnica.ExisteArchivo("SaveData/ConfiguraciónDeAplicación", AlmacenamientoMamba.TipoDeDatosAlmacén.Configuración));
+
+            vistaModelo.RestaurarValoresPorDefecto.Execute(null);
+            Assert.True(Configuración.CrearPartidaAlzadaCuandoLaMediciónAutomáticaNoPuedaEncontrarElConcepto);
+            Assert.True(ConfiguraciónDeVista.InstanciaÚnicaDeConfiguración.NegritaEnCapítulos);
+            Assert.False(AlmacenamientoMamba.InstanciaÚnica.ExisteArchivo("SaveData/ConfiguraciónDeAplicación", AlmacenamientoMamba.TipoDeDatosAlmacén.Configuración));
+        }
+
+        [Fact]
+        public async Task ConexiónMamba_SinTokenDelServidorDeLicenciasNoSeEliminaElPuesto()
+        {
+            using var servidor = new ServidorDeLicencias(PuertoLibre()).Iniciar();
+            var conexión = new ConexiónMamba(ConexiónAServicioWebBase.EsquemasDeConexión.Http, servidor.Dirección, 0, null);
+
+            Assert.Null(await conexión.ObtenerTokenDeLicencia());
+            Assert.False(await conexión.EliminarPuestoDeLicencia(new PuestoDeLicencia("puesto-1", "Oficina")));
+            Assert.Null(conexión.TokenLicenciaMAMBA);
+        }
+
+        [Fact]
+        public async Task Alimentador_LeeElCanalYGuardaSoloLosRecursosDeDominiosPermitidos()
+        {
+            using var servidor = new ServidorDeAlimentadores(PuertoLibre()).Iniciar();
+            Alimentador sinDominio = await Alimentador.Crear(servidor.Dirección + "canales/formacion/");
+            Assert.Equal(("Formación", "es-ES"), (sinDominio.Título, sinDominio.Idioma));
+            Assert.Empty(sinDominio.Recursos);
+
+            Configuración.ConfiguraciónExterna.DominiosPermitidos.Add(servidor.Dirección + "medios/");
+            Alimentador formación = await Alimentador.Crear(servidor.Dirección + "canales/formacion/");
+            Assert.Equal(3, formación.Recursos.Count);
+            Recurso primero = formación.Recursos[0];
+            Assert.Equal(("Primeros pasos", "Formación", servidor.Dirección + "medios/formacion/primeros-pasos.png"), (primero.Título, primero.Autor, primero.UrlImagen));
+        }
+
+        [Fact]
+        public async Task CancelarOperaciónEnCurso_CancelaLaTareaEnEjecución()
+        {
+            TareaAsíncrona tarea = null;
+            tarea = new TareaAsíncrona(null, TipoDeTareaAsíncrona.Medición, new Task(() => tarea.Token.WaitHandle.WaitOne()), "Medición", true, 0);
+            tarea.ColocarEnColaDeTareas();
+            while (tarea.Tarea.Status != TaskStatus.Running) await Task.Delay(10);
+
+            vistaModelo.CancelarOperaciónEnCurso.Execute(null);
+            Assert.True(tarea.SeHaSolicitadoCancelación);
+            Assert.Same(tarea.Tarea, await Task.WhenAny(tarea.Tarea, Task.Delay(5000)));
+        }
+
+        [Fact]
+        public void EspaciosDeTrabajo_PurgarBorraLosGuardadosYNoLosTemporales()
+        {
+            var almacén = AlmacenamientoMamba.InstanciaÚnica;
+            // Como EspacioDeTrabajo.Guardar: la configuración y el diseño del gestor de ventanas, con el mismo nombre.
+            almacén.GuardarContenidoEnArchivo("Obra_Configuración.edt", "{\"Nombre\":\"Obra\"}", AlmacenamientoMamba.TipoDeDatosAlmacén.EspacioDeTrabajoPersistente);
+            almacén.GuardarContenidoEnArchivo("Obra_GestorDeVentanas.edt", "<DockingManager />", AlmacenamientoMamba.TipoDeDatosAlmacén.EspacioDeTrabajoPersistente);
+            almacén.GuardarContenidoEnArchivo("Temporal_1_Configuración.edt", "{}", AlmacenamientoMamba.TipoDeDatosAlmacén.EspaciosDeTrabajoTemporales);
+            Assert.Contains("Obra_GestorDeVentanas.edt", almacén.NombresDeArchivosExistentesPorTipoDedatos(AlmacenamientoMamba.TipoDeDatosAlmacén.EspacioDeTrabajoPersistente));
+
+            almacén.EliminarTodosLosArchivosDeUnTipo(AlmacenamientoMamba.TipoDeDatosAlmacén.EspacioDeTrabajoPersistente);
+            Assert.Empty(almacén.NombresDeArchivosExistentesPorTipoDedatos(AlmacenamientoMamba.TipoDeDatosAlmacén.EspacioDeTrabajoPersistente));
+            Assert.True(almacén.ExisteArchivo("Temporal_1_Configuración.edt", AlmacenamientoMamba.TipoDeDatosAlmacén.EspaciosDeTrabajoTemporales));
+            almacén.EliminarArchivo("Temporal_1_Configuración.edt", AlmacenamientoMamba.TipoDeDatosAlmacén.EspaciosDeTrabajoTemporales);
+        }
+
+        [Fact]
+        public void ImportaciónDeExcel_LeeCapítulosYPartidasConSuMediciónYPrecio()
+        {
+            string ruta = Path.Combine(carpeta, "Presupuesto.xlsx");
+            using (var libro = new XLWorkbook())
+            {
+                var hoja = libro.AddWorksheet("Presupuesto");
+                object[][] filas =
+                {
+                    new object[] { "Código", "Partida", "", "Capítulo", "", "Descripción", "Unidad", "Medición", "", "", "Precio" },
+                    new object[] { "01", "", "", "Movimiento de tierras" },
+                    new object[] { "01.001", "E02AM010", "", "", "", " Desbroce y limpieza", "m2", 120.5, "", "", 1.25 },
+                    new object[] { "02", "", "", "Cimentación" },
+                    new object[] { "02.001", "E04CM040", "", "", "", "Hormigón de limpieza", "m3", "14,2", "", "", 68 },
+                };
+                for (int fila = 0; fila < filas.Length; fila++)
+                    for (int columna = 0; columna < filas[fila].Length; columna++)
+                        hoja.Cell(fila + 1, columna + 1).Value = XLCellValue.FromObject(filas[fila][columna]);
+                libro.SaveAs(ruta);
+            }
+
+            var presupuesto = new PrespuestoS10(ruta);
+            Assert.True(presupuesto.ProcesadoCorrectamente());
+            Assert.Equal(new[] { "C1.01 Movimiento de tierras", "C2.02 Cimentación" }, presupuesto.ObtenerCapítulosPrincipales().Select(capítulo => capítulo.ToString()));
+            Item[] partidas = presupuesto.ObtenerCapítulosPrincipales().SelectMany(capítulo => capítulo.ObtenerPartidas()).ToArray();
+            Assert.Equal(new[] { ("C1.01.001", "E02AM010", "Desbroce y limpieza", "m2", 120.5m, 1.25m), ("C2.02.001", "E04CM040", "Hormigón de limpieza", "m3", 14.2m, 68m) },
+                partidas.Select(partida => (partida.ObtenerCódigo(), partida.ObtenerCódigoPartida(), partida.ObtenerDescripción(), partida.ObtenerUnidad(), partida.ObtenerMedición(), partida.ObtenerPrecio())));
+        }
+    }
+}
