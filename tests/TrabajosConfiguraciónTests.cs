@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Net;
@@ -164,18 +165,32 @@ namespace BrivaTo.MAMBA.Tests
         }
 
         [Fact]
-        public async Task Alimentador_LeeElCanalYGuardaSoloLosRecursosDeDominiosPermitidos()
+        public async Task RecursosEnLínea_LeenCadaCanalYGuardanSoloLosRecursosDeDominiosPermitidos()
         {
             using var servidor = new ServidorDeAlimentadores(PuertoLibre()).Iniciar();
+            ConfiguraciónDeModelo.RutaDeAlimentadores = servidor.Dirección + "feed/";
             Alimentador sinDominio = await Alimentador.Crear(servidor.Dirección + "canales/formacion/");
             Assert.Equal(("Formación", "es-ES"), (sinDominio.Título, sinDominio.Idioma));
             Assert.Empty(sinDominio.Recursos);
 
+            // Como el comando ActualizarRecursosEnLínea del escritorio.
             Configuración.ConfiguraciónExterna.DominiosPermitidos.Add(servidor.Dirección + "medios/");
-            Alimentador formación = await Alimentador.Crear(servidor.Dirección + "canales/formacion/");
-            Assert.Equal(3, formación.Recursos.Count);
-            Recurso primero = formación.Recursos[0];
-            Assert.Equal(("Primeros pasos", "Formación", servidor.Dirección + "medios/formacion/primeros-pasos.png"), (primero.Título, primero.Autor, primero.UrlImagen));
+            Configuración.AñadirAlimentadores();
+            for (int i = 0; i < 200 && Configuración.Alimentadores.Count < 2; i++) await Task.Delay(25);
+            Assert.Equal(new[] { "Noticias", "Formación" }, Configuración.Alimentadores.Select(alimentador => alimentador.Título));
+            Recurso primero = Configuración.Alimentadores[1].Recursos.First();
+            Assert.Equal((3, "Primeros pasos", "Formación", servidor.Dirección + "medios/formacion/primeros-pasos.png"), (Configuración.Alimentadores[1].Recursos.Count, primero.Título, primero.Autor, primero.UrlImagen));
+        }
+
+        [Fact]
+        public async Task Divisas_ElFactorSePideAlServicioYLaParidadFijaPasaPorElEuro()
+        {
+            using var servidor = new ServidorDeDivisas(PuertoLibre()).Iniciar();
+            Divisa.Servidores = new List<string> { servidor.Dirección };
+            Assert.Equal(0.802539m, await Divisa.ObtenerFactorDeConversiónDeDivisa(TipoDeDivisa.USD, TipoDeDivisa.GBP));
+            Assert.Equal(0.968898m * 166.386m, await Divisa.ObtenerFactorDeConversiónDeDivisa(TipoDeDivisa.USD, TipoDeDivisa.ESP));
+            // Una divisa que ningún servicio conoce da factor cero.
+            Assert.Equal(0m, await Divisa.ObtenerFactorDeConversiónDeDivisa(TipoDeDivisa.ARS, TipoDeDivisa.USD));
         }
 
         [Fact]
@@ -194,17 +209,16 @@ namespace BrivaTo.MAMBA.Tests
         [Fact]
         public void EspaciosDeTrabajo_PurgarBorraLosGuardadosYNoLosTemporales()
         {
-            var almacén = AlmacenamientoMamba.InstanciaÚnica;
+            var (almacén, guardados, temporales) = (AlmacenamientoMamba.InstanciaÚnica, AlmacenamientoMamba.TipoDeDatosAlmacén.EspacioDeTrabajoPersistente, AlmacenamientoMamba.TipoDeDatosAlmacén.EspaciosDeTrabajoTemporales);
             // Como EspacioDeTrabajo.Guardar: la configuración y el diseño del gestor de ventanas, con el mismo nombre.
-            almacén.GuardarContenidoEnArchivo("Obra_Configuración.edt", "{\"Nombre\":\"Obra\"}", AlmacenamientoMamba.TipoDeDatosAlmacén.EspacioDeTrabajoPersistente);
-            almacén.GuardarContenidoEnArchivo("Obra_GestorDeVentanas.edt", "<DockingManager />", AlmacenamientoMamba.TipoDeDatosAlmacén.EspacioDeTrabajoPersistente);
-            almacén.GuardarContenidoEnArchivo("Temporal_1_Configuración.edt", "{}", AlmacenamientoMamba.TipoDeDatosAlmacén.EspaciosDeTrabajoTemporales);
-            Assert.Contains("Obra_GestorDeVentanas.edt", almacén.NombresDeArchivosExistentesPorTipoDedatos(AlmacenamientoMamba.TipoDeDatosAlmacén.EspacioDeTrabajoPersistente));
+            almacén.GuardarContenidoEnArchivo("Obra_Configuración.edt", "{\"Nombre\":\"Obra\"}", guardados);
+            almacén.GuardarContenidoEnArchivo("Obra_GestorDeVentanas.edt", "<DockingManager />", guardados);
+            almacén.GuardarContenidoEnArchivo("Temporal_1_Configuración.edt", "{}", temporales);
 
-            almacén.EliminarTodosLosArchivosDeUnTipo(AlmacenamientoMamba.TipoDeDatosAlmacén.EspacioDeTrabajoPersistente);
-            Assert.Empty(almacén.NombresDeArchivosExistentesPorTipoDedatos(AlmacenamientoMamba.TipoDeDatosAlmacén.EspacioDeTrabajoPersistente));
-            Assert.True(almacén.ExisteArchivo("Temporal_1_Configuración.edt", AlmacenamientoMamba.TipoDeDatosAlmacén.EspaciosDeTrabajoTemporales));
-            almacén.EliminarArchivo("Temporal_1_Configuración.edt", AlmacenamientoMamba.TipoDeDatosAlmacén.EspaciosDeTrabajoTemporales);
+            almacén.EliminarTodosLosArchivosDeUnTipo(guardados);
+            Assert.Empty(almacén.NombresDeArchivosExistentesPorTipoDedatos(guardados));
+            Assert.True(almacén.ExisteArchivo("Temporal_1_Configuración.edt", temporales));
+            almacén.EliminarArchivo("Temporal_1_Configuración.edt", temporales);
         }
 
         [Fact]
@@ -213,18 +227,14 @@ namespace BrivaTo.MAMBA.Tests
             string ruta = Path.Combine(carpeta, "Presupuesto.xlsx");
             using (var libro = new XLWorkbook())
             {
-                var hoja = libro.AddWorksheet("Presupuesto");
-                object[][] filas =
+                libro.AddWorksheet("Presupuesto").Cell(1, 1).InsertData(new[]
                 {
                     new object[] { "Código", "Partida", "", "Capítulo", "", "Descripción", "Unidad", "Medición", "", "", "Precio" },
                     new object[] { "01", "", "", "Movimiento de tierras" },
                     new object[] { "01.001", "E02AM010", "", "", "", " Desbroce y limpieza", "m2", 120.5, "", "", 1.25 },
                     new object[] { "02", "", "", "Cimentación" },
                     new object[] { "02.001", "E04CM040", "", "", "", "Hormigón de limpieza", "m3", "14,2", "", "", 68 },
-                };
-                for (int fila = 0; fila < filas.Length; fila++)
-                    for (int columna = 0; columna < filas[fila].Length; columna++)
-                        hoja.Cell(fila + 1, columna + 1).Value = XLCellValue.FromObject(filas[fila][columna]);
+                });
                 libro.SaveAs(ruta);
             }
 

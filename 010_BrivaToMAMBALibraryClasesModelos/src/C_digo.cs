@@ -299,7 +299,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
         /// <returns>El mismo código, con los <see cref="char"/> no permitidos omitidos.</returns>
         public static string ReemplazarCaracteresInválidos(string código)
         {
-            código = System.Text.RegularExpressions.Regex.Replace(código, "[^ -/:-@[-^`{-~]", "");
+            código = System.Text.RegularExpressions.Regex.Replace(código, "[!-')-/:-@[-^`{-~]", "");
             // Accents are removed after the first filter and before the last one, so an accented
             // letter that reaches this step can survive as its base letter instead of being
             // dropped.

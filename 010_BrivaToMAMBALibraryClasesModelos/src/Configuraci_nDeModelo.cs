@@ -1890,6 +1890,10 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                 InstanciaÚnicaDeConfiguración._NombreDePuesto = null;
             }
         }
+        /// <summary>
+        /// Dirección del canal que enumera los canales de noticias y formación.
+        /// </summary>
+        public static string RutaDeAlimentadores { get; set; } = "https://noticias.example/feed/";
         public async void AñadirAlimentadores()
         {
             if (Alimentadores.Any())
@@ -1897,7 +1901,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                 Alimentadores.Clear();
             }
 
-            var feed = await FeedReader.ReadAsync("https://noticias.example/feed/", true);
+            var feed = await FeedReader.ReadAsync(RutaDeAlimentadores, true);
 
             foreach (var item in feed.Items)
             {

@@ -274,7 +274,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                 ObjectCreationHandling = ObjectCreationHandling.Auto,
                 TypeNameHandling = TypeNameHandling.None,
                 MaxDepth = null
-            });
+            }) ?? throw new JsonSerializationException();
 
             // This and the next line act on the object that ran the load, not the newly
             // deserialized instance.

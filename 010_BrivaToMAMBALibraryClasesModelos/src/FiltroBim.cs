@@ -219,14 +219,14 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
         /// Only conditions whose filter is this one are handled; any other returns false. If a
         /// condition with the same identifier and group already exists, that existing condition is
         /// moved to the position and false is returned. Otherwise the given condition is inserted
-        /// and true is returned. This method requires a document.
+        /// and true is returned.
         /// </summary>
         public bool InsertarCondición(CondiciónDeFiltroBim condiciónAAñadir, int posición)
         {
             if (condiciónAAñadir.FiltroBim == this)
             {
                 bool refrescarVistasAlGuardar =
-                    Ancestro.Documento.DeshacerRehacer.ComenzarLote(string.Format(
+                    Ancestro.Documento != null && Ancestro.Documento.DeshacerRehacer.ComenzarLote(string.Format(
                         Resources.MAMBAlibrary_Mementor_FiltroBim_CondiciónAñadida,
                         Ancestro.Código));
 
@@ -240,7 +240,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                 {
                     // The index change is recorded against the incoming condition, while the move
                     // is applied to the existing match.
-                    Ancestro.Documento.DeshacerRehacer.CambiarÍndiceDeElemento(Condiciones, condiciónAAñadir,
+                    Ancestro.Documento?.DeshacerRehacer.CambiarÍndiceDeElemento(Condiciones, condiciónAAñadir,
                         string.Format(
                             Resources.MAMBAlibrary_Mementor_FiltroBim_CondiciónAñadida,
                             Ancestro.Código));
@@ -252,13 +252,13 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                 else
                 {
                     Condiciones.Insert(posición, condiciónAAñadir);
-                    Ancestro.Documento.DeshacerRehacer.AñadirElemento(Condiciones, condiciónAAñadir,
+                    Ancestro.Documento?.DeshacerRehacer.AñadirElemento(Condiciones, condiciónAAñadir,
                         string.Format(
                             Resources.MAMBAlibrary_Mementor_FiltroBim_CondiciónAñadida,
                             Ancestro.Código));
                 }
 
-                Ancestro.Documento.SeHaModificado = true;
+                if (null != Ancestro.Documento) Ancestro.Documento.SeHaModificado = true;
 
                 if (refrescarVistasAlGuardar)
                     Ancestro.Documento.DeshacerRehacer.FinalizarLote();

@@ -18,6 +18,10 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos.Constantes
     {
         #region Propiedades
         /// <summary>
+        /// Servicios de cambio de divisa a los que se pide el factor, por orden.
+        /// </summary>
+        public static List<string> Servidores { get; set; } = new List<string>(4) { "https://api.exchangeratesapi.io/", "https://api.frankfurter.app/", "https://api.exchangerate.host/", "https://api.vatcomply.com/" };
+        /// <summary>
         /// This holds the singular display names, keyed by currency. It is exposed as-is through
         /// Tipos, so callers can modify it at run time.
         /// </summary>
@@ -107,7 +111,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos.Constantes
 
             // These are the candidate services. Every one is queried with the same "latest" path
             // and the same query shape.
-            var servidores = new List<string>(4) { "https://api.exchangeratesapi.io/", "https://api.frankfurter.app/", "https://api.exchangerate.host/", "https://api.vatcomply.com/" };
+            var servidores = Servidores;
 
             // The checks run from fully fixed, to half fixed, to neither. When a pair is fully
             // covered by the table, only the table is used.
