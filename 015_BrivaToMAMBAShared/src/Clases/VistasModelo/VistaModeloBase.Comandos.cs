@@ -526,7 +526,7 @@ namespace BrivaTo.MAMBA.Shared.Clases.VistasModelo
 
         #region Plantillas de informe y exportación
 
-        public virtual ICommand AñadirPlantillaDeExportación => new ComandoDelegado(parámetroDelComando => ConfiguraciónDeModelo.InstanciaÚnicaDeConfiguración.AñadirPlantillaDeInforme(new PlantillaDeInforme()));
+        public virtual ICommand AñadirPlantillaDeExportación => new ComandoDelegado(parámetroDelComando => ConfiguraciónDeModelo.InstanciaÚnicaDeConfiguración.AñadirPlantillaDeInforme(new PlantillaDeInforme { Nombre = parámetroDelComando as string ?? string.Empty }));
 
         public virtual ICommand DuplicarPlantillaDeExportación => new ComandoDelegado(parámetroDelComando => { foreach (PlantillaDeInforme plantilla in ObjetosDelComando<PlantillaDeInforme>(parámetroDelComando)) ConfiguraciónDeModelo.InstanciaÚnicaDeConfiguración.DuplicarPlantillaDeInforme(plantilla); });
 
