@@ -401,14 +401,14 @@ namespace BrivaTo.MAMBA.Spreadsheet.Recursos.Xaml
                                                                                                                                                            ? String.Format("{0}.{1}\"€\"", new String('#', concepto.Documento.DatosGenerales.DecimalesDePrecios), new String('0', concepto.Documento.DatosGenerales.DecimalesDePrecios), concepto.Documento.DatosGenerales.Divisa)
                                                                                                                                                            : propiedad.Key.Equals(nameof(MAvm.Descomposición.PorcentajeCertificadoAOrigen)) ||
                                                                                                                                                              propiedad.Key.Equals(nameof(MAvm.Descomposición.PorcentajeCertificadoParcial)) ||
-                                                                                                                                                             propiedad.Key.Contains(nameof(IndicadorDeAutomatizaciónDeDescomposición.CosteEnergético)) ||
+                                                                                                                                                             propiedad.Key.Contains(nameof(IndicadoresDeAutomatización.CosteEnergético)) ||
                                                                                                                                                              propiedad.Key.Equals(nameof(MAvm.Descomposición.Emisiones)) ||
                                                                                                                                                              propiedad.Key.Equals(nameof(MAvm.Descomposición.MasaDeResiduo)) ||
                                                                                                                                                              propiedad.Key.Equals(nameof(MAvm.Descomposición.VolumenDeResiduo)) ||
                                                                                                                                                              propiedad.Key.Equals(nameof(IndicadoresDeAutomatización.CosteEnergético)) ||
-                                                                                                                                                             propiedad.Key.Equals(nameof(IndicadorDeAutomatizaciónDeDescomposición.Emisiones)) ||
-                                                                                                                                                             propiedad.Key.Equals(nameof(IndicadorDeAutomatizaciónDeDescomposición.Masa)) ||
-                                                                                                                                                             propiedad.Key.Equals(nameof(IndicadorDeAutomatizaciónDeDescomposición.Volumen))
+                                                                                                                                                             propiedad.Key.Equals(nameof(MAvm.Descomposición.Emisiones)) ||
+                                                                                                                                                             propiedad.Key.Equals(nameof(MAvm.Descomposición.MasaDeResiduo)) ||
+                                                                                                                                                             propiedad.Key.Equals(nameof(MAvm.Descomposición.VolumenDeResiduo))
                                                                                                                                                            ? $"0.{new String('0', concepto.Documento.DatosGenerales.DecimalesDeRendimiento)}"
                                                                                                                                                            : "0.00"
                                                                                                                      : null;
@@ -988,7 +988,7 @@ namespace BrivaTo.MAMBA.Spreadsheet.Recursos.Xaml
                                                        valorPorDefectoDeTipoDeResiduo,
                                                        String.Empty);
                     var metadatoDeInformaciónTécnica = documentoActivo.DatosGenerales.InformacionesTécnicas.FirstOrDefault(predicate: cualquierIT => cualquierIT.CódigoIT == CódigosDocumentales.InformaciónTécnica.Masa);
-                    if (metadatoDeInformaciónTécnica is not null) conceptoCreado.AsignarInformaciónTécnica(informaciónTécnica: metadatoDeInformaciónTécnica, valor: códigoLER);
+                    if (metadatoDeInformaciónTécnica is not null) conceptoCreado.AsignarInformaciónTécnica(iT: metadatoDeInformaciónTécnica, valor: códigoLER);
 
                     var metadatoPrecio = conceptoCreado.Precios.FirstOrDefault();
                     if (metadatoPrecio is not null) metadatoPrecio.ValorDePrecio = precio;
@@ -1027,15 +1027,15 @@ namespace BrivaTo.MAMBA.Spreadsheet.Recursos.Xaml
                 else // Si es DESC, asignar a documento con código asociado
                 {
                     // Añadimos indicadores de automatización si procede
-                    if (factorDeRendimiento != Decimal.Zero) conceptoCreado.AsignarInformaciónTécnica(informaciónTécnica: conceptoCreado.Documento.DatosGenerales.InformacionesTécnicas.FirstOrDefault(predicate: cualquierIT => cualquierIT.CódigoIT == CódigosDocumentales.InformaciónTécnica.Rendimiento),
+                    if (factorDeRendimiento != Decimal.Zero) conceptoCreado.AsignarInformaciónTécnica(iT: conceptoCreado.Documento.DatosGenerales.InformacionesTécnicas.FirstOrDefault(predicate: cualquierIT => cualquierIT.CódigoIT == CódigosDocumentales.InformaciónTécnica.Rendimiento),
                                                                                                       valor: factorDeRendimiento);
-                    if (restoDeObra != Decimal.Zero) conceptoCreado.AsignarInformaciónTécnica(informaciónTécnica: conceptoCreado.Documento.DatosGenerales.InformacionesTécnicas.FirstOrDefault(predicate: cualquierIT => cualquierIT.CódigoIT == CódigosDocumentales.InformaciónTécnica.VolumenOPerimetro),
+                    if (restoDeObra != Decimal.Zero) conceptoCreado.AsignarInformaciónTécnica(iT: conceptoCreado.Documento.DatosGenerales.InformacionesTécnicas.FirstOrDefault(predicate: cualquierIT => cualquierIT.CódigoIT == CódigosDocumentales.InformaciónTécnica.VolumenOPerimetro),
                                                                                               valor: restoDeObra);
-                    if (masa != Decimal.Zero) conceptoCreado.AsignarInformaciónTécnica(informaciónTécnica: conceptoCreado.Documento.DatosGenerales.InformacionesTécnicas.FirstOrDefault(predicate: cualquierIT => cualquierIT.CódigoIT == CódigosDocumentales.InformaciónTécnica.Gramaje),
+                    if (masa != Decimal.Zero) conceptoCreado.AsignarInformaciónTécnica(iT: conceptoCreado.Documento.DatosGenerales.InformacionesTécnicas.FirstOrDefault(predicate: cualquierIT => cualquierIT.CódigoIT == CódigosDocumentales.InformaciónTécnica.Gramaje),
                                                                                        valor: masa);
-                    if (metrosCúbicosCompactados != Decimal.Zero) conceptoCreado.AsignarInformaciónTécnica(informaciónTécnica: conceptoCreado.Documento.DatosGenerales.InformacionesTécnicas.FirstOrDefault(predicate: cualquierIT => cualquierIT.CódigoIT == CódigosDocumentales.InformaciónTécnica.Gramaje),
+                    if (metrosCúbicosCompactados != Decimal.Zero) conceptoCreado.AsignarInformaciónTécnica(iT: conceptoCreado.Documento.DatosGenerales.InformacionesTécnicas.FirstOrDefault(predicate: cualquierIT => cualquierIT.CódigoIT == CódigosDocumentales.InformaciónTécnica.Gramaje),
                                                                                                            valor: metrosCúbicosCompactados);
-                    if (factorDeResiduo != Decimal.Zero) conceptoCreado.AsignarInformaciónTécnica(informaciónTécnica: conceptoCreado.Documento.DatosGenerales.InformacionesTécnicas.FirstOrDefault(predicate: cualquierIT => cualquierIT.CódigoIT == CódigosDocumentales.InformaciónTécnica.Sección),
+                    if (factorDeResiduo != Decimal.Zero) conceptoCreado.AsignarInformaciónTécnica(iT: conceptoCreado.Documento.DatosGenerales.InformacionesTécnicas.FirstOrDefault(predicate: cualquierIT => cualquierIT.CódigoIT == CódigosDocumentales.InformaciónTécnica.Sección),
                                                                                                   valor: factorDeResiduo);
                     // The line amount replaces the price only when no price was read, so a mapped
                     // price always wins.

@@ -48,7 +48,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
     /// <summary>
     /// Modelo de la conexión al servicio web de MAMBA
     /// </summary>
-    public class ConexiónMamba : ConexiónAServicioWebBase
+    public partial class ConexiónMamba : ConexiónAServicioWebBase
     {
         #region Atributos
 

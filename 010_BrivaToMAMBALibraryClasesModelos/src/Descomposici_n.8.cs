@@ -21,7 +21,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
     /// Clase que modela los indicadores de automatización de las mediciones de una descomposición.
     /// </summary>
     [NombreAMostrar("MAMBAlibrary_Atributos_IndicadoresDeAutomatización_NombreDeClaseTexto")]
-    public class IndicadoresDeAutomatización : NotificaciónAVistas
+    public partial class IndicadoresDeAutomatización : NotificaciónAVistas
     {
         #region Campos
 

@@ -1,5 +1,7 @@
 // Stand-in: the concepts web service behind the desktop's "upload concepts to the web service" command
-// (MAMBAdesktopVM.SubirConceptosAServicioWeb, through ConexiónMamba.PruebasObtenerConcepto). It keeps in memory
+// (MAMBAdesktopVM.SubirConceptosAServicioWeb, through ConexiónMamba.PruebasObtenerConcepto, which, once the licence
+// server gives a token, GETs the concept at ConfiguraciónExterna.RecursoMambaDesktop, e.g. http://127.0.0.1:8585/conceptos/1
+// in Sistema\ConfiguraciónMamba.xml; the licence stand-in refuses, so there it gets null). It keeps in memory
 // what it is sent:
 //   POST /conceptos        a concept as JSON: stored, answered 201 with what was stored and Location /conceptos/<n>;
 //                          a body that is not JSON gets 400;

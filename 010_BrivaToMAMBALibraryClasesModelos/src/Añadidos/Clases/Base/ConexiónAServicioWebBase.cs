@@ -126,6 +126,27 @@ namespace BrivaTo.MAMBA.Library.Clases.Base
         }
 
         /// <summary>
+        /// Pide por GET el recurso, con el token de la conexión.
+        /// </summary>
+        /// <returns>Si el servicio respondió con éxito.</returns>
+        protected async Task<bool> PeticiónGet(string recurso)
+        {
+            if (token == null)
+            {
+                return false;
+            }
+            try
+            {
+                RespuestaDelServicioWeb = await clienteHttp.GetAsync(recurso);
+            }
+            catch (HttpRequestException)
+            {
+                return false;
+            }
+            return RespuestaDelServicioWeb.IsSuccessStatusCode;
+        }
+
+        /// <summary>
         /// Elimina por DELETE el elemento del recurso, con el token de la conexión.
         /// </summary>
         /// <returns>Si el servicio respondió con éxito.</returns>

@@ -606,6 +606,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos.Constantes
         Educacional,
         Evaluacion,
         NoValida,
+        MAMBArevit,
     };
     /// <summary>
     /// The underlying type is sbyte, so any value stored or cast into this type must fit between
