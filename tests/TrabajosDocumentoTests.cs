@@ -60,7 +60,7 @@ namespace BrivaTo.MAMBA.Tests
         public void Arranque_CargaLoGuardadoYConArchivosIlegiblesVuelveALosValoresPorDefecto()
         {
             string código = Guid.NewGuid().ToString();
-            // La configuración se lee junto con el archivo de plantillas, que deja la primera importación de plantillas.
+            // Con el archivo de plantillas escrito (sin él, Arranque_SinArchivoDePlantillas_CargaLoGuardado).
             ConfiguraciónDeModelo.InstanciaÚnicaDeConfiguración.GuardarPlantillasDeInforme();
             ConfiguraciónDeModelo.InstanciaÚnicaDeConfiguración.NúmeroMínimoDeCoresParalelismo = 7;
             ConfiguraciónDeCredenciales.InstanciaÚnicaDeConfiguración.CódigoDeLicencia = " " + código + " ";
@@ -83,6 +83,18 @@ namespace BrivaTo.MAMBA.Tests
             Assert.Equal(4, PropiedadesGlobales.NúmeroMínimoDeCoresParalelismo);
             Assert.NotNull(ConfiguraciónDeCredenciales.InstanciaÚnicaDeConfiguración);
             Assert.Equal(string.Empty, ConfiguraciónDeCredenciales.InstanciaÚnicaDeConfiguración.CódigoDeLicencia);
+        }
+
+        [Fact]
+        public void Arranque_SinArchivoDePlantillas_CargaLoGuardado()
+        {
+            // En un equipo nuevo nunca se ha importado una plantilla y el archivo de plantillas no existe.
+            ConfiguraciónDeModelo.InstanciaÚnicaDeConfiguración.NúmeroMínimoDeCoresParalelismo = 7;
+            File.Delete(InstanciaÚnica.ObtenerRutaDeArchivo("SaveData/PlantillasDeInforme", TipoDeDatosAlmacén.PlantillasInformes, false));
+
+            Arrancar();
+            Assert.Equal(7, ConfiguraciónDeModelo.InstanciaÚnicaDeConfiguración.NúmeroMínimoDeCoresParalelismo);
+            Assert.Empty(ConfiguraciónDeModelo.InstanciaÚnicaDeConfiguración.PlantillasDeInforme);
         }
 
         [Fact]

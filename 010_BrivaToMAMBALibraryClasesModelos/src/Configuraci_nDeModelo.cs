@@ -1746,7 +1746,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                 PreserveReferencesHandling = PreserveReferencesHandling.All,
                 ReferenceLoopHandling = ReferenceLoopHandling.Serialize,
                 TypeNameHandling = TypeNameHandling.Auto,
-            });
+            }) ?? new ColecciónObservableConcurrente<PlantillaDeInforme>();
         }
 
         private static void MigrarConfiguracionDeLaVersiónActual(string configuración)
