@@ -3,6 +3,10 @@ using System.IO;
 using System.Linq;
 using System.Security.Cryptography;
 using System.Text;
+using Org.BouncyCastle.Crypto.Engines;
+using Org.BouncyCastle.Crypto.Modes;
+using Org.BouncyCastle.Crypto.Paddings;
+using Org.BouncyCastle.Crypto.Parameters;
 
 namespace BrivaTo.MAMBA.Library.Clases.Modelos.Ayudantes
 {
@@ -48,36 +52,21 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos.Ayudantes
 			{
 				Byte[] claveVendida = derivadorBytes.GetBytes(KeySize / 8);
 
-				using (RijndaelManaged cifrador = new RijndaelManaged())
-				{
-					// A 256-bit block needs a 32-byte IV, which is what VI holds. Decryption must
-					// set the same block size.
-					cifrador.BlockSize = KeySize;
-					cifrador.Mode = CipherMode.CBC;
-					cifrador.Padding = PaddingMode.PKCS7;
+				// Rijndael with a 256-bit block (BouncyCastle's engine: .NET only has AES, whose block is
+				// 128 bits), CBC mode and PKCS7 padding. A 256-bit block needs a 32-byte IV, which is
+				// what VI holds. Decryption must set the same block size.
+				PaddedBufferedBlockCipher cifrador = new PaddedBufferedBlockCipher(new CbcBlockCipher(new RijndaelEngine(KeySize)), new Pkcs7Padding());
+				cifrador.Init(true, new ParametersWithIV(new KeyParameter(claveVendida), VI));
 
-					using (ICryptoTransform cifradoCryptoTransform = cifrador.CreateEncryptor(claveVendida, VI))
-					using (MemoryStream msEncrypt = new MemoryStream())
-					{
-						using (CryptoStream csEncrypt = new CryptoStream(msEncrypt, cifradoCryptoTransform, CryptoStreamMode.Write))
-						{
-							csEncrypt.Write(cadenaOriginalConvertida, 0, cadenaOriginalConvertida.Length);
-							// Writes the final PKCS7-padded block. Without it, msEncrypt would
-							// lack the last block.
-							csEncrypt.FlushFinalBlock();
+				// DoFinal also writes the final PKCS7-padded block.
+				Byte[] cifrado = cifrador.DoFinal(cadenaOriginalConvertida);
 
-							// Payload layout is 32 bytes of salt, then 32 bytes of IV, then the
-							// ciphertext. A 10-char text is 20 bytes, padded to 32, giving 96
-							// bytes in total.
-							Byte[] byteCadenaCifrada = cifradoSallar.Concat(VI).ToArray().Concat(msEncrypt.ToArray()).ToArray();
+				// Payload layout is 32 bytes of salt, then 32 bytes of IV, then the
+				// ciphertext. A 10-char text is 20 bytes, padded to 32, giving 96
+				// bytes in total.
+				Byte[] byteCadenaCifrada = cifradoSallar.Concat(VI).ToArray().Concat(cifrado).ToArray();
 
-							msEncrypt.Close();
-							csEncrypt.Close();
-
-							return Convert.ToBase64String(byteCadenaCifrada);
-						}
-					}
-				}
+				return Convert.ToBase64String(byteCadenaCifrada);
 			}
 		}
 
@@ -109,28 +98,17 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos.Ayudantes
 				// The same password, salt and iteration count reproduce the encryption key.
 				Byte[] datosDecifradosVendidos = derivadorBytes.GetBytes(KeySize / 8);
 
-				using (RijndaelManaged cifrador = new RijndaelManaged())
-				{
-					cifrador.BlockSize = KeySize;
-					cifrador.Mode = CipherMode.CBC;
-					cifrador.Padding = PaddingMode.PKCS7;
+				PaddedBufferedBlockCipher cifrador = new PaddedBufferedBlockCipher(new CbcBlockCipher(new RijndaelEngine(KeySize)), new Pkcs7Padding());
+				cifrador.Init(false, new ParametersWithIV(new KeyParameter(datosDecifradosVendidos), VI));
 
-					using (ICryptoTransform descifradoCryptoTransform = cifrador.CreateDecryptor(datosDecifradosVendidos, VI))
-					using (MemoryStream msDecrypt = new MemoryStream(cadenaCifradaCálculos))
-					using (CryptoStream csDecrypt = new CryptoStream(msDecrypt, descifradoCryptoTransform, CryptoStreamMode.Read))
-					{
-						// The plaintext is never longer than the ciphertext, so this buffer is
-						// large enough.
-						Byte[] bytesCadenaDecifrada = new Byte[cadenaCifradaCálculos.Length];
+				// The plaintext is never longer than the ciphertext, so this buffer is
+				// large enough.
+				Byte[] bytesCadenaDecifrada = new Byte[cadenaCifradaCálculos.Length];
 
-						Int32 totalIndicesBytesCadenaDecifrada = csDecrypt.Read(bytesCadenaDecifrada, 0, bytesCadenaDecifrada.Length);
-						msDecrypt.Close();
-						csDecrypt.Close();
+				Int32 totalIndicesBytesCadenaDecifrada = cifrador.DoFinal(cadenaCifradaCálculos, 0, cadenaCifradaCálculos.Length, bytesCadenaDecifrada, 0);
 
-						// Only the count read is decoded, which excludes the padding bytes.
-						return Encoding.Unicode.GetString(bytesCadenaDecifrada, 0, totalIndicesBytesCadenaDecifrada);
-					}
-				}
+				// Only the count written is decoded, which excludes the padding bytes.
+				return Encoding.Unicode.GetString(bytesCadenaDecifrada, 0, totalIndicesBytesCadenaDecifrada);
 			}
 		}
 	}
