@@ -103,7 +103,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                     // The undo entry is recorded while the field still holds the old value, so the
                     // memento captures what to restore. Moving this call after the assignment
                     // would store the new value instead.
-                    EntidadAQuePertenece.Documento.DeshacerRehacer.PropiedadModificada(this, () => this.Subnombre, string.Format(Resources.MAMBAlibrary_Mementor_Filial_SubnombreCambiado, this.subnombre, value), null);
+                    EntidadAQuePertenece.Documento.DeshacerRehacer.PropiedadModificada(this, () => this.Subnombre, string.Format(Resources.MAMBAlibrary_Mementor_Filial_SubnombreCambiado, this.subnombre, value), DeshacerRehacer.Comportamiento.AñadirAMemento);
                     this.subnombre = value;
                     EntidadAQuePertenece.Documento.SeHaModificado = true;
                     this.NotificarAVistaCambioEnLaPropiedad(nameof(this.Subnombre));
@@ -127,7 +127,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                 if (this.tipoDeFilial != value)
                 {
                     var valorAnterior = this.tipoDeFilial;
-                    EntidadAQuePertenece.Documento.DeshacerRehacer.PropiedadModificada(this, () => this.TipoDeFilial, string.Format(Resources.MAMBAlibrary_Mementor_Filial_TipoDeFilialCambiado, this.subnombre, this.tipoDeFilial, value), null);
+                    EntidadAQuePertenece.Documento.DeshacerRehacer.PropiedadModificada(this, () => this.TipoDeFilial, string.Format(Resources.MAMBAlibrary_Mementor_Filial_TipoDeFilialCambiado, this.subnombre, this.tipoDeFilial, value), DeshacerRehacer.Comportamiento.AñadirAMemento);
                     this.tipoDeFilial = value;
 
                     EntidadAQuePertenece.Documento.SeHaModificado = true;
@@ -153,7 +153,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                 if (this.dirección != value)
                 {
                     var valorAnterior = this.dirección;
-                    EntidadAQuePertenece.Documento.DeshacerRehacer.PropiedadModificada(this, () => this.Dirección, string.Format(Resources.MAMBAlibrary_Mementor_Filial_DirecciónCambiada, this.subnombre), null);
+                    EntidadAQuePertenece.Documento.DeshacerRehacer.PropiedadModificada(this, () => this.Dirección, string.Format(Resources.MAMBAlibrary_Mementor_Filial_DirecciónCambiada, this.subnombre), DeshacerRehacer.Comportamiento.AñadirAMemento);
                     this.dirección = value;
                     EntidadAQuePertenece.Documento.SeHaModificado = true;
                     this.NotificarAVistaCambioEnLaPropiedad(nameof(this.Dirección));
@@ -177,7 +177,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                 if (this.códigoPostal != value)
                 {
                     var valorAnterior = this.códigoPostal;
-                    EntidadAQuePertenece.Documento.DeshacerRehacer.PropiedadModificada(this, () => this.CódigoPostal, string.Format(Resources.MAMBAlibrary_Mementor_Filial_CódigoPostalCambiado, this.subnombre, this.códigoPostal, value), null);
+                    EntidadAQuePertenece.Documento.DeshacerRehacer.PropiedadModificada(this, () => this.CódigoPostal, string.Format(Resources.MAMBAlibrary_Mementor_Filial_CódigoPostalCambiado, this.subnombre, this.códigoPostal, value), DeshacerRehacer.Comportamiento.AñadirAMemento);
                     this.códigoPostal = value;
                     EntidadAQuePertenece.Documento.SeHaModificado = true;
                     this.NotificarAVistaCambioEnLaPropiedad(nameof(this.CódigoPostal));
@@ -239,7 +239,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                 if (this.localidad != value)
                 {
                     var valorAnterior = this.localidad;
-                    EntidadAQuePertenece.Documento.DeshacerRehacer.PropiedadModificada(this, () => this.Localidad, string.Format(Resources.MAMBAlibrary_Mementor_Filial_LocalidadCambiada, this.subnombre, this.localidad, value), null);
+                    EntidadAQuePertenece.Documento.DeshacerRehacer.PropiedadModificada(this, () => this.Localidad, string.Format(Resources.MAMBAlibrary_Mementor_Filial_LocalidadCambiada, this.subnombre, this.localidad, value), DeshacerRehacer.Comportamiento.AñadirAMemento);
                     this.localidad = value;
 
                     EntidadAQuePertenece.Documento.SeHaModificado = true;
@@ -281,7 +281,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                 if (this.provincia != value)
                 {
                     var valorAnterior = this.provincia;
-                    EntidadAQuePertenece.Documento.DeshacerRehacer.PropiedadModificada(this, () => this.Provincia, string.Format(Resources.MAMBAlibrary_Mementor_Filial_ProvinciaCambiada, this.subnombre, this.provincia, value), null);
+                    EntidadAQuePertenece.Documento.DeshacerRehacer.PropiedadModificada(this, () => this.Provincia, string.Format(Resources.MAMBAlibrary_Mementor_Filial_ProvinciaCambiada, this.subnombre, this.provincia, value), DeshacerRehacer.Comportamiento.AñadirAMemento);
                     this.provincia = value;
                     // The town is reset only when the new province is one of the known names. Any
                     // other value leaves the previous town in place, even if it belongs to another
@@ -322,7 +322,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                 if (this.país != value)
                 {
                     var valorAnterior = this.país;
-                    EntidadAQuePertenece.Documento.DeshacerRehacer.PropiedadModificada(this, () => this.País, string.Format(Resources.MAMBAlibrary_Mementor_Filial_PaísCambiado, this.subnombre, this.país, value), null);
+                    EntidadAQuePertenece.Documento.DeshacerRehacer.PropiedadModificada(this, () => this.País, string.Format(Resources.MAMBAlibrary_Mementor_Filial_PaísCambiado, this.subnombre, this.país, value), DeshacerRehacer.Comportamiento.AñadirAMemento);
                     this.país = value;
 
                     // Changing the country clears both cached lists and falls back to the first
@@ -428,7 +428,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
             // undo.
             this.Teléfonos.Add(nuevoTeléfono);
             //Para el tipo Padre-Hija no hace falta etiquetar el elemento. Aunque claro, da igual, porque podemos añadir elementos con el método convencional.
-            EntidadAQuePertenece.Documento.DeshacerRehacer.AñadirElemento(this.Teléfonos, nuevoTeléfono, string.Format(Resources.MAMBAlibrary_Mementor_Filial_TeléfonoAñadido, valor, this.subnombre), null); ;
+            EntidadAQuePertenece.Documento.DeshacerRehacer.AñadirElemento(this.Teléfonos, nuevoTeléfono, string.Format(Resources.MAMBAlibrary_Mementor_Filial_TeléfonoAñadido, valor, this.subnombre), DeshacerRehacer.Comportamiento.AñadirAMemento); ;
         }
         /// <summary>
         /// Elimina un teléfono de la lista de teléfonos.
@@ -443,7 +443,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                 return false;
             }
 
-            EntidadAQuePertenece.Documento.DeshacerRehacer.EliminarElemento(this.Teléfonos, teléfonoAEliminar, string.Format(Resources.MAMBAlibrary_Mementor_Filial_TeléfonoEliminado, teléfonoAEliminar.NúmeroTelefónico, this.subnombre), null);
+            EntidadAQuePertenece.Documento.DeshacerRehacer.EliminarElemento(this.Teléfonos, teléfonoAEliminar, string.Format(Resources.MAMBAlibrary_Mementor_Filial_TeléfonoEliminado, teléfonoAEliminar.NúmeroTelefónico, this.subnombre), DeshacerRehacer.Comportamiento.AñadirAMemento);
             this.Teléfonos.Remove(teléfonoAEliminar);
             return true;
         }
@@ -470,7 +470,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
             };
             // Running the removals inside a batch makes emptying the list a single undo step
             // instead of one step per phone.
-            EntidadAQuePertenece.Documento.DeshacerRehacer.Lote(algoATratarko, string.Format(Resources.MAMBAlibrary_Mementor_Filial_TeléfonosVaciados, this.subnombre), null);
+            EntidadAQuePertenece.Documento.DeshacerRehacer.Lote(algoATratarko, string.Format(Resources.MAMBAlibrary_Mementor_Filial_TeléfonosVaciados, this.subnombre), DeshacerRehacer.Comportamiento.AñadirAMemento);
             return cantidad;
         }
         public void AñadirFax(String valor)
@@ -478,7 +478,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
             var nuevoTeléfono = new TeléfonoOFax(this, valor); //Mandamos this, como el área de cara-del-padre hija.v 2.1.1
             this.Faxes.Add(nuevoTeléfono);
             //Para el tipo Padre-Hija no hace falta etiquetar el elemento. Aunque claro, da igual, porque podemos añadir elementos con el método convencional.
-            EntidadAQuePertenece.Documento.DeshacerRehacer.AñadirElemento(this.Faxes, nuevoTeléfono, string.Format(Resources.MAMBAlibrary_Mementor_Filial_FaxAñadido, valor, this.subnombre), null); ;
+            EntidadAQuePertenece.Documento.DeshacerRehacer.AñadirElemento(this.Faxes, nuevoTeléfono, string.Format(Resources.MAMBAlibrary_Mementor_Filial_FaxAñadido, valor, this.subnombre), DeshacerRehacer.Comportamiento.AñadirAMemento); ;
         }
         /// <summary>
         /// Elimina un fax de la lista de fax.
@@ -492,7 +492,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                 return false;
             }
 
-            EntidadAQuePertenece.Documento.DeshacerRehacer.EliminarElemento(this.Faxes, faxAEliminar, string.Format(Resources.MAMBAlibrary_Mementor_Filial_FaxEliminado, faxAEliminar.NúmeroTelefónico, this.subnombre), null);
+            EntidadAQuePertenece.Documento.DeshacerRehacer.EliminarElemento(this.Faxes, faxAEliminar, string.Format(Resources.MAMBAlibrary_Mementor_Filial_FaxEliminado, faxAEliminar.NúmeroTelefónico, this.subnombre), DeshacerRehacer.Comportamiento.AñadirAMemento);
             this.Faxes.Remove(faxAEliminar);
             return true;
         }
@@ -514,7 +514,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                     Faxes.Remove(t);
                 }
             };
-            EntidadAQuePertenece.Documento.DeshacerRehacer.Lote(algoATratarko, string.Format(Resources.MAMBAlibrary_Mementor_Filial_FaxesVaciados, this.subnombre), null);
+            EntidadAQuePertenece.Documento.DeshacerRehacer.Lote(algoATratarko, string.Format(Resources.MAMBAlibrary_Mementor_Filial_FaxesVaciados, this.subnombre), DeshacerRehacer.Comportamiento.AñadirAMemento);
             return cantidad;
         }
         public void AñadirContacto(String nombreYApellidos)
@@ -523,7 +523,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
             var nuevaPersonaDeContacto = new Persona(this, nombreYApellidos); //Mandamos this, como el área de cara-del-padre hija.v 2.1.1
             this.PersonasDeContacto.Add(nuevaPersonaDeContacto);
             //Para el tipo Padre-Hija no hace falta etiquetar el elemento. Aunque claro, da igual, porque podemos añadir elementos con el método convencional.
-            EntidadAQuePertenece.Documento.DeshacerRehacer.AñadirElemento(this.PersonasDeContacto, nuevaPersonaDeContacto, string.Format(Resources.MAMBAlibrary_Mementor_Filial_ContactoAñadido, nombreYApellidos, this.subnombre), null); ;
+            EntidadAQuePertenece.Documento.DeshacerRehacer.AñadirElemento(this.PersonasDeContacto, nuevaPersonaDeContacto, string.Format(Resources.MAMBAlibrary_Mementor_Filial_ContactoAñadido, nombreYApellidos, this.subnombre), DeshacerRehacer.Comportamiento.AñadirAMemento); ;
         }
 
 
@@ -541,7 +541,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                 return false;
             }
 
-            EntidadAQuePertenece.Documento.DeshacerRehacer.EliminarElemento(this.PersonasDeContacto, contactoAEliminar, string.Format(Resources.MAMBAlibrary_Mementor_Filial_ContactoEliminado, contactoAEliminar.NombreYApellidos, this.subnombre), null);
+            EntidadAQuePertenece.Documento.DeshacerRehacer.EliminarElemento(this.PersonasDeContacto, contactoAEliminar, string.Format(Resources.MAMBAlibrary_Mementor_Filial_ContactoEliminado, contactoAEliminar.NombreYApellidos, this.subnombre), DeshacerRehacer.Comportamiento.AñadirAMemento);
             this.PersonasDeContacto.Remove(contactoAEliminar);
             return true;
         }
@@ -563,7 +563,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                     PersonasDeContacto.Remove(t);
                 }
             };
-            EntidadAQuePertenece.Documento.DeshacerRehacer.Lote(algoATratarko, string.Format(Resources.MAMBAlibrary_Mementor_Filial_ContactosVaciados, this.subnombre), null);
+            EntidadAQuePertenece.Documento.DeshacerRehacer.Lote(algoATratarko, string.Format(Resources.MAMBAlibrary_Mementor_Filial_ContactosVaciados, this.subnombre), DeshacerRehacer.Comportamiento.AñadirAMemento);
             return cantidad;
         }
         static Filial()
