@@ -90,6 +90,9 @@ namespace BrivaTo.MAMBA.Tests
             vistaModelo.VaciarSeccionesDePlantilla.Execute(copia);
             Assert.Empty(copia.SeccionesDelDocumento);
             Assert.Single(plantilla.SeccionesDelDocumento);
+            // Sin documento abierto, la sección se quita de la plantilla de la aplicación a la que pertenece.
+            vistaModelo.EliminarSecciónDePlantilla.Execute(plantilla.SeccionesDelDocumento[0]);
+            Assert.Empty(plantilla.SeccionesDelDocumento);
 
             vistaModelo.EliminarPlantillaDeExportación.Execute(plantilla);
             Assert.DoesNotContain(plantilla, Configuración.PlantillasDeInforme);

@@ -536,7 +536,7 @@ namespace BrivaTo.MAMBA.Shared.Clases.VistasModelo
 
         public virtual ICommand AñadirSecciónDePlantilla => new ComandoDelegado(parámetroDelComando => PlantillaDelComando(parámetroDelComando)?.AñadirSección());
 
-        public virtual ICommand EliminarSecciónDePlantilla => new ComandoDelegado(parámetroDelComando => { foreach (SecciónDeDocumento sección in ObjetosDelComando<SecciónDeDocumento>(parámetroDelComando)) PlantillaDelComando(null)?.EliminarSección(sección); });
+        public virtual ICommand EliminarSecciónDePlantilla => new ComandoDelegado(parámetroDelComando => { foreach (SecciónDeDocumento sección in ObjetosDelComando<SecciónDeDocumento>(parámetroDelComando)) (sección.Ancestro as PlantillaDeInforme ?? PlantillaDelComando(null))?.EliminarSección(sección); });
 
         public virtual ICommand VaciarSeccionesDePlantilla => new ComandoDelegado(parámetroDelComando => PlantillaDelComando(parámetroDelComando)?.VaciarSecciones());
 
