@@ -22,6 +22,9 @@ namespace BrivaTo.MAMBA.Tests
         [InlineData(250, "doscientos cincuenta")]
         [InlineData(3500, "tres mil quinientos")]
         [InlineData(-1234.56, "menos mil doscientos treinta y cuatro, cincuenta y seis")]
+        [InlineData(21000, "veintiún mil")]
+        [InlineData(31000, "treinta y un mil")]
+        [InlineData(21021000, "veintiún millones veintiún mil")]
         public void APalabrasEscribeElImporteEnCastellano(double valor, string esperado)
         {
             Assert.Equal(esperado, ((decimal)valor).APalabras());

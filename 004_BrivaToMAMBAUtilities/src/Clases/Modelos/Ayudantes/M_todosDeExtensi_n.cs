@@ -112,8 +112,9 @@ namespace BrivaTo.MAMBA.Utilities.Clases.Modelos.Ayudantes
             else if (número < 1000000)
             {
                 // The remainder is appended only when it is non-zero, so 3 000 produces no
-                // trailing "zero".
-                resultado = ConvertirNúmeroEnPalabras(Math.Truncate(número / 1000)) + MAMBAlibrary.Unanota999x3;
+                // trailing "zero". Before "mil" a trailing "uno" is shortened: "veintiún mil",
+                // "treinta y un mil".
+                resultado = Regex.Replace(ConvertirNúmeroEnPalabras(Math.Truncate(número / 1000)), "(veinti)?uno$", m => m.Groups[1].Success ? "veintiún" : "un") + MAMBAlibrary.Unanota999x3;
 
                 if (número % 1000 > decimal.Zero) resultado += MAMBAlibrary.Unanota99 + ConvertirNúmeroEnPalabras(número % 1000);
             }
@@ -121,7 +122,7 @@ namespace BrivaTo.MAMBA.Utilities.Clases.Modelos.Ayudantes
             else if (número < 2000000) resultado = MAMBAlibrary.Unanota999x6Prefijo + ConvertirNúmeroEnPalabras(número % 1000000);
             else if (número < 1000000000000L)
             {
-                resultado = ConvertirNúmeroEnPalabras(Math.Truncate(número / 1000000)) + MAMBAlibrary.Unanota99x2;
+                resultado = Regex.Replace(ConvertirNúmeroEnPalabras(Math.Truncate(número / 1000000)), "(veinti)?uno$", m => m.Groups[1].Success ? "veintiún" : "un") + MAMBAlibrary.Unanota99x2;
 
                 // Here the remainder below one million is computed by subtraction, so 2 000 001
                 // gives words(2) + millions word + joiner + words(1).
