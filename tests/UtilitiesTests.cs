@@ -25,6 +25,7 @@ namespace BrivaTo.MAMBA.Tests
         [InlineData(21000, "veintiún mil")]
         [InlineData(31000, "treinta y un mil")]
         [InlineData(21021000, "veintiún millones veintiún mil")]
+        [InlineData(21000000000000, "veintiún billones")]
         public void APalabrasEscribeElImporteEnCastellano(double valor, string esperado)
         {
             Assert.Equal(esperado, ((decimal)valor).APalabras());

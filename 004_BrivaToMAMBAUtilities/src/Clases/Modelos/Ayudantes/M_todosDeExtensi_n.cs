@@ -134,7 +134,7 @@ namespace BrivaTo.MAMBA.Utilities.Clases.Modelos.Ayudantes
             {
                 // Values of two trillion and above recurse on the count of trillions, so the count
                 // itself may be spelled with millions or thousands.
-                resultado = ConvertirNúmeroEnPalabras(Math.Truncate(número / 1000000000000L)) + MAMBAlibrary.Unanota99x3;
+                resultado = Regex.Replace(ConvertirNúmeroEnPalabras(Math.Truncate(número / 1000000000000L)), "(veinti)?uno$", m => m.Groups[1].Success ? "veintiún" : "un") + MAMBAlibrary.Unanota99x3;
 
                 if (número - (Math.Truncate(número / 1000000000000L) * 1000000000000L) > decimal.Zero) resultado += MAMBAlibrary.Unanota99 + ConvertirNúmeroEnPalabras(número - (Math.Truncate(número / 1000000000000L) * 1000000000000L));
             }
