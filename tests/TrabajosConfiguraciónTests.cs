@@ -13,7 +13,9 @@ using BrivaTo.MAMBA.Shared.Clases.Modelos;
 using BrivaTo.MAMBA.Shared.Clases.VistasModelo;
 using BrivaTo.MAMBA.Utilities.Clases.Modelos.Almacenamiento;
 using ClosedXML.Excel;
+using DocumentFormat.OpenXml;
 using DocumentFormat.OpenXml.Packaging;
+using Hoja = DocumentFormat.OpenXml.Spreadsheet;
 using Word = DocumentFormat.OpenXml.Wordprocessing;
 using Servidores;
 using Xunit;
@@ -179,7 +181,7 @@ namespace BrivaTo.MAMBA.Tests
             for (int i = 0; i < 200 && Configuración.Alimentadores.Count < 2; i++) await Task.Delay(25);
             Assert.Equal(new[] { "Noticias", "Formación" }, Configuración.Alimentadores.Select(alimentador => alimentador.Título));
             Recurso primero = Configuración.Alimentadores[1].Recursos.First();
-            Assert.Equal((3, "Primeros pasos", "Formación", servidor.Dirección + "medios/formacion/primeros-pasos.png"), (Configuración.Alimentadores[1].Recursos.Count, primero.Título, primero.Autor, primero.UrlImagen));
+            Assert.Equal((3, "Primeros pasos", "Formación", servidor.Dirección + "medios/formacion/primeros-pasos.png", "text/html"), (Configuración.Alimentadores[1].Recursos.Count, primero.Título, primero.Autor, primero.UrlImagen, primero.TipoMultimedia));
         }
 
         [Fact]
@@ -244,6 +246,27 @@ namespace BrivaTo.MAMBA.Tests
             Item[] partidas = presupuesto.ObtenerCapítulosPrincipales().SelectMany(capítulo => capítulo.ObtenerPartidas()).ToArray();
             Assert.Equal(new[] { ("C1.01.001", "E02AM010", "Desbroce y limpieza", "m2", 120.5m, 1.25m), ("C2.02.001", "E04CM040", "Hormigón de limpieza", "m3", 14.2m, 68m) },
                 partidas.Select(partida => (partida.ObtenerCódigo(), partida.ObtenerCódigoPartida(), partida.ObtenerDescripción(), partida.ObtenerUnidad(), partida.ObtenerMedición(), partida.ObtenerPrecio())));
+        }
+
+        [Fact]
+        public void ImportaciónDeExcel_LeeLosBooleanosGuardadosComo1YLasFórmulasPorSuValor()
+        {
+            string ruta = Path.Combine(carpeta, "Valores.xlsx");
+            using (var libro = SpreadsheetDocument.Create(ruta, SpreadsheetDocumentType.Workbook))
+            {
+                WorksheetPart parte = libro.AddWorkbookPart().AddNewPart<WorksheetPart>();
+                parte.Worksheet = new Hoja.Worksheet(new Hoja.SheetDimension { Reference = "A1:D1" }, new Hoja.SheetData(new Hoja.Row(
+                    new Hoja.Cell { CellReference = "A1", DataType = Hoja.CellValues.Boolean, CellValue = new Hoja.CellValue("1") },
+                    new Hoja.Cell { CellReference = "B1", CellValue = new Hoja.CellValue("1500") },
+                    new Hoja.Cell { CellReference = "C1", CellValue = new Hoja.CellValue("500") },
+                    new Hoja.Cell { CellReference = "D1", CellFormula = new Hoja.CellFormula("SUM(B1:C1)"), CellValue = new Hoja.CellValue("2000") }) { RowIndex = 1 }));
+                libro.WorkbookPart.Workbook = new Hoja.Workbook(new Hoja.Sheets(new Hoja.Sheet { Name = "Valores", SheetId = 1, Id = libro.WorkbookPart.GetIdOfPart(parte) }));
+            }
+
+            // Como PrespuestoS10: la primera hoja, fila a fila.
+            using DocumentoExcel documento = DocumentoExcel.Abrir(ruta);
+            Assert.True(documento.Hojas.First().LeerFila(1, out List<string> fila));
+            Assert.Equal(new[] { "true", "1500", "500", "2000" }, fila);
         }
     }
 }

@@ -433,8 +433,9 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
             Cell celdaALeer = ObtenerCeldaPorReferencia(referenciaDeLaCelda);
             if (celdaALeer is not null)
             {
-                // For a shared string this is the index into the table, not the text itself.
-                leido = celdaALeer.InnerText;
+                // For a shared string this is the index into the table, not the text itself. A cell
+                // with a formula reads as its cached value.
+                leido = celdaALeer.CellFormula is null ? celdaALeer.InnerText : celdaALeer.CellValue?.Text;
                 if (celdaALeer.DataType is not null)
                 {
                     switch (celdaALeer.DataType.Value)
@@ -454,9 +455,9 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                         case CellValues v when v == CellValues.Number:
                             break;
                         case CellValues v when v == CellValues.Boolean:
-                            // Only the literal stored text "TRUE" becomes "true". Any other stored
+                            // The stored 1 (or the text "TRUE") becomes "true". Any other stored
                             // text gives "false".
-                            leido = leido == "TRUE" ? "true" : "false";
+                            leido = leido == "1" || leido == "TRUE" ? "true" : "false";
                             break;
                         case CellValues v when v == CellValues.Error:
                             break;
