@@ -3,7 +3,10 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Net;
+using System.Net.Http;
 using System.Net.Sockets;
+using System.Reflection;
+using System.Text.Json;
 using System.Threading.Tasks;
 using BrivaTo.MAMBA.Library.Clases.Base;
 using BrivaTo.MAMBA.Library.Clases.Modelos;
@@ -162,6 +165,33 @@ namespace BrivaTo.MAMBA.Tests
             Assert.Null(await conexión.ObtenerTokenDeLicencia());
             Assert.False(await conexión.EliminarPuestoDeLicencia(new PuestoDeLicencia("puesto-1", "Oficina")));
             Assert.Null(conexión.TokenLicenciaMAMBA);
+        }
+
+        [Fact]
+        public async Task ConexiónMamba_ConLaConfiguraciónExternaDelProgramaElServidorDeLicenciasNiegaElToken()
+        {
+            using var servidor = new ServidorDeLicencias(PuertoLibre()).Iniciar();
+            // El archivo que se copia junto al programa, en su carpeta de trabajo; el servidor, en un puerto libre.
+            Directory.CreateDirectory(Path.Combine(carpeta, "Sistema"));
+            File.WriteAllText(Path.Combine(carpeta, @"Sistema\ConfiguraciónMamba.xml"), File.ReadAllText(Path.Combine("Datos", "ConfiguraciónMamba.xml")).Replace("http://127.0.0.1:3000/", servidor.Dirección));
+            string carpetaDeTrabajo = Environment.CurrentDirectory;
+            Environment.CurrentDirectory = carpeta;
+            try
+            {
+                // Como al arrancar la aplicación (Aplicación.Application_Startup).
+                ConfiguraciónDeModelo.CargarConfiguración();
+                Assert.Null(await Configuración.ConexiónMamba.ObtenerTokenDeLicencia());
+                // La respuesta es la negativa del servidor al token pedido en su recurso, no un 404 ni un fallo de conexión.
+                var respuesta = (HttpResponseMessage)typeof(ConexiónAServicioWebBase).GetProperty("RespuestaDelServicioWeb", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Configuración.ConexiónMamba);
+                Assert.Equal(HttpStatusCode.Unauthorized, respuesta.StatusCode);
+                using var cuerpo = JsonDocument.Parse(await respuesta.Content.ReadAsStringAsync());
+                Assert.StartsWith("Licencia no válida para '", cuerpo.RootElement.GetProperty("Mensaje").GetString());
+            }
+            finally
+            {
+                Environment.CurrentDirectory = carpetaDeTrabajo;
+                ConfiguraciónDeModelo.CargarConfiguración();
+            }
         }
 
         [Fact]
