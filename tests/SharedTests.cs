@@ -52,7 +52,6 @@ namespace BrivaTo.MAMBA.Tests
         public void ConfiguraciónDeVista_CargaDelArchivoOValoresPorDefecto()
         {
             string ruta = AlmacenamientoMamba.InstanciaÚnica.ObtenerRutaDeArchivo("SaveData/ConfiguraciónDeVista", AlmacenamientoMamba.TipoDeDatosAlmacén.Configuración);
-            Directory.CreateDirectory(Path.GetDirectoryName(ruta));
             Assert.True(AlmacenamientoMamba.InstanciaÚnica.GuardarContenidoEnArchivo("SaveData/ConfiguraciónDeVista", "{\"TamañoDeFuente\":20.0,\"NegritaEnCapítulos\":false,\"ColorDeFondoDeCapítulos\":\"255, 1, 2, 3\"}", AlmacenamientoMamba.TipoDeDatosAlmacén.Configuración));
             var configuración = ConfiguraciónDeVista.InstanciaÚnicaDeConfiguración;
             try

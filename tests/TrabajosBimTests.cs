@@ -38,7 +38,8 @@ namespace BrivaTo.MAMBA.Tests
         public void Dispose()
         {
             // Lo que las pruebas guardan en la configuración de la aplicación no queda para las siguientes.
-            File.Delete(AlmacenamientoMamba.InstanciaÚnica.ObtenerRutaDeArchivo("SaveData/ConfiguraciónDeAplicación", AlmacenamientoMamba.TipoDeDatosAlmacén.Configuración));
+            if (AlmacenamientoMamba.InstanciaÚnica.ExisteArchivo("SaveData/ConfiguraciónDeAplicación", AlmacenamientoMamba.TipoDeDatosAlmacén.Configuración))
+                File.Delete(AlmacenamientoMamba.InstanciaÚnica.ObtenerRutaDeArchivo("SaveData/ConfiguraciónDeAplicación", AlmacenamientoMamba.TipoDeDatosAlmacén.Configuración));
             ConfiguraciónDeModelo.CargarConfiguración();
             Directory.Delete(carpeta, true);
         }

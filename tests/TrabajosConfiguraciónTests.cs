@@ -154,11 +154,16 @@ namespace BrivaTo.MAMBA.Tests
             Assert.False(Configuración.CrearPartidaAlzadaCuandoLaMediciónAutomáticaNoPuedaEncontrarElConcepto);
             Assert.Equal(!negrita, ConfiguraciónDeVista.InstanciaÚnicaDeConfiguración.NegritaEnCapítulos);
             Assert.True(AlmacenamientoMamba.InstanciaÚnica.ExisteArchivo("SaveData/ConfiguraciónDeAplicación", AlmacenamientoMamba.TipoDeDatosAlmacén.Configuración));
+            // Lo alternado llega al archivo, también en un equipo que nunca ha guardado nada: el siguiente arranque lo carga.
+            ConfiguraciónDeModelo.CargarConfiguración();
+            Assert.False(Configuración.CrearPartidaAlzadaCuandoLaMediciónAutomáticaNoPuedaEncontrarElConcepto);
 
             vistaModelo.RestaurarValoresPorDefecto.Execute(null);
             Assert.True(Configuración.CrearPartidaAlzadaCuandoLaMediciónAutomáticaNoPuedaEncontrarElConcepto);
             Assert.True(ConfiguraciónDeVista.InstanciaÚnicaDeConfiguración.NegritaEnCapítulos);
             Assert.False(AlmacenamientoMamba.InstanciaÚnica.ExisteArchivo("SaveData/ConfiguraciónDeAplicación", AlmacenamientoMamba.TipoDeDatosAlmacén.Configuración));
+            ConfiguraciónDeModelo.CargarConfiguración();
+            Assert.True(Configuración.CrearPartidaAlzadaCuandoLaMediciónAutomáticaNoPuedaEncontrarElConcepto);
         }
 
         [Fact]

@@ -31,16 +31,14 @@ namespace BrivaTo.MAMBA.Tests
         public TrabajosDocumentoTests()
         {
             Directory.CreateDirectory(carpeta);
-            // Las carpetas SaveData del almacén las deja el instalador.
-            foreach (var (ruta, tipo, paraTodos) in archivosDeConfiguración)
-                Directory.CreateDirectory(Path.GetDirectoryName(InstanciaÚnica.ObtenerRutaDeArchivo(ruta, tipo, paraTodos)));
             ConfiguraciónDeModelo.CargarConfiguración();
         }
 
         public void Dispose()
         {
             foreach (var (ruta, tipo, paraTodos) in archivosDeConfiguración)
-                File.Delete(InstanciaÚnica.ObtenerRutaDeArchivo(ruta, tipo, paraTodos));
+                if (InstanciaÚnica.ExisteArchivo(ruta, tipo, paraTodos))
+                    File.Delete(InstanciaÚnica.ObtenerRutaDeArchivo(ruta, tipo, paraTodos));
             ConfiguraciónDeModelo.CargarConfiguración();
             Directory.Delete(carpeta, true);
         }
@@ -90,7 +88,8 @@ namespace BrivaTo.MAMBA.Tests
         {
             // En un equipo nuevo nunca se ha importado una plantilla y el archivo de plantillas no existe.
             ConfiguraciónDeModelo.InstanciaÚnicaDeConfiguración.NúmeroMínimoDeCoresParalelismo = 7;
-            File.Delete(InstanciaÚnica.ObtenerRutaDeArchivo("SaveData/PlantillasDeInforme", TipoDeDatosAlmacén.PlantillasInformes, false));
+            if (InstanciaÚnica.ExisteArchivo("SaveData/PlantillasDeInforme", TipoDeDatosAlmacén.PlantillasInformes))
+                File.Delete(InstanciaÚnica.ObtenerRutaDeArchivo("SaveData/PlantillasDeInforme", TipoDeDatosAlmacén.PlantillasInformes));
 
             Arrancar();
             Assert.Equal(7, ConfiguraciónDeModelo.InstanciaÚnicaDeConfiguración.NúmeroMínimoDeCoresParalelismo);

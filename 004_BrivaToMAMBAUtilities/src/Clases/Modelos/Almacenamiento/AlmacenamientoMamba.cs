@@ -137,10 +137,10 @@ namespace BrivaTo.MAMBA.Utilities.Clases.Modelos.Almacenamiento
         /// <returns>True o False</returns>
         public bool GuardarContenidoEnArchivo(string rutaRelativaArchivo, string contenido, TipoDeDatosAlmacén tipoDeDatos, bool paraTodosLosUsuarios = false)
         {
-            // Creates the store folder first, but not any subfolders named in the relative path.
-            if (!Directory.Exists(ObtenerRutaDeAlmacén(tipoDeDatos, paraTodosLosUsuarios)))
+            // Creates the folder the file goes in: the store folder and any subfolders named in the relative path.
+            if (!Directory.Exists(Path.GetDirectoryName(ObtenerRutaDeArchivo(rutaRelativaArchivo, tipoDeDatos, paraTodosLosUsuarios))))
             {
-                Directory.CreateDirectory(ObtenerRutaDeAlmacén(tipoDeDatos, paraTodosLosUsuarios));
+                Directory.CreateDirectory(Path.GetDirectoryName(ObtenerRutaDeArchivo(rutaRelativaArchivo, tipoDeDatos, paraTodosLosUsuarios)));
             }
             // Saves compressed; the text is read back with ObtenerTextoDeArchivo.
             return contenido.GuardarComoMatrizBinariaEnArchivo(new Uri(Path.Combine(ObtenerRutaDeAlmacén(tipoDeDatos, paraTodosLosUsuarios), rutaRelativaArchivo)), false);
@@ -156,9 +156,9 @@ namespace BrivaTo.MAMBA.Utilities.Clases.Modelos.Almacenamiento
         /// <returns>True o False</returns>
         public bool GuardarContenidoEnArchivo(string rutaRelativaArchivo, byte[] contenido, TipoDeDatosAlmacén tipoDeDatos, bool paraTodosLosUsuarios = false)
         {
-            if (!Directory.Exists(ObtenerRutaDeAlmacén(tipoDeDatos, paraTodosLosUsuarios)))
+            if (!Directory.Exists(Path.GetDirectoryName(ObtenerRutaDeArchivo(rutaRelativaArchivo, tipoDeDatos, paraTodosLosUsuarios))))
             {
-                Directory.CreateDirectory(ObtenerRutaDeAlmacén(tipoDeDatos, paraTodosLosUsuarios));
+                Directory.CreateDirectory(Path.GetDirectoryName(ObtenerRutaDeArchivo(rutaRelativaArchivo, tipoDeDatos, paraTodosLosUsuarios)));
             }
             try
             {
