@@ -126,7 +126,7 @@ namespace BrivaTo.MAMBA.Memento.Clases.Modelos {
                 if (i++ % pasos == 0) {
                     actualizaciónDeProgreso.Invoke((deshaciendo ?
                                                         Resources.MAMBAmementor_General_LoteDeEvetntos_Deshaciendo
-                                                        : Resources.MAMBAmementor_General_LoteDeEvetntos_Rehaciendo) + evento.DescripciónDelEvento,
+                                                        : Resources.MAMBAmementor_General_LoteDeEvetntos_Rehaciendo) + evento?.DescripciónDelEvento,
                                                    i,
                                                    totalDeEventos,
                                                    false);
