@@ -75,5 +75,17 @@ namespace BrivaTo.MAMBA.Tests
             Assert.Equal(("B", "x,y"), (obra.Nombre, string.Join(",", lista)));
             Assert.Equal(1, mementor.ContarOperacionesDeDeshacer);
         }
+
+        [Fact]
+        public void UnLoteSinRegistroEjecutaElBloqueSinRegistrarlo()
+        {
+            var mementor = new Mementor(false);
+            var lista = new List<string> { "x" };
+
+            mementor.Lote(() => lista.Add("y"), "lote", null);
+
+            Assert.Equal("x,y", string.Join(",", lista));
+            Assert.Equal(0, mementor.ContarOperacionesDeDeshacer);
+        }
     }
 }

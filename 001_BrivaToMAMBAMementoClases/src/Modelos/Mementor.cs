@@ -254,8 +254,8 @@ namespace BrivaTo.MAMBA.Memento.Clases.Modelos {
         /// <param name="descripción">La descripción del evento o evento en el Mementor.</param>
         /// <param name="rutaDelIcono">Ruta del ícono del evento o evento en la interfaz gráfica.</param>
         public void Lote(Action bloqueDeCódigo, string descripción, string rutaDelIcono = null) {
-            // When registration is off, the block is not executed at all.
-            if (!this.SeEstánRegistrandoLosCambios) { return; }
+            // When registration is off, the block runs without opening a batch.
+            if (!this.SeEstánRegistrandoLosCambios) { bloqueDeCódigo?.Invoke(); return; }
             if (bloqueDeCódigo == null) { throw new ArgumentNullException(nameof(bloqueDeCódigo)); }
             // Throws if a batch is already open; batches do not nest.
             this.IniciarLote(descripción, rutaDelIcono);
