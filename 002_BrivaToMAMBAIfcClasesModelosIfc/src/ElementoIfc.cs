@@ -847,7 +847,7 @@ namespace BrivaTo.MAMBA.Ifc.Clases.Modelos.Ifc
 
                 // An unnamed material is still created and registered in the model, but it is not
                 // added as a layer of this element.
-                if (material.Nombre == RecursosCompartidos.MAMBAshared_General_CualquierClase_SinDefinir)
+                if (material?.Nombre == RecursosCompartidos.MAMBAshared_General_CualquierClase_SinDefinir)
                 {
                     material = null;
                 }
@@ -909,8 +909,8 @@ namespace BrivaTo.MAMBA.Ifc.Clases.Modelos.Ifc
                     string nombre = string.IsNullOrWhiteSpace(nombreDelAtributo) ? RecursosIfc.MAMBAifc_General_CualquierClase_SinDefinir : nombreDelAtributo;
                     string descripción = IfcEngine.IfcEngine.ObtenerValorDeAtributoDeTexto(id, ConstantesIfcEngine.DESCRICIÓN_ATRIBUTO_IFC) ?? string.Empty;
                     string tag = IfcEngine.IfcEngine.ObtenerValorDeAtributoDeTexto(id, ConstantesIfcEngine.TAG_ATRIBUTO_IFC) ?? string.Empty;
-                    ICategoríaBim categoría = Modelo.ObtenerOAñadirCategoría(IfcEngine.IfcEngine.ObtenerNombreTipoDeObjetoIfc(posiciónDeMemoriaDeLaPropiedadIdentificada.ToInt64()));
-                    TipoDeJerarquíaBim jerarquía = Categoría.Nombre switch
+                    ICategoríaBim categoría = Modelo.ObtenerOAñadirCategoría(IfcEngine.IfcEngine.ObtenerNombreTipoDeObjetoIfc(id.ToInt64()));
+                    TipoDeJerarquíaBim jerarquía = categoría.Nombre switch
                     {
                         ConstantesComunes.NIVEL_IFC => TipoDeJerarquíaBim.Proyecto,
                         ConstantesComunes.PORTÓN_IFC => Ancestros.FirstOrDefault()?.Jerarquía == TipoDeJerarquíaBim.Proyecto ? TipoDeJerarquíaBim.Emplazamiento : TipoDeJerarquíaBim.ElementoConstructivo,
@@ -944,7 +944,7 @@ namespace BrivaTo.MAMBA.Ifc.Clases.Modelos.Ifc
                             // element is left untouched.
                             elementoBuscado = Crear(id, (ModeloIfc)Modelo, this);
                             IElementoBim primerElemento = elementosDetectados.FirstOrDefault();
-                            string mensaje = string.Format(RecursosIfc.MAMBAifc_Logger_ElementoIfc_DuplicatedGuid, elementoBuscado.Identificador, categoría, nombre, primerElemento?.Categoría, primerElemento?.Nombre);
+                            string mensaje = string.Format(RecursosIfc.MAMBAifc_Logger_ElementoIfc_DuplicatedGuid, elementoBuscado?.Identificador, categoría, nombre, primerElemento?.Categoría, primerElemento?.Nombre);
 
                             Logger.Error(mensaje);
                         }
@@ -952,7 +952,7 @@ namespace BrivaTo.MAMBA.Ifc.Clases.Modelos.Ifc
 
                     // Only related elements at the same hierarchy value or a higher one are nested
                     // here, according to the enum's numeric order.
-                    if (elementoBuscado.Jerarquía >= Jerarquía)
+                    if (elementoBuscado is not null && elementoBuscado.Jerarquía >= Jerarquía)
                     {
                         AñadirElementoAnidado(elementoBuscado);
 
