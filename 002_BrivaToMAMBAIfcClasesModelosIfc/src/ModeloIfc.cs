@@ -396,7 +396,9 @@ namespace BrivaTo.MAMBA.Ifc.Clases.Modelos.Ifc
                                 // rows.
                                 if (_parámetrosTemporalesBDSQLite.Count >= nParámetrosPorPeticiónSQLite || seHaProcesadoTodosLosElementos)
                                 {
-                                    tareasASCheck.Add(CrearTareaDeInserciónEnBaseDeDatos(nParámetrosPorPeticiónSQLite, conexiónSQLite, cancellationToken));
+                                    Task tareaDeInserción = CrearTareaDeInserciónEnBaseDeDatos(nParámetrosPorPeticiónSQLite, conexiónSQLite, cancellationToken);
+                                    tareasASCheck.Add(tareaDeInserción);
+                                    tareaDeInserción.Wait();
                                 }
                             }
 
@@ -405,7 +407,10 @@ namespace BrivaTo.MAMBA.Ifc.Clases.Modelos.Ifc
                             Task.WaitAll(tareasASCheck.ToArray());
 
                             // Escribiendo en la base de datos que el proceso ha terminado.
-                            EscribirEstadoDeProcesamientoEnBaseDeDatos(true, conexiónSQLite);
+                            if (!TareaDeProcesamientoDeParámetrosBim.SeHaSolicitadoCancelación)
+                            {
+                                EscribirEstadoDeProcesamientoEnBaseDeDatos(true, conexiónSQLite);
+                            }
 
                             conexiónSQLite.Close();
                             conexiónSQLite.Dispose();
@@ -781,7 +786,7 @@ namespace BrivaTo.MAMBA.Ifc.Clases.Modelos.Ifc
         {
             if (File.Exists(_rutaBD))
             {
-                // Deletion runs in the background and returns immediately. Collecting and waiting
+                // Deletion runs on a worker task and the call waits for it to finish. Collecting and waiting
                 // for finalizers releases SQLite connections still holding the file open. Errors
                 // are logged, not thrown.
                 Task.Run(() =>
@@ -801,7 +806,7 @@ namespace BrivaTo.MAMBA.Ifc.Clases.Modelos.Ifc
                             Properties = { { "DatosExcepción", exception } }
                         });
                     }
-                });
+                }).Wait();
             }
         } // EliminarBaseDeDatos_Implementación
 
