@@ -773,10 +773,10 @@ namespace BrivaTo.MAMBA.Spreadsheet.Recursos.Xaml
                         // Desactivar el menú
                         menuItemRemitente.IsEnabled = false;
                     }
-                    else if (!menuItemRemitente.IsChecked && _DiccionarioDeColumnasDePropiedades.ContainsKey(propiedad.Name) && _DiccionarioDeColumnasDePropiedades[propiedad.Name] == (controlExcel.ActiveGrid as SfCellGrid).SelectedRanges.ActiveRange.Left)
+                    else if (!menuItemRemitente.IsChecked && _DiccionarioDeColumnasDePropiedades.ContainsKey(nombreDePropiedadConMapping) && _DiccionarioDeColumnasDePropiedades[nombreDePropiedadConMapping] == (controlExcel.ActiveGrid as SfCellGrid).SelectedRanges.ActiveRange.Left)
                     {
                         // Desmapear propiedad de columna
-                        _DiccionarioDeColumnasDePropiedades.Remove(propiedad.Name);
+                        _DiccionarioDeColumnasDePropiedades.Remove(nombreDePropiedadConMapping);
 
                         // Activar propiedad
                         menuItemRemitente.IsEnabled = true;
@@ -1163,7 +1163,16 @@ namespace BrivaTo.MAMBA.Spreadsheet.Recursos.Xaml
                 // Only the first dropped file is opened.
                 if (files.Length > 0 && !String.IsNullOrEmpty(files[0]))
                 {
-                    controlExcel.Open(filename: files.First());
+                    try
+                    {
+                        controlExcel.Open(filename: files.First());
+                    }
+                    catch (Exception excepcion)
+                    {
+                        LOGGER.Error(Utilities.Recursos.Resources.MAMBAlibrary_Logger_CualquierClase_ExcepciónEnMétodo, new { excepcion });
+
+                        InformaciónDeProgreso.InstanciaÚnicaDeInformaciónDeProgreso.PublicarMensajeEnBarraDeEstado(mensaje: Utilities.Recursos.Resources.MAMBAlibrary_BarraDeEstado_Documento_ErrorCargandoArchivo, duración: 3000);
+                    }
                 }
             }
             else if (argumentosDelEvento.Data.GetDataPresent(WindowsFormsIntegration.TreeGridRowDragDropController.DragDataFormat))
@@ -1398,6 +1407,11 @@ namespace BrivaTo.MAMBA.Spreadsheet.Recursos.Xaml
                 var columnasDelControl = (controlDeListado.Listado as SfDataGrid).Columns.Where(predicate: cualquierColumna => !cualquierColumna.IsHidden).ToList();
                 var registros = ((controlDeListado.Listado as SfDataGrid).View.Records.Select(selector: cualquierNodo => cualquierNodo.Data)).OfType<MAvm.Medición>();
 
+                // Comprobamos si existe ya el worksheet y lo borramos para recrearlo
+                var hojaAEliminar = controlExcel.Workbook.Worksheets.FirstOrDefault(predicate: cualquierHoja => cualquierHoja.Name == controlDeListado.DescomposiciónAsociada.ConceptoHijo.ValorDeCódigoAsociadoARótuloSeleccionado);
+                if (hojaAEliminar is not null) controlExcel.RemoveSheet(name: hojaAEliminar.Name);
+                controlExcel.AddSheet(controlDeListado.DescomposiciónAsociada.ConceptoHijo.ValorDeCódigoAsociadoARótuloSeleccionado, 0);
+
                 // Reseteamos las columnas mapeadas
                 _DiccionarioDeColumnasDePropiedades.Clear();
 
@@ -1422,11 +1436,6 @@ namespace BrivaTo.MAMBA.Spreadsheet.Recursos.Xaml
                 (controlExcel.ActiveGrid as SfCellGrid).DefaultRowHeight = ConfiguraciónDeVista.InstanciaÚnicaDeConfiguración.AlturaDeFilas;
 
                 filaActiva++;
-
-                // Comprobamos si existe ya el worksheet y lo borramos para recrearlo
-                var hojaAEliminar = controlExcel.Workbook.Worksheets.FirstOrDefault(predicate: cualquierHoja => cualquierHoja.Name == controlDeListado.DescomposiciónAsociada.ConceptoHijo.ValorDeCódigoAsociadoARótuloSeleccionado);
-                if (hojaAEliminar is not null) controlExcel.RemoveSheet(name: hojaAEliminar.Name);
-                controlExcel.AddSheet(controlDeListado.DescomposiciónAsociada.ConceptoHijo.ValorDeCódigoAsociadoARótuloSeleccionado, 0);
 
                 CargarMediciones(mediciones: registros, ref filaActiva);
 
