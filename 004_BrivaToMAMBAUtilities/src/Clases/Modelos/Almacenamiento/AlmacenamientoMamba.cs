@@ -179,9 +179,13 @@ namespace BrivaTo.MAMBA.Utilities.Clases.Modelos.Almacenamiento
         public void EliminarArchivo(string rutaRelativaArchivo, TipoDeDatosAlmacén tipoDeDatos, bool paraTodosLosUsuarios = false)
         {
             DirectoryInfo carpeta = new DirectoryInfo(ObtenerRutaDeAlmacén(tipoDeDatos, paraTodosLosUsuarios));
+            if (!carpeta.Exists)
+            {
+                return;
+            }
 
             // The relative path is used as a search pattern, so wildcards can delete several
-            // files. GetFiles throws if the store folder does not exist.
+            // files. Nothing is deleted if the store folder does not exist.
             foreach (FileInfo archivo in carpeta.GetFiles(rutaRelativaArchivo))
             {
                 archivo.Delete();
