@@ -280,7 +280,7 @@ namespace BrivaTo.MAMBA.Utilities.Clases.Modelos.Ayudantes
             // The pattern accepts an optional minus sign, at most one whitespace character, then
             // digits that may be separated by single '.' or ',' characters. Text with letters,
             // signs elsewhere or two separators in a row is rejected before parsing.
-            if (Regex.IsMatch(cadena, @"^-?\s?(\d+[.,]?)+\d*$"))
+            if (Regex.IsMatch(cadena, @"^-?\s?\d+([.,]\d+)*[.,]?$"))
             {
                 // Both '.' and ',' become '.', so "1,5" and "1.5" both give 1.5. A string with
                 // mixed separators such as "1.234,5" becomes "1.234.5", fails the invariant parse
@@ -333,7 +333,7 @@ namespace BrivaTo.MAMBA.Utilities.Clases.Modelos.Ayudantes
                     return false;
                 }
             }
-            else if (ruta.IsFile && (comprobarDisponibilidadDeRecurso == false || File.Exists(ruta.OriginalString))) return true; // Se requiere comprobar que el archivo está disponible (existe y está disponible) (como por ejemplo cuando en la estación del juez no existe una ruta a un archivo y eso causa que la aplicación que utilice MAMBAutilities se cierre automáticamente a causa de una extraordinaria)...
+            else if (ruta.IsFile && (comprobarDisponibilidadDeRecurso == false || File.Exists(ruta.LocalPath))) return true; // Se requiere comprobar que el archivo está disponible (existe y está disponible) (como por ejemplo cuando en la estación del juez no existe una ruta a un archivo y eso causa que la aplicación que utilice MAMBAutilities se cierre automáticamente a causa de una extraordinaria)...
 
             /* De lo contrario se matiene el valor predeterminado de false... */
             return false;
