@@ -109,9 +109,9 @@ namespace BrivaTo.MAMBA.Utilities.Clases.Modelos.Ayudantes
             if (File.Exists(rutaDeArchivo))
             {
                 string cache = string.Empty;
-                // The return value is ignored; if the load fails, cache stays empty and the file
-                // is overwritten with empty text.
-                CargarMatrizBinariaDesdeArchivo(ref cache, new Uri(rutaDeArchivo));
+                // If the load fails, the file is left as it is.
+                if (!CargarMatrizBinariaDesdeArchivo(ref cache, new Uri(rutaDeArchivo)))
+                    return;
                 // Writes in code page 1252, not UTF-8, so characters outside that page are lost.
                 // On .NET Core this needs a registered encoding provider.
                 File.WriteAllText(rutaDeArchivo, cache, Encoding.GetEncoding(1252));//Windows-1252 Latin1
