@@ -30,7 +30,7 @@ namespace BrivaTo.MAMBA.Utilities.Clases.Modelos
         {
             // The local name is the last segment after '/', so two addresses ending in the same
             // name share one temporary file.
-            String rutaBuscada = Path.Combine(Path.GetTempPath(), rutaArchivoIfc.OriginalString.Split('/').Last());
+            String rutaBuscada = Path.Combine(Path.GetTempPath(), rutaArchivoIfc.OriginalString.Split('?', '#')[0].Split('/').Last());
 
             if (!File.Exists(rutaBuscada))
             {
@@ -49,8 +49,8 @@ namespace BrivaTo.MAMBA.Utilities.Clases.Modelos
 
                 using (var flujo = respuestaHttp.GetResponseStream())
                 {
-                    // FileMode.Create truncates any partial file left by an earlier failed run.
-                    using (var fs = new FileStream(rutaBuscada, FileMode.Create))
+                    // The download goes to a ".part" file; FileMode.Create truncates any partial file left by an earlier failed run.
+                    using (var fs = new FileStream(rutaBuscada + ".part", FileMode.Create))
                     {
                         await Task.Run
                             (
@@ -91,6 +91,8 @@ namespace BrivaTo.MAMBA.Utilities.Clases.Modelos
                             );
                     }
                 }
+
+                File.Move(rutaBuscada + ".part", rutaBuscada);
             }
             return rutaBuscada;
         }
