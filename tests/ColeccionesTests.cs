@@ -51,6 +51,19 @@ namespace BrivaTo.MAMBA.Tests
         }
 
         [Fact]
+        public void ColecciónObservableConcurrente_NoAvisaDeUnaEliminaciónQueNoOcurre()
+        {
+            var colección = new ColecciónObservableConcurrente<int>(new[] { 1, 2 });
+            var avisos = 0;
+            colección.CollectionChanged += (s, e) => avisos++;
+
+            colección.RemoveAt(5);
+
+            Assert.Equal(new[] { 1, 2 }, colección.ToArray());
+            Assert.Equal(0, avisos);
+        }
+
+        [Fact]
         public void Asegurador_LanzaLaExcepciónQueCorrespondeConElNombreDelValor()
         {
             var nulo = Assert.Throws<ArgumentNullException>(() => Asegurador.NoEsNulo("valor", (object)null));

@@ -159,9 +159,10 @@ namespace BrivaTo.MAMBA.Collections.Clases.Modelos
             }
             set
             {
-                // This stays default(T) when the index is out of range. A stored null old value
-                // gives the same result, and in both cases no Replace notification is sent.
+                // This stays default(T) when the index is out of range, and then no Replace
+                // notification is sent.
                 T ítemAnterior = default(T);
+                bool reemplazado = false;
                 ensamblado_De_Solo_Lectura.EnterWriteLock();
                 try
                 {
@@ -170,6 +171,7 @@ namespace BrivaTo.MAMBA.Collections.Clases.Modelos
                         BloquearNotificaciones();
                         ítemAnterior = items[índice];
                         items[índice] = value;
+                        reemplazado = true;
                     }
                 }
                 finally
@@ -179,7 +181,7 @@ namespace BrivaTo.MAMBA.Collections.Clases.Modelos
                 // The notification goes out after the write lock is released. Handlers usually
                 // read the list back, and entering the read lock while this thread still held the
                 // write lock would raise LockRecursionException.
-                if (!(ítemAnterior is null))
+                if (reemplazado)
                     DespacharNotificaciónDeReemplazo(value, ítemAnterior, índice);
             }
         }
@@ -512,6 +514,7 @@ namespace BrivaTo.MAMBA.Collections.Clases.Modelos
         public void Move(int posiciónInicial, int posiciónFinal)
         {
             T ítem = default(T);
+            bool movido = false;
             ensamblado_De_Solo_Lectura.EnterWriteLock();
             try
             {
@@ -523,14 +526,15 @@ namespace BrivaTo.MAMBA.Collections.Clases.Modelos
                     ítem = items[posiciónInicial];
                     items.RemoveAt(posiciónInicial);
                     items.Insert(posiciónFinal, ítem);
+                    movido = true;
                 }
             }
             finally
             {
                 ensamblado_De_Solo_Lectura.ExitWriteLock();
             }
-            // Nothing is sent when either index was rejected or when the moved item is null.
-            if (!(ítem is null))
+            // Nothing is sent when either index was rejected.
+            if (movido)
                 DespacharNotificaciónDeMover(ítem, posiciónFinal, posiciónInicial);
         }
 
@@ -581,6 +585,7 @@ namespace BrivaTo.MAMBA.Collections.Clases.Modelos
         public void RemoveAt(int índice)
         {
             T ítem = default(T);
+            bool omitido = false;
             ensamblado_De_Solo_Lectura.EnterWriteLock();
             try
             {
@@ -589,13 +594,14 @@ namespace BrivaTo.MAMBA.Collections.Clases.Modelos
                     BloquearNotificaciones();
                     ítem = items[índice];
                     items.RemoveAt(índice);
+                    omitido = true;
                 }
             }
             finally
             {
                 ensamblado_De_Solo_Lectura.ExitWriteLock();
             }
-            if (!(ítem is null))
+            if (omitido)
                 DespacharNotificaciónDeOmisión(ítem, índice);
         }
 
