@@ -258,9 +258,9 @@ namespace VisualizadorWPF
         /// <returns>Datos de la caja de sección.</returns>
         public unsafe DatosCajaSeccion ObtenerDatosCajaSeccion()
         {
-            // After disposal the native layer may be gone, so this returns null instead of reading
-            // it; callers must handle null.
-            if (this.estaEliminado)
+            // After disposal or before initialization the native layer may be missing, so this
+            // returns null instead of reading it; callers must handle null.
+            if (this.estaEliminado || !this.estaInicializado)
             {
                 return null;
             }
@@ -495,9 +495,9 @@ namespace VisualizadorWPF
         /// </summary>
         public unsafe void LimpiarMensajesDepuracion()
         {
-            // Checks only disposal, not initialization; before initialization the native pointer
-            // may still be null.
-            if (!this.estaEliminado)
+            // Checks disposal and initialization; before initialization the native pointer may
+            // still be null.
+            if (!this.estaEliminado && this.estaInicializado)
             {
                 Module1.cln(this.visualizadorIfc);
 
@@ -666,8 +666,12 @@ namespace VisualizadorWPF
         unsafe public void ComunicarEventoSalidaRaton()
         {
             // All three mouse buttons and both Shift keys are released so that no pan, orbit or
-            // modifier stays active once the pointer has left. None of this is guarded, so the
-            // engine layer must already exist.
+            // modifier stays active once the pointer has left. Nothing is sent unless the engine
+            // layer exists.
+            if (this.estaEliminado || !this.estaInicializado)
+            {
+                return;
+            }
             Module1.clw(this.visualizadorIfc, IFC.CapaVisualizadorIfc.Accion.Liberado, IFC.CapaVisualizadorIfc.BotonesRaton.central);
             Module1.clw(this.visualizadorIfc, IFC.CapaVisualizadorIfc.Accion.Liberado, IFC.CapaVisualizadorIfc.BotonesRaton.derecho);
             Module1.clw(this.visualizadorIfc, IFC.CapaVisualizadorIfc.Accion.Liberado, IFC.CapaVisualizadorIfc.BotonesRaton.izquierdo);
@@ -1146,9 +1150,11 @@ namespace VisualizadorWPF
                     // each object.
                     Module1.delete((void*)visualizadorIfc, 320);
                 }
+                this.visualizadorIfc = null;
 
                 // The georeferencing data is freed only if the engine layer existed.
                 Module1.delete((void*)this.georreferenciacion, 12);
+                this.georreferenciacion = null;
             }
 
             DatosControlGrafico* datosControlGrafico = this.datosControlGrafico;
@@ -1160,6 +1166,7 @@ namespace VisualizadorWPF
                 // The structure's contents are released before the block itself is freed.
                 Module1.brl(((std.bn*)datosControlGraficoDelete));
                 Module1.delete(datosControlGraficoDelete, 40);
+                this.datosControlGrafico = null;
             }
 
             // The D3D11Image is disposed last, after the engine that rendered into its surface is
