@@ -638,7 +638,7 @@ namespace BrivaTo.MAMBA.Desktop.Clases.Modelos
 			var espaciosDeTrabajo = ObtenerNombresDeEspaciosDeTrabajoGuardados().ToList();
 
 			//ACTUALIZO LAS RUTAS EN EL ALMACENAMIENTO COMPARTIDO
-			espaciosDeTrabajoExistentesEnAlmacenamiento.Clear();
+			EspaciosDeTrabajoExistentesEnAlmacenamiento.Clear();
 			foreach (var cualquierRuta in espaciosDeTrabajo)
 			{
 				espaciosDeTrabajoExistentesEnAlmacenamiento.Add(cualquierRuta);
@@ -674,7 +674,7 @@ namespace BrivaTo.MAMBA.Desktop.Clases.Modelos
 				AlmacenamientoMamba.InstanciaÚnica.EliminarArchivo(RutaArchivoConfiguracion,AlmacenamientoMamba.TipoDeDatosAlmacén.EspacioDeTrabajoPersistente);
 				AlmacenamientoMamba.InstanciaÚnica.EliminarArchivo(RutaArchivoConfiguracionGestorDeVentanas, AlmacenamientoMamba.TipoDeDatosAlmacén.EspacioDeTrabajoPersistente);
 
-				espaciosDeTrabajoExistentesEnAlmacenamiento.Remove(Nombre);
+				EspaciosDeTrabajoExistentesEnAlmacenamiento.Remove(Nombre);
 			}
 		}
 
