@@ -398,6 +398,7 @@ namespace BrivaTo.MAMBA.Desktop.Clases.Vistas
         }
         private void Aplicación_DispatcherUnhandledException(object remitente, DispatcherUnhandledExceptionEventArgs argumentosDelEvento)
         {
+            registroDeOperaciones.Error(argumentosDelEvento.Exception, string.Format(MAMBAdesktop_Excepciones_CualquierClase_ErrorEnMétodo, nameof(Aplicación_DispatcherUnhandledException)));
             argumentosDelEvento.Handled = true;
         }
         private void BotónDeAyuda_Click(object remitente, RoutedEventArgs argumentosDelEvento)
