@@ -692,9 +692,9 @@ namespace BrivaTo.MAMBA.Desktop.Clases.VistasModelo
         /// <summary>
         /// The workspace is saved only when the document being closed is the active one, since only
         /// its window layout is current. Its control entry is removed after the base close; with a
-        /// null or non-document parameter, the removal gets a null key.
+        /// null or non-document parameter, no entry is removed.
         /// </summary>
-        public override ICommand CerrarDocumento { get { return new ComandoDelegado(parámetroDelComando => { Documento documento = parámetroDelComando as Documento; if (documento != null && documento == DocumentoActivo) { if (DiccionarioDeControlesDeDocumento.ContainsKey(documento)) EspacioDeTrabajo.GuardarÚltimoEspacioDeTrabajo(DiccionarioDeControlesDeDocumento[documento]); } base.CerrarDocumento.Execute(parámetroDelComando); DiccionarioDeControlesDeDocumento.TryRemove(documento, out _); }); } }
+        public override ICommand CerrarDocumento { get { return new ComandoDelegado(parámetroDelComando => { Documento documento = parámetroDelComando as Documento; if (documento != null && documento == DocumentoActivo) { if (DiccionarioDeControlesDeDocumento.ContainsKey(documento)) EspacioDeTrabajo.GuardarÚltimoEspacioDeTrabajo(DiccionarioDeControlesDeDocumento[documento]); } base.CerrarDocumento.Execute(parámetroDelComando); if (documento != null) DiccionarioDeControlesDeDocumento.TryRemove(documento, out _); }); } }
 
         /// <summary>
         /// The licence check runs in the background, as in the export commands. The save itself
