@@ -312,7 +312,7 @@ namespace BrivaTo.MAMBA.Desktop.Recursos.Xaml
       {
          if (Listado.ObtenerTiposAdmitidosEnArrastre().Intersect(objetoDeDatos.GetFormats()).FirstOrDefault() is string formatoAdmitidoEncontrado && !string.IsNullOrEmpty(formatoAdmitidoEncontrado)) //Cualquier formato de los admitidos en arrastre encontrado.
          {
-            IEnumerable<object> elementosArrastrados = objetoDeDatos.GetData(formatoAdmitidoEncontrado) as IEnumerable<object>;
+            IEnumerable<object> elementosArrastrados = objetoDeDatos.GetData(formatoAdmitidoEncontrado) as IEnumerable<object> ?? Enumerable.Empty<object>();
             IEnumerable<MediciónDeCategoríaIfc> configuracionesDeMediciónRecibidas = elementosArrastrados.OfType<MediciónDeCategoríaIfc>();
             // Tree nodes are resolved to their nested BIM elements through the active document's
             // store, then merged with the elements dragged directly.
