@@ -43,9 +43,9 @@ namespace BrivaTo.MAMBA.Desktop.Recursos.Xaml
             InitializeComponent();
             Documento.ModelosBim.CollectionChanged += ModelosBim_CollectionChanged;
             // Every instance subscribes to the static event, so each one checks that its document
-            // is the active one before acting. The static event keeps these handlers, and with
-            // them every instance, reachable.
-            EventoDeseleccionar += (_, __) =>
+            // is the active one before acting. The handler is removed from the static event while
+            // the window is unloaded and added again when it loads.
+            manejadorDeseleccionar = (_, __) =>
             {
                 Dispatcher.InvokeAsync(() =>
                 {
@@ -89,6 +89,13 @@ namespace BrivaTo.MAMBA.Desktop.Recursos.Xaml
                     }
                 }, DispatcherPriority.Normal);
             };
+            EventoDeseleccionar += manejadorDeseleccionar;
+            Loaded += (_, __) =>
+            {
+                EventoDeseleccionar -= manejadorDeseleccionar;
+                EventoDeseleccionar += manejadorDeseleccionar;
+            };
+            Unloaded += (_, __) => { EventoDeseleccionar -= manejadorDeseleccionar; };
         }
 
         /// <summary>
@@ -349,6 +356,7 @@ namespace BrivaTo.MAMBA.Desktop.Recursos.Xaml
         }
 
         private static event EventHandler EventoDeseleccionar;
+        private readonly EventHandler manejadorDeseleccionar;
         private static readonly GestorDeGanchosDeTeclado gestorDeTeclado;
     }
 }
