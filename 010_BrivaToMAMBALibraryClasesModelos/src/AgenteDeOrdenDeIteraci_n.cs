@@ -81,9 +81,9 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
 
                 foreach (Persona agente in agentes)
                 {
-                    // The condition is checked against the certification, not the agent, so either
-                    // every agent is emitted or none is.
-                    if (CumpleCondiciones(condiciones, certificación))
+                    // The condition is checked against each agent, so only the agents that meet it
+                    // are emitted.
+                    if (CumpleCondiciones(condiciones, agente))
                     {
                         foreach (OrdenDeExportaciónBase orden in órdenes)
                         {
