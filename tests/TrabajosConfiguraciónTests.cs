@@ -212,6 +212,8 @@ namespace BrivaTo.MAMBA.Tests
             Alimentador sinDominio = await Alimentador.Crear(servidor.Dirección + "canales/formacion/");
             Assert.Equal(("Formación", "es-ES"), (sinDominio.Título, sinDominio.Idioma));
             Assert.Empty(sinDominio.Recursos);
+            // Un canal que no se puede leer no da alimentador.
+            Assert.Null(await Alimentador.Crear(servidor.Dirección + "canales/ninguno/"));
 
             // Como el comando ActualizarRecursosEnLínea del escritorio.
             Configuración.ConfiguraciónExterna.DominiosPermitidos.Add(servidor.Dirección + "medios/");

@@ -72,7 +72,14 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
             // before returning.
             Alimentador alimentador = new Alimentador();
 
-            return await alimentador.Cargar(url);
+            await alimentador.Cargar(url);
+
+            if (alimentador.feed == null)
+            {
+                return null;
+            }
+
+            return alimentador;
         }
 
         /// <summary>
