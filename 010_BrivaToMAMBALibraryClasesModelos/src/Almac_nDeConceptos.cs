@@ -454,7 +454,13 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
 
 			// The owning concept is taken from the first new code, or from the first old code if
 			// there are no new ones.
-			this.ColecciónCódigos_CollectionChanged(códigosNuevos.Concat(códigosAntiguos).First().Concepto, e.Action, códigosNuevos, códigosAntiguos);
+			var primerCódigo = códigosNuevos.Concat(códigosAntiguos).FirstOrDefault();
+			if (primerCódigo is null)
+			{
+				return;
+			}
+
+			this.ColecciónCódigos_CollectionChanged(primerCódigo.Concepto, e.Action, códigosNuevos, códigosAntiguos);
 		}
 		private void ColecciónCódigos_CollectionChanged(Concepto concepto, System.Collections.Specialized.NotifyCollectionChangedAction accion, System.Collections.Generic.IList<Código> códigosNuevos, System.Collections.Generic.IList<Código> códigosAntiguos)
 		{
@@ -557,6 +563,11 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
 				concepto = paresAntiguos.First().Concepto;
 			}
 
+			if (concepto is null)
+			{
+				return;
+			}
+
 			this.ColecciónParesDeDatosDeInformaciónTécnica_CollectionChanged(concepto, e.Action, paresNuevos, paresAntiguos);
 		}
 		private void ColecciónParesDeDatosDeInformaciónTécnica_CollectionChanged(Concepto concepto, System.Collections.Specialized.NotifyCollectionChangedAction accion, IList<ParDeInformaciónTécnica> paresNuevos, IList<ParDeInformaciónTécnica> paresAntiguos)
@@ -639,8 +650,14 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
 				}
 			}
 
+			Concepto concepto = (sender as IEnumerable<SecciónDePliego>)?.FirstOrDefault()?.Concepto ?? seccionesNuevas.Concat(seccionesAntiguas).FirstOrDefault()?.Concepto;
+			if (concepto is null)
+			{
+				return;
+			}
+
 			this.ColecciónSeccionesDePliego_CollectionChanged(
-				(sender as IEnumerable<SecciónDePliego>)?.FirstOrDefault()?.Concepto,
+				concepto,
 				e.Action,
 				seccionesNuevas,
 				seccionesAntiguas);
@@ -1196,18 +1213,18 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
 					}
 				}
 
-				if (this.búsquedaPorMediciones.ContainsKey(guidDeElementoBimAEliminar))
+				if (this.búsquedaPorMediciones.TryGetValue(guidDeElementoBimAEliminar, out ConcurrentHashSet<Medición> medicionesDelElemento))
 				{
 					// Hacemos esto en vez de eliminar directamente dado que puede haber mediaciones que compartan el mismo identificador (por ejemplo si se elige la misma fase para MEP en dos IFCs)
 					foreach (Medición medición in descomposiciónDondeSeMedía.Mediciones)
 					{
 						if (medición.IdentificadoresDeElementosBim.Contains(guidDeElementoBimAEliminar) || medición.IdentificadoresDeHuecosBim.Contains(guidDeElementoBimAEliminar))
 						{
-							this.búsquedaPorMediciones[guidDeElementoBimAEliminar].TryRemove(medición);
+							medicionesDelElemento.TryRemove(medición);
 
 							// The key is dropped as soon as its set empties, even in the middle of
-							// the loop. The key check above is not repeated inside the loop.
-							if (!this.búsquedaPorMediciones[guidDeElementoBimAEliminar].Any())
+							// the loop; the rest of the loop keeps working on the set taken above.
+							if (!medicionesDelElemento.Any())
 							{
 								this.búsquedaPorMediciones.TryRemove(guidDeElementoBimAEliminar, out _);
 							}
@@ -1365,6 +1382,10 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
 				this.Documento.DeshacerRehacer.EliminarElemento(this.ColecciónObservable, conceptoNoUtilizado, Resources.MAMBAlibrary_Mementor_Documento_ConceptosNoUtilizadosVaciados, nameof(this.PurgarConceptosNoUtilizados));
 				// Se elimina el código del almacén de conceptos.
 				_ = this.Eliminar(conceptoNoUtilizado);
+				if (this.colecciónObservableConcurrenteDeConceptosSimples.Remove(conceptoNoUtilizado))
+				{
+					this.NotificarAVistaCambioEnLaPropiedad(nameof(this.CódigosDeConceptosSimplesYAuxiliares));
+				}
 				// Se eliminan las referencias a él y sus derivados de los padres otros.
 				conceptoNoUtilizado.ObtenerDescendientesRecursivamente(ref conceptosAEliminar);
 				foreach (Concepto descendiente in conceptosAEliminar)
