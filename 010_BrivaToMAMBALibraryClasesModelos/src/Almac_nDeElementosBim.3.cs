@@ -336,9 +336,9 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                 elementos = new List<ElementoBim>();
                 return false;
             }
-            // Both branches give the same list, because the filter keeps every element, so
-            // incluirMateriales has no effect on the result.
-            elementos = incluirMateriales ? (elementosPorIdentificador.SelectMany(x => x.Value).ToList()) : (elementosPorIdentificador.SelectMany(x => x.Value).Where(y => true).ToList());
+            // When incluirMateriales is false, elements whose identifier is stored as a material
+            // of the model are left out of the result.
+            elementos = incluirMateriales ? (elementosPorIdentificador.SelectMany(x => x.Value).ToList()) : (elementosPorIdentificador.SelectMany(x => x.Value).Where(y => !(this._MaterialesPorModelo.TryGetValue(modelo, out var materialesDeModelo) && materialesDeModelo.ContainsKey(y.Identificador))).ToList());
             return existeModelo;
         }
 
