@@ -448,8 +448,8 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
 
         internal void DesvincularReglaDelAlmacén(ReglaDeMedición regla)
         {
-            // TryRemove makes removal happen once: a second call, or a rule never added, finds no
-            // entry and leaves the handlers untouched.
+            // TryRemove makes element removal happen once: a second call, or a rule never added,
+            // finds no entry. The handlers are detached either way, which is harmless if absent.
             if (_ElementosPorReglaDeMedición.TryRemove(key: regla, value: out var elementosPorId))
             {
                 if (Environment.ProcessorCount >= ConfiguraciónDeModelo.InstanciaÚnicaDeConfiguración.NúmeroMínimoDeCoresParalelismo)
@@ -464,7 +464,10 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                         foreach (var elemento in elementos)
                             EliminarElementoDeReglas(regla, elemento);
                 }
+            }
 
+            if (regla.FiltroBim != null)
+            {
                 regla.FiltroBim.EventoDeRefrescoDeElementosBIM -= AlRefrescarElementosDeReglaDeMedición;
 
                 regla.ConceptosVinculados.CollectionChanged -= ProcesarCambioColecciónConceptosVinculados;
