@@ -43,14 +43,10 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
         public AlmacénDeMetadatosDeRuta([NotNull] MetadatosDeRuta raiz)
         {
             this.metadatoRaíz = raiz;
-            this.diccionarioDeMetadatosDeRuta = new ConcurrentDictionary<string, MetadatosDeRuta>
-                                                {
-                                                    [raiz.Código] = raiz,
-                                                };
+            this.diccionarioDeMetadatosDeRuta = new ConcurrentDictionary<string, MetadatosDeRuta>();
+            this.AñadirMetadatosRecursivamente(raiz);
 
-            this.Raíz.EventoDeCambioDeCódigo += this.AlmacénDeMetadatosDeRuta_EventoDeCambioDeCódigoDeMetadatoDeRuta;
-            this.Raíz.MetadatosAnidados.CollectionChanged +=
-                this.AlmacénDeMetadatosDeRuta_EventoDeCambioEnColeccionDeMetadatosDeRuta;
+            this.SuscribirseACambios(raiz);
         }
 
         /// <summary>
@@ -229,9 +225,9 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                 case NotifyCollectionChangedAction.Remove:
                     estáQuitando = true;
                     break;
-                // Replace is handled as a removal plus an addition. The additions run first, so a
-                // replacement item with the same code as the outgoing one is skipped by the
-                // ContainsKey check and is then removed along with it.
+                // Replace is handled as a removal plus an addition. The removals run first, so a
+                // replacement item with the same code as the outgoing one is indexed after the
+                // outgoing one has been removed.
                 case NotifyCollectionChangedAction.Replace:
                     estáAgregando = true;
                     estáQuitando = true;
@@ -239,6 +235,18 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                 case NotifyCollectionChangedAction.Reset:
                     estáLimpiando = true;
                     break;
+            }
+
+            if (estáQuitando)
+            {
+                foreach (MetadatosDeRuta quitado in d.OldItems)
+                {
+                    if (this.diccionarioDeMetadatosDeRuta.ContainsKey(quitado.Código))
+                    {
+                        this.RetirarSuscripciónDeCambios(quitado);
+                        this.RetirarMetadatosRecursivamente(quitado);
+                    }
+                }
             }
 
             if (estáAgregando)
@@ -255,26 +263,19 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                 }
             }
 
-            if (estáQuitando)
-            {
-                foreach (MetadatosDeRuta quitado in d.OldItems)
-                {
-                    if (this.diccionarioDeMetadatosDeRuta.ContainsKey(quitado.Código))
-                    {
-                        this.RetirarSuscripciónDeCambios(quitado);
-                        this.RetirarMetadatosRecursivamente(quitado);
-                    }
-                }
-            }
-
             if (estáLimpiando)
             {
-                // A Reset gives no list of removed items, so the whole tree is detached. Assigning
-                // null through the setter clears the dictionary and notifies views, and the next
-                // read of Raíz searches the now empty dictionary and returns null.
-                this.RetirarSuscripciónDeCambios(this.Raíz);
-                this.Raíz = null;
+                // A Reset gives no list of removed items, so every indexed node is detached and
+                // the index is rebuilt and resubscribed from the current root.
+                var raíz = this.Raíz;
+                foreach (var indexado in this.diccionarioDeMetadatosDeRuta.Values)
+                {
+                    this.RetirarSuscripciónDeCambios(indexado);
+                }
+
                 this.diccionarioDeMetadatosDeRuta.Clear();
+                this.AñadirMetadatosRecursivamente(raíz);
+                this.SuscribirseACambios(raíz);
             }
         }
 
