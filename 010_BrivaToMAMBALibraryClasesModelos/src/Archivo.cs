@@ -280,8 +280,8 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
 
                         // A host that looks like four dotted numbers is parsed directly, otherwise
                         // it is resolved through DNS and the first address is taken. The probe
-                        // checks TCP port 8080, not the file share itself.
-                        IPEndPoint sendTo = new IPEndPoint(Regex.IsMatch(rutaUri.Host, @"([0-9]+)\.([0-9]+)\.([0-9]+)\.([0-9]+)") ? IPAddress.Parse(rutaUri.Host) : Dns.GetHostEntry(rutaUri.Host).AddressList.FirstOrDefault(), 8080);
+                        // checks TCP port 445, the SMB file-sharing port.
+                        IPEndPoint sendTo = new IPEndPoint(Regex.IsMatch(rutaUri.Host, @"([0-9]+)\.([0-9]+)\.([0-9]+)\.([0-9]+)") ? IPAddress.Parse(rutaUri.Host) : Dns.GetHostEntry(rutaUri.Host).AddressList.FirstOrDefault(), 445);
 
                         var socketAsyncEventArgs = new SocketAsyncEventArgs() {
                             RemoteEndPoint = sendTo,
@@ -303,11 +303,15 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                                 System.Threading.Thread.Sleep(50);
                         });
                     }
+                    catch (Exception)
+                    {
+                        isConnected = false;
+                    }
                     finally
                     {
                         // Any exception in the try block still ends here with isConnected not
                         // true, so the file is marked not accessible.
-                        if (isConnected == true)
+                        if (isConnected == true && File.Exists(Ruta))
                         {
                             InformaciónDeArchivo = new FileInfo(Ruta);
                             NoAccesible = false;
