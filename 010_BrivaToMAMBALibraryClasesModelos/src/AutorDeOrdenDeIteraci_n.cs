@@ -81,9 +81,8 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
 
                 foreach (Persona autor in autores)
                 {
-                    // The conditions are evaluated on the certification, so every author passes or
-                    // fails together.
-                    if (CumpleCondiciones(condiciones, certificación))
+                    // The conditions are evaluated on each author individually.
+                    if (CumpleCondiciones(condiciones, autor))
                     {
                         foreach (OrdenDeExportaciónBase orden in órdenes)
                         {
