@@ -272,7 +272,9 @@ namespace BrivaTo.MAMBA.Library.Clases.Base
 								var mediciónParcialSumada = mediciones.Sum(cualquieraMedición =>
 									cualquieraMedición.MediciónParcial.GetValueOrDefault());
 								m.AsignarValorACampoPrivadoDeMagnitudes(
-									0, mediciónParcialSumada / m.Unidades.Value);
+									0, m.Unidades.Value != 0
+										? mediciónParcialSumada / m.Unidades.Value
+										: mediciónParcialSumada);
 								m.AsignarValorACampoPrivadoDeMagnitudes(
 									1, null);
 								m.AsignarValorACampoPrivadoDeMagnitudes(
@@ -380,6 +382,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Base
 				foreach (var cualquierComparador
 					in cualquierCondición.ValoresPosibles)
 				{
+					todasLasCondiciones = false;
 					// Without case sensitivity, both the property value and the compared value are
 					// lowered before comparing.
 					var valorDeLaPropiedad = ConfiguraciónDeModelo.InstanciaÚnicaDeConfiguración.SensibleAMayúsculas
@@ -425,7 +428,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Base
 							case Constantes.Comparador.MayorQue:
 								// Numeric comparisons parse both sides with double.TryParse under
 								// the current culture. If either side does not parse, the flag
-								// keeps its value from the previous comparator.
+								// stays false.
 								if (!double.TryParse(valorDeLaPropiedad, out var doubleValorDePropiedad)
 									||
 									!double.TryParse(cualquierComparador.Valor, out var doubleValorDeComparación))
