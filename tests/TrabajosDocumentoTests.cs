@@ -1,3 +1,4 @@
+using BrivaTo.MAMBA.Library.Clases.Base;
 using System;
 using System.IO;
 using System.Linq;
@@ -181,6 +182,18 @@ namespace BrivaTo.MAMBA.Tests
             configuración.GuardarPlantillasDeInforme();
             ConfiguraciónDeModelo.CargarConfiguración();
             Assert.Equal(banco, ConfiguraciónDeModelo.InstanciaÚnicaDeConfiguración.RutaDeBancoDePrecios);
+        }
+
+        [Fact]
+        public void InformacionesTécnicas_AvisanAlAñadirQuitarYVaciar()
+        {
+            var informaciones = new ObjetoExpansible();
+            int avisos = 0;
+            informaciones.CollectionChanged += (_, _) => avisos++;
+            informaciones.Add("Peso", 1m);
+            Assert.True(informaciones.Remove("Peso"));
+            informaciones.Clear();
+            Assert.Equal(3, avisos);
         }
     }
 }

@@ -110,7 +110,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Base
 
             // The new item is passed as a one-element list holding the key/value pair just
             // inserted, so handlers receive the pair rather than only the value.
-            CollectionChanged?.Invoke(this, new NotifyCollectionChangedEventArgs(NotifyCollectionChangedAction.Add, propiedades.Where(cualquierPar => cualquierPar.Key == claveNueva).ToList(), null));
+            CollectionChanged?.Invoke(this, new NotifyCollectionChangedEventArgs(NotifyCollectionChangedAction.Add, (System.Collections.IList)propiedades.Where(cualquierPar => cualquierPar.Key == claveNueva).ToList()));
         }
 
         /// <summary>
@@ -124,13 +124,13 @@ namespace BrivaTo.MAMBA.Library.Clases.Base
         /// </summary>
         public void Clear()
         {
-            // The old pairs are copied before clearing, because once the dictionary is emptied
-            // there is nothing left to report to handlers.
+            // The old pairs are copied before clearing; the Reset notification itself carries
+            // no items.
             var elementosAnteriores = propiedades.ToList();
 
             propiedades.Clear();
 
-            CollectionChanged?.Invoke(this, new NotifyCollectionChangedEventArgs(NotifyCollectionChangedAction.Reset, null, elementosAnteriores));
+            CollectionChanged?.Invoke(this, new NotifyCollectionChangedEventArgs(NotifyCollectionChangedAction.Reset));
         }
 
         /// <summary>
@@ -176,7 +176,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Base
             // CollectionChanged is raised before the key is removed, so handlers still see the key
             // present; a missing key still raises Remove, with an empty list.
             var elementosRemovidos = propiedades.Where(cualquierPar => cualquierPar.Key == clave).ToList();
-            CollectionChanged?.Invoke(this, new NotifyCollectionChangedEventArgs(NotifyCollectionChangedAction.Remove, null, elementosRemovidos));
+            CollectionChanged?.Invoke(this, new NotifyCollectionChangedEventArgs(NotifyCollectionChangedAction.Remove, (System.Collections.IList)elementosRemovidos));
 
             return propiedades.Remove(clave);
         }
