@@ -195,5 +195,11 @@ namespace BrivaTo.MAMBA.Tests
             informaciones.Clear();
             Assert.Equal(3, avisos);
         }
+
+        [Fact]
+        public void Certificaciones_NacenConLaImagenPorDefecto()
+        {
+            Assert.Equal("default", new Certificación().Imagen.OriginalString);
+        }
     }
 }

@@ -1373,9 +1373,8 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                                                           elemento: rutaDeImagenSustituta,
                                                           descripción: string.Format(Resources.MAMBAlibrary_Mementor_Certificación_ImagenInsertada, rutaDeImagenSustituta.OriginalString, índiceOriginal, Código),
                                                           rutaDeIcono: $"{GetType().FullName}:{nameof(ReemplazarImagen)}");
-                // The main image is taken over only when it is null. If the main image was the
-                // replaced route, it keeps pointing at the old route.
-                if (Imagen is null)
+                // The main image is taken over when it is null or when it was the replaced route.
+                if (Imagen is null || Imagen.OriginalString == rutaDeImagenOriginal.OriginalString)
                 {
                     Imagen = rutaDeImagenSustituta;
                 }
@@ -1419,7 +1418,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                 // placeholder when none are left.
                 if (Imagen?.OriginalString == rutaDeImagen.OriginalString)
                 {
-                    Imagen = Imágenes.FirstOrDefault() ?? new Uri("default");
+                    Imagen = Imágenes.FirstOrDefault() ?? new Uri("default", UriKind.Relative);
                 }
 
                 Documento.SeHaModificado = true;
@@ -1494,7 +1493,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
             importeCertificadoAOrigen = default;
             // Every certificate starts with the "default" placeholder, which the first image added
             // replaces.
-            imagen = new Uri("default");
+            imagen = new Uri("default", UriKind.Relative);
             imágenes = new ColecciónObservableConcurrente<Uri>();
             colecciónDeObjetosCertificados = new ColecciónObservableConcurrente<ICertificable>();
         }
@@ -1514,7 +1513,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
         public Certificación(Documento documento, string código, string resumen, TipoDeCertificación tipo, string comentario, DateTime? fechaDeVisita = default, DateTime? fechaDeEmisión = default, IEnumerable<Persona> autores = null, IEnumerable<Persona> otrosAgentes = null)
         {
             this.documento = documento;
-            imagen = new Uri("default");
+            imagen = new Uri("default", UriKind.Relative);
             this.código = código;
             this.resumen = resumen;
             this.tipoDeCertificación = tipo;
