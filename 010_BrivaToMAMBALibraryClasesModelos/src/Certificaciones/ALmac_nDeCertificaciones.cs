@@ -393,7 +393,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos.Certificaciones
                             string.Format(
                                 Resources
                                     .MAMBAlibrary_BarraDeEstado_AlmacénDeCertificaciones_EliminandoCertificación,
-                                ÚltimaCertificación.Código));
+                                ÚltimaCertificación?.Código));
                         var certificaciónModificada = ÚltimaCertificación;
 
                         if (certificaciónModificada != null)
@@ -507,7 +507,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos.Certificaciones
             var contextoActual = SynchronizationContext.Current ?? new SynchronizationContext();
             TareaAsíncrona identificador = null; identificador = new TareaAsíncrona(Documento, TipoDeTareaAsíncrona.Certificación, string.Empty, true)
             {
-                Tarea = new Task(async () =>
+                Tarea = new Task(() =>
                 {
                     ConfiguraciónDeModelo.InstanciaÚnicaDeConfiguración.SePermiteEdiciónEnÁrbolDeConceptos = false;
 
@@ -693,12 +693,13 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos.Certificaciones
                                     }
                                 }
 
-                                // Waits for every queued task, including the recalculation started
+                                // Waits for every other queued task, including the recalculation started
                                 // by the change of active certification, so those changes land
-                                // inside the same undo batch.
-                                await Task.WhenAll(InformaciónDeProgreso.InstanciaÚnicaDeInformaciónDeProgreso
+                                // inside the same undo batch. Imports, this one and others waiting likewise, are skipped.
+                                Task.WhenAll(InformaciónDeProgreso.InstanciaÚnicaDeInformaciónDeProgreso
                                     .ColecciónDeTareas
-                                    .Select(cualquierTarea => cualquierTarea.Tarea));
+                                    .Where(cualquierTarea => cualquierTarea.TipoDeTarea != identificador.TipoDeTarea || cualquierTarea.Descripción != identificador.Descripción)
+                                    .Select(cualquierTarea => cualquierTarea.Tarea)).Wait();
 
                                 if (loteMemento)
                                 {
