@@ -166,6 +166,12 @@ namespace BrivaTo.MAMBA.Tests
         }
 
         [Fact]
+        public void Clave_SinValorSeClonaSinFallar()
+        {
+            Assert.Null(new Clave().Clonar().Valor);
+        }
+
+        [Fact]
         public void RutaDeBancoDePrecios_LasDosRutasSeExcluyenYLaConfiguraciónEsElÚltimoAncestro()
         {
             ConfiguraciónDeModelo configuración = ConfiguraciónDeModelo.InstanciaÚnicaDeConfiguración;

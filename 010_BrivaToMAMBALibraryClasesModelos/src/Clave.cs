@@ -90,7 +90,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
         {
             // When no concept is given, the copy stays linked to the current concept. Construction
             // bypasses the setter, so cloning ignores the concept's lock and records no undo step.
-            return new Clave(conceptoAsociado ?? Concepto, _Valor.ToString());
+            return new Clave(conceptoAsociado ?? Concepto, _Valor);
         }
 
         /// <summary>
