@@ -252,7 +252,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
         /// </returns>
         public bool VaciarDescomposición()
         {
-            if (Descomposición.Any())
+            if (Descomposición.Any() && Desbloqueado)
             {
                 bool iniciadoPorMi = Documento.DeshacerRehacer.ComenzarLote(string.Format(Resources.MAMBAlibrary_Mementor_Concepto_DescomposicionesVaciadas, ValorDeCódigoAsociadoARótuloSeleccionado), TbfvuIFvgEW598kyhCRI.Dx5LnoFvbQWwqL4qPwpQ.u4eFv3Fm2Y2(11746));
 
@@ -300,9 +300,6 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
         /// </returns>
         public int ReemplazarPor(Concepto reemplazo)
         {
-            // The batch is opened before the checks below. Its category depends on whether this
-            // concept is a chapter, a decomposed item, or neither.
-            bool iniciadoPorMi = Documento.DeshacerRehacer.ComenzarLote(string.Format(Resources.MAMBAlibrary_Mementor_Concepto_ReemplazoPorOtroConcepto, ValorDeCódigoAsociadoARótuloSeleccionado, reemplazo.ValorDeCódigoAsociadoARótuloSeleccionado), EsCapítulo ? TbfvuIFvgEW598kyhCRI.Dx5LnoFvbQWwqL4qPwpQ.u4eFv3Fm2Y2(14784) : EsDescompuesto ? TbfvuIFvgEW598kyhCRI.Dx5LnoFvbQWwqL4qPwpQ.u4eFv3Fm2Y2(14722) : TbfvuIFvgEW598kyhCRI.Dx5LnoFvbQWwqL4qPwpQ.u4eFv3Fm2Y2(16318));
             HashSet<Concepto> conceptosAscendientes = [];
             int númeroDeConceptosAfectados = 0;
 
@@ -346,6 +343,10 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                 // Decomposition recursion. Infinite loop. The action is prohibited.
                 return númeroDeConceptosAfectados;
             }
+
+            // The batch is opened only after the checks above pass. Its category depends on whether this
+            // concept is a chapter, a decomposed item, or neither.
+            bool iniciadoPorMi = Documento.DeshacerRehacer.ComenzarLote(string.Format(Resources.MAMBAlibrary_Mementor_Concepto_ReemplazoPorOtroConcepto, ValorDeCódigoAsociadoARótuloSeleccionado, reemplazo.ValorDeCódigoAsociadoARótuloSeleccionado), EsCapítulo ? TbfvuIFvgEW598kyhCRI.Dx5LnoFvbQWwqL4qPwpQ.u4eFv3Fm2Y2(14784) : EsDescompuesto ? TbfvuIFvgEW598kyhCRI.Dx5LnoFvbQWwqL4qPwpQ.u4eFv3Fm2Y2(14722) : TbfvuIFvgEW598kyhCRI.Dx5LnoFvbQWwqL4qPwpQ.u4eFv3Fm2Y2(16318));
 
             try
             {
