@@ -47,10 +47,10 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
 
                     List<int> intRutaPropia = new List<int>();
 
-                    // Each group holds one element of the measurement field, keyed by its
-                    // position; a group therefore never has more than one element, so the
-                    // six-field check below rejects every group as shown.
-                    var registrosM = rutaCompletaAPartirDeCapitulo.Zip(Enumerable.Range(0, rutaCompletaAPartirDeCapitulo.Length), (element, index) => new { index = index, element = element}).GroupBy(element => element.index, element => element.element).ToList();
+                    // Each group holds six consecutive elements of the measurement field, keyed by
+                    // their position divided by six; a trailing incomplete group is rejected by the
+                    // six-field check below.
+                    var registrosM = rutaCompletaAPartirDeCapitulo.Zip(Enumerable.Range(0, rutaCompletaAPartirDeCapitulo.Length), (element, index) => new { index = index, element = element}).GroupBy(element => element.index / 6, element => element.element).ToList();
 
                     foreach (string rutaProp in rutaAPartirDeCapitulo)
                     {
@@ -87,7 +87,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                     {
                         // Only records starting with "M" replace the existing manual measurements;
                         // other records append to them.
-                        if (registroTipoMoN.StartsWith("M") && registrosM.Any())
+                        if (registroTipoMoNDividido[0].StartsWith("M") && registrosM.Any())
                         {
                             descomposición.MedicionesManuales.Clear();
                         }
