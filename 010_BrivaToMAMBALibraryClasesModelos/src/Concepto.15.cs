@@ -386,7 +386,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                                 if (!(iT.CódigoIT.Equals("RPH") || iT.CódigoIT.Equals("CAL") || iT.CódigoIT.Equals("ECO")) || !((this.Descomposición[t].ConceptoHijo.EsSimple && this.Descomposición[t].ConceptoHijo.Tipo != "MO") && (this.Descomposición[t].ConceptoHijo.Tipo != "El")))
                                 {
                                     if (!(this.Descomposición[t].ConceptoHijo.EsSimple && this.Descomposición[t].ConceptoHijo.Tipo == "MO"))
-                                        if ((this.Descomposición[t].ConceptoHijo.CalcularInformaciónTécnicaRecusivamente(iT) as object).ToString().EsNúmero(out valorDecimal))
+                                        if (((this.Descomposición[t].ConceptoHijo.CalcularInformaciónTécnicaRecusivamente(iT) as object)?.ToString() ?? String.Empty).EsNúmero(out valorDecimal))
                                         {
                                             // Each child adds round(round(FactorDeRendimiento) ×
                                             // round(Rendimiento) × child value), each rounding to
