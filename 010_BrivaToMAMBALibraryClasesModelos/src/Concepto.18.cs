@@ -65,8 +65,8 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
     /// <returns>El texto para generar el código de barras de este concepto.</returns>
     public string TextoDeCódigoDeBarras(string formatoBarraDeProducto)
     {
-      // The null-conditional protects only this read. ConceptoEditado is dereferenced unguarded in
-      // the call below.
+      // The null-conditional protects this read, and the call below reads ConceptoEditado through
+      // null-conditionals as well.
       string textoDeCódigoDeBarraDelConceptoProcesado = this.ConceptoEditado?.ModoDeApuntarDatosAdicionalesAtextoDeCódigoDeBarrasLínea.ObtenerTextoApuntando(this.ConceptoEditado.TextoDeCódigoDeBarrasDeSalidaDeConcepto);
 
       // Amount, measurement and price are passed through ToString with the current culture, so the
@@ -75,13 +75,13 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
         this,
         this.UnidadActual?.Abreviatura ?? Concepto._ValorPorOmisión,
         textoDeCódigoDeBarraDelConceptoProcesado,
-        this.ConceptoEditado.Nombre,
-        this.ConceptoEditado.Resumen,
+        this.ConceptoEditado?.Nombre,
+        this.ConceptoEditado?.Resumen,
         this.Importe.ToString(),
         this.MedicionTotal.ToString(),
         this.Precio.ToString(),
         formatoBarraDeProducto,
-        this.ConceptoEditado.TextoDeCódigoDeBarrasEnGenerador
+        this.ConceptoEditado?.TextoDeCódigoDeBarrasEnGenerador
       );
 
       return textoDeCódigoDeBarraDelConceptoProcesado;
@@ -366,9 +366,9 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
         return null;
       }
 
-      // Here the caller's decimals replace the document defaults, and the general format is passed
-      // as the first argument. The check structure is discarded.
-      pConcepto.ObtenerEstructuraDeDecimalesPara(Documento.FormatoGeneral_Decimales, pUnidadDecimales, pPrecioDecimales, pCertificaciónDecimales,
+      // Here the caller's decimals replace the document defaults, and the check value uses the
+      // budget measurement decimals. The check structure is discarded.
+      pConcepto.ObtenerEstructuraDeDecimalesPara(pUnidadDecimales, pPrecioDecimales, Documento.FormatoPresupuesto_DecimalesMedición, pCertificaciónDecimales,
         out InformaciónNumérica UnidadDecimales, out InformaciónNumérica PrecioDecimales, out InformaciónNumérica _, out InformaciónNumérica CertificaciónDecimales);
 
       return Concepto.AsegurarCertificaciónParaConceptoConEstructuraConocida(pConcepto, UnidadDecimales, PrecioDecimales, CertificaciónDecimales);
