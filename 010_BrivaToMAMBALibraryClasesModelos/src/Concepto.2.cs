@@ -70,13 +70,13 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos {
             if (m2 != null) {
               // Recoding may finish later, so the batch is closed and views refreshed only after
               // its task completes, not when the setter returns.
-              m2.Tarea.ContinueWith(rst => {
+              m2.Tarea.ContinueWith(rst => cs.Post(st => {
                 if (m1) {
                   Documento.DeshacerRehacer.FinalizarLote();
                   Documento.ControladorDeRefresco.RefrescarControlesVisuales();
                   Documento.Conceptos.NotificarAVistaCambioEnLaPropiedad(nameof(Concepto));
                 }
-              }, CancellationToken.None);
+              }, null), CancellationToken.None);
             } else if (m1) {
               Documento.DeshacerRehacer.FinalizarLote();
               Documento.ControladorDeRefresco.RefrescarControlesVisuales();
@@ -87,6 +87,8 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos {
           }
 
           default: {
+            if (m1)
+              Documento.DeshacerRehacer.FinalizarLote();
             // With no code labels yet, an original label is created first and the recoding label
             // is added only after that task ends, keeping the original codes under their own
             // label.
@@ -95,11 +97,11 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos {
               : null;
             
             if (m2 != null) {
-              m2.Tarea.ContinueWith(rcst => {
+              m2.Tarea.ContinueWith(rcst => cs.Post(st => {
                 Documento.DatosGenerales.AñadirRótuloDeCódigos(
                     string.Format(Resources.MAMBAlibrary_General_Descomposición_RecodificaciónA, ValorDeCódigoAsociadoARótuloSeleccionado,
                       value))
-                  .Tarea.ContinueWith(rst => {
+                  .Tarea.ContinueWith(rst => cs.Post(st2 => {
                     // Copies the current codes, including breakdown links, into the new recoding
                     // label before the value changes, so the old code survives under the original
                     // label.
@@ -122,12 +124,12 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos {
                     Documento.ControladorDeRefresco.RefrescarControlesVisuales();
                     Documento.Conceptos.NotificarAVistaCambioEnLaPropiedad(nameof(Concepto));
                     Documento.DeshacerRehacer.FinalizarLote();
-                  }, CancellationToken.None);
-              }, CancellationToken.None);
+                  }, null), CancellationToken.None);
+              }, null), CancellationToken.None);
             } else
               Documento.DatosGenerales.AñadirRótuloDeCódigos(
                   string.Format(Resources.MAMBAlibrary_General_Descomposición_RecodificaciónA, ValorDeCódigoAsociadoARótuloSeleccionado, value))
-                .Tarea.ContinueWith(rst => {
+                .Tarea.ContinueWith(rst => cs.Post(st => {
                   // Same sequence as the branch above, but without copying into an original label,
                   // because labels already exist.
                   Documento.CódigoACódigoEnRótuloDeCódigos(Documento.RótuloDeCódigosSeleccionado,
@@ -144,7 +146,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos {
                   Documento.ControladorDeRefresco.RefrescarControlesVisuales();
                   Documento.Conceptos.NotificarAVistaCambioEnLaPropiedad(nameof(Concepto));
                   Documento.DeshacerRehacer.FinalizarLote();
-                }, CancellationToken.None);
+                }, null), CancellationToken.None);
 
             break;
           }
@@ -302,7 +304,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos {
           // "Nivel" or complementary. Each lookup may find nothing and pass null to the removal.
           if (_TipoAnteriorDelConcepto.Equals("Coste_directo_simple") || _TipoAnteriorDelConcepto.Equals("Coste_indirecto") || _TipoAnteriorDelConcepto.Equals("Sin_identificación")) {
             if (!_Tipo.Equals("Coste_indirecto") &&
-                !Tipo.Equals("Nivel") &&
+                !Tipo.StartsWith("Nivel") &&
                 !Tipo.Equals("Coste_directo_complementario")) {
               EliminarParDeInformaciónTécnica(ParesDeDatosDeInformaciónTécnica.FirstOrDefault(pdit => pdit.InformaciónTécnica.CódigoIT == "Obra"));
               EliminarParDeInformaciónTécnica(ParesDeDatosDeInformaciónTécnica.FirstOrDefault(pdit => pdit.InformaciónTécnica.CódigoIT == "Pliego"));
