@@ -156,7 +156,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                         // defined EstadoDeVigencia name, and is otherwise kept as the raw string.
                         // The first match wins, so "1" becomes an int, never a bool.
                         ParesDeDatosDeInformaciónTécnica.Add(new ParDeInformaciónTécnica(this, información,
-                            (dynamic)(int.TryParse(informaciones[i + 1].Replace(",", "."), NumberStyles.Any, CultureInfo.InvariantCulture, out var nntgr) ? nntgr : decimal.TryParse(informaciones[i + 1].Replace(".", ","), NumberStyles.AllowDecimalPoint | NumberStyles.AllowLeadingSign, CultureInfo.InvariantCulture, out var nmr) ? nmr : bool.TryParse(informaciones[i + 1], out var lgc) ? lgc : Enum.IsDefined(typeof(EstadoDeVigencia), informaciones[i + 1]) && Enum.TryParse(informaciones[i + 1], out EstadoDeVigencia estdDVgnc) ? estdDVgnc : (dynamic)informaciones[i + 1]))
+                            (dynamic)(int.TryParse(informaciones[i + 1].Replace(",", "."), NumberStyles.Any, CultureInfo.InvariantCulture, out var nntgr) ? nntgr : decimal.TryParse(informaciones[i + 1].Replace(",", "."), NumberStyles.AllowDecimalPoint | NumberStyles.AllowLeadingSign, CultureInfo.InvariantCulture, out var nmr) ? nmr : bool.TryParse(informaciones[i + 1], out var lgc) ? lgc : Enum.IsDefined(typeof(EstadoDeVigencia), informaciones[i + 1]) && Enum.TryParse(informaciones[i + 1], out EstadoDeVigencia estdDVgnc) ? estdDVgnc : (dynamic)informaciones[i + 1]))
                         );
                     }
                 }
