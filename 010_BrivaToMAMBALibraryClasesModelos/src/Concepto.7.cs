@@ -101,16 +101,15 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                                 sb.Append(((int)d.TipoDeResiduo) + "\\");
                                 sb.Append(d.ConceptoHijo.Códigos[0].Valor.Replace('\\', '¿').Replace('|', '¿') + (imprimirCampoTipoDeCapítulo && d.ConceptoHijo.EsCapítulo ? "\\S" : string.Empty) + '\\');
                                 // The extra backslash for Colocación shifts the following fields.
-                                // The reader takes the factor from field 3, so the layouts of the
-                                // two methods must stay in step.
+                                // The reader takes the factor from field 3, or field 4 for
+                                // Colocación, so the layouts of the two methods must stay in step.
                                 sb.Append((d.TipoDeResiduo == TipoDeResiduo.Colocación ? "\\" : string.Empty) + '\\');
                                 // A negative configured decimal count, or the maximum-precision
                                 // setting, means 9 decimals.
                                 int decimales = Documento.DatosGenerales.DecimalesDeFactorDeRendimiento < 0 || ConfiguraciónDeModelo.InstanciaÚnicaDeConfiguración.ExportarConMáximaPrecisión ? 9 : Documento.DatosGenerales.DecimalesDeFactorDeRendimiento;
-                                // The decimal count is appended to the format string, so with 3 it
-                                // becomes "#,0.0#########3". That value is placed into the pattern
-                                // as a literal digit, not as a precision.
-                                sb.Append(d.FactorDeResiduo.ToString("#,0.0#########" + decimales.ToString(), CultureInfo.InvariantCulture) + '\\');
+                                // The decimal count sets how many decimal places the pattern
+                                // allows, with at least one always written.
+                                sb.Append(d.FactorDeResiduo.ToString("#,0.0" + new string('#', Math.Max(decimales - 1, 0)), CultureInfo.InvariantCulture) + '\\');
                                 sb.Append("\\|");
                             }
                         }
@@ -129,7 +128,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
 
         /// <summary>
         /// Reads waste-breakdown entries, skipping the first two '|' fields. Entries that don't
-        /// match the letters, digits, spaces, '/', '_' or '-' pattern are ignored. Children not yet
+        /// match the letters, digits, spaces, '/', '\', '.', ',', '¿', '_' or '-' pattern are ignored. Children not yet
         /// in the breakdown are added with performance factor 1 and waste factor 1, but only if the
         /// code resolves to an existing item.
         /// </summary>
@@ -138,9 +137,9 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
             List<string> conceptoYFactores = pDescompuestoYFactoresParaImputar.ObtenerCampos('|', false, true).Skip(2).ToList();
             foreach (string s in conceptoYFactores)
             {
-                // A well-formed entry contains '\' separators, which this pattern does not allow.
-                // Only entries that pass it are parsed further.
-                if (!string.IsNullOrEmpty(s) && Regex.IsMatch(s, @"^[\wÑÁÉÍÓÚáéíóúñ/\u00C0-\u00FF _-]+$"))
+                // A well-formed entry contains '\' separators and a decimal factor, which this
+                // pattern allows. Only entries that pass it are parsed further.
+                if (!string.IsNullOrEmpty(s) && Regex.IsMatch(s, @"^[\wÑÁÉÍÓÚáéíóúñ/\u00C0-\u00FF _\\.,¿-]+$"))
                 {
                     // '¿' is turned back into '\' here, reversing the escape used on export.
                     // Entries with fewer than five fields throw at the indexing below.
@@ -148,7 +147,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                     string tr = campos[0];
                     string cod = campos[1];
                     var tieneS = campos[4];
-                    string fact = campos[3];
+                    string fact = tr == ((int)TipoDeResiduo.Colocación).ToString() || tr == nameof(TipoDeResiduo.Colocación) ? campos[4] : campos[3];
                     Descomposición descomposición = Descomposición.FirstOrDefault(_ => _.ConceptoHijo.Códigos.Any(__ => __.Valor == cod));
                     if (descomposición is null && Documento.Conceptos.IntentarObtenerConcepto(cod, out Concepto con))
                     {
@@ -198,7 +197,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                     }
                     else
                     {
-                        ParesDeImagenConcepto.Add(Documento.ParesDeImagenConcepto.FirstOrDefault(_ => _.ImagenConcepto?.Documentos?.ImágenesDocumento.Any(__ => cs.Contains(__.Código)) == false) ?? new ParImagenConcepto(this, new ImagenConcepto(Documento.ImágenesDeConceptos)));
+                        ParesDeImagenConcepto.Add(Documento.ParesDeImagenConcepto.FirstOrDefault(_ => _.Concepto == this && _.ImagenConcepto?.Documentos?.ImágenesDocumento.Any(__ => cs.Contains(__.Código)) == false) ?? new ParImagenConcepto(this, new ImagenConcepto(Documento.ImágenesDeConceptos)));
                     }
                 }
 
@@ -228,7 +227,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                                 par.ImagenConcepto.ImagenDeDocumento = t;
                                 break;
                             }
-                            else if (t.FicheroAbsoluto.StartsWith(Documento.DatosGenerales.UrlBase.OriginalString)
+                            else if (Documento.DatosGenerales.UrlBase != null && t.FicheroAbsoluto.StartsWith(Documento.DatosGenerales.UrlBase.OriginalString)
                                      && t.FicheroAbsoluto.Split('\\').LastOrDefault() == uriImg.Split('/', '\\').LastOrDefault())
                             {
                                 par.ImagenConcepto.ImagenDeDocumento = t;
@@ -285,7 +284,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                 sb.Append("\\");
 
                 Uri imgUri = Imágenes.FirstOrDefault(_ => _.IsFile);
-                if (imgUri != null)
+                if (imgUri != null && Documento.DatosGenerales.UrlBase != null)
                 {
                     sb.Append(string.Join(@"\", Documento.DatosGenerales.UrlBase.MakeRelativeUri(imgUri).ToString().Split('/').Reverse().Skip(1).Reverse()));
                 }
@@ -303,7 +302,8 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
         /// <summary>
         /// Adds an image from field 3, prefixed with the base URL. Duplicates are skipped. A local
         /// file is kept as an absolute URI, a "file:/" string that is not on disk is stored
-        /// relative to the document, and anything else is stored as a relative URI.
+        /// relative to the document, a web address is kept as an absolute URI, and anything else
+        /// is stored as a relative URI.
         /// </summary>
         private void CargaPropietarioYImagenDesdeImportación(string pPropietarioYImagenParaImputar)
         {
@@ -325,6 +325,10 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                 else if (uriImg.StartsWith("file:/"))
                 {
                     Imágenes.AñadirSiNoExiste(Documento.ImagenDict.ConvertOrAddDocument(Documento.MakeRelativeUri(new Uri(uriImg)).ToString()));
+                }
+                else if (Uri.TryCreate(uriImg, UriKind.Absolute, out Uri uriAbsoluta) && !uriAbsoluta.IsFile)
+                {
+                    Imágenes.AñadirSiNoExiste(Documento.ImagenDict.ConvertOrAddDocument(uriAbsoluta.ToString()));
                 }
                 else if (!string.IsNullOrEmpty(uriImg))
                 {
