@@ -102,8 +102,8 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                         }
 
                         // The trailing ", " left by the loop is removed before the clause goes to
-                        // Dynamic LINQ; if no sort property is returned, the clause is empty.
-                        mediciones = d.Mediciones.AsQueryable().OrderBy(stringBuilder.Remove(stringBuilder.Length - 2, 2).ToString());
+                        // Dynamic LINQ; if no sort property is returned, the measurements keep their order.
+                        mediciones = stringBuilder.Length < 2 ? d.Mediciones.AsQueryable() : d.Mediciones.AsQueryable().OrderBy(stringBuilder.Remove(stringBuilder.Length - 2, 2).ToString());
                     }
                     else
                     {
