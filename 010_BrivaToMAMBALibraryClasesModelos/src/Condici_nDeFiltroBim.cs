@@ -421,7 +421,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return IdentificadorDeParámetro?.GetHashCode() ?? 0;
         }
 
         #endregion
