@@ -116,6 +116,8 @@ namespace BrivaTo.MAMBA.Tests
 
             Assert.Equal("MU009", configuración.RepositorioDeReglasDeMedición[0].Clonar(null, false, true).Código);
             Assert.Equal("B", configuración.RepositorioDeReglasDeMedición[2].Clonar(null, false, true).Código);
+            // Un conjunto de selección sin ancestro se clona con los argumentos por defecto.
+            Assert.Equal("CS001", new ConjuntoDeSelección(null, "CS001", "Uno").Clonar().Código);
             // Insertar un código que ya está solo lo mueve.
             Assert.False(configuración.InsertarReglaDeMediciónEnRepositorio(new ReglaDeMedición(null, "A", "otra"), 0, false));
             Assert.Equal(new[] { "A", "MU007", "MU008" }, configuración.RepositorioDeReglasDeMedición.Select(regla => regla.Código));

@@ -155,7 +155,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
             if (!string.IsNullOrEmpty(sufijo) && sufijo.Length == 3)
             {
                 var numeroInicial = int.Parse(sufijo);
-                while (conjuntosDeSelección.Any(cualquierRegla => cualquierRegla.Código.Equals(código.Replace(sufijo, numeroInicial.ToString("D3")))))
+                while (conjuntosDeSelección != null && conjuntosDeSelección.Any(cualquierRegla => cualquierRegla.Código.Equals(código.Replace(sufijo, numeroInicial.ToString("D3")))))
                 {
                     numeroInicial++;
                 }
@@ -164,7 +164,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
             }
             else
             {
-                while (conjuntosDeSelección.Any(cualquierRegla => cualquierRegla.Código.Equals(código)))
+                while (conjuntosDeSelección != null && conjuntosDeSelección.Any(cualquierRegla => cualquierRegla.Código.Equals(código)))
                 {
                     // With no three-digit suffix, the last character is bumped by one char code
                     // until the code is unused. Example: "AB" becomes "AC", and "A9" becomes "A:".
