@@ -558,7 +558,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos.Constantes
 			["080120"] = TipoDeDestinoDeResiduo.GestorAutorizadoRcdNoPeligrosos,
 			["080121"] = TipoDeDestinoDeResiduo.GestorAutorizadoRcdPeligrosos,
 			["080199"] = TipoDeDestinoDeResiduo.GestorAutorizadoRcdNoPeligrosos,
-			["080201"] = TipoDeDestinoDeResiduo.PlantaDeReciclajeRcd,
+			["080201"] = TipoDeDestinoDeResiduo.GestorAutorizadoRcdNoPeligrosos,
 			["080202"] = TipoDeDestinoDeResiduo.GestorAutorizadoRcdNoPeligrosos,
 			["080203"] = TipoDeDestinoDeResiduo.GestorAutorizadoRcdNoPeligrosos,
 			["080299"] = TipoDeDestinoDeResiduo.GestorAutorizadoRcdNoPeligrosos,
