@@ -1,6 +1,7 @@
 namespace BrivaTo.MAMBA.Library.Clases.Modelos
 {
     using System;
+    using System.Collections.Concurrent;
     using System.Collections.Generic;
     using System.ComponentModel;
     using System.Linq;
@@ -197,8 +198,9 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                 }
 
                 this.Documento.DeshacerRehacer.EliminarElemento(this.RótulosDeCódigos, rótulo, string.Format(Resources.MAMBAlibrary_Mementor_DatosGenerales_RótuloDeCódigosEliminado, rótulo.Valor));
-                // The list removal is also posted rather than performed here.
-                contexto.Post(_ => this.RótulosDeCódigos.Remove(rótulo), null);
+                // Send blocks until the list removal has run on the context's thread, so the
+                // selection below sees the shortened list.
+                contexto.Send(_ => this.RótulosDeCódigos.Remove(rótulo), null);
                 this.Documento.SeHaModificado = true;
                 this.NotificarAVistaCambioEnLaPropiedad(nameof(RótulosDeCódigos));
                 if (loteComenzado)
@@ -231,16 +233,17 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
         public void VaciarRótulosDeCódigos()
         {
             var tareaAsíncrona = InformaciónDeProgreso.InstanciaÚnicaDeInformaciónDeProgreso.ComenzarTarea(Resources.MAMBAlibrary_Mementor_DatosGenerales_RótulosDeCódigosVaciados);
-            // True when the document had no pending changes before this call; only in that case is
-            // the batch closed and the views refreshed at the end.
+            // True when the document had no pending changes before this call. Only a call that
+            // actually opened the batch closes it and refreshes the views at the end.
             var modificacionesExternas = !this.Documento.SeHaModificado;
-            this.Documento.DeshacerRehacer.ComenzarLote(Resources.MAMBAlibrary_Mementor_DatosGenerales_RótulosDeCódigosVaciados);
+            var loteComenzado = this.Documento.DeshacerRehacer.ComenzarLote(Resources.MAMBAlibrary_Mementor_DatosGenerales_RótulosDeCódigosVaciados);
             var sePermiteEdiciónEnÁrbolDeConceptos = ConfiguraciónDeModelo.InstanciaÚnicaDeConfiguración.SePermiteEdiciónEnÁrbolDeConceptos;
             ConfiguraciónDeModelo.InstanciaÚnicaDeConfiguración.SePermiteEdiciónEnÁrbolDeConceptos = false;
             try
             {
                 if (Environment.ProcessorCount >= ConfiguraciónDeModelo.InstanciaÚnicaDeConfiguración.NúmeroMínimoDeCoresParalelismo)
                 {
+                    var códigosPendientes = new ConcurrentQueue<Action>();
                     Parallel.ForEach(this.Documento.Conceptos.ColecciónObservable, cualquierConcepto =>
                     {
                         // A cancelled run skips the remaining concepts. Returning from the lambda
@@ -265,20 +268,29 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                             if (cualquierCódigo != null)
                             {
                                 // As when removing a single label, a concept's last remaining code
-                                // is kept with its label cleared.
-                                if (cualquierConcepto.Códigos.Count > 1)
+                                // is kept with its label cleared. The change is queued and applied
+                                // on the calling thread after the loop.
+                                códigosPendientes.Enqueue(() =>
                                 {
-                                    cualquierConcepto.EliminarCódigo(cualquierCódigo);
-                                }
-                                else
-                                {
-                                    cualquierCódigo.RótuloDeCódigo = null;
-                                }
+                                    if (cualquierConcepto.Códigos.Count > 1)
+                                    {
+                                        cualquierConcepto.EliminarCódigo(cualquierCódigo);
+                                    }
+                                    else
+                                    {
+                                        cualquierCódigo.RótuloDeCódigo = null;
+                                    }
+                                });
                             }
 
                             índice--;
                         }
                     });
+
+                    foreach (var pendiente in códigosPendientes)
+                    {
+                        pendiente();
+                    }
                 }
                 else
                 {
@@ -338,7 +350,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                 // cancelled or failed.
                 this.NotificarAVistaCambioEnLaPropiedad(nameof(RótulosDeCódigos));
                 this.Documento.SeHaModificado = true;
-                if (modificacionesExternas)
+                if (loteComenzado)
                 {
                     this.Documento.DeshacerRehacer.FinalizarLote();
                     this.Documento.ControladorDeRefresco.RefrescarControlesVisuales(true);
