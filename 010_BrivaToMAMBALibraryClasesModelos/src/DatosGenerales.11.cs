@@ -279,25 +279,29 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
         public void VaciarSeccionesDePliegoDeTipo(TipoDePliego tipoDePliego)
         {
             int numeroConceptosCambiados = 0;
+            // Borramos sin parsear
+            SynchronizationContext synchronizationContext = SynchronizationContext.Current ?? new SynchronizationContext();
+            ConcurrentBag<(Concepto Concepto, SecciónDePliego Sección)> seccionesAEliminar = new ConcurrentBag<(Concepto Concepto, SecciónDePliego Sección)>();
             // Each concept is expected to hold a section of this type; First throws if one does
             // not.
             Parallel.ForEach(tipoDePliego.Conceptos(), concepto =>
             {
                 SecciónDePliego seccionDePliego = concepto.SeccionesDePliego.First(cualquierSecciónDePliego => cualquierSecciónDePliego.TipoDePliego == tipoDePliego); // No se cubre el caso aún en que no se halle
+                seccionesAEliminar.Add((concepto, seccionDePliego));
+            });
 
-                // Borramos sin parsear
-                SynchronizationContext synchronizationContext = SynchronizationContext.Current ?? new SynchronizationContext();
-
-                // The removal is queued to the context and not awaited, so the code after the loop
-                // can run before the sections are gone.
-                synchronizationContext.Post(x =>
+            // The removals are sent to the calling thread's context and completed before the
+            // code below runs.
+            foreach ((Concepto concepto, SecciónDePliego seccionDePliego) in seccionesAEliminar)
+            {
+                synchronizationContext.Send(x =>
                 {
                     if (concepto.EliminarSecciónDePliego(seccionDePliego))
                     {
                         numeroConceptosCambiados++;
                     }
                 }, null);
-            });
+            }
 
             // The type is deleted from the collection only when EstáCorrectamenteDefinida accepts
             // it; its sections are removed from the concepts regardless.
