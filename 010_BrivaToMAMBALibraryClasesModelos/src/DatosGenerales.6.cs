@@ -123,12 +123,12 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
 			}
 			else
 			{
-				sbCaptura.Append("]");
+				sbCaptura.Append("[");
 				sbCaptura.Append(strCIn + ", ");
 				sbCaptura.Append(strGGe + ", ");
 				sbCaptura.Append(strBIn + ", ");
 				sbCaptura.Append(strBaj + ", ");
-				sbCaptura.Append(strIva + "]");
+				sbCaptura.Append(strIva + ", ");
 				sbCaptura.Append(xCIn + ", ");
 				sbCaptura.Append(xIVA + ", ");
 				if (versión > Versión.FIEBDC3_2004)
@@ -353,7 +353,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
 					sbModelosBim.Append("\\\\");
 				}
 
-				sbModelosBim.Remove(sbModelosBim.Length - 1, 1);
+				sbModelosBim.Remove(sbModelosBim.Length - 2, 2);
 				sbModelosBim.Append("\"");
 				return sbModelosBim.ToString();
 			}
@@ -407,7 +407,24 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
 			}
 			else
 			{
+				if (e.OldItems != null)
+				{
+					foreach (InformaciónTécnica item in e.OldItems)
+					{
+						item.EventoDeCódigoCambiado -= this.InformacionesTécnicas_EventoDeCódigoCambiado;
+					}
+				}
+
 				this.UnidadesDeInformacionesTécnicas.Clear();
+				foreach (InformaciónTécnica item in this.InformacionesTécnicas)
+				{
+					item.EventoDeCódigoCambiado -= this.InformacionesTécnicas_EventoDeCódigoCambiado;
+					if (!this.UnidadesDeInformacionesTécnicas.ContainsKey(item.CódigoIT))
+					{
+						item.EventoDeCódigoCambiado += this.InformacionesTécnicas_EventoDeCódigoCambiado;
+						this.UnidadesDeInformacionesTécnicas.Add(item.CódigoIT, new ValorDinámico(() => item.UnidadDeMedida, info => item.UnidadDeMedida = (string)info));
+					}
+				}
 			}
 
 			this.NotificarAVistaCambioEnLaPropiedad(nameof(this.InformacionesTécnicas));
