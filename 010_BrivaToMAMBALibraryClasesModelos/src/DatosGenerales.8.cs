@@ -185,6 +185,11 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                         concepto.EliminarParDeInformaciónTécnica(par);
                     }
                 }
+
+                if (seHizoUnLote)
+                {
+                    Documento.DeshacerRehacer.FinalizarLote();
+                }
             });
 
             // The work runs as a queued background task, so this method returns before the pairs
@@ -243,6 +248,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                     // For example, two strings inserted at 3 land at 3 and 4, and the undo record
                     // gets posición - 1, which is the index actually used.
                     LíneasParamétricas.Insert(posición++, líneaParamétrica);
+                    líneaParamétrica.EventoDeCambioDeValor += LíneaParamétrica_EventoDeCambioDeValor;
 
                     Documento.DeshacerRehacer.AñadirElemento(
                         LíneasParamétricas,
@@ -345,10 +351,10 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
             bool seHizoUnLote = Documento.DeshacerRehacer.ComenzarLote(Resources.MAMBAlibrary_Mementor_DatosGenerales_LíneasParamétricasMovidas);
 
             LíneasParamétricas.CollectionChanged -= LíneasParamétricas_CollectionChanged;
-            // Lines are processed in reverse while the target position increases, and each target
+            // Lines are processed in order while the target position increases, and each target
             // is clamped to 0..Count-1. The undo index change is recorded before Move, while the
             // old index is still valid.
-            for (int i = líneasAMover.Count - 1; i >= 0; i--)
+            for (int i = 0; i < líneasAMover.Count; i++)
             {
                 Documento.DeshacerRehacer.CambiarÍndiceDeElemento(LíneasParamétricas, líneasAMover[i] as LíneaParamétrica, Resources.MAMBAlibrary_Mementor_DatosGenerales_LíneasParamétricasMovidas);
                 LíneasParamétricas.Move(LíneasParamétricas.IndexOf(líneasAMover[i] as LíneaParamétrica), Math.Max(0, Math.Min(posición++, LíneasParamétricas.Count - 1)));
@@ -372,7 +378,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
         /// <returns>True si existe, falso en caso contrario</returns>
         public bool ContieneVariable(char código)
         {
-            return Parámetros.Any(v => v.Definición.Equals(código));
+            return Parámetros.Any(v => v.Código == código);
         }
 
         public void LíneasParamétricas_CollectionChanged(object remitente, NotifyCollectionChangedEventArgs argumentosDelEventoDeNotificaciónDeColecciónModificada)
