@@ -323,9 +323,8 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
             // The target document comes from the given parent, then this line's parent, then the
             // child.
             Documento Documento = (conceptoPadre ?? ConceptoPadre ?? ConceptoHijo).Documento;
-            // ConceptoPadre is dereferenced here even when conceptoPadre is supplied, so this line
-            // must have a parent.
-            bool HaSidoNecesarioCrearLote = Documento.DeshacerRehacer.ComenzarLote(string.Format(Resources.MAMBAlibrary_Mementor_Concepto_Clonado, ConceptoHijo.ValorDeCódigoAsociadoARótuloSeleccionado), ConceptoPadre.EsCapítulo ? "Capítulo" : "Línea de Descomposición");
+            // A line without its own parent is described as a decomposition line.
+            bool HaSidoNecesarioCrearLote = Documento.DeshacerRehacer.ComenzarLote(string.Format(Resources.MAMBAlibrary_Mementor_Concepto_Clonado, ConceptoHijo.ValorDeCódigoAsociadoARótuloSeleccionado), ConceptoPadre?.EsCapítulo == true ? "Capítulo" : "Línea de Descomposición");
             Concepto ConceptoClonado = ConceptoHijo.Clonar(Documento, añadirConceptosADocumento, clonarDefiniciónParamétrica, reutilizarConceptosExistentes, clonarDescomposicionesAnidadas, clonarLíneasDeMedición);
             Descomposición DescomposiciónClonada = new(conceptoPadre ?? ConceptoPadre, ConceptoClonado, factorDeRendimiento, rendimiento, códigoDePorcentaje, Expandida) { tipoDeResiduo = TipoDeResiduo, factorDeResiduo = FactorDeResiduo };
             if (clonarLíneasDeMedición)
@@ -339,9 +338,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                 DescomposiciónClonada.MedicionesManuales.AddRange(MedicionesManuales.Concat(MedicionesAutomáticas).Select(Medición =>
                 {
                     Medición MediciónClonada = Medición.Clonar(DescomposiciónClonada);
-                    // Each clone is added to Mediciones both here and again when the AddRange
-                    // below runs.
-                    DescomposiciónClonada.Mediciones.Add(MediciónClonada);
+                    // Each clone is added to Mediciones by the AddRange below.
                     return MediciónClonada;
                 }));
                 DescomposiciónClonada.Mediciones.AddRange(DescomposiciónClonada.MedicionesManuales);
@@ -375,6 +372,8 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                 // The undo batch is closed only by code that is not part of this method. The price
                 // text uses DecimalesDePrecios places, or 9 places when that value is negative.
                 bool HaSidoNecesarioCrearLote = Documento.DeshacerRehacer.ComenzarLote(string.Format(Resources.MAMBAlibrary_Mementor_Descomposición_PrecioCambiado, ConceptoHijo.ValorDeCódigoAsociadoARótuloSeleccionado, string.Format(" → {0} {1}", precioSolicitado.ToString("N" + (Documento.DatosGenerales.DecimalesDePrecios < 0 ? 9 : Documento.DatosGenerales.DecimalesDePrecios)), Documento.DatosGenerales.Divisa)), ConceptoHijo.EsCapítulo ? "Capítulo" : "Línea de Descomposición");
+                // Without a label, the selected one is adjusted, as the Precio getter reads it.
+                rótuloAModificar ??= Documento.RótuloDeIdentificaciónSeleccionado;
                 SynchronizationContext SincronizadorDelContextoActual = SynchronizationContext.Current ?? new SynchronizationContext();
                 // This prerequisite task exists only in SobrePrecioDuplicado mode; in any other
                 // mode it stays null.
@@ -391,9 +390,8 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                     Documento.DeshacerRehacer.AnularRegistrosDeCambiosEnElementos();
                     decimal PrecioRecalculado = Precio;
                     // The set is pre-seeded only when calculated simple prices may be intervened.
-                    // Otherwise it starts as null, and every later use of it goes through ?. so
-                    // those steps are skipped.
-                    ConcurrentHashSet<Descomposición> DescomposicionesAnidadas = ConfiguraciónDeModelo.InstanciaÚnicaDeConfiguración.IntervenirEnPreciosCalculadosQueSeanConceptosSimples ? new ConcurrentHashSet<Descomposición>(ConceptoHijo.Descomposición) : null;
+                    // Otherwise it starts empty.
+                    ConcurrentHashSet<Descomposición> DescomposicionesAnidadas = ConfiguraciónDeModelo.InstanciaÚnicaDeConfiguración.IntervenirEnPreciosCalculadosQueSeanConceptosSimples ? new ConcurrentHashSet<Descomposición>(ConceptoHijo.Descomposición) : new ConcurrentHashSet<Descomposición>();
                     // The loop repeats while the recalculated price differs from the requested
                     // one. The contador check uses pre-increment, so at most
                     // NúmeroMáximoDeIteracionesEnOperacionesDeAjusteDePrecios passes are made even
@@ -403,9 +401,10 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                         // Inside the loop this is recomputed from precioSolicitado and
                         // FactorDeRendimiento alone, never from the current Precio. If the child's
                         // unit is in ListaDeUnidadesDeMedida the product stays unrounded;
-                        // otherwise it is rounded half-to-even to DecimalesDePrecios. For example,
+                        // otherwise it is rounded half-to-even to DecimalesDePrecios, unless that
+                        // value is negative. For example,
                         // 10.005 × 1 with two decimals rounds to 10.00.
-                        PrecioRecalculado = ConfiguraciongeneralDescomposición.ListaDeUnidadesDeMedida.Any(Unidad => Unidad.Nombre == ConceptoHijo.UnidadSimplificada) ? precioSolicitado * FactorDeRendimiento : System.Decimal.Round(precioSolicitado * FactorDeRendimiento, Documento.DatosGenerales.DecimalesDePrecios, System.MidpointRounding.ToEven);
+                        PrecioRecalculado = ConfiguraciongeneralDescomposición.ListaDeUnidadesDeMedida.Any(Unidad => Unidad.Nombre == ConceptoHijo.UnidadSimplificada) || Documento.DatosGenerales.DecimalesDePrecios < 0 ? precioSolicitado * FactorDeRendimiento : System.Decimal.Round(precioSolicitado * FactorDeRendimiento, Documento.DatosGenerales.DecimalesDePrecios, System.MidpointRounding.ToEven);
                         // Aborting the asynchronous task through undo/redo ends the loop at once,
                         // and no further prices are written.
                         if (Documento.DeshacerRehacer.AnularÚltimoRegistroDeCambioEnElemento() == ConsecuenciaTrasOperacionRehacerDeshacer.TareaAsíncronaAbortada)
@@ -415,8 +414,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                         else if (ConceptoHijo.EsSimple)
                         {
                             // A simple child has its production price for the chosen label
-                            // overwritten directly. This dereferences rótuloAModificar.Guid, so
-                            // rótuloAModificar must not be null when the child is simple.
+                            // overwritten directly.
                             Documento.DeshacerRehacer.CambiarPropiedadAsociadaARegistroSinSerEste(TipoDeRegistroDeCambio.Creación, ParámetrosDelSistema.NombreDePropiedadModeloPrecioProducción + rótuloAModificar, this.ConceptoHijo.PreciosProducción[rótuloAModificar.Guid], PrecioRecalculado);
                             // The new production price must be propagated to the yield before the
                             // next iteration compares prices again.
@@ -456,7 +454,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                                 {
                                     // A negative DecimalesDePrecios means "no rounding", so the
                                     // price is passed through unchanged.
-                                    Lambda.AjustarImporteDeConceptoYActualizar(Lambda.Documento.DatosGenerales.DecimalesDePrecios < 0 ? Lambda.Precio : System.Decimal.Round(Lambda.Precio, Lambda.Documento.DatosGenerales.DecimalesDePrecios, System.MidpointRounding.ToEven));
+                                    Lambda.AjustarImporteDeConceptoYActualizar(Lambda.Documento.DatosGenerales.DecimalesDePrecios < 0 ? Lambda.Precio : System.Decimal.Round(Lambda.Precio, Lambda.Documento.DatosGenerales.DecimalesDePrecios, System.MidpointRounding.ToEven), rótuloAModificar);
                                 }
                             });
                             // When the iteration limit is reached, the user is warned that the
