@@ -704,6 +704,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
             // IndexOf returns -1 when it is not found, which would give 0 here.
             List<int> secuencia = new List<int> { descomposición.ConceptoPadre.Descomposición.IndexOf(descomposición) + 1 };
 
+            if (descomposición.ConceptoPadre != Documento.DescomposiciónRaiz[0].ConceptoHijo)
             do
             {
                 // Walks up the tree by finding which parent concept of the current parent holds a
