@@ -101,6 +101,9 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                     foreach (Medición medición in Mediciones)
                         operaciónCorrecta |= medición.EliminarValorCertificado(certificaciónAsociada);
 
+                    if (ComenzadoPorEsteMétodo)
+                        Documento.DeshacerRehacer.FinalizarLote();
+
                     return operaciónCorrecta;
                 }
                 else
@@ -114,6 +117,9 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                         Documento.DeshacerRehacer.EliminarElemento(ValoresCertificados, valorCertificado, string.Format(Resources.MAMBAlibrary_Mementor_Descomposición_ValorCertificadoEliminado, valorCertificado.Valor, ConceptoHijo.ValorDeCódigoAsociadoARótuloSeleccionado, certificaciónAsociada.Código), Constantes.NomenclaturasDeMemento.EliminaciónDeValorCertificado);
                         ValoresCertificados.Remove(valorCertificado);
                         Documento.SeHaModificado = true;
+
+                        if (ComenzadoPorEsteMétodo)
+                            Documento.DeshacerRehacer.FinalizarLote();
 
                         return true;
                     }
