@@ -423,11 +423,12 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
 						{
 							// A simple child with no price under the selected label first gets
 							// one, copied from its first price and stamped with the current time.
-							// Any other child has its amount adjusted through
+							// Its amount, like that of any other child, is then adjusted through
 							// AjustarImporteDeConceptoYActualizar.
 							if (this.ConceptoHijo.EsSimple && !this.ConceptoHijo.TienePrecioAsociadoARótulo(this.Documento.RótuloDeIdentificaciónSeleccionado))
 							{
 								this.ConceptoHijo.AñadirPrecio(this.Documento.RótuloDeIdentificaciónSeleccionado, this.ConceptoHijo.Precios.First().ValorDePrecio, DateTime.Now, true);
+								this.AjustarImporteDeConceptoYActualizar(value);
 
 							}
 							else
@@ -460,17 +461,16 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
 					// factor, the yield or the price must clear Cantidad, or this getter keeps
 					// returning the old amount. A negative decimals setting in the document means
 					// 9 decimals. The factor and the yield are each rounded with the configured
-					// midpoint rule. Their product is then rounded to the yield's decimals. That
-					// call passes no midpoint rule, so it always rounds half to even, whatever the
-					// configuration says. The product is multiplied by the price rounded to price
+					// midpoint rule. Their product is then rounded to the yield's decimals, also
+					// with the configured midpoint rule. The product is multiplied by the price rounded to price
 					// decimals, and the result is rounded again to price decimals. Example with 2
 					// decimals everywhere: factor 1.25 and yield 2.50 give 3.125. That rounds to
-					// 3.12 (to even), and with a price of 10.00 the amount is 31.20.
+					// 3.12 (to even) or 3.13 (away from zero), and with a price of 10.00 the amount is 31.20 or 31.30.
 					if (!this.Cantidad.HasValue) this.Cantidad = Math.Round(
 						Math.Round(
 							Math.Round(this.FactorDeRendimiento, this.Documento.DatosGenerales.DecimalesDeFactorDeRendimiento < 0 ? 9 : this.Documento.DatosGenerales.DecimalesDeFactorDeRendimiento, ConfiguraciónDeModelo.InstanciaÚnicaDeConfiguración.RedondeoDePuntoMedioAPar ? MidpointRounding.ToEven : MidpointRounding.AwayFromZero) *
 							Math.Round(this.Rendimiento, this.Documento.DatosGenerales.DecimalesDeRendimiento < 0 ? 9 : this.Documento.DatosGenerales.DecimalesDeRendimiento, ConfiguraciónDeModelo.InstanciaÚnicaDeConfiguración.RedondeoDePuntoMedioAPar ? MidpointRounding.ToEven : MidpointRounding.AwayFromZero),
-							this.Documento.DatosGenerales.DecimalesDeRendimiento < 0 ? 9 : this.Documento.DatosGenerales.DecimalesDeRendimiento) *
+							this.Documento.DatosGenerales.DecimalesDeRendimiento < 0 ? 9 : this.Documento.DatosGenerales.DecimalesDeRendimiento, ConfiguraciónDeModelo.InstanciaÚnicaDeConfiguración.RedondeoDePuntoMedioAPar ? MidpointRounding.ToEven : MidpointRounding.AwayFromZero) *
 						Math.Round(this.Precio, this.Documento.DatosGenerales.DecimalesDePrecios < 0 ? 9 : this.Documento.DatosGenerales.DecimalesDePrecios, ConfiguraciónDeModelo.InstanciaÚnicaDeConfiguración.RedondeoDePuntoMedioAPar ? MidpointRounding.ToEven : MidpointRounding.AwayFromZero),
 						this.Documento.DatosGenerales.DecimalesDePrecios < 0 ? 9 : this.Documento.DatosGenerales.DecimalesDePrecios, ConfiguraciónDeModelo.InstanciaÚnicaDeConfiguración.RedondeoDePuntoMedioAPar ? MidpointRounding.ToEven : MidpointRounding.AwayFromZero);
 					return this.Cantidad.Value;
