@@ -512,7 +512,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
 							// theoretical quantity of zero makes the share zero rather than
 							// dividing.
 							decimal importeTeóricoAlPorcentajeIndicado = importeteórico * (cuantíaTeórica == 0 ? 0 : (cuantía / cuantíaTeórica).Redondear((Documento.DatosGenerales.DecimalesDeRendimiento < 0 ? 9 : Documento.DatosGenerales.DecimalesDeRendimiento) + 2, ConfiguraciónDeModelo.InstanciaÚnicaDeConfiguración.RedondeoDePuntoMedioAPar));
-							decimal cuantíaCertificadaParcialDeLasHijasSiExisten = ObtenerCuantíaCertificadaParcialDeDescomposicionesHija(certificaciónAsociada);
+							decimal cuantíaCertificadaParcialDeLasHijasSiExisten = descomposición.ObtenerCuantíaCertificadaParcialDeDescomposicionesHija(certificaciónAsociada);
 
 							decimal importeTeóricoADescertificar = cuantíaCertificadaParcialActual - importeTeóricoAlPorcentajeIndicado;
 							decimal importeTeóricoParaCertificarLasDescomposicionesHijas = importeteórico - importeteórico * (cuantíaTeórica == 0 ? 0 : (cuantía / cuantíaTeórica).Redondear((Documento.DatosGenerales.DecimalesDeRendimiento < 0 ? 9 : Documento.DatosGenerales.DecimalesDeRendimiento) + 2, ConfiguraciónDeModelo.InstanciaÚnicaDeConfiguración.RedondeoDePuntoMedioAPar));
