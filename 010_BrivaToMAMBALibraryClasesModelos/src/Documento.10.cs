@@ -63,6 +63,11 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                 if (!capítuloRaízSeleccionadoAPegar.Desbloqueado)
                 {
                     InformaciónDeProgreso.InstanciaÚnicaDeInformaciónDeProgreso.PublicarMensajeEnBarraDeEstado(Utilities.Recursos.Resources.MAMBAlibrary_BarraDeEstado_Documento_ErrorPegandoEnConceptoBloqueado, 3000);
+                    if (refrescaPropiedadesVistaModelo)
+                    {
+                        DeshacerRehacer.FinalizarLote();
+                    }
+
                     return;
                 }
 
