@@ -67,6 +67,8 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
             // order must stay stable while the loop runs.
             for (int i = 0; i < OrigenesDeModificacion.Count(); i++)
             {
+                try
+                {
                 // Comodín starts as the selected object and moves down the path, ending as the
                 // owner of the last segment.
                 object Comodín = OrigenesDeModificacion.ElementAt(i);
@@ -113,8 +115,8 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                 // With a null new value no reflected property is set.
                 if (Propiedad != null && Comodín != null && NuevoValorDePropiedad != null)
                 {
-                    // An exact type match is assigned without conversion.
-                    if (Propiedad.PropertyType == NuevoValorDePropiedad.GetType())
+                    // A value already assignable to the property type is assigned without conversion.
+                    if (Propiedad.PropertyType.IsInstanceOfType(NuevoValorDePropiedad))
                     {
                         // Send blocks until the setter has run on the captured context, so changes
                         // stay in loop order within the open batch.
@@ -133,8 +135,8 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                             }
                             else
                             {
-                                // A value that Convert.ChangeType cannot convert throws here and
-                                // stops the remaining objects.
+                                // A value that Convert.ChangeType cannot convert throws here; that
+                                // object is skipped and the remaining objects are still processed.
                                 ContextoDeSincronización.Send(_ => Propiedad.SetValue(Comodín, Convert.ChangeType(NuevoValorDePropiedad, TipoSubyacente)), null);
                             }
                         }
@@ -151,6 +153,8 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                 {
                     ((ObjetoExpansible)Comodín)[ListaPropiedadesYsubPropiedades.Last()] = NuevoValorDePropiedad;
                 }
+                }
+                catch { }
             }
 
            
