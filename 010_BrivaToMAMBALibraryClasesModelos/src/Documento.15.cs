@@ -120,6 +120,9 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                 // open, these changes join it.
                 bool loteComenzado = this.DeshacerRehacer.ComenzarLote(Resources.MAMBAlibrary_Mementor_Documento_ReglasDeMediciónAñadidas, nameof(ImportarReglasDeMedición));
 
+                try
+                {
+
                 var reglasImportadas = JsonConvert.DeserializeObject<IList<ReglaDeMedición>>(
                   documentoCompartido,
                        new JsonSerializerSettings
@@ -259,10 +262,13 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                 Logger.Info(string.Format(Resources.MAMBAlibrary_Logger_Documento_ReglasImportadas, this.ReglasDeMedición.Count - conteoPrevioDeReglas));
 
                 InformaciónDeProgreso.InstanciaÚnicaDeInformaciónDeProgreso.PublicarMensajeEnBarraDeEstado((this.ReglasDeMedición.Count - conteoPrevioDeReglas) > 0 ? string.Format(Resources.MAMBAlibrary_BarraDeEstado_Documento_ReglasImportadas, this.ReglasDeMedición.Count - conteoPrevioDeReglas) : Resources.MAMBAlibrary_BarraDeEstado_Documento_ReglasNoImportadas, 3000);
-
-                if (loteComenzado)
+                }
+                finally
                 {
-                    this.DeshacerRehacer.FinalizarLote();
+                    if (loteComenzado)
+                    {
+                        this.DeshacerRehacer.FinalizarLote();
+                    }
                 }
             });
         }
