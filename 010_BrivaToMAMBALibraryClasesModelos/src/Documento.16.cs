@@ -101,7 +101,10 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
 							// is removed from the document.
 							if (tarea.SeHaSolicitadoCancelación)
 							{
-								this.EliminarModeloBim(modelo);
+								lock (this.ModelosBim)
+								{
+									this.EliminarModeloBim(modelo);
+								}
 							}
 						});
 
@@ -279,7 +282,8 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
 						{
 							// A price that already exists for a label is kept and never
 							// overwritten by the imported one.
-							if (concepto.TienePrecioAsociadoARótulo(precio.RótuloDeIdentificación.Valor))
+							if (precio.RótuloDeIdentificación != null &&
+							    concepto.TienePrecioAsociadoARótulo(precio.RótuloDeIdentificación.Valor))
 							{
 								continue;
 							}
