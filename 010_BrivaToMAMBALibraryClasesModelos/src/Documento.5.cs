@@ -274,7 +274,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                              {   
                                  File.Delete(Path.Combine(rutaDocumentoCopiaBackUp,
                                                           documentoBackUp));
-                             });
+                             }).Wait();
                 }
             }
             if(File.Exists(RutaDeDocumento)
