@@ -74,9 +74,9 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                 }
                 else
                 {
-                    // The delete is started without awaiting it, so the method can return before
-                    // the file is gone.
-                    Task.Run(() => BorrarFichero(directorioDelDocumento, rutaDelFicheroAMover));
+                    // The delete is waited for, so the file is gone before the next lower copy
+                    // is renamed onto its name.
+                    Task.Run(() => BorrarFichero(directorioDelDocumento, rutaDelFicheroAMover)).Wait();
                 }
             }
 
