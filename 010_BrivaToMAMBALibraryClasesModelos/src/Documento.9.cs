@@ -145,6 +145,9 @@ public sealed partial class Documento
                 }
             }
 
+            if (generarLote)
+                DeshacerRehacer.FinalizarLote();
+
             //Devolver el concepto existente
             return conceptoExistente;
         }
@@ -214,9 +217,9 @@ public sealed partial class Documento
                     else if (elementoSeleccionado is Concepto conceptoColocadoEnPortapapeles)
                         conceptoColocadoEnPortapapeles.GenerarRegistrosBC3Recursivamente(DatosGenerales.Versión, ref generadorDeCadenasBC3, ref conceptosInsertados, null, true);
                     else if (elementoSeleccionado is Entidad entidadColocadaEnPortapapeles)
-                        entidadColocadaEnPortapapeles.GenerarRegistrosBC3(DatosGenerales.Versión);
+                        generadorDeCadenasBC3.Append(entidadColocadaEnPortapapeles.GenerarRegistrosBC3(DatosGenerales.Versión));
                     else if (elementoSeleccionado is Medición medicionColocadaEnPortapapeles)
-                        medicionColocadaEnPortapapeles.GenerarRegistroTipoM(DatosGenerales.Versión);
+                        generadorDeCadenasBC3.Append(medicionColocadaEnPortapapeles.GenerarRegistroTipoM(DatosGenerales.Versión));
                 }
 
                 return generadorDeCadenasBC3.ToString();
@@ -315,6 +318,9 @@ public sealed partial class Documento
                     {
                         InformaciónDeProgreso.InstanciaÚnicaDeInformaciónDeProgreso.PublicarMensajeEnBarraDeEstado(Utilities.Recursos.Resources.MAMBAlibrary_BarraDeEstado_Documento_ErrorPegandoDesdePortapapelesSinDestino, 3000);
 
+                        if (generarLote)
+                            DeshacerRehacer.FinalizarLote();
+
                         return;
                     }
 
@@ -328,6 +334,8 @@ public sealed partial class Documento
                     if (conceptoDelObjeto is not null && ascendientesDelObjetoSeleccionado is not null && ascendientesDelObjetoSeleccionado.Any(ascendiente => descendientesDelObjeto.Contains(ascendiente)))
                     {
                         InformaciónDeProgreso.InstanciaÚnicaDeInformaciónDeProgreso.PublicarMensajeEnBarraDeEstado(Utilities.Recursos.Resources.MAMBAlibrary_BarraDeEstado_Documento_ErrorPegandoSobreDescendencia, 3000);
+
+                        continue;
                     }
 
                     if (medición is not null && !medición.GeneradaManualmente)
