@@ -151,6 +151,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
          {
             // The name is taken from a regular-expression match on the file name alone, so the
             // folder part of the path never takes part in the match.
+            if (RutaDeDocumento == null) return null;
             return System.Text.RegularExpressions.Regex.Match(System.IO.Path.GetFileName(RutaDeDocumento), TbfvuIFvgEW598kyhCRI.Dx5LnoFvbQWwqL4qPwpQ.u4eFv3Fm2Y2(1287649418 ^ 1287626932)).Value;
          }
          set
@@ -158,7 +159,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
             // The file is renamed only when the new name differs and is not empty. Otherwise,
             // views are told to re-read the property, so a rejected edit shows the current name
             // again instead of the typed text.
-            if (NombreDeDocumento != value && !string.IsNullOrEmpty(value))
+            if (RutaDeDocumento != null && NombreDeDocumento != value && !string.IsNullOrEmpty(value))
             {
                // RutaDeDocumento must already be set to rename, because FileInfo supplies the
                // folder that is kept. The summary above says the path stays null until the first
