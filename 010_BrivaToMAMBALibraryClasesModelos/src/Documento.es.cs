@@ -72,7 +72,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                         // progress count.
                         if (elementoBim.EstáCongelado) continue;
                         if (cualquierTarea != null && cualquierTarea.SeHaSolicitadoCancelación) break;
-                        cualquierTarea.IncrementarIteraciónActual();
+                        cualquierTarea?.IncrementarIteraciónActual();
 
                         foreach (ReglaDeMedición reglaDeMedición in AlmacénDeElementosBim.ObtenerReglasPorElemento(elementoBim).OfType<ReglaDeMedición>())
                         {
@@ -107,7 +107,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                     algunErrorDurante = true;
                     // The exception is stored on the task so the caller can see it. The flag set
                     // above also triggers the rollback in the continuation.
-                    cualquierTarea.ColecciónDeObjetos.Add(ex);
+                    cualquierTarea?.ColecciónDeObjetos.Add(ex);
                 }
 
 
@@ -198,7 +198,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                 
                 // The progress total is the number of distinct paths, including empty ones, which
                 // are skipped further down.
-                cualquierTarea.IteracionesTotales = rutas.Count;
+                if (cualquierTarea != null) cualquierTarea.IteracionesTotales = rutas.Count;
                 
                 // Parallel loading is used only when the machine has at least the configured
                 // minimum number of cores. Otherwise the banks load one after another.
@@ -275,11 +275,11 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                         descomposicionesAEliminar.Add(cualquierDescomposición);
                 }
 
-                if (descomposicionesAEliminar.Any()) cualquierTarea.IteracionesTotales = descomposicionesAEliminar.Count;
+                if (descomposicionesAEliminar.Any() && cualquierTarea != null) cualquierTarea.IteracionesTotales = descomposicionesAEliminar.Count;
                 foreach (var descomposición in descomposicionesAEliminar)
                 {
-                    if (cualquierTarea.SeHaSolicitadoCancelación) break;
-                    cualquierTarea.IncrementarIteraciónActual();
+                    if (cualquierTarea != null && cualquierTarea.SeHaSolicitadoCancelación) break;
+                    cualquierTarea?.IncrementarIteraciónActual();
                     // The true flag here and the false flag in the concept loop below are the only
                     // difference between deleting a selected decomposition and detaching a
                     // selected concept from each of its parents.
@@ -291,12 +291,12 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                 {
                     // The concept phase resets the progress total to the number of parent links.
                     // The later phases keep advancing progress without resetting it.
-                    cualquierTarea.IteracionesTotales = conceptos.Sum(c => c.ConceptosPadre.Count());
+                    if (cualquierTarea != null) cualquierTarea.IteracionesTotales = conceptos.Sum(c => c.ConceptosPadre.Count());
                     foreach (var conceptoAEliminar in conceptos)
                         foreach (var conceptoPadre in conceptoAEliminar.ConceptosPadre)
                         {
-                            if (cualquierTarea.SeHaSolicitadoCancelación) break;
-                            cualquierTarea.IncrementarIteraciónActual();
+                            if (cualquierTarea != null && cualquierTarea.SeHaSolicitadoCancelación) break;
+                            cualquierTarea?.IncrementarIteraciónActual();
                             foreach (var descom in conceptoPadre.Descomposición)
                                 if (descom.ConceptoHijo == conceptoAEliminar && conceptoPadre.EliminarDescomposición(descom, false)) totalRetornado++;
                         }
@@ -304,8 +304,8 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
 
                 foreach (var entidad in entidades)
                 {
-                    if (cualquierTarea.SeHaSolicitadoCancelación) break;
-                    cualquierTarea.IncrementarIteraciónActual();
+                    if (cualquierTarea != null && cualquierTarea.SeHaSolicitadoCancelación) break;
+                    cualquierTarea?.IncrementarIteraciónActual();
                     // An entity is counted only if it belongs to this document, but
                     // EliminarEntidad is called either way.
                     if (Entidades.Contains(entidad))
@@ -316,8 +316,8 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
 
                 foreach (var medición in medicionesManuales)
                 {
-                    if (cualquierTarea.SeHaSolicitadoCancelación) break;
-                    cualquierTarea.IncrementarIteraciónActual();
+                    if (cualquierTarea != null && cualquierTarea.SeHaSolicitadoCancelación) break;
+                    cualquierTarea?.IncrementarIteraciónActual();
                     // Only manually created measurement lines are deleted. Automatic lines come
                     // from the rules, so the user is told they were kept.
                     if (medición.GeneradaManualmente)
@@ -333,8 +333,8 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
 
                 foreach (var regla in reglasSeleccionadas)
                 {
-                    if (cualquierTarea.SeHaSolicitadoCancelación) break;
-                    cualquierTarea.IncrementarIteraciónActual();
+                    if (cualquierTarea != null && cualquierTarea.SeHaSolicitadoCancelación) break;
+                    cualquierTarea?.IncrementarIteraciónActual();
                     // A rule with an ancestor is removed from that ancestor. One without an
                     // ancestor is removed from the shared repository.
                     if (regla.Ancestro != null ? regla.Ancestro.EliminarReglaDeMedición(regla): ConfiguraciónDeModelo.InstanciaÚnicaDeConfiguración.EliminarReglaDeMediciónDeRepositorio(regla, true)) totalRetornado++;
@@ -342,8 +342,8 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
 
                 foreach (var conjunto in conjuntosSeleccionados)
                 {
-                    if (cualquierTarea.SeHaSolicitadoCancelación) break;
-                    cualquierTarea.IncrementarIteraciónActual();
+                    if (cualquierTarea != null && cualquierTarea.SeHaSolicitadoCancelación) break;
+                    cualquierTarea?.IncrementarIteraciónActual();
                     // A set owned by this kind of document is removed from it. Any other set is
                     // removed from the shared repository.
                     if (conjunto.Ancestro is Documento documento ? documento.EliminarConjuntoDeSelección(conjunto) : ConfiguraciónDeModelo.InstanciaÚnicaDeConfiguración.EliminarConjuntoDeSelecciónDeRepositorio(conjunto, true)) totalRetornado++;
@@ -352,7 +352,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                 //Purgamos todos los elementos no usados para que no queden descomposiciones sin relacionar
                 Conceptos.PurgarConceptosNoUtilizados();
                 // The number of items actually removed is returned to the caller through the task.
-                cualquierTarea.ColecciónDeObjetos.Add(totalRetornado);
+                cualquierTarea?.ColecciónDeObjetos.Add(totalRetornado);
 
                 if(lote)
                     DeshacerRehacer.FinalizarLote();
@@ -383,7 +383,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                 #region Prepare data
                 foreach (var concepto in Conceptos.ColecciónObservable)
                 {
-                    cualquierTarea.IncrementarIteraciónActual();
+                    cualquierTarea?.IncrementarIteraciónActual();
                     // Only simple concepts that are not of the price type get a new price.
                     if (concepto.EsSimple && concepto.Tipo != TipoDeConcepto.Precio)
                     {
