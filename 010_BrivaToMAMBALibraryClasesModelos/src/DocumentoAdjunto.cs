@@ -103,10 +103,9 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                 // same location count as unchanged and record no undo step.
                 if (this.uri != value && this.Concepto.Desbloqueado)
                 {
-                    // value.ToString() is called on the new Uri, so assigning null while the
-                    // concept is unlocked and the old Uri is non-null throws here, before the
-                    // field changes.
-                    this.Concepto.Documento.DeshacerRehacer.PropiedadModificada(this, () => this.Url, string.Format(Resources.MAMBAlibrary_Mementor_DocumentoAdjunto_UrlCambiada, this.Concepto.ValorDeCódigoAsociadoARótuloSeleccionado, value.ToString()), nameof(Url));
+                    // The new Uri is formatted into the undo message; a null Uri appears as
+                    // empty text there.
+                    this.Concepto.Documento.DeshacerRehacer.PropiedadModificada(this, () => this.Url, string.Format(Resources.MAMBAlibrary_Mementor_DocumentoAdjunto_UrlCambiada, this.Concepto.ValorDeCódigoAsociadoARótuloSeleccionado, value?.ToString()), nameof(Url));
                     this.uri = value;
 
                     this.Concepto.Documento.SeHaModificado = true;
