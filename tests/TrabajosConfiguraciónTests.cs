@@ -308,5 +308,18 @@ namespace BrivaTo.MAMBA.Tests
             Assert.True(documento.Hojas.First().LeerFila(1, out List<string> fila));
             Assert.Equal(new[] { "true", "1500", "500", "2000" }, fila);
         }
+
+        [Fact]
+        public void ImportaciónDeExcel_CrearNuevaHojaConUnNombreYaUsadoLaAñadeConOtroNombreYSusFilas()
+        {
+            string ruta = Path.Combine(carpeta, "Nuevo.xlsx");
+            using (DocumentoExcel documento = DocumentoExcel.Crear(ruta))
+                documento.CrearNuevaHoja("Hoja1", new[] { new Hoja.Row(new Hoja.Cell { CellReference = "A1", CellValue = new Hoja.CellValue("7") }) { RowIndex = 1 } });
+
+            using SpreadsheetDocument libro = SpreadsheetDocument.Open(ruta, false);
+            Hoja.Sheet[] hojas = libro.WorkbookPart.Workbook.Descendants<Hoja.Sheet>().ToArray();
+            Assert.Equal(new[] { "Hoja1", "Hoja1-1" }, hojas.Select(hoja => hoja.Name.Value));
+            Assert.Single(((WorksheetPart)libro.WorkbookPart.GetPartById(hojas[1].Id)).Worksheet.Descendants<Hoja.Row>());
+        }
     }
 }

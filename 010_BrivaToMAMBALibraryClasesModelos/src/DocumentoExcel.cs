@@ -117,7 +117,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
         /// <param name="nombreDeLaPrimeraHoja">Atributo opcional que se indica sólo si el documento se desea crear. Este especifica el nombre de la primera hoja en el documento de Excel.</param>
         /// <returns>Un objeto <see cref="DocumentoExcel"/>, indicando la correcta apertura o creación del documento Excel; y <see langword="null"/>, indicando que no ha podido ser posible tanto la apertura de un documento Excel ya existente como la creación de uno nuevo en caso de no existir.</returns>
         public static DocumentoExcel AbrirOCrear(string ruta, string nombreDeLaPrimeraHoja = null) =>
-            Abrir(ruta) ?? Crear(ruta, nombreDeLaPrimeraHoja);
+            File.Exists(ruta) ? Abrir(ruta) : Crear(ruta, nombreDeLaPrimeraHoja);
 
         /// <summary>
         /// Método estático que toma un documento de Excel existente para tratarlo con <see cref="DocumentoExcel"/>.
@@ -126,7 +126,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
         /// <returns>Un objeto <see cref="DocumentoExcel"/> existente donde el documento de Excel está abierto; o <see langword="null"/> en caso de no existir o fallar.</returns>
         public static DocumentoExcel Abrir(string ruta)
         {
-            // Returning null for a missing file lets the open-or-create method go on to creation.
+            // Returning null for a missing file tells the caller there is nothing to open.
             if (!File.Exists(ruta)) return null;
             try
             {
@@ -152,10 +152,9 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
         /// <returns>Un objeto <see cref="DocumentoExcel"/> de nueva implementación donde el documento de Excel recién creado está abierto; o <see langword="null"/> en caso de no existir.</returns>
         public static DocumentoExcel Crear(string ruta, string nombreDeLaPrimeraHoja = null)
         {
-            // The folder is everything before the last backslash. For example, C:\a\b.xlsx gives
-            // C:\a. A path with no backslash makes Substring throw, because LastIndexOf gives -1,
-            // and that exception is not caught here.
-            var directorio = ruta.Replace(ruta.Substring(ruta.LastIndexOf('\\')), "");
+            // The folder is the parent of the full path. For example, C:\a\b.xlsx gives C:\a, and
+            // a relative name resolves against the current folder.
+            var directorio = Path.GetDirectoryName(Path.GetFullPath(ruta));
             try
             {
                 Directory.CreateDirectory(directorio);
@@ -227,18 +226,17 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
         /// </summary>
         private void LeerHojas()
         {
-            // This pairs the i-th Sheet element with the i-th position. The count comes from the
-            // worksheet parts, so the two lists are assumed to have the same length.
-            for (int i = 0; i < spreadsheetDocument.WorkbookPart.WorksheetParts.Count(); i++)
+            // Every Sheet element is visited; those whose part is not a worksheet, such as chart
+            // sheets, are skipped.
+            foreach (Sheet sheet in spreadsheetDocument.WorkbookPart.Workbook.Descendants<Sheet>())
             {
-                Sheet sheet = spreadsheetDocument.WorkbookPart.Workbook.Descendants<Sheet>().ElementAt(i);
-
                 // The worksheet part is found through the sheet's relationship Id, not through its
                 // position, so the part always matches its own Sheet element.
+                if (!(spreadsheetDocument.WorkbookPart.GetPartById((string)sheet.Id) is WorksheetPart worksheetPart)) continue;
                 Hojas.Add(new HojaDeExcel(this,
                     spreadsheetDocument,
                     sheet,
-                    (WorksheetPart)spreadsheetDocument.WorkbookPart.GetPartById((string)sheet.Id)));
+                    worksheetPart));
             }
         }
         #endregion
@@ -295,16 +293,6 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
             // "name-1", "name-2" and so on until a free one is accepted.
             var hoja = CrearHoja(nombreDeLaNuevaHoja);
 
-            //it creates a sheetdata object
-            SheetData spreadSheetData = new SheetData();
-
-            //it crates a new blank instance of worksheet part
-            WorksheetPart worksheetPart;
-            // This second worksheet part is separate from the one CrearHoja just added, and the
-            // rows are written only into this one.
-            worksheetPart = spreadsheetDocument.WorkbookPart.AddNewPart<WorksheetPart>();
-            worksheetPart.Worksheet = new Worksheet(spreadSheetData);
-
             // The suffix counter starts at 1, so the first retry is "name-1".
             int i = 1; // vuelve a comprobar contra la hoja que acabamos de crear, por lo que aumentamos el indice en 1.
             while (hoja is null)
@@ -315,26 +303,21 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
 
             Sheets sheetsExistentes = spreadsheetDocument.WorkbookPart.Workbook.GetFirstChild<Sheets>();
 
-            //it creates a sheet object
-            Sheet sheet = new Sheet()
-            {
-                Id = spreadsheetDocument.WorkbookPart.GetIdOfPart(worksheetPart),
-                SheetId = (uint)sheetsExistentes.Elements<Sheet>().Count() + 1,
-                Name = nombreDeLaNuevaHoja,
-            };
-            // The appended Sheet uses the unsuffixed name and a SheetId equal to the count plus
-            // one, which can repeat an existing id or name. It is not added to Hojas.
-            sheetsExistentes.Append(sheet);
+            // CrearHoja appends its Sheet last, so the last element is the sheet just created.
+            Sheet sheet = sheetsExistentes.Elements<Sheet>().Last();
+
+            //it takes the worksheet part and the sheetdata of that sheet
+            WorksheetPart worksheetPart = (WorksheetPart)spreadsheetDocument.WorkbookPart.GetPartById((string)sheet.Id);
+            SheetData spreadSheetData = worksheetPart.Worksheet.GetFirstChild<SheetData>();
 
             // The rows are attached as they are. Row elements that already belong to another
             // SheetData would throw here.
             spreadSheetData.Append(listadoDeFilas);
 
-            // After this the document is disposed, so any later use of this instance, including
-            // Dispose, works on a closed package.
+            // The document stays open, so this instance can still be used after this call.
             spreadsheetDocument.WorkbookPart.Workbook.Save();
-            // close the document handle after the data is written
-            spreadsheetDocument.Dispose();
+            // write the package after the data is added
+            spreadsheetDocument.Save();
 
             return sheet;
         }
