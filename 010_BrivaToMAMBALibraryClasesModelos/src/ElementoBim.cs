@@ -947,7 +947,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
 						if (parámetroAAsignar != null)
 						{
 							resultadoFinal = resultadoFinal.Replace(cualquierMatch.Value,
-								parámetroAAsignar.Valor.ToString());
+								parámetroAAsignar.Valor?.ToString() ?? string.Empty);
 						}
 					}
 				}
@@ -965,7 +965,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
 						if (parámetroAAsignar != null)
 						{
 							resultadoFinal = resultadoFinal.Replace(cualquierMatch.Value,
-								parámetroAAsignar.Valor.ToString());
+								parámetroAAsignar.Valor?.ToString() ?? string.Empty);
 						}
 					}
 				}
@@ -975,7 +975,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
 				foreach (var parámetroBim in ParámetrosBim.OrderByDescending(cualquierParámetro =>
 					cualquierParámetro.Definición.Nombre.Length))
 				{
-					resultadoFinal = Regex.Replace(resultadoFinal, LangExtensionsCs.u4eFv3Fm2Y(B.gwN6FORWndKuB74iWTnR()) + parámetroBim.Definición.Nombre + LangExtensionsCs.u4eFv3Fm2Y(B.yvHgF9PMWXhore8PNEyw()) + parámetroBim.Definición.Nombre + LangExtensionsCs.u4eFv3Fm2Y(B.a5gvbRY5qePwnMpOUfoi()) + parámetroBim.Definición.Nombre + LangExtensionsCs.u4eFv3Fm2Y(B.NTThrVD34JU8jEKTQjpr()), parámetroBim.Valor?.ToString() ?? string.Empty);
+					resultadoFinal = Regex.Replace(resultadoFinal, LangExtensionsCs.u4eFv3Fm2Y(B.gwN6FORWndKuB74iWTnR()) + Regex.Escape(parámetroBim.Definición.Nombre) + LangExtensionsCs.u4eFv3Fm2Y(B.yvHgF9PMWXhore8PNEyw()) + Regex.Escape(parámetroBim.Definición.Nombre) + LangExtensionsCs.u4eFv3Fm2Y(B.a5gvbRY5qePwnMpOUfoi()) + Regex.Escape(parámetroBim.Definición.Nombre) + LangExtensionsCs.u4eFv3Fm2Y(B.NTThrVD34JU8jEKTQjpr()), parámetroBim.Valor?.ToString() ?? string.Empty);
 				}
 			}
 			// Without a status bar template, the category and name are used.
@@ -1241,9 +1241,9 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
 			const int Centímetros = 10000;
 			const int Decímetros = 1000000;
 
-			// This reads Altura when the flag is set, but Altura is already swapped for openings,
-			// so an opening gets its original width back.
-			decimal? anchoHueco = ConfiguraciónDeModelo.InstanciaÚnicaDeConfiguración.InvertirAnchuraYAlturaEnHuecos || Modelo.InvertirAnchuraYAlturaEnHuecos ? Altura : Anchura;
+			// This reads Altura when the flag is set, except for a single opening, whose Anchura
+			// is already swapped.
+			decimal? anchoHueco = (ConfiguraciónDeModelo.InstanciaÚnicaDeConfiguración.InvertirAnchuraYAlturaEnHuecos || Modelo.InvertirAnchuraYAlturaEnHuecos) && Jerarquía != TipoDeJerarquíaBim.Hueco ? Altura : Anchura;
 
 			if (unidadDeMedida != null)
 			{
@@ -1256,7 +1256,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
 					case "m":
 						return anchoHueco != null && anchoHueco >= umbralMínimo;
 					case "mm":
-						return anchoHueco != null && anchoHueco >= (umbralMínimo * Milímetros);
+						return anchoHueco != null && anchoHueco >= (umbralMínimo / Milímetros);
 					case "cm":
 						return anchoHueco != null && anchoHueco >= (umbralMínimo / Milímetros);
 					case "dm":
@@ -1305,10 +1305,10 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
 					enumeradorDeMagnitudesParaDeducción = new decimal?[] { Anchura == null ? (decimal?)null : Math.Round((decimal)Anchura, númeroDecimales, redondeoPuntoMedio), null, null };
 					break;
 				case "mm":
-					enumeradorDeMagnitudesParaDeducción = new decimal?[] { Anchura == null ? (decimal?)null : Math.Round((decimal)(Anchura / 1000), númeroDecimales, redondeoPuntoMedio), null, null };
+					enumeradorDeMagnitudesParaDeducción = new decimal?[] { Anchura == null ? (decimal?)null : Math.Round((decimal)(Anchura * 1000), númeroDecimales, redondeoPuntoMedio), null, null };
 					break;
 				case "cm":
-					enumeradorDeMagnitudesParaDeducción = new decimal?[] { Anchura == null ? Superficie == null ? (decimal?)null : Math.Round((decimal)(Superficie * 10000), númeroDecimales, redondeoPuntoMedio) : Math.Round((decimal)(Anchura * 100), númeroDecimales, redondeoPuntoMedio), Anchura == null ? (decimal?)null : Math.Round((decimal)(Anchura * 100), númeroDecimales, redondeoPuntoMedio), Anchura == null ? (decimal?)null : Math.Round((decimal)(Altura * 100), númeroDecimales, redondeoPuntoMedio) };
+					enumeradorDeMagnitudesParaDeducción = new decimal?[] { Anchura == null ? Superficie == null ? (decimal?)null : Math.Round((decimal)(Superficie * 10000), númeroDecimales, redondeoPuntoMedio) : Math.Round((decimal)(Anchura * 100), númeroDecimales, redondeoPuntoMedio), Anchura == null ? (decimal?)null : Math.Round((decimal)(Anchura * 100), númeroDecimales, redondeoPuntoMedio), Anchura == null || Altura == null ? (decimal?)null : Math.Round((decimal)(Altura * 100), númeroDecimales, redondeoPuntoMedio) };
 					break;
 				case "dm":
 					enumeradorDeMagnitudesParaDeducción = new decimal?[] { Anchura == null ? Superficie == null ? (decimal?)null : Math.Round((decimal)(Superficie * 100), númeroDecimales, redondeoPuntoMedio) : Math.Round((decimal)(Anchura * 10), númeroDecimales, redondeoPuntoMedio), Anchura == null ? (decimal?)null : Math.Round((decimal)(Anchura * 10), númeroDecimales, redondeoPuntoMedio), Anchura == null ? (decimal?)null : Math.Round((decimal)(Altura * 10), númeroDecimales, redondeoPuntoMedio) }; ;
@@ -1320,10 +1320,10 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
 					enumeradorDeMagnitudesParaDeducción = new decimal?[] { Anchura == null ? Superficie == null ? (decimal?)null : Math.Round((decimal)(Superficie / 10000), númeroDecimales, redondeoPuntoMedio) : Math.Round((decimal)(Anchura / 100), númeroDecimales, redondeoPuntoMedio), Anchura == null ? (decimal?)null : Math.Round((decimal)Anchura, númeroDecimales, redondeoPuntoMedio), Anchura == null ? (decimal?)null : Math.Round((decimal)Altura, númeroDecimales, redondeoPuntoMedio) };
 					break;
 				case "cm²":
-					enumeradorDeMagnitudesParaDeducción = new decimal?[] { Anchura == null ? Superficie == null ? (decimal?)null : Math.Round((decimal)(Superficie / 10000), númeroDecimales, redondeoPuntoMedio) : Math.Round((decimal)(Anchura / 100), númeroDecimales, redondeoPuntoMedio), Anchura == null ? (decimal?)null : Math.Round((decimal)(Anchura / 100), númeroDecimales, redondeoPuntoMedio), Anchura == null ? (decimal?)null : Math.Round((decimal)(Anchura / 100), númeroDecimales, redondeoPuntoMedio) };
+					enumeradorDeMagnitudesParaDeducción = new decimal?[] { Anchura == null ? Superficie == null ? (decimal?)null : Math.Round((decimal)(Superficie / 10000), númeroDecimales, redondeoPuntoMedio) : Math.Round((decimal)(Anchura / 100), númeroDecimales, redondeoPuntoMedio), Anchura == null ? (decimal?)null : Math.Round((decimal)(Anchura / 100), númeroDecimales, redondeoPuntoMedio), Anchura == null ? (decimal?)null : Math.Round((decimal)(Altura / 100), númeroDecimales, redondeoPuntoMedio) };
 					break;
 				case "dm²":
-					enumeradorDeMagnitudesParaDeducción = new decimal?[] { Anchura == null ? Superficie == null ? (decimal?)null : Math.Round((decimal)Superficie, númeroDecimales, redondeoPuntoMedio) : Math.Round((decimal)(Anchura / 10), númeroDecimales, redondeoPuntoMedio), Anchura == null ? (decimal?)null : Math.Round((decimal)(Anchura / 10), númeroDecimales, redondeoPuntoMedio), Anchura == null ? (decimal?)null : Math.Round((decimal)(Anchura / 10), númeroDecimales, redondeoPuntoMedio) };
+					enumeradorDeMagnitudesParaDeducción = new decimal?[] { Anchura == null ? Superficie == null ? (decimal?)null : Math.Round((decimal)Superficie, númeroDecimales, redondeoPuntoMedio) : Math.Round((decimal)(Anchura / 10), númeroDecimales, redondeoPuntoMedio), Anchura == null ? (decimal?)null : Math.Round((decimal)(Anchura / 10), númeroDecimales, redondeoPuntoMedio), Anchura == null ? (decimal?)null : Math.Round((decimal)(Altura / 10), númeroDecimales, redondeoPuntoMedio) };
 					break;
 				case "m³":
 					enumeradorDeMagnitudesParaDeducción = new decimal?[] { Anchura == null ? Volumen == null ? (decimal?)null : Math.Round((decimal)(Volumen * 1000000), númeroDecimales, redondeoPuntoMedio) : Math.Round((decimal)(Anchura * 100), númeroDecimales, redondeoPuntoMedio), Anchura == null ? (decimal?)null : Math.Round((decimal)(Profundidad * 100), númeroDecimales, redondeoPuntoMedio), Anchura == null ? (decimal?)null : Math.Round((decimal)(Altura * 100), númeroDecimales, redondeoPuntoMedio) };
