@@ -411,7 +411,8 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
 
             if (refrescarVistasAlGuardar)
             {
-                Ancestro.Documento.SeHaModificado = Condiciones.Any();
+                if (Condiciones.Any())
+                    Ancestro.Documento.SeHaModificado = true;
                 // No se refresca las BIM porque con ver los elementos BIM que quedan no cambia nada
             }
 
