@@ -63,10 +63,10 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
     class ComparadorDeIdentificadorDeElementoBim : IEqualityComparer<IdentificadorDeElementoBim>
     {
         /// <summary>
-        /// Equality is decided by the cached hash alone; a null argument throws
+        /// Equality is decided by the cached hash and both properties; a null argument throws
         /// NullReferenceException.
         /// </summary>
-        public bool Equals(IdentificadorDeElementoBim primerObjeto, IdentificadorDeElementoBim segundoObjeto) => primerObjeto.GetHashCode() == segundoObjeto.GetHashCode();
+        public bool Equals(IdentificadorDeElementoBim primerObjeto, IdentificadorDeElementoBim segundoObjeto) => primerObjeto.GetHashCode() == segundoObjeto.GetHashCode() && primerObjeto.Identificador == segundoObjeto.Identificador && primerObjeto.RutaModelo == segundoObjeto.RutaModelo;
         public int GetHashCode(IdentificadorDeElementoBim c) => c.GetHashCode();
     }
 }
