@@ -29,6 +29,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
 
         private CancellationTokenSource? _fuenteDeTokenDeTarea;
         private Task? _tareaPrincipal;
+        private readonly object _candadoDelMonitor = new object();
 
         private InformaciónDeProgreso()
         {
@@ -319,14 +320,24 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
             _eventoDeInicioDeTareaAsincrona?.Invoke(tareaAsíncrona, EventArgs.Empty);
 
             tareaAsíncrona.IniciarTarea();
-          ColecciónDeTareas.Add(tareaAsíncrona);
-            // A new monitor and token source are created only when no monitor is running. The
-            // previous source is simply replaced.
-            if (_tareaPrincipal == null || _fuenteDeTokenDeTarea == null || _tareaPrincipal.Status != System.Threading.Tasks.TaskStatus.Running)
+            // The list is changed outside the lock: its notifications are sent synchronously to
+            // the captured context, which could be waiting for this lock.
+            ColecciónDeTareas.Add(tareaAsíncrona);
+            lock (_candadoDelMonitor)
             {
-                _fuenteDeTokenDeTarea = new CancellationTokenSource();
-                _tareaPrincipal = new Task(QueMonitorizaElListado, _fuenteDeTokenDeTarea.Token);
-                _tareaPrincipal.Start();
+                // A cancelled token source is replaced, and a new monitor is created only when no
+                // monitor is pending or running; neither is needed once the monitor has already
+                // removed the task and the list is empty.
+                bool hayTareas = ColecciónDeTareas.Any();
+                if (hayTareas && (_fuenteDeTokenDeTarea == null || _fuenteDeTokenDeTarea.IsCancellationRequested))
+                {
+                    _fuenteDeTokenDeTarea = new CancellationTokenSource();
+                }
+                if (hayTareas && (_tareaPrincipal == null || _tareaPrincipal.IsCompleted))
+                {
+                    _tareaPrincipal = new Task(QueMonitorizaElListado, _fuenteDeTokenDeTarea.Token);
+                    _tareaPrincipal.Start();
+                }
             }
             NotificarAVistaCambioEnLaPropiedad(nameof(ColecciónDeTareas));
         }
@@ -346,9 +357,12 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                 tareaEncontrada = true;
             }
 
-            if (!ColecciónDeTareas.Any())
+            lock (_candadoDelMonitor)
             {
-                _fuenteDeTokenDeTarea.Cancel();
+                if (!ColecciónDeTareas.Any())
+                {
+                    _fuenteDeTokenDeTarea.Cancel();
+                }
             }
             return tareaEncontrada;
         }
@@ -382,10 +396,11 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
         }
         /// <summary>
         /// Polls the list without pausing and removes finished tasks until cancellation is
-        /// requested. It then empties the list and notifies views.
+        /// requested. It then notifies views.
         /// </summary>
         private void QueMonitorizaElListado()
         {
+            bool continuar;
             do
             {
                 // Walking backwards means a removal shifts only indices already visited.
@@ -398,8 +413,15 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                         EliminarTareaAsíncrona(tarea);
                     }
                 }
-            } while (!_fuenteDeTokenDeTarea.IsCancellationRequested);
-            ColecciónDeTareas.Clear();
+                lock (_candadoDelMonitor)
+                {
+                    // The list is empty here unless a task was just added, which renews the token
+                    // or, once this monitor is gone, starts a new one; so it is not cleared.
+                    continuar = !_fuenteDeTokenDeTarea.IsCancellationRequested;
+                    if (!continuar)
+                        _tareaPrincipal = null;
+                }
+            } while (continuar);
             NotificarAVistaCambioEnLaPropiedad(nameof(ColecciónDeTareas));
         }
     }
