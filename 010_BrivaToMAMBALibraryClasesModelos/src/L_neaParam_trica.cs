@@ -126,7 +126,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
         /// Clona una nueva referencia de la línea paramétrica referente.
         /// </summary>
         /// <returns></returns>
-        public LíneaParamétrica Clonar(ILíneasParamétricas ancestroParamétrico = null) => new LíneaParamétrica(ancestroParamétrico ?? this.AncestroParamétrico, this.valor.ToString());
+        public LíneaParamétrica Clonar(ILíneasParamétricas ancestroParamétrico = null) => new LíneaParamétrica(ancestroParamétrico ?? this.AncestroParamétrico, this.valor);
 
         /// <summary>
         /// Devuelve un <see cref="System.String">String</see> con el valor que guarda para representar al objeto.
