@@ -259,7 +259,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
       sb.Append(((int)this.TipoDeMedición).ToString() + Medición_GenerarRegistroTipoM_SeparadorRendimientoYExpresión);
       // Expression-type lines write the formula itself. Other lines write the instance comment
       // followed by the BIM element ids joined with their separator.
-      sb.Append((this.TipoDeMedición == TipoDeMedición.Expresión ? this.Expresión : this.ComentarioDeEjemplar.Replace('\\', '?').Replace('|', '?') + (this.IdentificadoresDeElementosBim != null ? string.Join(Medición_GenerarRegistroTipoM_SeparadorEntreIdentificadoresDeElementoBim, this.IdentificadoresDeElementosBim) : string.Empty)) + Medición_GenerarRegistroTipoM_SeparadorExpresiónYResultado);
+      sb.Append((this.TipoDeMedición == TipoDeMedición.Expresión ? this.Expresión : (this.ComentarioDeEjemplar ?? string.Empty).Replace('\\', '?').Replace('|', '?') + (this.IdentificadoresDeElementosBim != null ? string.Join(Medición_GenerarRegistroTipoM_SeparadorEntreIdentificadoresDeElementoBim, this.IdentificadoresDeElementosBim) : string.Empty)) + Medición_GenerarRegistroTipoM_SeparadorExpresiónYResultado);
       // Missing Unidades count as 0. The multiplier is rounded first, then the product. With 2
       // decimals and away-from-zero rounding, Unidades 3 and Multiplicador 1.255 give 3 × 1.26 =
       // 3.78.
@@ -273,7 +273,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
       // The child concept's label is appended only for versions after v3.
       if (versión > Versión.FIEBDC3_98)
       {
-        sb.Append(this.DescomposiciónAsociada.ConceptoHijo.Etiqueta?.Replace('\\', '?').Replace('|', '?') ?? string.Empty + Medición_GenerarRegistroTipoM_SaltoDeLínea);
+        sb.Append((this.DescomposiciónAsociada.ConceptoHijo.Etiqueta?.Replace('\\', '?').Replace('|', '?') ?? string.Empty) + Medición_GenerarRegistroTipoM_SaltoDeLínea);
       }
 
       return sb.ToString();
@@ -299,7 +299,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
     public bool EsVálidaLaExpresión(out decimal? resultado)
     {
       resultado = null;
-      string expresionComprobar = this.Expresión;
+      string expresionComprobar = this.Expresión ?? string.Empty;
 
       // The substrings in XHAsBRFHaF are removed only from the copy used for the checks below. The
       // formula that is actually evaluated is still the unmodified Expresión.
