@@ -244,6 +244,18 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                 // by one.
                 case 0: return decimal.Zero;
                 default:
+                    if (Math.Round(
+                            this.MediciónParcial ?? decimal.One,
+                            this.Documento.DatosGenerales.DecimalesDeMediciones < 0
+                                ? 9
+                                : this.Documento.DatosGenerales.DecimalesDeMediciones,
+                            ConfiguraciónDeModelo.InstanciaÚnicaDeConfiguración.RedondeoDePuntoMedioAPar
+                                ? MidpointRounding.ToEven
+                                : MidpointRounding.AwayFromZero) == decimal.Zero)
+                    {
+                        return decimal.Zero;
+                    }
+
                     // The divisor is the partial measurement rounded to measurement decimals. The
                     // quotient is rounded to yield decimals plus two. Example: with 2 yield
                     // decimals, 4.5 / 10 = 0.45 is kept to 4 decimals as 0.4500.
