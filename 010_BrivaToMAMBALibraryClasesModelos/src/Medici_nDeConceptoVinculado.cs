@@ -186,7 +186,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
             {
                 // Input is lowercased, so identifiers such as "longitud" are matched
                 // case-sensitively later; null is stored as an empty string.
-                var nuevaExpresión = value?.ToLower().Replace("[NUÉVO] ", "") ?? string.Empty;
+                var nuevaExpresión = value?.Replace("[NUÉVO] ", "").ToLower() ?? string.Empty;
                 // Expression edits are applied only while the measurement is unlocked; while
                 // locked, assigning a different value is silently ignored, with no undo entry and
                 // no stale flag.
@@ -519,6 +519,8 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
             string expresión = sbExpresión.ToString();
             if (expresión.Length > 0)
                 expresión = expresión.Substring(0, expresión.Length - 1);
+            if (expresión.Length > 0)
+                expresión += ")";
             if (string.IsNullOrEmpty(expresión))
                 expresión = "0";
 
@@ -540,7 +542,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                 // Parsing uses the invariant culture and allows only a decimal point, so "1.5"
                 // parses while "1,5" is not read as a factor; the "+" sign is removed first.
                 if (longitudMatch != null && decimal.TryParse(longitudMatch.Value.Trim().Replace("+", ""), NumberStyles.AllowDecimalPoint, CultureInfo.InvariantCulture, out decimal multiplicadorLongitud))
-                    multiplicador = Regex.IsMatch(this.Longitud, @"([*]|(?=\s*)(?=[/])(?=\s*))") ? decimal.One / multiplicadorLongitud : multiplicadorLongitud;
+                    multiplicador = Regex.IsMatch(this.Longitud, @"((?=\s*)(?=[/])(?=\s*))") ? decimal.One / multiplicadorLongitud : multiplicadorLongitud;
             }
             if (!string.IsNullOrEmpty(this.Latitud))
             {
@@ -548,9 +550,12 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                 if (latitudMatch != null && decimal.TryParse(latitudMatch.Value.Trim().Replace("+", ""), NumberStyles.AllowDecimalPoint, CultureInfo.InvariantCulture, out decimal multiplicadorLatitud))
                 {
                     if (!multiplicador.HasValue)
-                        multiplicador = Regex.IsMatch(this.Latitud, @"([*]|(?=\s*)(?=[/])(?=\s*))") ? decimal.One / multiplicadorLatitud : multiplicadorLatitud;
-                    else if (multiplicador.Value != (Regex.IsMatch(this.Latitud, @"([*]|(?=\s*)(?=[/])(?=\s*))") ? decimal.One / multiplicadorLatitud : multiplicadorLatitud))
+                        multiplicador = Regex.IsMatch(this.Latitud, @"((?=\s*)(?=[/])(?=\s*))") ? decimal.One / multiplicadorLatitud : multiplicadorLatitud;
+                    else if (multiplicador.Value != (Regex.IsMatch(this.Latitud, @"((?=\s*)(?=[/])(?=\s*))") ? decimal.One / multiplicadorLatitud : multiplicadorLatitud))
+                    {
                         multiplicador = null;
+                        return false;
+                    }
                 }
             }
             if (!string.IsNullOrEmpty(this.Altura))
@@ -559,8 +564,8 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                 if (alturaMatch != null && decimal.TryParse(alturaMatch.Value.Trim().Replace("+", ""), NumberStyles.AllowDecimalPoint, CultureInfo.InvariantCulture, out decimal multiplicadorAltura))
                 {
                     if (!multiplicador.HasValue)
-                        multiplicador = Regex.IsMatch(this.Altura, @"([*]|(?=\s*)(?=[/])(?=\s*))") ? decimal.One / multiplicadorAltura : multiplicadorAltura;
-                    else if (multiplicador.Value != (Regex.IsMatch(this.Altura, @"([*]|(?=\s*)(?=[/])(?=\s*))") ? decimal.One / multiplicadorAltura : multiplicadorAltura))
+                        multiplicador = Regex.IsMatch(this.Altura, @"((?=\s*)(?=[/])(?=\s*))") ? decimal.One / multiplicadorAltura : multiplicadorAltura;
+                    else if (multiplicador.Value != (Regex.IsMatch(this.Altura, @"((?=\s*)(?=[/])(?=\s*))") ? decimal.One / multiplicadorAltura : multiplicadorAltura))
                         multiplicador = null;
                 }
             }
