@@ -70,13 +70,14 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
         {
             get
             {
-                // In the getter the document path must be set, because its folder is computed
-                // before checking whether the stored path is absolute.
+                // The document folder is only needed when the stored path is relative and the
+                // document has a path of its own; otherwise the stored path is returned as is.
+                if (_rutaEsAbsoluta || Documento?.RutaDeDocumento == null)
+                    return _ruta;
+
                 var directorioDelDocumento = new FileInfo(Documento.RutaDeDocumento).Directory.FullName;
 
-                return _rutaEsAbsoluta ?
-                    _ruta :
-                    Path.Combine(directorioDelDocumento, _ruta);
+                return Path.Combine(directorioDelDocumento, _ruta);
             }
             set
             {
@@ -1060,7 +1061,10 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
         private void ObtenerOCalcularValorComparación()
         {
             if (Documento == null)
+            {
                 ValorComparación = ObtenerRutaAbsoluta();
+                return;
+            }
 
             // The lambda parameter named Documento is each model in the collection, not the
             // Documento property. The count includes this instance whenever it is already in the
