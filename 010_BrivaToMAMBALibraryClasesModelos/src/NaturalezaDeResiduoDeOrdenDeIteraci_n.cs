@@ -83,9 +83,9 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                     {
                         foreach (OrdenDeExportaciónBase UnaOrden in órdenes)
                         {
-                            // Only paragraph insertion orders run at this level; any other kind of
-                            // order passed in is skipped for each waste group.
-                            if (UnaOrden is OrdenDeInserciónDePárrafo)
+                            // Paragraph insertion orders and nested iteration orders run at this
+                            // level; any other kind of order passed in is skipped for each waste group.
+                            if (UnaOrden is OrdenDeInserciónDePárrafo || UnaOrden is OrdenDeIteración)
                             {
                                 UnaOrden.ObtenerContenido(documentoEnProceso, ref contenido, fuentePersonalizada, UnResiduoAProcesar);
                             }
