@@ -121,7 +121,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
             {
                 // The value is compared by type name against the stored string. Assigning the same
                 // kind again leaves Nombre untouched and raises no notification.
-                if (value.GetType().Name != _objetoSubyacenteDeIteración)
+                if (value?.GetType().Name != _objetoSubyacenteDeIteración)
                 {
                     // The field must be updated before Nombre is built, because the next line
                     // reads the getter to obtain the new object's name.
