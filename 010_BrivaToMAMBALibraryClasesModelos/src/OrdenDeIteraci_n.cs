@@ -57,8 +57,8 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                 {
                     _propiedad = value;
                     // Unlike the path setter, this one does not clear ValoresPosibles, and
-                    // assigning null throws when ObtenerRuta is called.
-                    _rutaDePropiedad = _propiedad.ObtenerRuta();
+                    // assigning null also sets the path to null.
+                    _rutaDePropiedad = _propiedad?.ObtenerRuta();
                     NotificarAVistaCambioEnLaPropiedad(nameof(Propiedad), nameof(RutaDePropiedad));
                 }
             }
