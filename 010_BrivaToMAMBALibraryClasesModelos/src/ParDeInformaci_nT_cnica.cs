@@ -155,6 +155,10 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
             {
                 nuevoValor = (decimal)valor;
             }
+            else if (valor == null)
+            {
+                nuevoValor = null;
+            }
             else
             {
                 // Any other type needs a public parameterless constructor. Only public properties
