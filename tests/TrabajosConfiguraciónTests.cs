@@ -106,6 +106,13 @@ namespace BrivaTo.MAMBA.Tests
         }
 
         [Fact]
+        public void PlantillasDeInforme_LaIteraciónDeConceptosOfreceLasPropiedadesAnidadasDeConcepto()
+        {
+            // Las propiedades anidadas se listan con el tipo "Todos": no solo las marcadas para capítulos.
+            Assert.Contains("ConceptoBase/Etiqueta", ConceptoDeOrdenDeIteración.InstanciaÚnica.Propiedades.Select(propiedad => propiedad.ObtenerRuta()));
+        }
+
+        [Fact]
         public void PlantillasDeInforme_SeExportanYSeImportanUnaVezPorNombre()
         {
             vistaModelo.VaciarPlantillasDeExportación.Execute(null);

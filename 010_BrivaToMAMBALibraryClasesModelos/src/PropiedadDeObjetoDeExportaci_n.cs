@@ -184,7 +184,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
 			List<PropiedadDeObjetoDeExportación> propiedades;
 			switch (tipoDeObjetoDeOrdenDeIteración)
 			{
-				case TiposDeObjetoDeOrdenDeIteración.Todos:
+				case TiposDeObjetoDeOrdenDeIteración.Capítulo:
 					propiedades = Propiedades.Where(cualquierPropiedad => cualquierPropiedad.TiposALosQuePertenece.Contains(TiposDeObjetoDeOrdenDeIteración.Capítulo) && cualquierPropiedad.Propiedades.Any()).ToList();
 					listadoDePropiedades.AddRange(Propiedades.Where(cualquierPropiedad => (cualquierPropiedad.TiposALosQuePertenece.Contains(TiposDeObjetoDeOrdenDeIteración.Capítulo) || cualquierPropiedad.TiposALosQuePertenece.Contains(TiposDeObjetoDeOrdenDeIteración.Todos)) && !cualquierPropiedad.Propiedades.Any()).ToList());
 					break;
