@@ -371,7 +371,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                     this.índiceFilaAcual++;
                 }
             }
-            catch(Exception){ }
+            catch(Exception){ return; }
             this.error = false;
         }
         private bool ProcesarFila()
@@ -405,7 +405,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
         private bool ProcesarDescompuesto()
         {
             PartidaS10 partida = new PartidaS10(this.hoja, ref this.índiceFilaAcual);
-            // A repeated item code throws here and, through the empty catch, stops reading the
+            // A repeated item code throws here and, through the catch, stops reading the
             // rest of the file.
             this.dicPartidas.Add(partida.ObtenerCódigo(), partida);
             return true;
@@ -448,7 +448,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
         private List<string> filaActual;
         private string código;
         private string nombre;
-        private readonly string unidad;
+        private string unidad;
         private TipoDescompuestoS10 tipoActual;
 
         public PartidaS10(HojaDeExcel hojaExel, ref int índiceFilaAcual)
@@ -480,7 +480,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
         {
             this.LeerFilaSiguiente(ref índice);
             var partes = this.filaActual[1].Split('/');
-            var unidad = partes.FirstOrDefault();
+            this.unidad = partes.FirstOrDefault();
         }
 
         private void ProcesarDescompuestos(ref int índice)
