@@ -110,7 +110,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
             // The copy keeps the same Guid as this label. When no document is given, it stays
             // attached to the current one. The constructor sets the value directly, so cloning
             // creates no undo record and does not mark the document as modified.
-            return new RótuloDeIdentificación(documentoAsociado ?? Documento, _Valor.ToString())
+            return new RótuloDeIdentificación(documentoAsociado ?? Documento, _Valor)
             {
                 Guid = Guid
             };
