@@ -703,9 +703,15 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
             {
                 bool loteCreado = Documento.DeshacerRehacer.ComenzarLote(string.Format(MAMBAlibrary_Mementor_CondiciónDeFiltroBim_ConceptosVinculadosMovidos, conceptosAMover.Count(), Código, índice));
                 // Moving from the last item to the first, each one to the same index, leaves the
-                // group in its original order starting at índice.
-                for (int índiceActual = conceptosAMover.Count() - 1; índiceActual >= 0; índiceActual--)
-                    MoverConceptoVinculado(conceptosAMover.ElementAt(índiceActual), índice);
+                // group in its original order starting at índice. When the group lies before
+                // índice, it is moved from the first item to the last, keeping its order ending at
+                // índice.
+                if (conceptosAMover.Any() && ConceptosVinculados.IndexOf(conceptosAMover.First()) < índice)
+                    for (int índiceActual = 0; índiceActual < conceptosAMover.Count(); índiceActual++)
+                        MoverConceptoVinculado(conceptosAMover.ElementAt(índiceActual), índice);
+                else
+                    for (int índiceActual = conceptosAMover.Count() - 1; índiceActual >= 0; índiceActual--)
+                        MoverConceptoVinculado(conceptosAMover.ElementAt(índiceActual), índice);
                 if (loteCreado)
                     Documento.DeshacerRehacer.FinalizarLote();
             }
