@@ -551,14 +551,14 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
 				"SelecciónDeLaMismaCategoría"
 			});
 			// Here the replacement for the first element is taken from the first identifier passed
-			// in, not from the current selection. With an empty sequence, FirstOrDefault yields
+			// in while it is still selected, and otherwise from the current selection. With an empty sequence, FirstOrDefault yields
 			// null and that is what is handed to the store.
 			if (this._primerElementoBimSeleccionado == null || !SeEncuentraEnLaSelección(this._primerElementoBimSeleccionado))
 			{
 				ConcurrentHashSet<ElementoBim> concurrentHashSet;
 				if (this.Documento.AlmacénDeElementosBim.ObtenerElementos(identificadoresDeElementosBim.FirstOrDefault<string>(), out concurrentHashSet))
 				{
-					PrimerElementoBimSeleccionado = concurrentHashSet.FirstOrDefault<ElementoBim>();
+					PrimerElementoBimSeleccionado = concurrentHashSet.FirstOrDefault((ElementoBim cualquierElemento) => SeEncuentraEnLaSelección(cualquierElemento)) ?? ObtenerElementosSeleccionados().FirstOrDefault<ElementoBim>();
 				}
 			}
 			if (enviarARejillaDePropiedades)
@@ -662,7 +662,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
 				orderby cualquierElemento == PrimerElementoBimSeleccionado descending
 				select cualquierElemento;
 			}
-			else if (invocarEvento && this.EventoDeSelecciónBimModificada != null)
+			if (invocarEvento && this.EventoDeSelecciónBimModificada != null)
 			{
 				this.EventoDeSelecciónBimModificada(this, EventArgs.Empty);
 			}
