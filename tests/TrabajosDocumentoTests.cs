@@ -207,5 +207,13 @@ namespace BrivaTo.MAMBA.Tests
         {
             Assert.Equal("default", new Certificación().Imagen.OriginalString);
         }
+
+        [Fact]
+        public void Sentencias_RótuloCortoYDefiniciónDePrecioSeReconocen()
+        {
+            Assert.Equal(7, new SentenciaParamétrica("&A1", new LíneaParamétrica[0], false).TipoDeSentencia());
+            Assert.Equal(4, new SentenciaParamétrica("A1=2", new LíneaParamétrica[0], false).TipoDeSentencia());
+            Assert.Equal(5, new SentenciaParamétrica("E1=2", new LíneaParamétrica[0], false).TipoDeSentencia());
+        }
     }
 }

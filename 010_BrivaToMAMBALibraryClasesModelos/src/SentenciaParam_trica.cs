@@ -92,10 +92,11 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
             }
             set
             {
-                // Changing Valor does not reset the value-count cache.
+                // Changing Valor resets the value-count cache.
                 if (valorEsperado != value)
                 {
                     valorEsperado = value;
+                    numeroDeValoresCorrecto = null;
                     NotificarAVistaCambioEnLaPropiedad(nameof(Valor));
                 }
             }
@@ -106,7 +107,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
         {
             // A label starts with "&", then a capital letter, and ends in a digit, e.g. "&A1";
             // comments and substitutions are excluded.
-            get => Regex.IsMatch(valorEsperado, @"^&[A-Z].+[0-9]$") && !EsComentario && !EsSustitución;
+            get => Regex.IsMatch(valorEsperado, @"^&[A-Z].*[0-9]$") && !EsComentario && !EsSustitución;
         }
 
         [JsonIgnore]
@@ -153,7 +154,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
         [JsonIgnore]
         public bool EsDefiniciónDePrecio
         {
-            get => Regex.IsMatch(valorEsperado, @"^[A-Z].*(?=[0-9])=(?=[0-9]).*");
+            get => !EsMedioAuxiliar && Regex.IsMatch(valorEsperado, @"^[A-Z].*(?<=[0-9])=(?=[0-9]).*");
         }
 
         [JsonIgnore]
