@@ -323,9 +323,12 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
         {
           Task.WaitAll(_tareasQueDebenHaberTerminadoParaIniciarse.Where(cualquierTarea => cualquierTarea?.Tarea != null).Select(cualquierTarea => cualquierTarea.Tarea).ToArray());
         }
+        catch (AggregateException)
+        {
+        }
         finally
         {
-          if (_tareasQueDebenHaberTerminadoParaIniciarse.Where(cualquierTarea => cualquierTarea?.Tarea != null).Any(cualquierTarea => cualquierTarea.SeHaSolicitadoCancelación || cualquierTarea.Tarea.IsCanceled))
+          if (_tareasQueDebenHaberTerminadoParaIniciarse.Where(cualquierTarea => cualquierTarea?.Tarea != null).Any(cualquierTarea => cualquierTarea.SeHaSolicitadoCancelación || cualquierTarea.Tarea.IsCanceled || cualquierTarea.Tarea.IsFaulted))
           {
             CancelarTarea();
             Tarea = new Task(() => { });
