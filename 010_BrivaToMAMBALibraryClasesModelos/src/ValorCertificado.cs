@@ -148,8 +148,8 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
         private ConcurrentDictionary<string, decimal> _valoresCertificadosPorElementoOHuecoBim;
 
         /// <summary>
-        /// This is also the total passed to clones and the sum kept by the dictionary constructor,
-        /// so it is serialized even when per-element values exist.
+        /// This is also the sum kept by the dictionary constructor, so it is serialized even when
+        /// per-element values exist.
         /// </summary>
         [JsonProperty("valor")]
         private decimal _valorSinValoresCertificados;
@@ -308,7 +308,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
         /// Crea una instancia de esta clase a partir de los parámetros suministrados.
         /// </summary>
         public ValorCertificado Clonar(ICertificable ancestro = null, Certificación certificaciónAsociada = null) =>
-            new ValorCertificado(ancestro ?? Ancestro, certificaciónAsociada ?? Certificación, _valorSinValoresCertificados);
+            new ValorCertificado(ancestro ?? Ancestro, certificaciónAsociada ?? Certificación, Valor);
 
         /// <summary>
         /// Establece una nueva cuantía certificada a origen de un elemento o hueco BIM determinados.
