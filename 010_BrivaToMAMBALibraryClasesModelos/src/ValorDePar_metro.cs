@@ -266,7 +266,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
         /// Clona los datos de esta condición a otra instancia.
         /// </summary>
         /// <returns></returns>
-        public ValorDeParámetro Clonar(CondiciónDeFiltroBim condición = null) => new ValorDeParámetro(condición ?? Condición, this.Valor1.ToString(), Comparador1);
+        public ValorDeParámetro Clonar(CondiciónDeFiltroBim condición = null) => new ValorDeParámetro(condición ?? Condición, this.Valor1, Comparador1) { ExpresiónAlgebraica1 = this.ExpresiónAlgebraica1 };
 
         public override string ToString() => Valor;
 
