@@ -57,8 +57,8 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
         /// </summary>
         public ValorDePropiedad Clonar(CondiciónDeIteración condición = null)
         {
-            // Throws if the value is null, since ToString is called on it.
-            return new ValorDePropiedad(condición ?? this.Condición, this._Valor.ToString(), this._Comparador);
+            // Strings are immutable, so the value is copied directly.
+            return new ValorDePropiedad(condición ?? this.Condición, this._Valor, this._Comparador);
         }
         public override string ToString()
         {
