@@ -172,6 +172,14 @@ namespace BrivaTo.MAMBA.Tests
         }
 
         [Fact]
+        public void Parámetro_DeUnaLíneaConVariosGruposTomaCadaGrupoComoValor()
+        {
+            Variable parámetro = new Variable('A', new SentenciaParamétrica("{ANCHO}{60 cm}{80 cm}", new LíneaParamétrica[0], false));
+            Assert.Equal("ANCHO", parámetro.Definición);
+            Assert.Equal(new[] { "60 cm", "80 cm" }, parámetro.ValoresAlfabéticos);
+        }
+
+        [Fact]
         public void RutaDeBancoDePrecios_LasDosRutasSeExcluyenYLaConfiguraciónEsElÚltimoAncestro()
         {
             ConfiguraciónDeModelo configuración = ConfiguraciónDeModelo.InstanciaÚnicaDeConfiguración;

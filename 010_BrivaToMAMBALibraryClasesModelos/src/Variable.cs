@@ -361,7 +361,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
 
                 // Se vuelve a probar nuevamente el último valor válido...
                 if (ancestroDelParámetro.ProcesarDefiniciónParamétrica((parámetrosParaProbarEnÚltimaPosición.Replace('?', (char)(últimoValorVálido + 'a'))).ToList()))
-                    ValoresAlfabéticosDisponibles.Insert(últimoValorVálido, ValoresAlfabéticos[últimoValorVálido]);
+                    ValoresAlfabéticosDisponibles.Insert(ValoresAlfabéticosDisponibles.Count(valor => ValoresAlfabéticos.IndexOf(valor) < últimoValorVálido), ValoresAlfabéticos[últimoValorVálido]);
 
                 // One notification is raised after the list is rebuilt, not one for each Add or
                 // Insert.
@@ -375,7 +375,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
         /// Constructor vacío para poder cumplir con subrutinas del framework y de la deserialización de este objeto.
         /// </summary>
         [JsonConstructor]
-        public Variable() { }
+        public Variable() { ValoresAlfabéticosDisponibles = new ColecciónObservableConcurrente<string>(); }
 
         /// <summary>
         /// Éste constructor inicia los elementos necesarios que tendrá la variable, teniendo en cuenta un carácter válido.
@@ -401,7 +401,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
         /// <param name="rótuloDeParámetro">El rótulo que será utilizado como parámetro.</param>
         public Variable(char código, SentenciaParamétrica rótuloDeParámetro)
         {
-            MatchCollection valoresSeparadosPorComas = Regex.Matches(rótuloDeParámetro.Valor, @"(?<={).*(?=})");
+            MatchCollection valoresSeparadosPorComas = Regex.Matches(rótuloDeParámetro.Valor, @"(?<={).*?(?=})");
 
             _código = código;
             _esParámetro = true;
