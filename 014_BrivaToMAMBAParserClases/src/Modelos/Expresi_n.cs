@@ -1,4 +1,7 @@
+using System;
 using System.IO;
+using System.Linq;
+using System.Runtime.Serialization;
 using System.Runtime.Serialization.Formatters.Binary;
 
 namespace BrivaTo.MAMBA.Parser.Clases.Modelos
@@ -38,6 +41,7 @@ namespace BrivaTo.MAMBA.Parser.Clases.Modelos
         public void Load(Stream flujo)
         {
             BinaryFormatter binary = new BinaryFormatter();
+            binary.Binder = new VinculadorDeNodos();
             if (binary.Deserialize(flujo) is Nodo expresiónSerializada)
             {
                 ÁrbolDeExpresión = expresiónSerializada;
@@ -56,6 +60,30 @@ namespace BrivaTo.MAMBA.Parser.Clases.Modelos
         public Expresión(Nodo árbol)
         {
             ÁrbolDeExpresión = árbol;
+        }
+
+        /// <summary>
+        /// Limita los tipos que se pueden reconstruir a los propios del árbol de expresiones.
+        /// </summary>
+        private sealed class VinculadorDeNodos : SerializationBinder
+        {
+            public override Type BindToType(string assemblyName, string typeName)
+            {
+                Type tipo = Type.GetType(typeName + ", " + assemblyName, false);
+                if (tipo == null || !EsPermitido(tipo))
+                    throw new SerializationException("Tipo no permitido: " + typeName);
+                return tipo;
+            }
+
+            private static bool EsPermitido(Type tipo)
+            {
+                if (tipo.IsArray) return EsPermitido(tipo.GetElementType());
+                if (tipo.IsPrimitive || tipo == typeof(string) || tipo == typeof(decimal)) return true;
+                bool espacioPermitido = tipo.Assembly == typeof(Nodo).Assembly
+                    || (tipo.IsGenericType && tipo.Namespace == "System.Collections.Generic");
+                if (!espacioPermitido) return false;
+                return !tipo.IsGenericType || tipo.GetGenericArguments().All(EsPermitido);
+            }
         }
     }
 }
