@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Generic;
+using System.IO;
 using BrivaTo.MAMBA.Parser.Clases.Modelos;
 using Xunit;
 
@@ -33,6 +35,19 @@ namespace BrivaTo.MAMBA.Tests
             evaluador.DiccionarioDeValores.Add("b", "2.5");
             evaluador.DiccionarioDeValores.Add("c", "a*(b+1)");
             Assert.Equal(11m, evaluador.Evaluar("c+a*2"));
+        }
+
+        [Fact]
+        public void Expresión_GuardadaYCargadaConservaSusConstantes()
+        {
+            // El programa admite BinaryFormatter (EnableUnsafeBinaryFormatterSerialization del escritorio).
+            AppContext.SetSwitch("System.Runtime.Serialization.EnableUnsafeBinaryFormatterSerialization", true);
+            using var flujo = new MemoryStream();
+            new EvaluadorDeÁrbol(new Dictionary<string, Operador>(), new Dictionary<string, decimal>()).Evaluar("2.5").Save(flujo);
+            flujo.Position = 0;
+            var cargada = new Expresión();
+            cargada.Load(flujo);
+            Assert.Equal(2.5m, Evaluador().EvaluarExpresión(cargada));
         }
 
         [Theory]

@@ -1,5 +1,6 @@
 using BrivaTo.MAMBA.Parser.Clases.Base;
 using System;
+using System.Runtime.Serialization;
 
 namespace BrivaTo.MAMBA.Parser.Clases.Modelos
 {
@@ -34,6 +35,11 @@ namespace BrivaTo.MAMBA.Parser.Clases.Modelos
         /// </summary>
         [NonSerialized]
         private Valor _valor;
+        /// <summary>
+        /// Valor constante de un nodo con tipo <see cref="TipoDeNodo.Value"/>.
+        /// </summary>
+        [OptionalField]
+        private readonly decimal _constante;
         /// <summary>
         /// Referencia a una variable u operador que representa parte de un nodo.
         /// </summary>
@@ -84,7 +90,15 @@ namespace BrivaTo.MAMBA.Parser.Clases.Modelos
         internal Nodo(decimal value)
         {
             _valor = new ValorNuméricoDecimal() {Valor = value};
+            _constante = value;
             _nodoTipo = TipoDeNodo.Value;
+        }
+
+        [OnDeserialized]
+        private void AlDeserializar(StreamingContext contexto)
+        {
+            if (_nodoTipo == TipoDeNodo.Value)
+                _valor = new ValorNuméricoDecimal() {Valor = _constante};
         }
 
         /// <summary>
