@@ -146,7 +146,7 @@ namespace BrivaTo.MAMBA.Ifc.Clases.Modelos.Ifc
                 AlmacenamientoMamba.InstanciaÚnica.CrearDirectorio(AlmacenamientoMamba.TipoDeDatosAlmacén.ModelosBim, false);
                 // A path starting with "http" maps to a file in the system temp folder named after
                 // the last URL segment; any other path is used as a local file path as given.
-                InformaciónDeArchivo = (ruta.OriginalString.ToLower().StartsWith("http") ? new FileInfo(Path.Combine(Path.GetTempPath(), ruta.OriginalString.Split('/').Last())) : new FileInfo(ruta.OriginalString));
+                InformaciónDeArchivo = (ruta.OriginalString.ToLower().StartsWith("http") ? new FileInfo(Path.Combine(Path.GetTempPath(), ruta.OriginalString.Split('?', '#')[0].Split('/').Last())) : new FileInfo(ruta.OriginalString));
 
                 _positionIFCModel = 0;
                 _elementoBimRaíz = null;
