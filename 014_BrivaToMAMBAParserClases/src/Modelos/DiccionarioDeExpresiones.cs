@@ -89,6 +89,7 @@ namespace BrivaTo.MAMBA.Parser.Clases.Modelos
         public void Cargar(Stream flujo)
         {
             var flujobin = new BinaryFormatter();
+            flujobin.Binder = new Expresión.VinculadorDeNodos();
             var objeto = flujobin.Deserialize(flujo);
             if (objeto is ConcurrentDictionary<string, Expresión>)
             {

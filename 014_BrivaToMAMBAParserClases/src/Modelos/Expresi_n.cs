@@ -65,7 +65,7 @@ namespace BrivaTo.MAMBA.Parser.Clases.Modelos
         /// <summary>
         /// Limita los tipos que se pueden reconstruir a los propios del árbol de expresiones.
         /// </summary>
-        private sealed class VinculadorDeNodos : SerializationBinder
+        internal sealed class VinculadorDeNodos : SerializationBinder
         {
             public override Type BindToType(string assemblyName, string typeName)
             {
