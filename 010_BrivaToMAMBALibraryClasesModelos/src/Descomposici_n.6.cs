@@ -300,7 +300,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
             {
                 if (ConceptoHijo.EsSimple)
                 {
-                    resultadoDevuelto = ConceptoHijo.CalcularInformaciónTécnicaRecusivamente(informaciónTécnica);
+                    resultadoDevuelto = ConceptoHijo.CalcularInformaciónTécnicaRecusivamente(informaciónTécnica) ?? string.Empty;
 
                     // Only numeric results are scaled. A text result from the concept is returned
                     // unchanged.
@@ -324,7 +324,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                     ParDeInformaciónTécnica parDeInformaciónTécnicaEncontrado = conceptoHijo.ParesDeDatosDeInformaciónTécnica.FirstOrDefault(parDeInformaciónTécnica => parDeInformaciónTécnica.InformaciónTécnica.CódigoIT == informaciónTécnica.CódigoIT);
 
                     if (parDeInformaciónTécnicaEncontrado != null)
-                        resultadoDevuelto = parDeInformaciónTécnicaEncontrado.Valor;
+                        resultadoDevuelto = parDeInformaciónTécnicaEncontrado.Valor ?? string.Empty;
                     else if (informaciónTécnica.CalcularRecursivamente)
                     {
                         // The accumulator starts as a decimal zero, so the result is 0 rather than
