@@ -286,6 +286,18 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                 // by one, so the at-origin quantity comes back as the percentage itself.
                 case 0: return decimal.Zero;
                 default:
+                    if (Math.Round(
+                            this.MediciónParcial ?? decimal.One,
+                            this.Documento.DatosGenerales.DecimalesDeMediciones < 0
+                                ? 9
+                                : this.Documento.DatosGenerales.DecimalesDeMediciones,
+                            ConfiguraciónDeModelo.InstanciaÚnicaDeConfiguración.RedondeoDePuntoMedioAPar
+                                ? MidpointRounding.ToEven
+                                : MidpointRounding.AwayFromZero) == decimal.Zero)
+                    {
+                        return decimal.Zero;
+                    }
+
                     return Math.Round(this.ObtenerCuantíaCertificadaAOrigen(certificaciónAsociada) / 
                         Math.Round(
                             this.MediciónParcial ?? decimal.One,
