@@ -70,8 +70,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
         /// <param name="documentoAsociado">Documento al que asociar el rótulo de código, por defecto su documento asociado.</param>
         public RótuloDeCódigo Clonar(Documento? documentoAsociado = null)
         {
-            // Calling ToString on a null valor throws NullReferenceException.
-            return new RótuloDeCódigo(documentoAsociado ?? Documento, valor.ToString());
+            return new RótuloDeCódigo(documentoAsociado ?? Documento, valor);
         }
 
         public override string ToString()
