@@ -183,8 +183,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
         /// </summary>
         public SecciónDePliego Clonar(Concepto conceptoAsociado = null, TipoDePliego tipoDePliegoAsociado = null)
         {
-            // Valor must not be null here, since ToString is called on it.
-            return new SecciónDePliego(conceptoAsociado ?? Concepto, tipoDePliegoAsociado ?? tipoDePliego, valor.ToString()) { nombreDeArchivo = nombreDeArchivo?.ToString() };
+            return new SecciónDePliego(conceptoAsociado ?? Concepto, tipoDePliegoAsociado ?? tipoDePliego, valor) { nombreDeArchivo = nombreDeArchivo?.ToString() };
         }
 
         #endregion Methods
