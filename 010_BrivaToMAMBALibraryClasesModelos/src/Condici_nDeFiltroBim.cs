@@ -357,11 +357,18 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                 bool cambiosEnLote = FiltroBim.Ancestro.Documento.DeshacerRehacer.ComenzarLote(String.Format(Resources.MAMBAlibrary_Mementor_CondiciónDeFiltroBim_ValoresPosiblesMovidos, valoresAMover.Count(), IdentificadorDeParámetro, índice));
 
                 // Going backwards keeps the order: moving [a, b] to 0 first puts b at 0, then a at
-                // 0 pushes b to 1, giving a, b.
-                for (int i = valoresAMover.Count() - 1; i >= 0; i--)
-                {
-                    MoverValor(valoresAMover.ElementAt(i), índice);
-                }
+                // 0 pushes b to 1, giving a, b. A group that lies before índice goes forwards instead,
+                // so it ends at índice in the same order.
+                if (valoresAMover.Any() && ValoresPosibles.IndexOf(valoresAMover.First()) < índice)
+                    for (int i = 0; i < valoresAMover.Count(); i++)
+                    {
+                        MoverValor(valoresAMover.ElementAt(i), índice);
+                    }
+                else
+                    for (int i = valoresAMover.Count() - 1; i >= 0; i--)
+                    {
+                        MoverValor(valoresAMover.ElementAt(i), índice);
+                    }
 
                 if (cambiosEnLote)
                 {
