@@ -13,7 +13,7 @@ using static BrivaTo.MAMBA.Utilities.Clases.Modelos.Almacenamiento.Almacenamient
 namespace BrivaTo.MAMBA.Tests
 {
     /// <summary>
-    /// Arranque, documentos y los trabajos sobre el documento activo (PLAN.md, trabajos 1 a 12), con la autorización
+    /// Arranque, documentos y los trabajos sobre el documento activo, con la autorización
     /// de uso que pone la aplicación al arrancar: el documento queda vacío y los trabajos que lo necesitan se prueban
     /// hasta ahí; lo que no necesita un documento construido, entero.
     /// </summary>
