@@ -6,7 +6,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_Certificación_ImporteCertificadoParcialTexto {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_Certificación_ImporteCertificadoParcialTexto", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_Certificación_ImporteCertificadoParcialTexto", resourceCulture);
             }
         }
         
@@ -15,7 +15,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_Certificación_ImporteDatosGeneralesCategoría {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_Certificación_ImporteDatosGeneralesCategoría", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_Certificación_ImporteDatosGeneralesCategoría", resourceCulture);
             }
         }
         
@@ -24,7 +24,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_Certificación_ImporteDatosGeneralesDescripción {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_Certificación_ImporteDatosGeneralesDescripción", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_Certificación_ImporteDatosGeneralesDescripción", resourceCulture);
             }
         }
         
@@ -33,7 +33,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_Certificación_ImporteDatosGeneralesTexto {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_Certificación_ImporteDatosGeneralesTexto", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_Certificación_ImporteDatosGeneralesTexto", resourceCulture);
             }
         }
         
@@ -42,7 +42,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_Certificación_ImporteDeBajaCategoría {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_Certificación_ImporteDeBajaCategoría", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_Certificación_ImporteDeBajaCategoría", resourceCulture);
             }
         }
         
@@ -51,7 +51,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_Certificación_ImporteDeBajaDescripción {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_Certificación_ImporteDeBajaDescripción", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_Certificación_ImporteDeBajaDescripción", resourceCulture);
             }
         }
         
@@ -60,7 +60,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_Certificación_ImporteDeBajaTexto {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_Certificación_ImporteDeBajaTexto", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_Certificación_ImporteDeBajaTexto", resourceCulture);
             }
         }
         
@@ -69,7 +69,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_Certificación_ImporteDeBeneficioIndustrialCategoría {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_Certificación_ImporteDeBeneficioIndustrialCategoría", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_Certificación_ImporteDeBeneficioIndustrialCategoría", resourceCulture);
             }
         }
         
@@ -78,7 +78,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_Certificación_ImporteDeBeneficioIndustrialDescripción {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_Certificación_ImporteDeBeneficioIndustrialDescripción", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_Certificación_ImporteDeBeneficioIndustrialDescripción", resourceCulture);
             }
         }
         
@@ -87,7 +87,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_Certificación_ImporteDeBeneficioIndustrialTexto {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_Certificación_ImporteDeBeneficioIndustrialTexto", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_Certificación_ImporteDeBeneficioIndustrialTexto", resourceCulture);
             }
         }
         
@@ -96,7 +96,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_Certificación_ImporteDeIvaCategoría {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_Certificación_ImporteDeIvaCategoría", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_Certificación_ImporteDeIvaCategoría", resourceCulture);
             }
         }
         
@@ -105,7 +105,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_Certificación_ImporteDeIvaDescripción {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_Certificación_ImporteDeIvaDescripción", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_Certificación_ImporteDeIvaDescripción", resourceCulture);
             }
         }
         
@@ -114,7 +114,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_Certificación_ImporteDeIvaTexto {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_Certificación_ImporteDeIvaTexto", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_Certificación_ImporteDeIvaTexto", resourceCulture);
             }
         }
         
@@ -124,7 +124,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         public static string MAMBAlibrary_Atributos_Certificación_ImporteDeLicitaciónCertificadoAOrigenCategoría {
             get {
                 return ResourceManager.GetString("MAMBAlibrary_Atributos_Certificación_ImporteDeLicitaciónCertificadoAOrigenCategoría" +
-                        "", L9kga1EV5);
+                        "", resourceCulture);
             }
         }
         
@@ -134,7 +134,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         public static string MAMBAlibrary_Atributos_Certificación_ImporteDeLicitaciónCertificadoAOrigenDescripción {
             get {
                 return ResourceManager.GetString("MAMBAlibrary_Atributos_Certificación_ImporteDeLicitaciónCertificadoAOrigenDescripción" +
-                        "", L9kga1EV5);
+                        "", resourceCulture);
             }
         }
         
@@ -144,7 +144,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         public static string MAMBAlibrary_Atributos_Certificación_ImporteDeLicitaciónCertificadoAOrigenEnLetraTexto {
             get {
                 return ResourceManager.GetString("MAMBAlibrary_Atributos_Certificación_ImporteDeLicitaciónCertificadoAOrigenEnLetraTe" +
-                        "xto", L9kga1EV5);
+                        "xto", resourceCulture);
             }
         }
         
@@ -153,7 +153,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_Certificación_ImporteDeLicitaciónCertificadoAOrigenTexto {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_Certificación_ImporteDeLicitaciónCertificadoAOrigenTexto", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_Certificación_ImporteDeLicitaciónCertificadoAOrigenTexto", resourceCulture);
             }
         }
         
@@ -162,7 +162,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_Certificación_ImportePendienteDeLiquidaciónCategoría {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_Certificación_ImportePendienteDeLiquidaciónCategoría", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_Certificación_ImportePendienteDeLiquidaciónCategoría", resourceCulture);
             }
         }
         
@@ -171,7 +171,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_Certificación_ImportePendienteDeLiquidaciónDescripción {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_Certificación_ImportePendienteDeLiquidaciónDescripción", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_Certificación_ImportePendienteDeLiquidaciónDescripción", resourceCulture);
             }
         }
         
@@ -180,7 +180,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_Certificación_ImportePendienteDeLiquidaciónTexto {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_Certificación_ImportePendienteDeLiquidaciónTexto", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_Certificación_ImportePendienteDeLiquidaciónTexto", resourceCulture);
             }
         }
         
@@ -189,7 +189,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_Certificación_NombreDeClaseTexto {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_Certificación_NombreDeClaseTexto", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_Certificación_NombreDeClaseTexto", resourceCulture);
             }
         }
         
@@ -198,7 +198,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_Certificación_OtrosAgentesCategoría {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_Certificación_OtrosAgentesCategoría", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_Certificación_OtrosAgentesCategoría", resourceCulture);
             }
         }
         
@@ -207,7 +207,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_Certificación_OtrosAgentesDescripción {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_Certificación_OtrosAgentesDescripción", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_Certificación_OtrosAgentesDescripción", resourceCulture);
             }
         }
         
@@ -216,7 +216,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_Certificación_OtrosAgentesTexto {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_Certificación_OtrosAgentesTexto", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_Certificación_OtrosAgentesTexto", resourceCulture);
             }
         }
         
@@ -225,7 +225,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_Certificación_PorcentajeCertificadoAOrigenCategoría {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_Certificación_PorcentajeCertificadoAOrigenCategoría", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_Certificación_PorcentajeCertificadoAOrigenCategoría", resourceCulture);
             }
         }
         
@@ -234,7 +234,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_Certificación_PorcentajeCertificadoAOrigenDescripción {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_Certificación_PorcentajeCertificadoAOrigenDescripción", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_Certificación_PorcentajeCertificadoAOrigenDescripción", resourceCulture);
             }
         }
         
@@ -243,7 +243,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_Certificación_PorcentajeCertificadoAOrigenTexto {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_Certificación_PorcentajeCertificadoAOrigenTexto", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_Certificación_PorcentajeCertificadoAOrigenTexto", resourceCulture);
             }
         }
         
@@ -252,7 +252,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_Certificación_PorcentajeCertificadoParcialCategoría {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_Certificación_PorcentajeCertificadoParcialCategoría", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_Certificación_PorcentajeCertificadoParcialCategoría", resourceCulture);
             }
         }
         
@@ -261,7 +261,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_Certificación_PorcentajeCertificadoParcialDescripción {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_Certificación_PorcentajeCertificadoParcialDescripción", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_Certificación_PorcentajeCertificadoParcialDescripción", resourceCulture);
             }
         }
         
@@ -270,7 +270,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_Certificación_PorcentajeCertificadoParcialTexto {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_Certificación_PorcentajeCertificadoParcialTexto", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_Certificación_PorcentajeCertificadoParcialTexto", resourceCulture);
             }
         }
         
@@ -279,7 +279,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_Certificación_ResumenCategoría {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_Certificación_ResumenCategoría", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_Certificación_ResumenCategoría", resourceCulture);
             }
         }
         
@@ -288,7 +288,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_Certificación_ResumenDescripción {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_Certificación_ResumenDescripción", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_Certificación_ResumenDescripción", resourceCulture);
             }
         }
         
@@ -297,7 +297,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_Certificación_ResumenTexto {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_Certificación_ResumenTexto", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_Certificación_ResumenTexto", resourceCulture);
             }
         }
         
@@ -306,7 +306,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_Certificación_TipoCategoría {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_Certificación_TipoCategoría", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_Certificación_TipoCategoría", resourceCulture);
             }
         }
         
@@ -315,7 +315,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_Certificación_TipoDescripción {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_Certificación_TipoDescripción", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_Certificación_TipoDescripción", resourceCulture);
             }
         }
         
@@ -324,7 +324,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_Certificación_TipoTexto {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_Certificación_TipoTexto", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_Certificación_TipoTexto", resourceCulture);
             }
         }
         
@@ -333,7 +333,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_Clasificación_DescripciónDeClasificaciónCategoría {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_Clasificación_DescripciónDeClasificaciónCategoría", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_Clasificación_DescripciónDeClasificaciónCategoría", resourceCulture);
             }
         }
         
@@ -342,7 +342,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_Clasificación_DescripciónDeClasificaciónDescripción {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_Clasificación_DescripciónDeClasificaciónDescripción", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_Clasificación_DescripciónDeClasificaciónDescripción", resourceCulture);
             }
         }
         
@@ -351,7 +351,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_Clasificación_DescripciónDeClasificaciónTexto {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_Clasificación_DescripciónDeClasificaciónTexto", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_Clasificación_DescripciónDeClasificaciónTexto", resourceCulture);
             }
         }
         
@@ -360,7 +360,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_Clasificación_DescripciónDeValorDeClasificaciónCategoría {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_Clasificación_DescripciónDeValorDeClasificaciónCategoría", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_Clasificación_DescripciónDeValorDeClasificaciónCategoría", resourceCulture);
             }
         }
         
@@ -369,7 +369,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_Clasificación_DescripciónDeValorDeClasificaciónDescripción {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_Clasificación_DescripciónDeValorDeClasificaciónDescripción", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_Clasificación_DescripciónDeValorDeClasificaciónDescripción", resourceCulture);
             }
         }
         
@@ -378,7 +378,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_Clasificación_DescripciónDeValorDeClasificaciónTexto {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_Clasificación_DescripciónDeValorDeClasificaciónTexto", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_Clasificación_DescripciónDeValorDeClasificaciónTexto", resourceCulture);
             }
         }
         
@@ -387,7 +387,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_Clasificación_NombreDeClasificaciónCategoría {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_Clasificación_NombreDeClasificaciónCategoría", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_Clasificación_NombreDeClasificaciónCategoría", resourceCulture);
             }
         }
         
@@ -396,7 +396,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_Clasificación_NombreDeClasificaciónDescripción {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_Clasificación_NombreDeClasificaciónDescripción", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_Clasificación_NombreDeClasificaciónDescripción", resourceCulture);
             }
         }
         
@@ -405,7 +405,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_Clasificación_NombreDeClasificaciónTexto {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_Clasificación_NombreDeClasificaciónTexto", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_Clasificación_NombreDeClasificaciónTexto", resourceCulture);
             }
         }
         
@@ -414,7 +414,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_Clasificación_ValorDeClasificaciónCategoría {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_Clasificación_ValorDeClasificaciónCategoría", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_Clasificación_ValorDeClasificaciónCategoría", resourceCulture);
             }
         }
         
@@ -423,7 +423,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_Clasificación_ValorDeClasificaciónDescripción {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_Clasificación_ValorDeClasificaciónDescripción", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_Clasificación_ValorDeClasificaciónDescripción", resourceCulture);
             }
         }
         
@@ -432,7 +432,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_Clasificación_ValorDeClasificaciónTexto {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_Clasificación_ValorDeClasificaciónTexto", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_Clasificación_ValorDeClasificaciónTexto", resourceCulture);
             }
         }
         
@@ -441,7 +441,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_Clave_NombreDeClaseTexto {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_Clave_NombreDeClaseTexto", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_Clave_NombreDeClaseTexto", resourceCulture);
             }
         }
         
@@ -450,7 +450,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_Clave_ValorCategoría {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_Clave_ValorCategoría", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_Clave_ValorCategoría", resourceCulture);
             }
         }
         
@@ -459,7 +459,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_Clave_ValorDescripción {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_Clave_ValorDescripción", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_Clave_ValorDescripción", resourceCulture);
             }
         }
         
@@ -468,7 +468,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_Clave_ValorTexto {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_Clave_ValorTexto", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_Clave_ValorTexto", resourceCulture);
             }
         }
         
@@ -477,7 +477,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_Código_NombreDeClaseTexto {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_Código_NombreDeClaseTexto", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_Código_NombreDeClaseTexto", resourceCulture);
             }
         }
         
@@ -486,7 +486,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_Código_RótuloDeCódigoCategoría {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_Código_RótuloDeCódigoCategoría", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_Código_RótuloDeCódigoCategoría", resourceCulture);
             }
         }
         
@@ -495,7 +495,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_Código_RótuloDeCódigoDescripción {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_Código_RótuloDeCódigoDescripción", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_Código_RótuloDeCódigoDescripción", resourceCulture);
             }
         }
         
@@ -504,7 +504,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_Código_RótuloDeCódigoTexto {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_Código_RótuloDeCódigoTexto", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_Código_RótuloDeCódigoTexto", resourceCulture);
             }
         }
         
@@ -513,7 +513,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_Código_ValorCategoría {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_Código_ValorCategoría", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_Código_ValorCategoría", resourceCulture);
             }
         }
         
@@ -522,7 +522,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_Código_ValorDescripción {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_Código_ValorDescripción", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_Código_ValorDescripción", resourceCulture);
             }
         }
         
@@ -531,7 +531,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_Código_ValorTexto {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_Código_ValorTexto", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_Código_ValorTexto", resourceCulture);
             }
         }
         
@@ -540,7 +540,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_Comentario_NombreDeClaseTexto {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_Comentario_NombreDeClaseTexto", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_Comentario_NombreDeClaseTexto", resourceCulture);
             }
         }
         
@@ -549,7 +549,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_Componente_NombreDeClaseTexto {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_Componente_NombreDeClaseTexto", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_Componente_NombreDeClaseTexto", resourceCulture);
             }
         }
         
@@ -558,7 +558,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_Concepto_CadenaDeImporteCategoría {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_Concepto_CadenaDeImporteCategoría", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_Concepto_CadenaDeImporteCategoría", resourceCulture);
             }
         }
         
@@ -567,7 +567,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_Concepto_CadenaDeImporteDescripción {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_Concepto_CadenaDeImporteDescripción", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_Concepto_CadenaDeImporteDescripción", resourceCulture);
             }
         }
         
@@ -576,7 +576,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_Concepto_CadenaDeImporteTexto {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_Concepto_CadenaDeImporteTexto", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_Concepto_CadenaDeImporteTexto", resourceCulture);
             }
         }
         
@@ -585,7 +585,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_Concepto_ClavesCategoría {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_Concepto_ClavesCategoría", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_Concepto_ClavesCategoría", resourceCulture);
             }
         }
         
@@ -594,7 +594,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_Concepto_ClavesDescripción {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_Concepto_ClavesDescripción", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_Concepto_ClavesDescripción", resourceCulture);
             }
         }
         
@@ -603,7 +603,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_Concepto_ClavesTexto {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_Concepto_ClavesTexto", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_Concepto_ClavesTexto", resourceCulture);
             }
         }
         
@@ -612,13 +612,13 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_Concepto_CódigosCategoría {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_Concepto_CódigosCategoría", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_Concepto_CódigosCategoría", resourceCulture);
             }
         }
         
         public static string MAMBAlibrary_Atributos_Concepto_CódigosDescripción {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_Concepto_CódigosDescripción", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_Concepto_CódigosDescripción", resourceCulture);
             }
         }
         
@@ -627,7 +627,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_Concepto_CódigosTexto {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_Concepto_CódigosTexto", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_Concepto_CódigosTexto", resourceCulture);
             }
         }
         
@@ -636,7 +636,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_Concepto_DescomposiciónTexto {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_Concepto_DescomposiciónTexto", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_Concepto_DescomposiciónTexto", resourceCulture);
             }
         }
         
@@ -645,7 +645,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_Concepto_DescripciónCategoría {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_Concepto_DescripciónCategoría", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_Concepto_DescripciónCategoría", resourceCulture);
             }
         }
         
@@ -654,7 +654,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_Concepto_DescripciónDescripción {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_Concepto_DescripciónDescripción", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_Concepto_DescripciónDescripción", resourceCulture);
             }
         }
         
@@ -663,7 +663,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_Concepto_DescripciónTexto {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_Concepto_DescripciónTexto", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_Concepto_DescripciónTexto", resourceCulture);
             }
         }
         
@@ -672,7 +672,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_Concepto_DocumentosAdjuntosCategoría {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_Concepto_DocumentosAdjuntosCategoría", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_Concepto_DocumentosAdjuntosCategoría", resourceCulture);
             }
         }
         
@@ -681,7 +681,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_Concepto_DocumentosAdjuntosDescripción {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_Concepto_DocumentosAdjuntosDescripción", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_Concepto_DocumentosAdjuntosDescripción", resourceCulture);
             }
         }
         
@@ -690,7 +690,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_Concepto_DocumentosAdjuntosTexto {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_Concepto_DocumentosAdjuntosTexto", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_Concepto_DocumentosAdjuntosTexto", resourceCulture);
             }
         }
         
@@ -699,7 +699,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_Concepto_EntidadCategoría {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_Concepto_EntidadCategoría", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_Concepto_EntidadCategoría", resourceCulture);
             }
         }
         
@@ -708,7 +708,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_Concepto_EntidadDescripción {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_Concepto_EntidadDescripción", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_Concepto_EntidadDescripción", resourceCulture);
             }
         }
         
@@ -717,7 +717,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_Concepto_EntidadTexto {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_Concepto_EntidadTexto", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_Concepto_EntidadTexto", resourceCulture);
             }
         }
         
@@ -726,7 +726,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_Concepto_EsAuxiliarTexto {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_Concepto_EsAuxiliarTexto", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_Concepto_EsAuxiliarTexto", resourceCulture);
             }
         }
         
@@ -735,7 +735,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_Concepto_EsCapítuloTexto {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_Concepto_EsCapítuloTexto", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_Concepto_EsCapítuloTexto", resourceCulture);
             }
         }
         
@@ -744,7 +744,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_Concepto_EsDescompuestoTexto {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_Concepto_EsDescompuestoTexto", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_Concepto_EsDescompuestoTexto", resourceCulture);
             }
         }
         
@@ -753,7 +753,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_Concepto_EsParamétricoTexto {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_Concepto_EsParamétricoTexto", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_Concepto_EsParamétricoTexto", resourceCulture);
             }
         }
         
@@ -762,7 +762,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_Concepto_EsRaizTexto {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_Concepto_EsRaizTexto", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_Concepto_EsRaizTexto", resourceCulture);
             }
         }
         
@@ -771,7 +771,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_Concepto_EsSimpleTexto {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_Concepto_EsSimpleTexto", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_Concepto_EsSimpleTexto", resourceCulture);
             }
         }
         
@@ -780,7 +780,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_Concepto_EtiquetaCategoría {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_Concepto_EtiquetaCategoría", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_Concepto_EtiquetaCategoría", resourceCulture);
             }
         }
         
@@ -789,7 +789,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_Concepto_EtiquetaDescripción {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_Concepto_EtiquetaDescripción", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_Concepto_EtiquetaDescripción", resourceCulture);
             }
         }
         
@@ -798,7 +798,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_Concepto_EtiquetaTexto {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_Concepto_EtiquetaTexto", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_Concepto_EtiquetaTexto", resourceCulture);
             }
         }
         
@@ -807,7 +807,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_Concepto_ImágenesCategoría {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_Concepto_ImágenesCategoría", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_Concepto_ImágenesCategoría", resourceCulture);
             }
         }
         
@@ -816,7 +816,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_Concepto_ImágenesDescripción {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_Concepto_ImágenesDescripción", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_Concepto_ImágenesDescripción", resourceCulture);
             }
         }
         
@@ -825,13 +825,13 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_Concepto_ImágenesTexto {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_Concepto_ImágenesTexto", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_Concepto_ImágenesTexto", resourceCulture);
             }
         }
         
         public static string MAMBAlibrary_Atributos_Concepto_ImporteCategoría {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_Concepto_ImporteCategoría", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_Concepto_ImporteCategoría", resourceCulture);
             }
         }
         
@@ -840,7 +840,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_Concepto_ImporteDescripción {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_Concepto_ImporteDescripción", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_Concepto_ImporteDescripción", resourceCulture);
             }
         }
         
@@ -849,7 +849,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_Concepto_ImporteTexto {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_Concepto_ImporteTexto", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_Concepto_ImporteTexto", resourceCulture);
             }
         }
         
@@ -858,13 +858,13 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_Concepto_NombreDeClaseTexto {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_Concepto_NombreDeClaseTexto", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_Concepto_NombreDeClaseTexto", resourceCulture);
             }
         }
         
         public static string MAMBAlibrary_Atributos_Concepto_NúmeroDeDocumentosAdjuntosTexto {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_Concepto_NúmeroDeDocumentosAdjuntosTexto", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_Concepto_NúmeroDeDocumentosAdjuntosTexto", resourceCulture);
             }
         }
     }

@@ -10,589 +10,589 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
 
         public static string MAMBAlibrary_Atributos_Descomposición_PorcentajeRespectoDelTotalTexto {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_Descomposición_PorcentajeRespectoDelTotalTexto", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_Descomposición_PorcentajeRespectoDelTotalTexto", resourceCulture);
             }
         }
 
         public static string MAMBAlibrary_Atributos_Descomposición_RendimientoTexto {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_Descomposición_RendimientoTexto", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_Descomposición_RendimientoTexto", resourceCulture);
             }
         }
 
         public static string MAMBAlibrary_Atributos_Descomposición_TipoDeResiduoTexto {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_Descomposición_TipoDeResiduoTexto", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_Descomposición_TipoDeResiduoTexto", resourceCulture);
             }
         }
 
         public static string MAMBAlibrary_Atributos_Descomposición_ValoresCertificadosTexto {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_Descomposición_ValoresCertificadosTexto", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_Descomposición_ValoresCertificadosTexto", resourceCulture);
             }
         }
 
         public static string MAMBAlibrary_Atributos_Descomposición_VolumenDeResiduoTexto {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_Descomposición_VolumenDeResiduoTexto", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_Descomposición_VolumenDeResiduoTexto", resourceCulture);
             }
         }
 
         public static string MAMBAlibrary_Atributos_DescriptorDePropiedadPersonalizado_NombreDeClaseTexto {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_DescriptorDePropiedadPersonalizado_NombreDeClaseTexto", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_DescriptorDePropiedadPersonalizado_NombreDeClaseTexto", resourceCulture);
             }
         }
 
         public static string MAMBAlibrary_Atributos_Documento_CertificacionesTexto {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_Documento_CertificacionesTexto", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_Documento_CertificacionesTexto", resourceCulture);
             }
         }
 
         public static string MAMBAlibrary_Atributos_Documento_ConceptosTexto {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_Documento_ConceptosTexto", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_Documento_ConceptosTexto", resourceCulture);
             }
         }
 
         public static string MAMBAlibrary_Atributos_Documento_ConjuntosDeSelecciónTexto {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_Documento_ConjuntosDeSelecciónTexto", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_Documento_ConjuntosDeSelecciónTexto", resourceCulture);
             }
         }
 
         public static string MAMBAlibrary_Atributos_Documento_DatosGeneralesTexto {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_Documento_DatosGeneralesTexto", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_Documento_DatosGeneralesTexto", resourceCulture);
             }
         }
 
         public static string MAMBAlibrary_Atributos_Documento_EntidadesTexto {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_Documento_EntidadesTexto", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_Documento_EntidadesTexto", resourceCulture);
             }
         }
 
         public static string MAMBAlibrary_Atributos_Documento_ModelosBimTexto {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_Documento_ModelosBimTexto", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_Documento_ModelosBimTexto", resourceCulture);
             }
         }
 
         public static string MAMBAlibrary_Atributos_Documento_NombreDeDocumentoTexto {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_Documento_NombreDeDocumentoTexto", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_Documento_NombreDeDocumentoTexto", resourceCulture);
             }
         }
 
         public static string MAMBAlibrary_Atributos_Documento_NúmeroDeVersiónTexto {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_Documento_NúmeroDeVersiónTexto", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_Documento_NúmeroDeVersiónTexto", resourceCulture);
             }
         }
 
         public static string MAMBAlibrary_Atributos_Documento_ReglasDeMediciónTexto {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_Documento_ReglasDeMediciónTexto", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_Documento_ReglasDeMediciónTexto", resourceCulture);
             }
         }
 
         public static string MAMBAlibrary_Atributos_Documento_ResiduosDeConstrucciónYDemoliciónTexto {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_Documento_ResiduosDeConstrucciónYDemoliciónTexto", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_Documento_ResiduosDeConstrucciónYDemoliciónTexto", resourceCulture);
             }
         }
 
         public static string MAMBAlibrary_Atributos_Documento_RutaDeDocumentoTexto {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_Documento_RutaDeDocumentoTexto", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_Documento_RutaDeDocumentoTexto", resourceCulture);
             }
         }
 
         public static string MAMBAlibrary_Atributos_Documento_UtilizarRutaDeBancoDePreciosTexto {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_Documento_UtilizarRutaDeBancoDePreciosTexto", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_Documento_UtilizarRutaDeBancoDePreciosTexto", resourceCulture);
             }
         }
 
         public static string MAMBAlibrary_Atributos_Documento_UtilizarRutaDeCapítulosTexto {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_Documento_UtilizarRutaDeCapítulosTexto", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_Documento_UtilizarRutaDeCapítulosTexto", resourceCulture);
             }
         }
 
         public static string MAMBAlibrary_Atributos_DocumentoAdjunto_DescripciónCategoría {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_DocumentoAdjunto_DescripciónCategoría", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_DocumentoAdjunto_DescripciónCategoría", resourceCulture);
             }
         }
 
         public static string MAMBAlibrary_Atributos_DocumentoAdjunto_DescripciónDescripción {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_DocumentoAdjunto_DescripciónDescripción", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_DocumentoAdjunto_DescripciónDescripción", resourceCulture);
             }
         }
 
         public static string MAMBAlibrary_Atributos_DocumentoAdjunto_DescripciónTexto {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_DocumentoAdjunto_DescripciónTexto", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_DocumentoAdjunto_DescripciónTexto", resourceCulture);
             }
         }
 
         public static string MAMBAlibrary_Atributos_DocumentoAdjunto_NombreDeClaseTexto {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_DocumentoAdjunto_NombreDeClaseTexto", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_DocumentoAdjunto_NombreDeClaseTexto", resourceCulture);
             }
         }
 
         public static string MAMBAlibrary_Atributos_DocumentoAdjunto_TipoCategoría {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_DocumentoAdjunto_TipoCategoría", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_DocumentoAdjunto_TipoCategoría", resourceCulture);
             }
         }
 
         public static string MAMBAlibrary_Atributos_DocumentoAdjunto_TipoDescripción {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_DocumentoAdjunto_TipoDescripción", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_DocumentoAdjunto_TipoDescripción", resourceCulture);
             }
         }
 
         public static string MAMBAlibrary_Atributos_DocumentoAdjunto_TipoTexto {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_DocumentoAdjunto_TipoTexto", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_DocumentoAdjunto_TipoTexto", resourceCulture);
             }
         }
 
         public static string MAMBAlibrary_Atributos_DocumentoAdjunto_UrlCategoría {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_DocumentoAdjunto_UrlCategoría", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_DocumentoAdjunto_UrlCategoría", resourceCulture);
             }
         }
 
         public static string MAMBAlibrary_Atributos_DocumentoAdjunto_UrlDescripción {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_DocumentoAdjunto_UrlDescripción", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_DocumentoAdjunto_UrlDescripción", resourceCulture);
             }
         }
 
         public static string MAMBAlibrary_Atributos_DocumentoAdjunto_UrlTexto {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_DocumentoAdjunto_UrlTexto", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_DocumentoAdjunto_UrlTexto", resourceCulture);
             }
         }
 
         public static string MAMBAlibrary_Atributos_ElementoBim_EstáAisladoCategoría {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_ElementoBim_EstáAisladoCategoría", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_ElementoBim_EstáAisladoCategoría", resourceCulture);
             }
         }
 
         public static string MAMBAlibrary_Atributos_ElementoBim_EstáAisladoDescripción {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_ElementoBim_EstáAisladoDescripción", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_ElementoBim_EstáAisladoDescripción", resourceCulture);
             }
         }
 
         public static string MAMBAlibrary_Atributos_ElementoBim_EstáAisladoTexto {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_ElementoBim_EstáAisladoTexto", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_ElementoBim_EstáAisladoTexto", resourceCulture);
             }
         }
 
         public static string MAMBAlibrary_Atributos_ElementoBim_EstáCongeladoCategoría {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_ElementoBim_EstáCongeladoCategoría", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_ElementoBim_EstáCongeladoCategoría", resourceCulture);
             }
         }
 
         public static string MAMBAlibrary_Atributos_ElementoBim_EstáCongeladoDescripción {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_ElementoBim_EstáCongeladoDescripción", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_ElementoBim_EstáCongeladoDescripción", resourceCulture);
             }
         }
 
         public static string MAMBAlibrary_Atributos_ElementoBim_EstáCongeladoTexto {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_ElementoBim_EstáCongeladoTexto", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_ElementoBim_EstáCongeladoTexto", resourceCulture);
             }
         }
 
         public static string MAMBAlibrary_Atributos_ElementoBim_EstáOcultoCategoría {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_ElementoBim_EstáOcultoCategoría", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_ElementoBim_EstáOcultoCategoría", resourceCulture);
             }
         }
 
         public static string MAMBAlibrary_Atributos_ElementoBim_EstáOcultoDescripción {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_ElementoBim_EstáOcultoDescripción", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_ElementoBim_EstáOcultoDescripción", resourceCulture);
             }
         }
 
         public static string MAMBAlibrary_Atributos_ElementoBim_EstáOcultoTexto {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_ElementoBim_EstáOcultoTexto", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_ElementoBim_EstáOcultoTexto", resourceCulture);
             }
         }
 
         public static string MAMBAlibrary_Atributos_ElementoBim_NombreDeClaseTexto {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_ElementoBim_NombreDeClaseTexto", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_ElementoBim_NombreDeClaseTexto", resourceCulture);
             }
         }
 
         public static string MAMBAlibrary_Atributos_Entidad_CifCategoría {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_Entidad_CifCategoría", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_Entidad_CifCategoría", resourceCulture);
             }
         }
 
         public static string MAMBAlibrary_Atributos_Entidad_CifDescripción {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_Entidad_CifDescripción", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_Entidad_CifDescripción", resourceCulture);
             }
         }
 
         public static string MAMBAlibrary_Atributos_Entidad_CifTexto {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_Entidad_CifTexto", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_Entidad_CifTexto", resourceCulture);
             }
         }
 
         public static string MAMBAlibrary_Atributos_Entidad_CódigoCategoría {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_Entidad_CódigoCategoría", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_Entidad_CódigoCategoría", resourceCulture);
             }
         }
 
         public static string MAMBAlibrary_Atributos_Entidad_CódigoDescripción {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_Entidad_CódigoDescripción", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_Entidad_CódigoDescripción", resourceCulture);
             }
         }
 
         public static string MAMBAlibrary_Atributos_Entidad_CódigoTexto {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_Entidad_CódigoTexto", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_Entidad_CódigoTexto", resourceCulture);
             }
         }
 
         public static string MAMBAlibrary_Atributos_Entidad_ConceptosCategoría {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_Entidad_ConceptosCategoría", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_Entidad_ConceptosCategoría", resourceCulture);
             }
         }
 
         public static string MAMBAlibrary_Atributos_Entidad_ConceptosDescripción {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_Entidad_ConceptosDescripción", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_Entidad_ConceptosDescripción", resourceCulture);
             }
         }
 
         public static string MAMBAlibrary_Atributos_Entidad_ConceptosTexto {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_Entidad_ConceptosTexto", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_Entidad_ConceptosTexto", resourceCulture);
             }
         }
 
         public static string MAMBAlibrary_Atributos_Entidad_EmailCategoría {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_Entidad_EmailCategoría", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_Entidad_EmailCategoría", resourceCulture);
             }
         }
 
         public static string MAMBAlibrary_Atributos_Entidad_EmailDescripción {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_Entidad_EmailDescripción", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_Entidad_EmailDescripción", resourceCulture);
             }
         }
 
         public static string MAMBAlibrary_Atributos_Entidad_EmailTexto {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_Entidad_EmailTexto", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_Entidad_EmailTexto", resourceCulture);
             }
         }
 
         public static string MAMBAlibrary_Atributos_Entidad_FilialesCategoría {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_Entidad_FilialesCategoría", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_Entidad_FilialesCategoría", resourceCulture);
             }
         }
 
         public static string MAMBAlibrary_Atributos_Entidad_FilialesDescripción {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_Entidad_FilialesDescripción", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_Entidad_FilialesDescripción", resourceCulture);
             }
         }
 
         public static string MAMBAlibrary_Atributos_Entidad_FilialesTexto {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_Entidad_FilialesTexto", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_Entidad_FilialesTexto", resourceCulture);
             }
         }
 
         public static string MAMBAlibrary_Atributos_Entidad_LogoCategoría {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_Entidad_LogoCategoría", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_Entidad_LogoCategoría", resourceCulture);
             }
         }
 
         public static string MAMBAlibrary_Atributos_Entidad_LogoDescripción {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_Entidad_LogoDescripción", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_Entidad_LogoDescripción", resourceCulture);
             }
         }
 
         public static string MAMBAlibrary_Atributos_Entidad_LogoTexto {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_Entidad_LogoTexto", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_Entidad_LogoTexto", resourceCulture);
             }
         }
 
         public static string MAMBAlibrary_Atributos_Entidad_NombreAbreviadoCategoría {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_Entidad_NombreAbreviadoCategoría", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_Entidad_NombreAbreviadoCategoría", resourceCulture);
             }
         }
 
         public static string MAMBAlibrary_Atributos_Entidad_NombreAbreviadoDescripción {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_Entidad_NombreAbreviadoDescripción", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_Entidad_NombreAbreviadoDescripción", resourceCulture);
             }
         }
 
         public static string MAMBAlibrary_Atributos_Entidad_NombreAbreviadoTexto {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_Entidad_NombreAbreviadoTexto", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_Entidad_NombreAbreviadoTexto", resourceCulture);
             }
         }
 
         public static string MAMBAlibrary_Atributos_Entidad_NombreCompletoCategoría {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_Entidad_NombreCompletoCategoría", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_Entidad_NombreCompletoCategoría", resourceCulture);
             }
         }
 
         public static string MAMBAlibrary_Atributos_Entidad_NombreCompletoDescripción {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_Entidad_NombreCompletoDescripción", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_Entidad_NombreCompletoDescripción", resourceCulture);
             }
         }
 
         public static string MAMBAlibrary_Atributos_Entidad_NombreCompletoTexto {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_Entidad_NombreCompletoTexto", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_Entidad_NombreCompletoTexto", resourceCulture);
             }
         }
 
         public static string MAMBAlibrary_Atributos_Entidad_NombreDeClaseTexto {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_Entidad_NombreDeClaseTexto", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_Entidad_NombreDeClaseTexto", resourceCulture);
             }
         }
 
         public static string MAMBAlibrary_Atributos_Entidad_UbicacionesCategoría {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_Entidad_UbicacionesCategoría", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_Entidad_UbicacionesCategoría", resourceCulture);
             }
         }
 
         public static string MAMBAlibrary_Atributos_Entidad_UbicacionesDescripción {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_Entidad_UbicacionesDescripción", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_Entidad_UbicacionesDescripción", resourceCulture);
             }
         }
 
         public static string MAMBAlibrary_Atributos_Entidad_UbicacionesTexto {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_Entidad_UbicacionesTexto", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_Entidad_UbicacionesTexto", resourceCulture);
             }
         }
 
         public static string MAMBAlibrary_Atributos_Entidad_WebCategoría {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_Entidad_WebCategoría", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_Entidad_WebCategoría", resourceCulture);
             }
         }
 
         public static string MAMBAlibrary_Atributos_Entidad_WebDescripción {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_Entidad_WebDescripción", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_Entidad_WebDescripción", resourceCulture);
             }
         }
 
         public static string MAMBAlibrary_Atributos_Entidad_WebTexto {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_Entidad_WebTexto", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_Entidad_WebTexto", resourceCulture);
             }
         }
 
         public static string MAMBAlibrary_Atributos_Filial_CódigoPostalCategoría {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_Filial_CódigoPostalCategoría", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_Filial_CódigoPostalCategoría", resourceCulture);
             }
         }
 
         public static string MAMBAlibrary_Atributos_Filial_CódigoPostalDescripción {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_Filial_CódigoPostalDescripción", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_Filial_CódigoPostalDescripción", resourceCulture);
             }
         }
 
         public static string MAMBAlibrary_Atributos_Filial_CódigoPostalTexto {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_Filial_CódigoPostalTexto", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_Filial_CódigoPostalTexto", resourceCulture);
             }
         }
 
         public static string MAMBAlibrary_Atributos_Filial_DirecciónCategoría {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_Filial_DirecciónCategoría", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_Filial_DirecciónCategoría", resourceCulture);
             }
         }
 
         public static string MAMBAlibrary_Atributos_Filial_DirecciónDescripción {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_Filial_DirecciónDescripción", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_Filial_DirecciónDescripción", resourceCulture);
             }
         }
 
         public static string MAMBAlibrary_Atributos_Filial_DirecciónTexto {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_Filial_DirecciónTexto", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_Filial_DirecciónTexto", resourceCulture);
             }
         }
 
         public static string MAMBAlibrary_Atributos_Filial_FaxesCategoría {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_Filial_FaxesCategoría", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_Filial_FaxesCategoría", resourceCulture);
             }
         }
 
         public static string MAMBAlibrary_Atributos_Filial_FaxesDescripción {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_Filial_FaxesDescripción", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_Filial_FaxesDescripción", resourceCulture);
             }
         }
 
         public static string MAMBAlibrary_Atributos_Filial_FaxesTexto {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_Filial_FaxesTexto", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_Filial_FaxesTexto", resourceCulture);
             }
         }
 
         public static string MAMBAlibrary_Atributos_Filial_LocalidadCategoría {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_Filial_LocalidadCategoría", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_Filial_LocalidadCategoría", resourceCulture);
             }
         }
 
         public static string MAMBAlibrary_Atributos_Filial_LocalidadDescripción {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_Filial_LocalidadDescripción", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_Filial_LocalidadDescripción", resourceCulture);
             }
         }
 
         public static string MAMBAlibrary_Atributos_Filial_LocalidadTexto {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_Filial_LocalidadTexto", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_Filial_LocalidadTexto", resourceCulture);
             }
         }
 
         public static string MAMBAlibrary_Atributos_Filial_NombreDeClaseTexto {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_Filial_NombreDeClaseTexto", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_Filial_NombreDeClaseTexto", resourceCulture);
             }
         }
 
         public static string MAMBAlibrary_Atributos_Filial_PaísCategoría {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_Filial_PaísCategoría", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_Filial_PaísCategoría", resourceCulture);
             }
         }
 
         public static string MAMBAlibrary_Atributos_Filial_PaísDescripción {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_Filial_PaísDescripción", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_Filial_PaísDescripción", resourceCulture);
             }
         }
 
         public static string MAMBAlibrary_Atributos_Filial_PaísTexto {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_Filial_PaísTexto", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_Filial_PaísTexto", resourceCulture);
             }
         }
 
         public static string MAMBAlibrary_Atributos_Filial_PersonasDeContactoCategoría {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_Filial_PersonasDeContactoCategoría", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_Filial_PersonasDeContactoCategoría", resourceCulture);
             }
         }
 
         public static string MAMBAlibrary_Atributos_Filial_PersonasDeContactoDescripción {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_Filial_PersonasDeContactoDescripción", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_Filial_PersonasDeContactoDescripción", resourceCulture);
             }
         }
 
         public static string MAMBAlibrary_Atributos_Filial_PersonasDeContactoTexto {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_Filial_PersonasDeContactoTexto", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_Filial_PersonasDeContactoTexto", resourceCulture);
             }
         }
 
         public static string MAMBAlibrary_Atributos_Filial_ProvinciaCategoría {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_Filial_ProvinciaCategoría", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_Filial_ProvinciaCategoría", resourceCulture);
             }
         }
 
         public static string MAMBAlibrary_Atributos_Filial_ProvinciaDescripción {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_Filial_ProvinciaDescripción", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_Filial_ProvinciaDescripción", resourceCulture);
             }
         }
 
         public static string MAMBAlibrary_Atributos_Filial_ProvinciaTexto {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_Filial_ProvinciaTexto", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_Filial_ProvinciaTexto", resourceCulture);
             }
         }
 
         public static string MAMBAlibrary_Atributos_Filial_SubnombreCategoría {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_Filial_SubnombreCategoría", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_Filial_SubnombreCategoría", resourceCulture);
             }
         }
 
         public static string MAMBAlibrary_Atributos_Filial_SubnombreDescripción {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_Filial_SubnombreDescripción", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_Filial_SubnombreDescripción", resourceCulture);
             }
         }
 
         public static string MAMBAlibrary_Atributos_Filial_SubnombreTexto {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_Filial_SubnombreTexto", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_Filial_SubnombreTexto", resourceCulture);
             }
         }
 
         public static string MAMBAlibrary_Atributos_Filial_TeléfonosCategoría {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_Filial_TeléfonosCategoría", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_Filial_TeléfonosCategoría", resourceCulture);
             }
         }
 
         public static string MAMBAlibrary_Atributos_Filial_TeléfonosDescripción {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_Filial_TeléfonosDescripción", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_Filial_TeléfonosDescripción", resourceCulture);
             }
         }
 
         public static string MAMBAlibrary_Atributos_Filial_TeléfonosTexto {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_Filial_TeléfonosTexto", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_Filial_TeléfonosTexto", resourceCulture);
             }
         }
     }

@@ -9,7 +9,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_Filial_TipoDeFilialCategoría {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_Filial_TipoDeFilialCategoría", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_Filial_TipoDeFilialCategoría", resourceCulture);
             }
         }
         
@@ -18,7 +18,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_Filial_TipoDeFilialDescripción {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_Filial_TipoDeFilialDescripción", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_Filial_TipoDeFilialDescripción", resourceCulture);
             }
         }
         
@@ -27,7 +27,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_Filial_TipoDeFilialTexto {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_Filial_TipoDeFilialTexto", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_Filial_TipoDeFilialTexto", resourceCulture);
             }
         }
         
@@ -36,7 +36,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_FiltroBim_NombreDeClaseTexto {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_FiltroBim_NombreDeClaseTexto", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_FiltroBim_NombreDeClaseTexto", resourceCulture);
             }
         }
         
@@ -45,7 +45,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_HuecoBim_CongeladoCategoría {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_HuecoBim_CongeladoCategoría", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_HuecoBim_CongeladoCategoría", resourceCulture);
             }
         }
         
@@ -54,7 +54,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_HuecoBim_CongeladoDescripción {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_HuecoBim_CongeladoDescripción", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_HuecoBim_CongeladoDescripción", resourceCulture);
             }
         }
         
@@ -63,7 +63,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_HuecoBim_CongeladoTexto {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_HuecoBim_CongeladoTexto", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_HuecoBim_CongeladoTexto", resourceCulture);
             }
         }
         
@@ -72,7 +72,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_HuecoBim_NombreDeClaseTexto {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_HuecoBim_NombreDeClaseTexto", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_HuecoBim_NombreDeClaseTexto", resourceCulture);
             }
         }
         
@@ -81,7 +81,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_Incidencia_NombreDeClaseTexto {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_Incidencia_NombreDeClaseTexto", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_Incidencia_NombreDeClaseTexto", resourceCulture);
             }
         }
         
@@ -90,7 +90,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_IndicadoresDeAutomatización_NombreDeClaseTexto {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_IndicadoresDeAutomatización_NombreDeClaseTexto", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_IndicadoresDeAutomatización_NombreDeClaseTexto", resourceCulture);
             }
         }
         
@@ -100,7 +100,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         public static string MAMBAlibrary_Atributos_IndicadoresDeAutomatización_PorcentajeAutomatizaciónPorImporteTexto {
             get {
                 return ResourceManager.GetString("MAMBAlibrary_Atributos_IndicadoresDeAutomatización_PorcentajeAutomatizaciónPorI" +
-                        "mporteTexto", L9kga1EV5);
+                        "mporteTexto", resourceCulture);
             }
         }
         
@@ -110,7 +110,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         public static string MAMBAlibrary_Atributos_IndicadoresDeAutomatización_PorcentajeAutomatizaciónPorNúmeroDeElementosMedidosTexto {
             get {
                 return ResourceManager.GetString("MAMBAlibrary_Atributos_IndicadoresDeAutomatización_PorcentajeAutomatizaciónPorN" +
-                        "úmeroDeElementosMedidosTexto", L9kga1EV5);
+                        "úmeroDeElementosMedidosTexto", resourceCulture);
             }
         }
         
@@ -120,7 +120,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         public static string MAMBAlibrary_Atributos_IndicadoresDeAutomatización_PorcentajeAutomatizaciónPorNúmeroDeLíneasDeMediciónTexto {
             get {
                 return ResourceManager.GetString("MAMBAlibrary_Atributos_IndicadoresDeAutomatización_PorcentajeAutomatizaciónPorN" +
-                        "úmeroDeLíneasDeMediciónTexto", L9kga1EV5);
+                        "úmeroDeLíneasDeMediciónTexto", resourceCulture);
             }
         }
         
@@ -129,7 +129,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_InformaciónTécnica_CalcularRecursivamenteCategoría {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_InformaciónTécnica_CalcularRecursivamenteCategoría", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_InformaciónTécnica_CalcularRecursivamenteCategoría", resourceCulture);
             }
         }
         
@@ -138,7 +138,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_InformaciónTécnica_CalcularRecursivamenteDescripción {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_InformaciónTécnica_CalcularRecursivamenteDescripción", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_InformaciónTécnica_CalcularRecursivamenteDescripción", resourceCulture);
             }
         }
         
@@ -147,7 +147,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_InformaciónTécnica_CalcularRecursivamenteTexto {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_InformaciónTécnica_CalcularRecursivamenteTexto", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_InformaciónTécnica_CalcularRecursivamenteTexto", resourceCulture);
             }
         }
         
@@ -156,7 +156,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_InformaciónTécnica_CódigoITCategoría {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_InformaciónTécnica_CódigoITCategoría", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_InformaciónTécnica_CódigoITCategoría", resourceCulture);
             }
         }
         
@@ -165,7 +165,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_InformaciónTécnica_CódigoITDescripción {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_InformaciónTécnica_CódigoITDescripción", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_InformaciónTécnica_CódigoITDescripción", resourceCulture);
             }
         }
         
@@ -174,7 +174,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_InformaciónTécnica_CódigoITTexto {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_InformaciónTécnica_CódigoITTexto", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_InformaciónTécnica_CódigoITTexto", resourceCulture);
             }
         }
         
@@ -183,7 +183,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_InformaciónTécnica_DescripciónCategoría {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_InformaciónTécnica_DescripciónCategoría", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_InformaciónTécnica_DescripciónCategoría", resourceCulture);
             }
         }
         
@@ -192,7 +192,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_InformaciónTécnica_DescripciónDescripción {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_InformaciónTécnica_DescripciónDescripción", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_InformaciónTécnica_DescripciónDescripción", resourceCulture);
             }
         }
         
@@ -201,7 +201,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_InformaciónTécnica_DescripciónTexto {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_InformaciónTécnica_DescripciónTexto", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_InformaciónTécnica_DescripciónTexto", resourceCulture);
             }
         }
         
@@ -210,7 +210,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_InformaciónTécnica_NombreDeClaseTexto {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_InformaciónTécnica_NombreDeClaseTexto", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_InformaciónTécnica_NombreDeClaseTexto", resourceCulture);
             }
         }
         
@@ -219,7 +219,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_InformaciónTécnica_NombreITCategoría {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_InformaciónTécnica_NombreITCategoría", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_InformaciónTécnica_NombreITCategoría", resourceCulture);
             }
         }
         
@@ -228,7 +228,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_InformaciónTécnica_NombreITDescripción {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_InformaciónTécnica_NombreITDescripción", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_InformaciónTécnica_NombreITDescripción", resourceCulture);
             }
         }
         
@@ -237,7 +237,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_InformaciónTécnica_NombreITTexto {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_InformaciónTécnica_NombreITTexto", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_InformaciónTécnica_NombreITTexto", resourceCulture);
             }
         }
         
@@ -246,7 +246,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_InformaciónTécnica_UnidadDeMedidaCategoría {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_InformaciónTécnica_UnidadDeMedidaCategoría", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_InformaciónTécnica_UnidadDeMedidaCategoría", resourceCulture);
             }
         }
         
@@ -255,7 +255,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_InformaciónTécnica_UnidadDeMedidaDescripción {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_InformaciónTécnica_UnidadDeMedidaDescripción", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_InformaciónTécnica_UnidadDeMedidaDescripción", resourceCulture);
             }
         }
         
@@ -264,7 +264,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_InformaciónTécnica_UnidadDeMedidaTexto {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_InformaciónTécnica_UnidadDeMedidaTexto", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_InformaciónTécnica_UnidadDeMedidaTexto", resourceCulture);
             }
         }
         
@@ -273,7 +273,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_LíneaParamétrica_NombreDeClaseTexto {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_LíneaParamétrica_NombreDeClaseTexto", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_LíneaParamétrica_NombreDeClaseTexto", resourceCulture);
             }
         }
         
@@ -282,7 +282,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_Medición_AlturaCategoría {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_Medición_AlturaCategoría", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_Medición_AlturaCategoría", resourceCulture);
             }
         }
         
@@ -291,7 +291,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_Medición_AlturaDescripción {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_Medición_AlturaDescripción", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_Medición_AlturaDescripción", resourceCulture);
             }
         }
         
@@ -300,7 +300,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_Medición_AlturaTexto {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_Medición_AlturaTexto", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_Medición_AlturaTexto", resourceCulture);
             }
         }
         
@@ -309,7 +309,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_Medición_CódigoDeHabitaciónCategoría {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_Medición_CódigoDeHabitaciónCategoría", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_Medición_CódigoDeHabitaciónCategoría", resourceCulture);
             }
         }
         
@@ -318,7 +318,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_Medición_CódigoDeHabitaciónDescripción {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_Medición_CódigoDeHabitaciónDescripción", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_Medición_CódigoDeHabitaciónDescripción", resourceCulture);
             }
         }
         
@@ -327,7 +327,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_Medición_CódigoDeHabitaciónTexto {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_Medición_CódigoDeHabitaciónTexto", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_Medición_CódigoDeHabitaciónTexto", resourceCulture);
             }
         }
         
@@ -336,7 +336,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_Medición_ComentarioDeEjemplarCategoría {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_Medición_ComentarioDeEjemplarCategoría", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_Medición_ComentarioDeEjemplarCategoría", resourceCulture);
             }
         }
         
@@ -345,7 +345,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_Medición_ComentarioDeEjemplarDescripción {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_Medición_ComentarioDeEjemplarDescripción", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_Medición_ComentarioDeEjemplarDescripción", resourceCulture);
             }
         }
         
@@ -354,7 +354,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_Medición_ComentarioDeEjemplarTexto {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_Medición_ComentarioDeEjemplarTexto", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_Medición_ComentarioDeEjemplarTexto", resourceCulture);
             }
         }
         
@@ -363,7 +363,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_Medición_ComentarioDeTipoCategoría {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_Medición_ComentarioDeTipoCategoría", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_Medición_ComentarioDeTipoCategoría", resourceCulture);
             }
         }
         
@@ -372,7 +372,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_Medición_ComentarioDeTipoDescripción {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_Medición_ComentarioDeTipoDescripción", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_Medición_ComentarioDeTipoDescripción", resourceCulture);
             }
         }
         
@@ -381,7 +381,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_Medición_ComentarioDeTipoTexto {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_Medición_ComentarioDeTipoTexto", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_Medición_ComentarioDeTipoTexto", resourceCulture);
             }
         }
         
@@ -390,7 +390,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_Medición_CongeladaCategoría {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_Medición_CongeladaCategoría", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_Medición_CongeladaCategoría", resourceCulture);
             }
         }
         
@@ -399,7 +399,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_Medición_CongeladaDescripción {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_Medición_CongeladaDescripción", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_Medición_CongeladaDescripción", resourceCulture);
             }
         }
         
@@ -408,7 +408,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_Medición_CongeladaTexto {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_Medición_CongeladaTexto", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_Medición_CongeladaTexto", resourceCulture);
             }
         }
         
@@ -417,7 +417,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_Medición_CotaDeNivelCategoría {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_Medición_CotaDeNivelCategoría", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_Medición_CotaDeNivelCategoría", resourceCulture);
             }
         }
         
@@ -426,7 +426,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_Medición_CotaDeNivelDescripción {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_Medición_CotaDeNivelDescripción", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_Medición_CotaDeNivelDescripción", resourceCulture);
             }
         }
         
@@ -435,7 +435,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_Medición_CotaDeNivelTexto {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_Medición_CotaDeNivelTexto", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_Medición_CotaDeNivelTexto", resourceCulture);
             }
         }
         
@@ -444,7 +444,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_Medición_CuantíaCertificadoAOrigenCategoría {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_Medición_CuantíaCertificadoAOrigenCategoría", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_Medición_CuantíaCertificadoAOrigenCategoría", resourceCulture);
             }
         }
         
@@ -453,7 +453,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_Medición_CuantíaCertificadoAOrigenDescripción {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_Medición_CuantíaCertificadoAOrigenDescripción", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_Medición_CuantíaCertificadoAOrigenDescripción", resourceCulture);
             }
         }
         
@@ -462,7 +462,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_Medición_CuantíaCertificadoAOrigenTexto {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_Medición_CuantíaCertificadoAOrigenTexto", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_Medición_CuantíaCertificadoAOrigenTexto", resourceCulture);
             }
         }
         
@@ -471,7 +471,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_Medición_CuantíaCertificadoParcialCategoría {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_Medición_CuantíaCertificadoParcialCategoría", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_Medición_CuantíaCertificadoParcialCategoría", resourceCulture);
             }
         }
         
@@ -480,7 +480,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_Medición_CuantíaCertificadoParcialDescripción {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_Medición_CuantíaCertificadoParcialDescripción", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_Medición_CuantíaCertificadoParcialDescripción", resourceCulture);
             }
         }
         
@@ -489,7 +489,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_Medición_CuantíaCertificadoParcialTexto {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_Medición_CuantíaCertificadoParcialTexto", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_Medición_CuantíaCertificadoParcialTexto", resourceCulture);
             }
         }
         
@@ -498,7 +498,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_Medición_DesbloqueadoCategoría {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_Medición_DesbloqueadoCategoría", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_Medición_DesbloqueadoCategoría", resourceCulture);
             }
         }
         
@@ -507,7 +507,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_Medición_DesbloqueadoDescripción {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_Medición_DesbloqueadoDescripción", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_Medición_DesbloqueadoDescripción", resourceCulture);
             }
         }
         
@@ -516,7 +516,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_Medición_DesbloqueadoTexto {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_Medición_DesbloqueadoTexto", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_Medición_DesbloqueadoTexto", resourceCulture);
             }
         }
         
@@ -525,7 +525,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_Medición_DescomposiciónAsociadaTexto {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_Medición_DescomposiciónAsociadaTexto", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_Medición_DescomposiciónAsociadaTexto", resourceCulture);
             }
         }
         
@@ -534,7 +534,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_Medición_ExpresiónCategoría {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_Medición_ExpresiónCategoría", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_Medición_ExpresiónCategoría", resourceCulture);
             }
         }
         
@@ -543,7 +543,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_Medición_ExpresiónDescripción {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_Medición_ExpresiónDescripción", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_Medición_ExpresiónDescripción", resourceCulture);
             }
         }
         
@@ -552,7 +552,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_Medición_ExpresiónTexto {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_Medición_ExpresiónTexto", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_Medición_ExpresiónTexto", resourceCulture);
             }
         }
         
@@ -561,7 +561,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_Medición_FaseCategoría {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_Medición_FaseCategoría", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_Medición_FaseCategoría", resourceCulture);
             }
         }
         
@@ -570,7 +570,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_Medición_FaseDescripción {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_Medición_FaseDescripción", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_Medición_FaseDescripción", resourceCulture);
             }
         }
         
@@ -579,7 +579,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_Medición_FaseTexto {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_Medición_FaseTexto", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_Medición_FaseTexto", resourceCulture);
             }
         }
         
@@ -588,7 +588,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_Medición_LatitudCategoría {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_Medición_LatitudCategoría", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_Medición_LatitudCategoría", resourceCulture);
             }
         }
         
@@ -597,7 +597,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_Medición_LatitudDescripción {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_Medición_LatitudDescripción", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_Medición_LatitudDescripción", resourceCulture);
             }
         }
         
@@ -606,7 +606,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_Medición_LatitudTexto {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_Medición_LatitudTexto", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_Medición_LatitudTexto", resourceCulture);
             }
         }
         
@@ -615,7 +615,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_Medición_LongitudCategoría {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_Medición_LongitudCategoría", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_Medición_LongitudCategoría", resourceCulture);
             }
         }
         
@@ -624,7 +624,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_Medición_LongitudDescripción {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_Medición_LongitudDescripción", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_Medición_LongitudDescripción", resourceCulture);
             }
         }
         
@@ -633,7 +633,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_Medición_LongitudTexto {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_Medición_LongitudTexto", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_Medición_LongitudTexto", resourceCulture);
             }
         }
         
@@ -642,7 +642,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_Medición_MediciónParcialCategoría {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_Medición_MediciónParcialCategoría", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_Medición_MediciónParcialCategoría", resourceCulture);
             }
         }
         
@@ -651,7 +651,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_Medición_MediciónParcialDescripción {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_Medición_MediciónParcialDescripción", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_Medición_MediciónParcialDescripción", resourceCulture);
             }
         }
         
@@ -660,7 +660,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_Medición_MediciónParcialTexto {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_Medición_MediciónParcialTexto", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_Medición_MediciónParcialTexto", resourceCulture);
             }
         }
         
@@ -669,7 +669,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_Medición_ModeloBimCategoría {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_Medición_ModeloBimCategoría", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_Medición_ModeloBimCategoría", resourceCulture);
             }
         }
         
@@ -678,7 +678,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_Medición_ModeloBimDescripción {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_Medición_ModeloBimDescripción", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_Medición_ModeloBimDescripción", resourceCulture);
             }
         }
         
@@ -687,7 +687,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_Medición_ModeloBimTexto {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_Medición_ModeloBimTexto", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_Medición_ModeloBimTexto", resourceCulture);
             }
         }
         
@@ -696,7 +696,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_Medición_MultiplicadorCategoría {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_Medición_MultiplicadorCategoría", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_Medición_MultiplicadorCategoría", resourceCulture);
             }
         }
         
@@ -705,7 +705,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_Medición_MultiplicadorDescripción {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_Medición_MultiplicadorDescripción", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_Medición_MultiplicadorDescripción", resourceCulture);
             }
         }
         
@@ -714,7 +714,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_Medición_MultiplicadorTexto {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_Medición_MultiplicadorTexto", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_Medición_MultiplicadorTexto", resourceCulture);
             }
         }
         
@@ -723,7 +723,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_Medición_NivelCategoría {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_Medición_NivelCategoría", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_Medición_NivelCategoría", resourceCulture);
             }
         }
         
@@ -732,7 +732,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_Medición_NivelDescripción {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_Medición_NivelDescripción", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_Medición_NivelDescripción", resourceCulture);
             }
         }
         
@@ -741,7 +741,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_Medición_NivelTexto {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_Medición_NivelTexto", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_Medición_NivelTexto", resourceCulture);
             }
         }
         
@@ -750,7 +750,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_Medición_NombreDeClaseTexto {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_Medición_NombreDeClaseTexto", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_Medición_NombreDeClaseTexto", resourceCulture);
             }
         }
         
@@ -759,7 +759,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_Medición_NotasCategoría {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_Medición_NotasCategoría", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_Medición_NotasCategoría", resourceCulture);
             }
         }
         
@@ -768,7 +768,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_Medición_NotasDescripción {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_Medición_NotasDescripción", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_Medición_NotasDescripción", resourceCulture);
             }
         }
         
@@ -777,7 +777,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_Medición_NotasTexto {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_Medición_NotasTexto", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_Medición_NotasTexto", resourceCulture);
             }
         }
         
@@ -786,7 +786,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_Medición_OpciónDeDiseñoCategoría {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_Medición_OpciónDeDiseñoCategoría", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_Medición_OpciónDeDiseñoCategoría", resourceCulture);
             }
         }
         
@@ -795,7 +795,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_Medición_OpciónDeDiseñoDescripción {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_Medición_OpciónDeDiseñoDescripción", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_Medición_OpciónDeDiseñoDescripción", resourceCulture);
             }
         }
         
@@ -804,7 +804,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_Medición_OpciónDeDiseñoTexto {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_Medición_OpciónDeDiseñoTexto", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_Medición_OpciónDeDiseñoTexto", resourceCulture);
             }
         }
         
@@ -813,7 +813,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_Medición_PorcentajeCertificadoAOrigenCategoría {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_Medición_PorcentajeCertificadoAOrigenCategoría", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_Medición_PorcentajeCertificadoAOrigenCategoría", resourceCulture);
             }
         }
         
@@ -822,7 +822,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_Medición_PorcentajeCertificadoAOrigenDescripción {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_Medición_PorcentajeCertificadoAOrigenDescripción", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_Medición_PorcentajeCertificadoAOrigenDescripción", resourceCulture);
             }
         }
         
@@ -831,7 +831,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_Medición_PorcentajeCertificadoAOrigenTexto {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_Medición_PorcentajeCertificadoAOrigenTexto", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_Medición_PorcentajeCertificadoAOrigenTexto", resourceCulture);
             }
         }
         
@@ -840,7 +840,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_Medición_PorcentajeCertificadoParcialCategoría {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_Medición_PorcentajeCertificadoParcialCategoría", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_Medición_PorcentajeCertificadoParcialCategoría", resourceCulture);
             }
         }
         
@@ -849,7 +849,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_Medición_PorcentajeCertificadoParcialDescripción {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_Medición_PorcentajeCertificadoParcialDescripción", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_Medición_PorcentajeCertificadoParcialDescripción", resourceCulture);
             }
         }
         
@@ -858,7 +858,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_Medición_PorcentajeCertificadoParcialTexto {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_Medición_PorcentajeCertificadoParcialTexto", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_Medición_PorcentajeCertificadoParcialTexto", resourceCulture);
             }
         }
         
@@ -867,7 +867,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_Medición_ProcedenciaCategoría {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_Medición_ProcedenciaCategoría", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_Medición_ProcedenciaCategoría", resourceCulture);
             }
         }
         
@@ -876,7 +876,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_Medición_ProcedenciaDescripción {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_Medición_ProcedenciaDescripción", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_Medición_ProcedenciaDescripción", resourceCulture);
             }
         }
     }

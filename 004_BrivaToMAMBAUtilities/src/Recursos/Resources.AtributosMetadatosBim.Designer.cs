@@ -9,7 +9,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_Medición_ProcedenciaTexto {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_Medición_ProcedenciaTexto", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_Medición_ProcedenciaTexto", resourceCulture);
             }
         }
         
@@ -18,7 +18,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_Medición_TipoDelElementoBimCategoría {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_Medición_TipoDelElementoBimCategoría", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_Medición_TipoDelElementoBimCategoría", resourceCulture);
             }
         }
         
@@ -27,7 +27,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_Medición_TipoDelElementoBimDescripción {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_Medición_TipoDelElementoBimDescripción", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_Medición_TipoDelElementoBimDescripción", resourceCulture);
             }
         }
         
@@ -36,7 +36,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_Medición_TipoDelElementoBimTexto {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_Medición_TipoDelElementoBimTexto", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_Medición_TipoDelElementoBimTexto", resourceCulture);
             }
         }
         
@@ -45,7 +45,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_Medición_TipoDeMediciónCategoría {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_Medición_TipoDeMediciónCategoría", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_Medición_TipoDeMediciónCategoría", resourceCulture);
             }
         }
         
@@ -54,7 +54,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_Medición_TipoDeMediciónDescripción {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_Medición_TipoDeMediciónDescripción", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_Medición_TipoDeMediciónDescripción", resourceCulture);
             }
         }
         
@@ -63,7 +63,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_Medición_TipoDeMediciónTexto {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_Medición_TipoDeMediciónTexto", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_Medición_TipoDeMediciónTexto", resourceCulture);
             }
         }
         
@@ -72,7 +72,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_Medición_UnidadesCategoría {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_Medición_UnidadesCategoría", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_Medición_UnidadesCategoría", resourceCulture);
             }
         }
         
@@ -81,7 +81,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_Medición_UnidadesDescripción {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_Medición_UnidadesDescripción", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_Medición_UnidadesDescripción", resourceCulture);
             }
         }
         
@@ -90,7 +90,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_Medición_UnidadesTexto {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_Medición_UnidadesTexto", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_Medición_UnidadesTexto", resourceCulture);
             }
         }
         
@@ -99,7 +99,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_Medición_UnidadRegistralCategoría {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_Medición_UnidadRegistralCategoría", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_Medición_UnidadRegistralCategoría", resourceCulture);
             }
         }
         
@@ -108,7 +108,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_Medición_UnidadRegistralDescripción {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_Medición_UnidadRegistralDescripción", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_Medición_UnidadRegistralDescripción", resourceCulture);
             }
         }
         
@@ -117,7 +117,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_Medición_UnidadRegistralTexto {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_Medición_UnidadRegistralTexto", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_Medición_UnidadRegistralTexto", resourceCulture);
             }
         }
         
@@ -126,7 +126,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_Medición_ValoresCertificadosCategoría {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_Medición_ValoresCertificadosCategoría", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_Medición_ValoresCertificadosCategoría", resourceCulture);
             }
         }
         
@@ -135,7 +135,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_Medición_ValoresCertificadosDescripción {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_Medición_ValoresCertificadosDescripción", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_Medición_ValoresCertificadosDescripción", resourceCulture);
             }
         }
         
@@ -144,7 +144,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_Medición_ValoresCertificadosTexto {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_Medición_ValoresCertificadosTexto", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_Medición_ValoresCertificadosTexto", resourceCulture);
             }
         }
         
@@ -153,7 +153,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_MediciónDeCategoríaIfc_NombreDeClaseTexto {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_MediciónDeCategoríaIfc_NombreDeClaseTexto", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_MediciónDeCategoríaIfc_NombreDeClaseTexto", resourceCulture);
             }
         }
         
@@ -162,7 +162,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_MetadatosDeModeloBim_CargarComoReferenciaCategoría {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_MetadatosDeModeloBim_CargarComoReferenciaCategoría", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_MetadatosDeModeloBim_CargarComoReferenciaCategoría", resourceCulture);
             }
         }
         
@@ -171,7 +171,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_MetadatosDeModeloBim_CargarComoReferenciaDescripción {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_MetadatosDeModeloBim_CargarComoReferenciaDescripción", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_MetadatosDeModeloBim_CargarComoReferenciaDescripción", resourceCulture);
             }
         }
         
@@ -180,7 +180,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_MetadatosDeModeloBim_CargarComoReferenciaTexto {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_MetadatosDeModeloBim_CargarComoReferenciaTexto", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_MetadatosDeModeloBim_CargarComoReferenciaTexto", resourceCulture);
             }
         }
         
@@ -189,7 +189,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_MetadatosDeModeloBim_CentroXDescripción {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_MetadatosDeModeloBim_CentroXDescripción", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_MetadatosDeModeloBim_CentroXDescripción", resourceCulture);
             }
         }
         
@@ -198,7 +198,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_MetadatosDeModeloBim_CentroXTexto {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_MetadatosDeModeloBim_CentroXTexto", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_MetadatosDeModeloBim_CentroXTexto", resourceCulture);
             }
         }
         
@@ -207,7 +207,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_MetadatosDeModeloBim_CentroYDescripción {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_MetadatosDeModeloBim_CentroYDescripción", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_MetadatosDeModeloBim_CentroYDescripción", resourceCulture);
             }
         }
         
@@ -216,7 +216,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_MetadatosDeModeloBim_CentroYTexto {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_MetadatosDeModeloBim_CentroYTexto", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_MetadatosDeModeloBim_CentroYTexto", resourceCulture);
             }
         }
         
@@ -225,7 +225,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_MetadatosDeModeloBim_CentroZDescripción {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_MetadatosDeModeloBim_CentroZDescripción", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_MetadatosDeModeloBim_CentroZDescripción", resourceCulture);
             }
         }
         
@@ -234,7 +234,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_MetadatosDeModeloBim_CentroZTexto {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_MetadatosDeModeloBim_CentroZTexto", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_MetadatosDeModeloBim_CentroZTexto", resourceCulture);
             }
         }
         
@@ -243,7 +243,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_MetadatosDeModeloBim_ComentarioDeEjemplarCategoría {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_MetadatosDeModeloBim_ComentarioDeEjemplarCategoría", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_MetadatosDeModeloBim_ComentarioDeEjemplarCategoría", resourceCulture);
             }
         }
         
@@ -252,7 +252,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_MetadatosDeModeloBim_ComentarioDeEjemplarDescripción {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_MetadatosDeModeloBim_ComentarioDeEjemplarDescripción", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_MetadatosDeModeloBim_ComentarioDeEjemplarDescripción", resourceCulture);
             }
         }
         
@@ -261,7 +261,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_MetadatosDeModeloBim_ComentarioDeEjemplarTexto {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_MetadatosDeModeloBim_ComentarioDeEjemplarTexto", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_MetadatosDeModeloBim_ComentarioDeEjemplarTexto", resourceCulture);
             }
         }
         
@@ -270,7 +270,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_MetadatosDeModeloBim_ComentarioDeTipoCategoría {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_MetadatosDeModeloBim_ComentarioDeTipoCategoría", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_MetadatosDeModeloBim_ComentarioDeTipoCategoría", resourceCulture);
             }
         }
         
@@ -279,7 +279,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_MetadatosDeModeloBim_ComentarioDeTipoDescripción {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_MetadatosDeModeloBim_ComentarioDeTipoDescripción", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_MetadatosDeModeloBim_ComentarioDeTipoDescripción", resourceCulture);
             }
         }
         
@@ -288,7 +288,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_MetadatosDeModeloBim_ComentarioDeTipoTexto {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_MetadatosDeModeloBim_ComentarioDeTipoTexto", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_MetadatosDeModeloBim_ComentarioDeTipoTexto", resourceCulture);
             }
         }
         
@@ -297,7 +297,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_MetadatosDeModeloBim_EstáAisladoCategoría {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_MetadatosDeModeloBim_EstáAisladoCategoría", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_MetadatosDeModeloBim_EstáAisladoCategoría", resourceCulture);
             }
         }
         
@@ -306,7 +306,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_MetadatosDeModeloBim_EstáAisladoDescripción {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_MetadatosDeModeloBim_EstáAisladoDescripción", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_MetadatosDeModeloBim_EstáAisladoDescripción", resourceCulture);
             }
         }
         
@@ -315,7 +315,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_MetadatosDeModeloBim_EstáAisladoTexto {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_MetadatosDeModeloBim_EstáAisladoTexto", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_MetadatosDeModeloBim_EstáAisladoTexto", resourceCulture);
             }
         }
         
@@ -324,7 +324,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_MetadatosDeModeloBim_EstáBloqueadoCategoría {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_MetadatosDeModeloBim_EstáBloqueadoCategoría", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_MetadatosDeModeloBim_EstáBloqueadoCategoría", resourceCulture);
             }
         }
         
@@ -333,7 +333,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_MetadatosDeModeloBim_EstáBloqueadoDescripción {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_MetadatosDeModeloBim_EstáBloqueadoDescripción", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_MetadatosDeModeloBim_EstáBloqueadoDescripción", resourceCulture);
             }
         }
         
@@ -342,7 +342,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_MetadatosDeModeloBim_EstáBloqueadoTexto {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_MetadatosDeModeloBim_EstáBloqueadoTexto", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_MetadatosDeModeloBim_EstáBloqueadoTexto", resourceCulture);
             }
         }
         
@@ -351,7 +351,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_MetadatosDeModeloBim_EstáCongeladoCategoría {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_MetadatosDeModeloBim_EstáCongeladoCategoría", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_MetadatosDeModeloBim_EstáCongeladoCategoría", resourceCulture);
             }
         }
         
@@ -360,7 +360,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_MetadatosDeModeloBim_EstáCongeladoDescripción {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_MetadatosDeModeloBim_EstáCongeladoDescripción", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_MetadatosDeModeloBim_EstáCongeladoDescripción", resourceCulture);
             }
         }
         
@@ -369,7 +369,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_MetadatosDeModeloBim_EstáCongeladoTexto {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_MetadatosDeModeloBim_EstáCongeladoTexto", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_MetadatosDeModeloBim_EstáCongeladoTexto", resourceCulture);
             }
         }
         
@@ -378,7 +378,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_MetadatosDeModeloBim_EstáDisponibleCategoría {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_MetadatosDeModeloBim_EstáDisponibleCategoría", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_MetadatosDeModeloBim_EstáDisponibleCategoría", resourceCulture);
             }
         }
         
@@ -387,7 +387,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_MetadatosDeModeloBim_EstáDisponibleDescripción {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_MetadatosDeModeloBim_EstáDisponibleDescripción", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_MetadatosDeModeloBim_EstáDisponibleDescripción", resourceCulture);
             }
         }
         
@@ -396,7 +396,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_MetadatosDeModeloBim_EstáDisponibleTexto {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_MetadatosDeModeloBim_EstáDisponibleTexto", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_MetadatosDeModeloBim_EstáDisponibleTexto", resourceCulture);
             }
         }
         
@@ -405,7 +405,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_MetadatosDeModeloBim_EstáOcultoCategoría {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_MetadatosDeModeloBim_EstáOcultoCategoría", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_MetadatosDeModeloBim_EstáOcultoCategoría", resourceCulture);
             }
         }
         
@@ -414,7 +414,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_MetadatosDeModeloBim_EstáOcultoDescripción {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_MetadatosDeModeloBim_EstáOcultoDescripción", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_MetadatosDeModeloBim_EstáOcultoDescripción", resourceCulture);
             }
         }
         
@@ -423,7 +423,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_MetadatosDeModeloBim_EstáOcultoTexto {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_MetadatosDeModeloBim_EstáOcultoTexto", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_MetadatosDeModeloBim_EstáOcultoTexto", resourceCulture);
             }
         }
         
@@ -432,7 +432,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_MetadatosDeModeloBim_FaseCategoría {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_MetadatosDeModeloBim_FaseCategoría", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_MetadatosDeModeloBim_FaseCategoría", resourceCulture);
             }
         }
         
@@ -441,7 +441,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_MetadatosDeModeloBim_FaseDescripción {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_MetadatosDeModeloBim_FaseDescripción", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_MetadatosDeModeloBim_FaseDescripción", resourceCulture);
             }
         }
         
@@ -450,7 +450,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_MetadatosDeModeloBim_FaseTexto {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_MetadatosDeModeloBim_FaseTexto", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_MetadatosDeModeloBim_FaseTexto", resourceCulture);
             }
         }
         
@@ -459,7 +459,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_MetadatosDeModeloBim_GeorreferenciaciónCategoría {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_MetadatosDeModeloBim_GeorreferenciaciónCategoría", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_MetadatosDeModeloBim_GeorreferenciaciónCategoría", resourceCulture);
             }
         }
         
@@ -468,7 +468,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_MetadatosDeModeloBim_InvertirAnchuraYAlturaEnHuecosCategoría {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_MetadatosDeModeloBim_InvertirAnchuraYAlturaEnHuecosCategoría", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_MetadatosDeModeloBim_InvertirAnchuraYAlturaEnHuecosCategoría", resourceCulture);
             }
         }
         
@@ -477,7 +477,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_MetadatosDeModeloBim_InvertirAnchuraYAlturaEnHuecosDescripción {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_MetadatosDeModeloBim_InvertirAnchuraYAlturaEnHuecosDescripción", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_MetadatosDeModeloBim_InvertirAnchuraYAlturaEnHuecosDescripción", resourceCulture);
             }
         }
         
@@ -486,7 +486,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_MetadatosDeModeloBim_InvertirAnchuraYAlturaEnHuecosTexto {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_MetadatosDeModeloBim_InvertirAnchuraYAlturaEnHuecosTexto", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_MetadatosDeModeloBim_InvertirAnchuraYAlturaEnHuecosTexto", resourceCulture);
             }
         }
         
@@ -495,7 +495,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_MetadatosDeModeloBim_MultiplicadorCategoría {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_MetadatosDeModeloBim_MultiplicadorCategoría", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_MetadatosDeModeloBim_MultiplicadorCategoría", resourceCulture);
             }
         }
         
@@ -504,7 +504,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_MetadatosDeModeloBim_MultiplicadorDescripción {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_MetadatosDeModeloBim_MultiplicadorDescripción", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_MetadatosDeModeloBim_MultiplicadorDescripción", resourceCulture);
             }
         }
         
@@ -513,7 +513,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_MetadatosDeModeloBim_MultiplicadorTexto {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_MetadatosDeModeloBim_MultiplicadorTexto", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_MetadatosDeModeloBim_MultiplicadorTexto", resourceCulture);
             }
         }
         
@@ -522,7 +522,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_MetadatosDeModeloBim_NombreDeArchivoCategoría {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_MetadatosDeModeloBim_NombreDeArchivoCategoría", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_MetadatosDeModeloBim_NombreDeArchivoCategoría", resourceCulture);
             }
         }
         
@@ -531,7 +531,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_MetadatosDeModeloBim_NombreDeArchivoDescripción {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_MetadatosDeModeloBim_NombreDeArchivoDescripción", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_MetadatosDeModeloBim_NombreDeArchivoDescripción", resourceCulture);
             }
         }
         
@@ -540,7 +540,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_MetadatosDeModeloBim_NombreDeArchivoTexto {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_MetadatosDeModeloBim_NombreDeArchivoTexto", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_MetadatosDeModeloBim_NombreDeArchivoTexto", resourceCulture);
             }
         }
         
@@ -549,7 +549,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_MetadatosDeModeloBim_NombreDeClaseTexto {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_MetadatosDeModeloBim_NombreDeClaseTexto", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_MetadatosDeModeloBim_NombreDeClaseTexto", resourceCulture);
             }
         }
         
@@ -558,7 +558,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_MetadatosDeModeloBim_OcultoTexto {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_MetadatosDeModeloBim_OcultoTexto", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_MetadatosDeModeloBim_OcultoTexto", resourceCulture);
             }
         }
         
@@ -567,7 +567,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_MetadatosDeModeloBim_OpciónDeDiseñoCategoría {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_MetadatosDeModeloBim_OpciónDeDiseñoCategoría", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_MetadatosDeModeloBim_OpciónDeDiseñoCategoría", resourceCulture);
             }
         }
         
@@ -576,7 +576,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_MetadatosDeModeloBim_OpciónDeDiseñoDescripción {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_MetadatosDeModeloBim_OpciónDeDiseñoDescripción", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_MetadatosDeModeloBim_OpciónDeDiseñoDescripción", resourceCulture);
             }
         }
         
@@ -585,7 +585,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_MetadatosDeModeloBim_OpciónDeDiseñoTexto {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_MetadatosDeModeloBim_OpciónDeDiseñoTexto", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_MetadatosDeModeloBim_OpciónDeDiseñoTexto", resourceCulture);
             }
         }
         
@@ -594,7 +594,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_MetadatosDeModeloBim_RotaciónDescripción {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_MetadatosDeModeloBim_RotaciónDescripción", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_MetadatosDeModeloBim_RotaciónDescripción", resourceCulture);
             }
         }
         
@@ -603,7 +603,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_MetadatosDeModeloBim_RotaciónTexto {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_MetadatosDeModeloBim_RotaciónTexto", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_MetadatosDeModeloBim_RotaciónTexto", resourceCulture);
             }
         }
         
@@ -612,7 +612,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_MetadatosDeModeloBim_RutaBancoDePreciosCategoría {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_MetadatosDeModeloBim_RutaBancoDePreciosCategoría", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_MetadatosDeModeloBim_RutaBancoDePreciosCategoría", resourceCulture);
             }
         }
         
@@ -621,7 +621,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_MetadatosDeModeloBim_RutaBancoDePreciosDescripción {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_MetadatosDeModeloBim_RutaBancoDePreciosDescripción", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_MetadatosDeModeloBim_RutaBancoDePreciosDescripción", resourceCulture);
             }
         }
         
@@ -630,7 +630,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_MetadatosDeModeloBim_RutaBancoDePreciosTexto {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_MetadatosDeModeloBim_RutaBancoDePreciosTexto", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_MetadatosDeModeloBim_RutaBancoDePreciosTexto", resourceCulture);
             }
         }
         
@@ -639,7 +639,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_MetadatosDeModeloBim_RutaDeArchivoCategoría {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_MetadatosDeModeloBim_RutaDeArchivoCategoría", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_MetadatosDeModeloBim_RutaDeArchivoCategoría", resourceCulture);
             }
         }
         
@@ -648,7 +648,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_MetadatosDeModeloBim_RutaDeArchivoDescripción {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_MetadatosDeModeloBim_RutaDeArchivoDescripción", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_MetadatosDeModeloBim_RutaDeArchivoDescripción", resourceCulture);
             }
         }
         
@@ -657,7 +657,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_MetadatosDeModeloBim_RutaDeArchivoTexto {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_MetadatosDeModeloBim_RutaDeArchivoTexto", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_MetadatosDeModeloBim_RutaDeArchivoTexto", resourceCulture);
             }
         }
         
@@ -666,7 +666,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_MetadatosDeModeloBim_SobreescribirMedicionesCongeladasCategoría {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_MetadatosDeModeloBim_SobreescribirMedicionesCongeladasCategoría", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_MetadatosDeModeloBim_SobreescribirMedicionesCongeladasCategoría", resourceCulture);
             }
         }
         
@@ -675,7 +675,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_MetadatosDeModeloBim_SobreescribirMedicionesCongeladasDescripción {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_MetadatosDeModeloBim_SobreescribirMedicionesCongeladasDescripción", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_MetadatosDeModeloBim_SobreescribirMedicionesCongeladasDescripción", resourceCulture);
             }
         }
         
@@ -684,7 +684,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_MetadatosDeModeloBim_SobreescribirMedicionesCongeladasTexto {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_MetadatosDeModeloBim_SobreescribirMedicionesCongeladasTexto", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_MetadatosDeModeloBim_SobreescribirMedicionesCongeladasTexto", resourceCulture);
             }
         }
         
@@ -693,7 +693,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_MetadatosDeModeloBim_TipoDeArchivoCategoría {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_MetadatosDeModeloBim_TipoDeArchivoCategoría", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_MetadatosDeModeloBim_TipoDeArchivoCategoría", resourceCulture);
             }
         }
         
@@ -702,7 +702,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_MetadatosDeModeloBim_TipoDeArchivoDescripción {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_MetadatosDeModeloBim_TipoDeArchivoDescripción", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_MetadatosDeModeloBim_TipoDeArchivoDescripción", resourceCulture);
             }
         }
         
@@ -711,7 +711,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_MetadatosDeModeloBim_TipoDeArchivoTexto {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_MetadatosDeModeloBim_TipoDeArchivoTexto", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_MetadatosDeModeloBim_TipoDeArchivoTexto", resourceCulture);
             }
         }
         
@@ -720,7 +720,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_MetadatosDeModeloBim_TraslaciónXDescripción {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_MetadatosDeModeloBim_TraslaciónXDescripción", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_MetadatosDeModeloBim_TraslaciónXDescripción", resourceCulture);
             }
         }
         
@@ -729,7 +729,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_MetadatosDeModeloBim_TraslaciónXTexto {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_MetadatosDeModeloBim_TraslaciónXTexto", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_MetadatosDeModeloBim_TraslaciónXTexto", resourceCulture);
             }
         }
         
@@ -738,7 +738,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_MetadatosDeModeloBim_TraslaciónYDescripción {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_MetadatosDeModeloBim_TraslaciónYDescripción", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_MetadatosDeModeloBim_TraslaciónYDescripción", resourceCulture);
             }
         }
         
@@ -747,7 +747,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_MetadatosDeModeloBim_TraslaciónYTexto {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_MetadatosDeModeloBim_TraslaciónYTexto", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_MetadatosDeModeloBim_TraslaciónYTexto", resourceCulture);
             }
         }
         
@@ -756,7 +756,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_MetadatosDeModeloBim_TraslaciónZDescripción {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_MetadatosDeModeloBim_TraslaciónZDescripción", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_MetadatosDeModeloBim_TraslaciónZDescripción", resourceCulture);
             }
         }
         
@@ -765,7 +765,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_MetadatosDeModeloBim_TraslaciónZTexto {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_MetadatosDeModeloBim_TraslaciónZTexto", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_MetadatosDeModeloBim_TraslaciónZTexto", resourceCulture);
             }
         }
         
@@ -774,7 +774,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_MetadatosDeModeloBim_UnidadRegistralCategoría {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_MetadatosDeModeloBim_UnidadRegistralCategoría", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_MetadatosDeModeloBim_UnidadRegistralCategoría", resourceCulture);
             }
         }
         
@@ -783,7 +783,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_MetadatosDeModeloBim_UnidadRegistralDescripción {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_MetadatosDeModeloBim_UnidadRegistralDescripción", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_MetadatosDeModeloBim_UnidadRegistralDescripción", resourceCulture);
             }
         }
         
@@ -792,7 +792,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_MetadatosDeModeloBim_UnidadRegistralTexto {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_MetadatosDeModeloBim_UnidadRegistralTexto", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_MetadatosDeModeloBim_UnidadRegistralTexto", resourceCulture);
             }
         }
         
@@ -801,7 +801,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_MetadatosDeModeloBim_VisibleTexto {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_MetadatosDeModeloBim_VisibleTexto", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_MetadatosDeModeloBim_VisibleTexto", resourceCulture);
             }
         }
         
@@ -810,7 +810,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_NivelBim_CongeladoCategoría {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_NivelBim_CongeladoCategoría", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_NivelBim_CongeladoCategoría", resourceCulture);
             }
         }
         
@@ -819,7 +819,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_NivelBim_CongeladoDescripción {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_NivelBim_CongeladoDescripción", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_NivelBim_CongeladoDescripción", resourceCulture);
             }
         }
         
@@ -828,7 +828,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_NivelBim_CongeladoTexto {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_NivelBim_CongeladoTexto", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_NivelBim_CongeladoTexto", resourceCulture);
             }
         }
         
@@ -837,7 +837,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_NivelBim_NombreDeClaseTexto {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_NivelBim_NombreDeClaseTexto", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_NivelBim_NombreDeClaseTexto", resourceCulture);
             }
         }
     }

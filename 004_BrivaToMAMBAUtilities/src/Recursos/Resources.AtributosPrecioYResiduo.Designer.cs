@@ -14,7 +14,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_ParDeInformaciónTécnica_NombreDeClaseTexto {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_ParDeInformaciónTécnica_NombreDeClaseTexto", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_ParDeInformaciónTécnica_NombreDeClaseTexto", resourceCulture);
             }
         }
         
@@ -23,7 +23,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_ParDeInformaciónTécnica_ValorCategoría {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_ParDeInformaciónTécnica_ValorCategoría", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_ParDeInformaciónTécnica_ValorCategoría", resourceCulture);
             }
         }
         
@@ -32,7 +32,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_ParDeInformaciónTécnica_ValorDescripción {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_ParDeInformaciónTécnica_ValorDescripción", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_ParDeInformaciónTécnica_ValorDescripción", resourceCulture);
             }
         }
         
@@ -41,7 +41,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_ParDeInformaciónTécnica_ValorTexto {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_ParDeInformaciónTécnica_ValorTexto", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_ParDeInformaciónTécnica_ValorTexto", resourceCulture);
             }
         }
         
@@ -50,7 +50,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_Persona_NombreDeClaseTexto {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_Persona_NombreDeClaseTexto", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_Persona_NombreDeClaseTexto", resourceCulture);
             }
         }
         
@@ -59,7 +59,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_Persona_NombreYApellidosCategoría {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_Persona_NombreYApellidosCategoría", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_Persona_NombreYApellidosCategoría", resourceCulture);
             }
         }
         
@@ -68,7 +68,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_Persona_NombreYApellidosDescripción {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_Persona_NombreYApellidosDescripción", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_Persona_NombreYApellidosDescripción", resourceCulture);
             }
         }
         
@@ -77,7 +77,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_Persona_NombreYApellidosTexto {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_Persona_NombreYApellidosTexto", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_Persona_NombreYApellidosTexto", resourceCulture);
             }
         }
         
@@ -86,7 +86,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_PlantillaDeInforme_NombreDeClaseTexto {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_PlantillaDeInforme_NombreDeClaseTexto", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_PlantillaDeInforme_NombreDeClaseTexto", resourceCulture);
             }
         }
         
@@ -95,7 +95,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_Precio_FechaCategoría {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_Precio_FechaCategoría", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_Precio_FechaCategoría", resourceCulture);
             }
         }
         
@@ -104,7 +104,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_Precio_FechaDescripción {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_Precio_FechaDescripción", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_Precio_FechaDescripción", resourceCulture);
             }
         }
         
@@ -113,7 +113,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_Precio_FechaTexto {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_Precio_FechaTexto", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_Precio_FechaTexto", resourceCulture);
             }
         }
         
@@ -122,7 +122,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_Precio_NombreDeClaseTexto {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_Precio_NombreDeClaseTexto", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_Precio_NombreDeClaseTexto", resourceCulture);
             }
         }
         
@@ -131,7 +131,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_Precio_RótuloDeIdentificaciónCategoría {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_Precio_RótuloDeIdentificaciónCategoría", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_Precio_RótuloDeIdentificaciónCategoría", resourceCulture);
             }
         }
         
@@ -140,7 +140,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_Precio_RótuloDeIdentificaciónDescripción {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_Precio_RótuloDeIdentificaciónDescripción", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_Precio_RótuloDeIdentificaciónDescripción", resourceCulture);
             }
         }
         
@@ -149,7 +149,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_Precio_RótuloDeIdentificaciónTexto {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_Precio_RótuloDeIdentificaciónTexto", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_Precio_RótuloDeIdentificaciónTexto", resourceCulture);
             }
         }
         
@@ -158,7 +158,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_Precio_ValorDePrecioCategoría {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_Precio_ValorDePrecioCategoría", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_Precio_ValorDePrecioCategoría", resourceCulture);
             }
         }
         
@@ -167,7 +167,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_Precio_ValorDePrecioDescripción {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_Precio_ValorDePrecioDescripción", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_Precio_ValorDePrecioDescripción", resourceCulture);
             }
         }
         
@@ -176,7 +176,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_Precio_ValorDePrecioTexto {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_Precio_ValorDePrecioTexto", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_Precio_ValorDePrecioTexto", resourceCulture);
             }
         }
         
@@ -185,7 +185,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_Precio_VariaciónPorcentualRespectoDeRótuloSeleccionadoCategoría {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_Precio_VariaciónPorcentualRespectoDeRótuloSeleccionadoCategoría", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_Precio_VariaciónPorcentualRespectoDeRótuloSeleccionadoCategoría", resourceCulture);
             }
         }
         
@@ -194,7 +194,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_Precio_VariaciónPorcentualRespectoDeRótuloSeleccionadoDescripción {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_Precio_VariaciónPorcentualRespectoDeRótuloSeleccionadoDescripción", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_Precio_VariaciónPorcentualRespectoDeRótuloSeleccionadoDescripción", resourceCulture);
             }
         }
         
@@ -203,7 +203,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_Precio_VariaciónPorcentualRespectoDeRótuloSeleccionadoTexto {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_Precio_VariaciónPorcentualRespectoDeRótuloSeleccionadoTexto", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_Precio_VariaciónPorcentualRespectoDeRótuloSeleccionadoTexto", resourceCulture);
             }
         }
         
@@ -212,7 +212,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_Precio_VariaciónRespectoDeRótuloSeleccionadoCategoría {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_Precio_VariaciónRespectoDeRótuloSeleccionadoCategoría", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_Precio_VariaciónRespectoDeRótuloSeleccionadoCategoría", resourceCulture);
             }
         }
         
@@ -221,7 +221,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_Precio_VariaciónRespectoDeRótuloSeleccionadoDescripción {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_Precio_VariaciónRespectoDeRótuloSeleccionadoDescripción", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_Precio_VariaciónRespectoDeRótuloSeleccionadoDescripción", resourceCulture);
             }
         }
         
@@ -230,7 +230,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_Precio_VariaciónRespectoDeRótuloSeleccionadoTexto {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_Precio_VariaciónRespectoDeRótuloSeleccionadoTexto", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_Precio_VariaciónRespectoDeRótuloSeleccionadoTexto", resourceCulture);
             }
         }
         
@@ -239,7 +239,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_ReglaDeMedición_NombreDeClaseTexto {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_ReglaDeMedición_NombreDeClaseTexto", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_ReglaDeMedición_NombreDeClaseTexto", resourceCulture);
             }
         }
         
@@ -248,7 +248,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_ResiduoDeExportación_CódigoLerTexto {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_ResiduoDeExportación_CódigoLerTexto", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_ResiduoDeExportación_CódigoLerTexto", resourceCulture);
             }
         }
         
@@ -257,7 +257,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_ResiduoDeExportación_CódigosDeConceptosTexto {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_ResiduoDeExportación_CódigosDeConceptosTexto", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_ResiduoDeExportación_CódigosDeConceptosTexto", resourceCulture);
             }
         }
         
@@ -266,7 +266,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_ResiduoDeExportación_ConceptosTexto {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_ResiduoDeExportación_ConceptosTexto", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_ResiduoDeExportación_ConceptosTexto", resourceCulture);
             }
         }
         
@@ -275,7 +275,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_ResiduoDeExportación_CuantíaDeFianzaTexto {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_ResiduoDeExportación_CuantíaDeFianzaTexto", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_ResiduoDeExportación_CuantíaDeFianzaTexto", resourceCulture);
             }
         }
         
@@ -285,7 +285,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         public static string MAMBAlibrary_Atributos_ResiduoDeExportación_CuantíaTotalDeResiduosParaCálculoDeFianzaTexto {
             get {
                 return ResourceManager.GetString("MAMBAlibrary_Atributos_ResiduoDeExportación_CuantíaTotalDeResiduosParaCálculoDeFia" +
-                        "nzaTexto", L9kga1EV5);
+                        "nzaTexto", resourceCulture);
             }
         }
         
@@ -294,7 +294,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_ResiduoDeExportación_DescripciónTexto {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_ResiduoDeExportación_DescripciónTexto", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_ResiduoDeExportación_DescripciónTexto", resourceCulture);
             }
         }
         
@@ -303,7 +303,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_ResiduoDeExportación_DestinoTexto {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_ResiduoDeExportación_DestinoTexto", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_ResiduoDeExportación_DestinoTexto", resourceCulture);
             }
         }
         
@@ -312,7 +312,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_ResiduoDeExportación_EsAgrupaciónDeResiduosTexto {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_ResiduoDeExportación_EsAgrupaciónDeResiduosTexto", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_ResiduoDeExportación_EsAgrupaciónDeResiduosTexto", resourceCulture);
             }
         }
         
@@ -321,7 +321,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_ResiduoDeExportación_ImporteDeFianzaTexto {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_ResiduoDeExportación_ImporteDeFianzaTexto", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_ResiduoDeExportación_ImporteDeFianzaTexto", resourceCulture);
             }
         }
         
@@ -330,7 +330,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_ResiduoDeExportación_ImporteMáximoDeFianzaTexto {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_ResiduoDeExportación_ImporteMáximoDeFianzaTexto", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_ResiduoDeExportación_ImporteMáximoDeFianzaTexto", resourceCulture);
             }
         }
         
@@ -339,7 +339,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_ResiduoDeExportación_ImporteMínimoDeFianzaTexto {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_ResiduoDeExportación_ImporteMínimoDeFianzaTexto", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_ResiduoDeExportación_ImporteMínimoDeFianzaTexto", resourceCulture);
             }
         }
         
@@ -348,7 +348,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_ResiduoDeExportación_MasaTotalTexto {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_ResiduoDeExportación_MasaTotalTexto", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_ResiduoDeExportación_MasaTotalTexto", resourceCulture);
             }
         }
         
@@ -357,7 +357,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_ResiduoDeExportación_NivelTexto {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_ResiduoDeExportación_NivelTexto", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_ResiduoDeExportación_NivelTexto", resourceCulture);
             }
         }
         
@@ -366,7 +366,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_ResiduoDeExportación_TipoDeSeparaciónSelectivaTexto {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_ResiduoDeExportación_TipoDeSeparaciónSelectivaTexto", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_ResiduoDeExportación_TipoDeSeparaciónSelectivaTexto", resourceCulture);
             }
         }
         
@@ -375,7 +375,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_ResiduoDeExportación_TratamientoTexto {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_ResiduoDeExportación_TratamientoTexto", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_ResiduoDeExportación_TratamientoTexto", resourceCulture);
             }
         }
         
@@ -384,7 +384,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_ResiduoDeExportación_UmbralParaSeparaciónSelectivaTexto {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_ResiduoDeExportación_UmbralParaSeparaciónSelectivaTexto", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_ResiduoDeExportación_UmbralParaSeparaciónSelectivaTexto", resourceCulture);
             }
         }
         
@@ -394,7 +394,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         public static string MAMBAlibrary_Atributos_ResiduoDeExportación_UnidadDeCuantíaTotalDeResiduosParaCálculoDeFianzaTexto {
             get {
                 return ResourceManager.GetString("MAMBAlibrary_Atributos_ResiduoDeExportación_UnidadDeCuantíaTotalDeResiduosParaCálcul" +
-                        "oDeFianzaTexto", L9kga1EV5);
+                        "oDeFianzaTexto", resourceCulture);
             }
         }
         
@@ -403,7 +403,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_ResiduoDeExportación_VolumenTotalTexto {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_ResiduoDeExportación_VolumenTotalTexto", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_ResiduoDeExportación_VolumenTotalTexto", resourceCulture);
             }
         }
         
@@ -412,7 +412,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_RótuloDeCódigo_NombreDeClaseTexto {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_RótuloDeCódigo_NombreDeClaseTexto", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_RótuloDeCódigo_NombreDeClaseTexto", resourceCulture);
             }
         }
         
@@ -421,7 +421,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_RótuloDeCódigo_ValorCategoría {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_RótuloDeCódigo_ValorCategoría", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_RótuloDeCódigo_ValorCategoría", resourceCulture);
             }
         }
         
@@ -430,7 +430,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_RótuloDeCódigo_ValorDescripción {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_RótuloDeCódigo_ValorDescripción", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_RótuloDeCódigo_ValorDescripción", resourceCulture);
             }
         }
         
@@ -439,7 +439,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_RótuloDeCódigo_ValorTexto {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_RótuloDeCódigo_ValorTexto", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_RótuloDeCódigo_ValorTexto", resourceCulture);
             }
         }
         
@@ -448,7 +448,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_RótuloDeIdentificación_NombreDeClaseTexto {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_RótuloDeIdentificación_NombreDeClaseTexto", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_RótuloDeIdentificación_NombreDeClaseTexto", resourceCulture);
             }
         }
         
@@ -457,7 +457,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_RótuloDeIdentificación_ValorCategoría {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_RótuloDeIdentificación_ValorCategoría", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_RótuloDeIdentificación_ValorCategoría", resourceCulture);
             }
         }
         
@@ -466,7 +466,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_RótuloDeIdentificación_ValorDescripción {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_RótuloDeIdentificación_ValorDescripción", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_RótuloDeIdentificación_ValorDescripción", resourceCulture);
             }
         }
         
@@ -475,7 +475,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_RótuloDeIdentificación_Valortexto {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_RótuloDeIdentificación_Valortexto", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_RótuloDeIdentificación_Valortexto", resourceCulture);
             }
         }
         
@@ -484,7 +484,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_SecciónDeDocumento_NombreDeClaseTexto {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_SecciónDeDocumento_NombreDeClaseTexto", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_SecciónDeDocumento_NombreDeClaseTexto", resourceCulture);
             }
         }
         
@@ -493,7 +493,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_SecciónDePliego_EsHtmlCategoría {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_SecciónDePliego_EsHtmlCategoría", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_SecciónDePliego_EsHtmlCategoría", resourceCulture);
             }
         }
         
@@ -502,7 +502,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_SecciónDePliego_EsHtmlDescripción {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_SecciónDePliego_EsHtmlDescripción", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_SecciónDePliego_EsHtmlDescripción", resourceCulture);
             }
         }
         
@@ -511,7 +511,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_SecciónDePliego_EsHtmlTexto {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_SecciónDePliego_EsHtmlTexto", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_SecciónDePliego_EsHtmlTexto", resourceCulture);
             }
         }
         
@@ -520,7 +520,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_SecciónDePliego_EsRtfCategoría {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_SecciónDePliego_EsRtfCategoría", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_SecciónDePliego_EsRtfCategoría", resourceCulture);
             }
         }
         
@@ -529,7 +529,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_SecciónDePliego_EsRtfDescripción {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_SecciónDePliego_EsRtfDescripción", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_SecciónDePliego_EsRtfDescripción", resourceCulture);
             }
         }
         
@@ -538,7 +538,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_SecciónDePliego_EsRtfTexto {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_SecciónDePliego_EsRtfTexto", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_SecciónDePliego_EsRtfTexto", resourceCulture);
             }
         }
         
@@ -547,7 +547,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_SecciónDePliego_NombreDeArchivoCategoría {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_SecciónDePliego_NombreDeArchivoCategoría", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_SecciónDePliego_NombreDeArchivoCategoría", resourceCulture);
             }
         }
         
@@ -556,7 +556,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_SecciónDePliego_NombreDeArchivoDescripción {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_SecciónDePliego_NombreDeArchivoDescripción", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_SecciónDePliego_NombreDeArchivoDescripción", resourceCulture);
             }
         }
         
@@ -565,7 +565,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_SecciónDePliego_NombreDeArchivoTexto {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_SecciónDePliego_NombreDeArchivoTexto", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_SecciónDePliego_NombreDeArchivoTexto", resourceCulture);
             }
         }
         
@@ -574,7 +574,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_SecciónDePliego_NombreDeClaseTexto {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_SecciónDePliego_NombreDeClaseTexto", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_SecciónDePliego_NombreDeClaseTexto", resourceCulture);
             }
         }
         
@@ -583,7 +583,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_SecciónDePliego_ValorCategoría {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_SecciónDePliego_ValorCategoría", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_SecciónDePliego_ValorCategoría", resourceCulture);
             }
         }
         
@@ -592,7 +592,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_SecciónDePliego_ValorDescripción {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_SecciónDePliego_ValorDescripción", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_SecciónDePliego_ValorDescripción", resourceCulture);
             }
         }
         
@@ -601,7 +601,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_SecciónDePliego_ValorTexto {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_SecciónDePliego_ValorTexto", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_SecciónDePliego_ValorTexto", resourceCulture);
             }
         }
         
@@ -610,7 +610,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_TeléfonoOFax_NombreDeClaseTexto {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_TeléfonoOFax_NombreDeClaseTexto", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_TeléfonoOFax_NombreDeClaseTexto", resourceCulture);
             }
         }
         
@@ -619,7 +619,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_TeléfonoOFax_NúmeroTelefónicoCategoría {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_TeléfonoOFax_NúmeroTelefónicoCategoría", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_TeléfonoOFax_NúmeroTelefónicoCategoría", resourceCulture);
             }
         }
         
@@ -628,7 +628,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_TeléfonoOFax_NúmeroTelefónicoDescripción {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_TeléfonoOFax_NúmeroTelefónicoDescripción", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_TeléfonoOFax_NúmeroTelefónicoDescripción", resourceCulture);
             }
         }
         
@@ -637,7 +637,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_TeléfonoOFax_NúmeroTelefónicoTexto {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_TeléfonoOFax_NúmeroTelefónicoTexto", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_TeléfonoOFax_NúmeroTelefónicoTexto", resourceCulture);
             }
         }
         
@@ -646,7 +646,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_TipoDePliego_CódigoCategoría {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_TipoDePliego_CódigoCategoría", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_TipoDePliego_CódigoCategoría", resourceCulture);
             }
         }
         
@@ -655,7 +655,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_TipoDePliego_CódigoDescripción {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_TipoDePliego_CódigoDescripción", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_TipoDePliego_CódigoDescripción", resourceCulture);
             }
         }
         
@@ -664,7 +664,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_TipoDePliego_CódigoTexto {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_TipoDePliego_CódigoTexto", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_TipoDePliego_CódigoTexto", resourceCulture);
             }
         }
         
@@ -673,7 +673,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_TipoDePliego_ConceptosCategoría {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_TipoDePliego_ConceptosCategoría", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_TipoDePliego_ConceptosCategoría", resourceCulture);
             }
         }
         
@@ -682,7 +682,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_TipoDePliego_ConceptosDescripción {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_TipoDePliego_ConceptosDescripción", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_TipoDePliego_ConceptosDescripción", resourceCulture);
             }
         }
         
@@ -691,7 +691,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_TipoDePliego_ConceptosTexto {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_TipoDePliego_ConceptosTexto", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_TipoDePliego_ConceptosTexto", resourceCulture);
             }
         }
         
@@ -700,7 +700,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_TipoDePliego_DescripciónCategoría {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_TipoDePliego_DescripciónCategoría", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_TipoDePliego_DescripciónCategoría", resourceCulture);
             }
         }
         
@@ -709,7 +709,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_TipoDePliego_DescripciónDescripción {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_TipoDePliego_DescripciónDescripción", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_TipoDePliego_DescripciónDescripción", resourceCulture);
             }
         }
         
@@ -718,7 +718,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_TipoDePliego_DescripciónTexto {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_TipoDePliego_DescripciónTexto", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_TipoDePliego_DescripciónTexto", resourceCulture);
             }
         }
         
@@ -727,7 +727,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_TipoDePliego_NombreDeClaseTexto {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_TipoDePliego_NombreDeClaseTexto", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_TipoDePliego_NombreDeClaseTexto", resourceCulture);
             }
         }
         
@@ -736,7 +736,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_ValorCertificado_AgentesCategoría {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_ValorCertificado_AgentesCategoría", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_ValorCertificado_AgentesCategoría", resourceCulture);
             }
         }
         
@@ -745,7 +745,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_ValorCertificado_AgentesDescripción {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_ValorCertificado_AgentesDescripción", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_ValorCertificado_AgentesDescripción", resourceCulture);
             }
         }
         
@@ -754,7 +754,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_ValorCertificado_AgentesTexto {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_ValorCertificado_AgentesTexto", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_ValorCertificado_AgentesTexto", resourceCulture);
             }
         }
         
@@ -763,7 +763,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_ValorCertificado_AutoresCategoría {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_ValorCertificado_AutoresCategoría", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_ValorCertificado_AutoresCategoría", resourceCulture);
             }
         }
         
@@ -772,7 +772,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_ValorCertificado_AutoresDescripción {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_ValorCertificado_AutoresDescripción", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_ValorCertificado_AutoresDescripción", resourceCulture);
             }
         }
         
@@ -781,7 +781,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_ValorCertificado_AutoresTexto {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_ValorCertificado_AutoresTexto", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_ValorCertificado_AutoresTexto", resourceCulture);
             }
         }
         
@@ -790,7 +790,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_ValorCertificado_CertificaciónCerradaCategoría {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_ValorCertificado_CertificaciónCerradaCategoría", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_ValorCertificado_CertificaciónCerradaCategoría", resourceCulture);
             }
         }
         
@@ -799,7 +799,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_ValorCertificado_CertificaciónCerradaDescripción {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_ValorCertificado_CertificaciónCerradaDescripción", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_ValorCertificado_CertificaciónCerradaDescripción", resourceCulture);
             }
         }
         
@@ -808,7 +808,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_ValorCertificado_CertificaciónCerradaTexto {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_ValorCertificado_CertificaciónCerradaTexto", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_ValorCertificado_CertificaciónCerradaTexto", resourceCulture);
             }
         }
         
@@ -817,7 +817,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_ValorCertificado_CódigoDeCertificaciónCategoría {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_ValorCertificado_CódigoDeCertificaciónCategoría", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_ValorCertificado_CódigoDeCertificaciónCategoría", resourceCulture);
             }
         }
         
@@ -826,7 +826,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_ValorCertificado_CódigoDeCertificaciónDescripción {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_ValorCertificado_CódigoDeCertificaciónDescripción", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_ValorCertificado_CódigoDeCertificaciónDescripción", resourceCulture);
             }
         }
         
@@ -835,7 +835,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_ValorCertificado_CódigoDeCertificaciónTexto {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_ValorCertificado_CódigoDeCertificaciónTexto", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_ValorCertificado_CódigoDeCertificaciónTexto", resourceCulture);
             }
         }
         
@@ -844,7 +844,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_ValorCertificado_ComentarioCategoría {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_ValorCertificado_ComentarioCategoría", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_ValorCertificado_ComentarioCategoría", resourceCulture);
             }
         }
         
@@ -853,7 +853,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_ValorCertificado_ComentarioDescripción {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_ValorCertificado_ComentarioDescripción", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_ValorCertificado_ComentarioDescripción", resourceCulture);
             }
         }
         
@@ -862,7 +862,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Atributos_ValorCertificado_ComentarioTexto {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Atributos_ValorCertificado_ComentarioTexto", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Atributos_ValorCertificado_ComentarioTexto", resourceCulture);
             }
         }
     }

@@ -15,10 +15,10 @@ public partial class Resources
     {
         get
         {
-            // L9kga1EV5 is passed as the culture on every lookup. When it is null, ResourceManager
+            // resourceCulture is passed as the culture on every lookup. When it is null, ResourceManager
             // uses the current UI culture. When the culture has no entry for the key, it falls
             // back through parent cultures to the neutral resources.
-            return Resources.ResourceManager.GetString("MAMBAlibrary_BarraDeEstado_Documento_ErrorPegandoDesdePortapapeles", Resources.L9kga1EV5);
+            return Resources.ResourceManager.GetString("MAMBAlibrary_BarraDeEstado_Documento_ErrorPegandoDesdePortapapeles", Resources.resourceCulture);
         }
     }
 
@@ -30,7 +30,7 @@ public partial class Resources
     {
         get
         {
-            return Resources.ResourceManager.GetString("MAMBAlibrary_BarraDeEstado_Documento_ErrorPegandoDesdePortapapelesSinDestino", Resources.L9kga1EV5);
+            return Resources.ResourceManager.GetString("MAMBAlibrary_BarraDeEstado_Documento_ErrorPegandoDesdePortapapelesSinDestino", Resources.resourceCulture);
         }
     }
 
@@ -38,7 +38,7 @@ public partial class Resources
     {
         get
         {
-            return Resources.ResourceManager.GetString("MAMBAlibrary_BarraDeEstado_Documento_ErrorPegandoEnConceptoBloqueado", Resources.L9kga1EV5);
+            return Resources.ResourceManager.GetString("MAMBAlibrary_BarraDeEstado_Documento_ErrorPegandoEnConceptoBloqueado", Resources.resourceCulture);
         }
     }
 
@@ -46,7 +46,7 @@ public partial class Resources
     {
         get
         {
-            return Resources.ResourceManager.GetString("MAMBAlibrary_BarraDeEstado_Documento_ErrorPegandoMediciones", Resources.L9kga1EV5);
+            return Resources.ResourceManager.GetString("MAMBAlibrary_BarraDeEstado_Documento_ErrorPegandoMediciones", Resources.resourceCulture);
         }
     }
 
@@ -54,7 +54,7 @@ public partial class Resources
     {
         get
         {
-            return Resources.ResourceManager.GetString("MAMBAlibrary_BarraDeEstado_Documento_ErrorPegandoSobreDescendencia", Resources.L9kga1EV5);
+            return Resources.ResourceManager.GetString("MAMBAlibrary_BarraDeEstado_Documento_ErrorPegandoSobreDescendencia", Resources.resourceCulture);
         }
     }
 
@@ -66,7 +66,7 @@ public partial class Resources
     {
         get
         {
-            return Resources.ResourceManager.GetString("MAMBAlibrary_BarraDeEstado_Documento_ErrorSoltandoSobreDescendiente", Resources.L9kga1EV5);
+            return Resources.ResourceManager.GetString("MAMBAlibrary_BarraDeEstado_Documento_ErrorSoltandoSobreDescendiente", Resources.resourceCulture);
         }
     }
 
@@ -74,7 +74,7 @@ public partial class Resources
     {
         get
         {
-            return Resources.ResourceManager.GetString("MAMBAlibrary_BarraDeEstado_Documento_ErrorUnidadesDeModelo", Resources.L9kga1EV5);
+            return Resources.ResourceManager.GetString("MAMBAlibrary_BarraDeEstado_Documento_ErrorUnidadesDeModelo", Resources.resourceCulture);
         }
     }
 
@@ -82,7 +82,7 @@ public partial class Resources
     {
         get
         {
-            return Resources.ResourceManager.GetString("MAMBAlibrary_BarraDeEstado_Documento_GenerandoContenidoMultimedia", Resources.L9kga1EV5);
+            return Resources.ResourceManager.GetString("MAMBAlibrary_BarraDeEstado_Documento_GenerandoContenidoMultimedia", Resources.resourceCulture);
         }
     }
 
@@ -90,7 +90,7 @@ public partial class Resources
     {
         get
         {
-            return Resources.ResourceManager.GetString("MAMBAlibrary_BarraDeEstado_Documento_LeyendoArchivo", Resources.L9kga1EV5);
+            return Resources.ResourceManager.GetString("MAMBAlibrary_BarraDeEstado_Documento_LeyendoArchivo", Resources.resourceCulture);
         }
     }
 
@@ -102,7 +102,7 @@ public partial class Resources
     {
         get
         {
-            return Resources.ResourceManager.GetString("MAMBAlibrary_BarraDeEstado_Documento_LíneasDeMediciónAutomáticasNoEliminadas", Resources.L9kga1EV5);
+            return Resources.ResourceManager.GetString("MAMBAlibrary_BarraDeEstado_Documento_LíneasDeMediciónAutomáticasNoEliminadas", Resources.resourceCulture);
         }
     }
 
@@ -110,7 +110,7 @@ public partial class Resources
     {
         get
         {
-            return Resources.ResourceManager.GetString("MAMBAlibrary_BarraDeEstado_Documento_MidiendoConcepto", Resources.L9kga1EV5);
+            return Resources.ResourceManager.GetString("MAMBAlibrary_BarraDeEstado_Documento_MidiendoConcepto", Resources.resourceCulture);
         }
     }
 
@@ -118,7 +118,7 @@ public partial class Resources
     {
         get
         {
-            return Resources.ResourceManager.GetString("MAMBAlibrary_BarraDeEstado_Documento_PreciosImportados", Resources.L9kga1EV5);
+            return Resources.ResourceManager.GetString("MAMBAlibrary_BarraDeEstado_Documento_PreciosImportados", Resources.resourceCulture);
         }
     }
 
@@ -126,7 +126,7 @@ public partial class Resources
     {
         get
         {
-            return Resources.ResourceManager.GetString("MAMBAlibrary_BarraDeEstado_Documento_PreciosNoImportados", Resources.L9kga1EV5);
+            return Resources.ResourceManager.GetString("MAMBAlibrary_BarraDeEstado_Documento_PreciosNoImportados", Resources.resourceCulture);
         }
     }
 
@@ -134,7 +134,7 @@ public partial class Resources
     {
         get
         {
-            return Resources.ResourceManager.GetString("MAMBAlibrary_BarraDeEstado_Documento_ProcesandoGrupoDeRegistro", Resources.L9kga1EV5);
+            return Resources.ResourceManager.GetString("MAMBAlibrary_BarraDeEstado_Documento_ProcesandoGrupoDeRegistro", Resources.resourceCulture);
         }
     }
 
@@ -142,7 +142,7 @@ public partial class Resources
     {
         get
         {
-            return Resources.ResourceManager.GetString("MAMBAlibrary_BarraDeEstado_Documento_ProcesandoModeloBim", Resources.L9kga1EV5);
+            return Resources.ResourceManager.GetString("MAMBAlibrary_BarraDeEstado_Documento_ProcesandoModeloBim", Resources.resourceCulture);
         }
     }
 
@@ -150,7 +150,7 @@ public partial class Resources
     {
         get
         {
-            return Resources.ResourceManager.GetString("MAMBAlibrary_BarraDeEstado_Documento_ProcesandoRegistro", Resources.L9kga1EV5);
+            return Resources.ResourceManager.GetString("MAMBAlibrary_BarraDeEstado_Documento_ProcesandoRegistro", Resources.resourceCulture);
         }
     }
 
@@ -158,7 +158,7 @@ public partial class Resources
     {
         get
         {
-            return Resources.ResourceManager.GetString("MAMBAlibrary_BarraDeEstado_Documento_ReglasImportadas", Resources.L9kga1EV5);
+            return Resources.ResourceManager.GetString("MAMBAlibrary_BarraDeEstado_Documento_ReglasImportadas", Resources.resourceCulture);
         }
     }
 
@@ -166,7 +166,7 @@ public partial class Resources
     {
         get
         {
-            return Resources.ResourceManager.GetString("MAMBAlibrary_BarraDeEstado_Documento_ReglasNoImportadas", Resources.L9kga1EV5);
+            return Resources.ResourceManager.GetString("MAMBAlibrary_BarraDeEstado_Documento_ReglasNoImportadas", Resources.resourceCulture);
         }
     }
 
@@ -178,7 +178,7 @@ public partial class Resources
     {
         get
         {
-            return Resources.ResourceManager.GetString("MAMBAlibrary_BarraDeEstado_MediciónDeCategoríaIfc_CategoríaYaAñadida", Resources.L9kga1EV5);
+            return Resources.ResourceManager.GetString("MAMBAlibrary_BarraDeEstado_MediciónDeCategoríaIfc_CategoríaYaAñadida", Resources.resourceCulture);
         }
     }
 
@@ -186,7 +186,7 @@ public partial class Resources
     {
         get
         {
-            return Resources.ResourceManager.GetString("MAMBAlibrary_BarraDeEstado_MetadatosDeModeloBim_ErrorAbriendoArchivo", Resources.L9kga1EV5);
+            return Resources.ResourceManager.GetString("MAMBAlibrary_BarraDeEstado_MetadatosDeModeloBim_ErrorAbriendoArchivo", Resources.resourceCulture);
         }
     }
 
@@ -194,7 +194,7 @@ public partial class Resources
     {
         get
         {
-            return Resources.ResourceManager.GetString("MAMBAlibrary_BarraDeEstado_MetadatosDeModeloBim_LeyendoArchivo", Resources.L9kga1EV5);
+            return Resources.ResourceManager.GetString("MAMBAlibrary_BarraDeEstado_MetadatosDeModeloBim_LeyendoArchivo", Resources.resourceCulture);
         }
     }
 
@@ -202,7 +202,7 @@ public partial class Resources
     {
         get
         {
-            return Resources.ResourceManager.GetString("MAMBAlibrary_BarraDeEstado_PlantillaDeDocumento_ErrorCreandoArchivo", Resources.L9kga1EV5);
+            return Resources.ResourceManager.GetString("MAMBAlibrary_BarraDeEstado_PlantillaDeDocumento_ErrorCreandoArchivo", Resources.resourceCulture);
         }
     }
 
@@ -214,7 +214,7 @@ public partial class Resources
     {
         get
         {
-            return Resources.ResourceManager.GetString("MAMBAlibrary_BarraDeEstado_TareaAsíncrona_ActualizaciónDeIteración", Resources.L9kga1EV5);
+            return Resources.ResourceManager.GetString("MAMBAlibrary_BarraDeEstado_TareaAsíncrona_ActualizaciónDeIteración", Resources.resourceCulture);
         }
     }
 
@@ -226,7 +226,7 @@ public partial class Resources
     {
         get
         {
-            return Resources.ResourceManager.GetString("MAMBAlibrary_Constantes_AlgoritmosDeRecodificaciónDeConceptos_SobreCódigoActual", Resources.L9kga1EV5);
+            return Resources.ResourceManager.GetString("MAMBAlibrary_Constantes_AlgoritmosDeRecodificaciónDeConceptos_SobreCódigoActual", Resources.resourceCulture);
         }
     }
 
@@ -234,7 +234,7 @@ public partial class Resources
     {
         get
         {
-            return Resources.ResourceManager.GetString("MAMBAlibrary_Constantes_AlgoritmosDeRecodificaciónDeConceptos_SobreCódigoActualYAnidados", Resources.L9kga1EV5);
+            return Resources.ResourceManager.GetString("MAMBAlibrary_Constantes_AlgoritmosDeRecodificaciónDeConceptos_SobreCódigoActualYAnidados", Resources.resourceCulture);
         }
     }
 
@@ -242,7 +242,7 @@ public partial class Resources
     {
         get
         {
-            return Resources.ResourceManager.GetString("MAMBAlibrary_Constantes_AlgoritmosDeRecodificaciónDeConceptos_SobreDuplicadoDeCódigo", Resources.L9kga1EV5);
+            return Resources.ResourceManager.GetString("MAMBAlibrary_Constantes_AlgoritmosDeRecodificaciónDeConceptos_SobreDuplicadoDeCódigo", Resources.resourceCulture);
         }
     }
 
@@ -250,7 +250,7 @@ public partial class Resources
     {
         get
         {
-            return Resources.ResourceManager.GetString("MAMBAlibrary_Constantes_AlgoritmosDeRecodificaciónDeConceptos_SobreDuplicadoDeCódigoYAnidados", Resources.L9kga1EV5);
+            return Resources.ResourceManager.GetString("MAMBAlibrary_Constantes_AlgoritmosDeRecodificaciónDeConceptos_SobreDuplicadoDeCódigoYAnidados", Resources.resourceCulture);
         }
     }
 
@@ -262,7 +262,7 @@ public partial class Resources
     {
         get
         {
-            return Resources.ResourceManager.GetString("MAMBAlibrary_Constantes_Comparadores_AcabaPor", Resources.L9kga1EV5);
+            return Resources.ResourceManager.GetString("MAMBAlibrary_Constantes_Comparadores_AcabaPor", Resources.resourceCulture);
         }
     }
 
@@ -270,7 +270,7 @@ public partial class Resources
     {
         get
         {
-            return Resources.ResourceManager.GetString("MAMBAlibrary_Constantes_Comparadores_Contiene", Resources.L9kga1EV5);
+            return Resources.ResourceManager.GetString("MAMBAlibrary_Constantes_Comparadores_Contiene", Resources.resourceCulture);
         }
     }
 
@@ -278,7 +278,7 @@ public partial class Resources
     {
         get
         {
-            return Resources.ResourceManager.GetString("MAMBAlibrary_Constantes_Comparadores_DistintoDe", Resources.L9kga1EV5);
+            return Resources.ResourceManager.GetString("MAMBAlibrary_Constantes_Comparadores_DistintoDe", Resources.resourceCulture);
         }
     }
 
@@ -286,7 +286,7 @@ public partial class Resources
     {
         get
         {
-            return Resources.ResourceManager.GetString("MAMBAlibrary_Constantes_Comparadores_EmpiezaPor", Resources.L9kga1EV5);
+            return Resources.ResourceManager.GetString("MAMBAlibrary_Constantes_Comparadores_EmpiezaPor", Resources.resourceCulture);
         }
     }
 
@@ -294,7 +294,7 @@ public partial class Resources
     {
         get
         {
-            return Resources.ResourceManager.GetString("MAMBAlibrary_Constantes_Comparadores_IgualA", Resources.L9kga1EV5);
+            return Resources.ResourceManager.GetString("MAMBAlibrary_Constantes_Comparadores_IgualA", Resources.resourceCulture);
         }
     }
 
@@ -302,7 +302,7 @@ public partial class Resources
     {
         get
         {
-            return Resources.ResourceManager.GetString("MAMBAlibrary_Constantes_Comparadores_MayorOIgualQue", Resources.L9kga1EV5);
+            return Resources.ResourceManager.GetString("MAMBAlibrary_Constantes_Comparadores_MayorOIgualQue", Resources.resourceCulture);
         }
     }
 
@@ -310,7 +310,7 @@ public partial class Resources
     {
         get
         {
-            return Resources.ResourceManager.GetString("MAMBAlibrary_Constantes_Comparadores_MayorQue", Resources.L9kga1EV5);
+            return Resources.ResourceManager.GetString("MAMBAlibrary_Constantes_Comparadores_MayorQue", Resources.resourceCulture);
         }
     }
 
@@ -318,7 +318,7 @@ public partial class Resources
     {
         get
         {
-            return Resources.ResourceManager.GetString("MAMBAlibrary_Constantes_Comparadores_MenorOIgualQue", Resources.L9kga1EV5);
+            return Resources.ResourceManager.GetString("MAMBAlibrary_Constantes_Comparadores_MenorOIgualQue", Resources.resourceCulture);
         }
     }
 
@@ -326,7 +326,7 @@ public partial class Resources
     {
         get
         {
-            return Resources.ResourceManager.GetString("MAMBAlibrary_Constantes_Comparadores_MenorQue", Resources.L9kga1EV5);
+            return Resources.ResourceManager.GetString("MAMBAlibrary_Constantes_Comparadores_MenorQue", Resources.resourceCulture);
         }
     }
 
@@ -334,7 +334,7 @@ public partial class Resources
     {
         get
         {
-            return Resources.ResourceManager.GetString("MAMBAlibrary_Constantes_Comparadores_NoAcabaPor", Resources.L9kga1EV5);
+            return Resources.ResourceManager.GetString("MAMBAlibrary_Constantes_Comparadores_NoAcabaPor", Resources.resourceCulture);
         }
     }
 
@@ -342,7 +342,7 @@ public partial class Resources
     {
         get
         {
-            return Resources.ResourceManager.GetString("MAMBAlibrary_Constantes_Comparadores_NoContiene", Resources.L9kga1EV5);
+            return Resources.ResourceManager.GetString("MAMBAlibrary_Constantes_Comparadores_NoContiene", Resources.resourceCulture);
         }
     }
 
@@ -350,7 +350,7 @@ public partial class Resources
     {
         get
         {
-            return Resources.ResourceManager.GetString("MAMBAlibrary_Constantes_Comparadores_NoEmpiezaPor", Resources.L9kga1EV5);
+            return Resources.ResourceManager.GetString("MAMBAlibrary_Constantes_Comparadores_NoEmpiezaPor", Resources.resourceCulture);
         }
     }
 
@@ -362,7 +362,7 @@ public partial class Resources
     {
         get
         {
-            return Resources.ResourceManager.GetString("MAMBAlibrary_Constantes_Comparadores_NoTieneValor", Resources.L9kga1EV5);
+            return Resources.ResourceManager.GetString("MAMBAlibrary_Constantes_Comparadores_NoTieneValor", Resources.resourceCulture);
         }
     }
 
@@ -370,7 +370,7 @@ public partial class Resources
     {
         get
         {
-            return Resources.ResourceManager.GetString("MAMBAlibrary_Constantes_Comparadores_ParámetroNoExiste", Resources.L9kga1EV5);
+            return Resources.ResourceManager.GetString("MAMBAlibrary_Constantes_Comparadores_ParámetroNoExiste", Resources.resourceCulture);
         }
     }
 
@@ -382,7 +382,7 @@ public partial class Resources
     {
         get
         {
-            return Resources.ResourceManager.GetString("MAMBAlibrary_Constantes_Comparadores_Regex", Resources.L9kga1EV5);
+            return Resources.ResourceManager.GetString("MAMBAlibrary_Constantes_Comparadores_Regex", Resources.resourceCulture);
         }
     }
 
@@ -390,7 +390,7 @@ public partial class Resources
     {
         get
         {
-            return Resources.ResourceManager.GetString("MAMBAlibrary_Constantes_Comparadores_TieneValor", Resources.L9kga1EV5);
+            return Resources.ResourceManager.GetString("MAMBAlibrary_Constantes_Comparadores_TieneValor", Resources.resourceCulture);
         }
     }
 
@@ -403,7 +403,7 @@ public partial class Resources
     {
         get
         {
-            return Resources.ResourceManager.GetString("MAMBAlibrary_Constantes_Divisa_BalboaPanameño", Resources.L9kga1EV5);
+            return Resources.ResourceManager.GetString("MAMBAlibrary_Constantes_Divisa_BalboaPanameño", Resources.resourceCulture);
         }
     }
 
@@ -411,7 +411,7 @@ public partial class Resources
     {
         get
         {
-            return Resources.ResourceManager.GetString("MAMBAlibrary_Constantes_Divisa_BalboasPanameños", Resources.L9kga1EV5);
+            return Resources.ResourceManager.GetString("MAMBAlibrary_Constantes_Divisa_BalboasPanameños", Resources.resourceCulture);
         }
     }
 
@@ -423,7 +423,7 @@ public partial class Resources
     {
         get
         {
-            return Resources.ResourceManager.GetString("MAMBAlibrary_Constantes_Divisa_BolívaresFuertesVenezolanos", Resources.L9kga1EV5);
+            return Resources.ResourceManager.GetString("MAMBAlibrary_Constantes_Divisa_BolívaresFuertesVenezolanos", Resources.resourceCulture);
         }
     }
 
@@ -431,7 +431,7 @@ public partial class Resources
     {
         get
         {
-            return Resources.ResourceManager.GetString("MAMBAlibrary_Constantes_Divisa_BolívarFuerteVenezolano", Resources.L9kga1EV5);
+            return Resources.ResourceManager.GetString("MAMBAlibrary_Constantes_Divisa_BolívarFuerteVenezolano", Resources.resourceCulture);
         }
     }
 
@@ -443,7 +443,7 @@ public partial class Resources
     {
         get
         {
-            return Resources.ResourceManager.GetString("MAMBAlibrary_Constantes_Divisa_BolivianoBoliviano", Resources.L9kga1EV5);
+            return Resources.ResourceManager.GetString("MAMBAlibrary_Constantes_Divisa_BolivianoBoliviano", Resources.resourceCulture);
         }
     }
 
@@ -451,7 +451,7 @@ public partial class Resources
     {
         get
         {
-            return Resources.ResourceManager.GetString("MAMBAlibrary_Constantes_Divisa_BolivianosBolivianos", Resources.L9kga1EV5);
+            return Resources.ResourceManager.GetString("MAMBAlibrary_Constantes_Divisa_BolivianosBolivianos", Resources.resourceCulture);
         }
     }
 
@@ -463,7 +463,7 @@ public partial class Resources
     {
         get
         {
-            return Resources.ResourceManager.GetString("MAMBAlibrary_Constantes_Divisa_ChelínAustríaco", Resources.L9kga1EV5);
+            return Resources.ResourceManager.GetString("MAMBAlibrary_Constantes_Divisa_ChelínAustríaco", Resources.resourceCulture);
         }
     }
 
@@ -471,7 +471,7 @@ public partial class Resources
     {
         get
         {
-            return Resources.ResourceManager.GetString("MAMBAlibrary_Constantes_Divisa_ChelinesAustríacos", Resources.L9kga1EV5);
+            return Resources.ResourceManager.GetString("MAMBAlibrary_Constantes_Divisa_ChelinesAustríacos", Resources.resourceCulture);
         }
     }
 
@@ -479,7 +479,7 @@ public partial class Resources
     {
         get
         {
-            return Resources.ResourceManager.GetString("MAMBAlibrary_Constantes_Divisa_ColónCostarricense", Resources.L9kga1EV5);
+            return Resources.ResourceManager.GetString("MAMBAlibrary_Constantes_Divisa_ColónCostarricense", Resources.resourceCulture);
         }
     }
 
@@ -487,7 +487,7 @@ public partial class Resources
     {
         get
         {
-            return Resources.ResourceManager.GetString("MAMBAlibrary_Constantes_Divisa_ColonesCostarricenses", Resources.L9kga1EV5);
+            return Resources.ResourceManager.GetString("MAMBAlibrary_Constantes_Divisa_ColonesCostarricenses", Resources.resourceCulture);
         }
     }
 
@@ -499,7 +499,7 @@ public partial class Resources
     {
         get
         {
-            return Resources.ResourceManager.GetString("MAMBAlibrary_Constantes_Divisa_ColonesSalvadoreños", Resources.L9kga1EV5);
+            return Resources.ResourceManager.GetString("MAMBAlibrary_Constantes_Divisa_ColonesSalvadoreños", Resources.resourceCulture);
         }
     }
 
@@ -507,7 +507,7 @@ public partial class Resources
     {
         get
         {
-            return Resources.ResourceManager.GetString("MAMBAlibrary_Constantes_Divisa_ColónSalvadoreño", Resources.L9kga1EV5);
+            return Resources.ResourceManager.GetString("MAMBAlibrary_Constantes_Divisa_ColónSalvadoreño", Resources.resourceCulture);
         }
     }
 
@@ -515,7 +515,7 @@ public partial class Resources
     {
         get
         {
-            return Resources.ResourceManager.GetString("MAMBAlibrary_Constantes_Divisa_CórdobaNicaragüense", Resources.L9kga1EV5);
+            return Resources.ResourceManager.GetString("MAMBAlibrary_Constantes_Divisa_CórdobaNicaragüense", Resources.resourceCulture);
         }
     }
 
@@ -523,7 +523,7 @@ public partial class Resources
     {
         get
         {
-            return Resources.ResourceManager.GetString("MAMBAlibrary_Constantes_Divisa_CórdobasNicaragüenses", Resources.L9kga1EV5);
+            return Resources.ResourceManager.GetString("MAMBAlibrary_Constantes_Divisa_CórdobasNicaragüenses", Resources.resourceCulture);
         }
     }
 
@@ -535,7 +535,7 @@ public partial class Resources
     {
         get
         {
-            return Resources.ResourceManager.GetString("MAMBAlibrary_Constantes_Divisa_CoronaCheca", Resources.L9kga1EV5);
+            return Resources.ResourceManager.GetString("MAMBAlibrary_Constantes_Divisa_CoronaCheca", Resources.resourceCulture);
         }
     }
 
@@ -543,7 +543,7 @@ public partial class Resources
     {
         get
         {
-            return Resources.ResourceManager.GetString("MAMBAlibrary_Constantes_Divisa_CoronaDanesa", Resources.L9kga1EV5);
+            return Resources.ResourceManager.GetString("MAMBAlibrary_Constantes_Divisa_CoronaDanesa", Resources.resourceCulture);
         }
     }
 
@@ -551,7 +551,7 @@ public partial class Resources
     {
         get
         {
-            return Resources.ResourceManager.GetString("MAMBAlibrary_Constantes_Divisa_CoronaEslovaca", Resources.L9kga1EV5);
+            return Resources.ResourceManager.GetString("MAMBAlibrary_Constantes_Divisa_CoronaEslovaca", Resources.resourceCulture);
         }
     }
 
@@ -559,7 +559,7 @@ public partial class Resources
     {
         get
         {
-            return Resources.ResourceManager.GetString("MAMBAlibrary_Constantes_Divisa_CoronaEstona", Resources.L9kga1EV5);
+            return Resources.ResourceManager.GetString("MAMBAlibrary_Constantes_Divisa_CoronaEstona", Resources.resourceCulture);
         }
     }
 
@@ -567,7 +567,7 @@ public partial class Resources
     {
         get
         {
-            return Resources.ResourceManager.GetString("MAMBAlibrary_Constantes_Divisa_CoronaIslandesa", Resources.L9kga1EV5);
+            return Resources.ResourceManager.GetString("MAMBAlibrary_Constantes_Divisa_CoronaIslandesa", Resources.resourceCulture);
         }
     }
 
@@ -575,7 +575,7 @@ public partial class Resources
     {
         get
         {
-            return Resources.ResourceManager.GetString("MAMBAlibrary_Constantes_Divisa_CoronaNoruega", Resources.L9kga1EV5);
+            return Resources.ResourceManager.GetString("MAMBAlibrary_Constantes_Divisa_CoronaNoruega", Resources.resourceCulture);
         }
     }
 
@@ -583,7 +583,7 @@ public partial class Resources
     {
         get
         {
-            return Resources.ResourceManager.GetString("MAMBAlibrary_Constantes_Divisa_CoronasChecas", Resources.L9kga1EV5);
+            return Resources.ResourceManager.GetString("MAMBAlibrary_Constantes_Divisa_CoronasChecas", Resources.resourceCulture);
         }
     }
 
@@ -591,7 +591,7 @@ public partial class Resources
     {
         get
         {
-            return Resources.ResourceManager.GetString("MAMBAlibrary_Constantes_Divisa_CoronasDanesas", Resources.L9kga1EV5);
+            return Resources.ResourceManager.GetString("MAMBAlibrary_Constantes_Divisa_CoronasDanesas", Resources.resourceCulture);
         }
     }
 
@@ -599,7 +599,7 @@ public partial class Resources
     {
         get
         {
-            return Resources.ResourceManager.GetString("MAMBAlibrary_Constantes_Divisa_CoronasEslovacas", Resources.L9kga1EV5);
+            return Resources.ResourceManager.GetString("MAMBAlibrary_Constantes_Divisa_CoronasEslovacas", Resources.resourceCulture);
         }
     }
 
@@ -607,7 +607,7 @@ public partial class Resources
     {
         get
         {
-            return Resources.ResourceManager.GetString("MAMBAlibrary_Constantes_Divisa_CoronasEstonas", Resources.L9kga1EV5);
+            return Resources.ResourceManager.GetString("MAMBAlibrary_Constantes_Divisa_CoronasEstonas", Resources.resourceCulture);
         }
     }
 
@@ -615,7 +615,7 @@ public partial class Resources
     {
         get
         {
-            return Resources.ResourceManager.GetString("MAMBAlibrary_Constantes_Divisa_CoronasIslandesas", Resources.L9kga1EV5);
+            return Resources.ResourceManager.GetString("MAMBAlibrary_Constantes_Divisa_CoronasIslandesas", Resources.resourceCulture);
         }
     }
 
@@ -623,7 +623,7 @@ public partial class Resources
     {
         get
         {
-            return Resources.ResourceManager.GetString("MAMBAlibrary_Constantes_Divisa_CoronasNoruegas", Resources.L9kga1EV5);
+            return Resources.ResourceManager.GetString("MAMBAlibrary_Constantes_Divisa_CoronasNoruegas", Resources.resourceCulture);
         }
     }
 
@@ -631,7 +631,7 @@ public partial class Resources
     {
         get
         {
-            return Resources.ResourceManager.GetString("MAMBAlibrary_Constantes_Divisa_CoronasSuecas", Resources.L9kga1EV5);
+            return Resources.ResourceManager.GetString("MAMBAlibrary_Constantes_Divisa_CoronasSuecas", Resources.resourceCulture);
         }
     }
 
@@ -639,7 +639,7 @@ public partial class Resources
     {
         get
         {
-            return Resources.ResourceManager.GetString("MAMBAlibrary_Constantes_Divisa_CoronaSueca", Resources.L9kga1EV5);
+            return Resources.ResourceManager.GetString("MAMBAlibrary_Constantes_Divisa_CoronaSueca", Resources.resourceCulture);
         }
     }
 
@@ -652,7 +652,7 @@ public partial class Resources
     {
         get
         {
-            return Resources.ResourceManager.GetString("MAMBAlibrary_Constantes_Divisa_DólarAustraliano", Resources.L9kga1EV5);
+            return Resources.ResourceManager.GetString("MAMBAlibrary_Constantes_Divisa_DólarAustraliano", Resources.resourceCulture);
         }
     }
 
@@ -660,7 +660,7 @@ public partial class Resources
     {
         get
         {
-            return Resources.ResourceManager.GetString("MAMBAlibrary_Constantes_Divisa_DólarBahameño", Resources.L9kga1EV5);
+            return Resources.ResourceManager.GetString("MAMBAlibrary_Constantes_Divisa_DólarBahameño", Resources.resourceCulture);
         }
     }
 
@@ -668,7 +668,7 @@ public partial class Resources
     {
         get
         {
-            return Resources.ResourceManager.GetString("MAMBAlibrary_Constantes_Divisa_DólarBarbadense", Resources.L9kga1EV5);
+            return Resources.ResourceManager.GetString("MAMBAlibrary_Constantes_Divisa_DólarBarbadense", Resources.resourceCulture);
         }
     }
 
@@ -676,7 +676,7 @@ public partial class Resources
     {
         get
         {
-            return Resources.ResourceManager.GetString("MAMBAlibrary_Constantes_Divisa_DólarBermudeño", Resources.L9kga1EV5);
+            return Resources.ResourceManager.GetString("MAMBAlibrary_Constantes_Divisa_DólarBermudeño", Resources.resourceCulture);
         }
     }
 
@@ -684,7 +684,7 @@ public partial class Resources
     {
         get
         {
-            return Resources.ResourceManager.GetString("MAMBAlibrary_Constantes_Divisa_DólarCanadiense", Resources.L9kga1EV5);
+            return Resources.ResourceManager.GetString("MAMBAlibrary_Constantes_Divisa_DólarCanadiense", Resources.resourceCulture);
         }
     }
 
@@ -696,7 +696,7 @@ public partial class Resources
     {
         get
         {
-            return Resources.ResourceManager.GetString("MAMBAlibrary_Constantes_Divisa_DólarDeLasIslasSalomón", Resources.L9kga1EV5);
+            return Resources.ResourceManager.GetString("MAMBAlibrary_Constantes_Divisa_DólarDeLasIslasSalomón", Resources.resourceCulture);
         }
     }
 
@@ -704,7 +704,7 @@ public partial class Resources
     {
         get
         {
-            return Resources.ResourceManager.GetString("MAMBAlibrary_Constantes_Divisa_DólarDelCaribeOriental", Resources.L9kga1EV5);
+            return Resources.ResourceManager.GetString("MAMBAlibrary_Constantes_Divisa_DólarDelCaribeOriental", Resources.resourceCulture);
         }
     }
 
@@ -712,7 +712,7 @@ public partial class Resources
     {
         get
         {
-            return Resources.ResourceManager.GetString("MAMBAlibrary_Constantes_Divisa_DólaresAustralianos", Resources.L9kga1EV5);
+            return Resources.ResourceManager.GetString("MAMBAlibrary_Constantes_Divisa_DólaresAustralianos", Resources.resourceCulture);
         }
     }
 
@@ -720,7 +720,7 @@ public partial class Resources
     {
         get
         {
-            return Resources.ResourceManager.GetString("MAMBAlibrary_Constantes_Divisa_DólaresBahameños", Resources.L9kga1EV5);
+            return Resources.ResourceManager.GetString("MAMBAlibrary_Constantes_Divisa_DólaresBahameños", Resources.resourceCulture);
         }
     }
 
@@ -728,7 +728,7 @@ public partial class Resources
     {
         get
         {
-            return Resources.ResourceManager.GetString("MAMBAlibrary_Constantes_Divisa_DólaresBarbadenses", Resources.L9kga1EV5);
+            return Resources.ResourceManager.GetString("MAMBAlibrary_Constantes_Divisa_DólaresBarbadenses", Resources.resourceCulture);
         }
     }
 
@@ -736,7 +736,7 @@ public partial class Resources
     {
         get
         {
-            return Resources.ResourceManager.GetString("MAMBAlibrary_Constantes_Divisa_DólaresBermudeños", Resources.L9kga1EV5);
+            return Resources.ResourceManager.GetString("MAMBAlibrary_Constantes_Divisa_DólaresBermudeños", Resources.resourceCulture);
         }
     }
 
@@ -744,7 +744,7 @@ public partial class Resources
     {
         get
         {
-            return Resources.ResourceManager.GetString("MAMBAlibrary_Constantes_Divisa_DólaresCanadienses", Resources.L9kga1EV5);
+            return Resources.ResourceManager.GetString("MAMBAlibrary_Constantes_Divisa_DólaresCanadienses", Resources.resourceCulture);
         }
     }
 
@@ -752,7 +752,7 @@ public partial class Resources
     {
         get
         {
-            return Resources.ResourceManager.GetString("MAMBAlibrary_Constantes_Divisa_DólaresDeLasIslasSalomón", Resources.L9kga1EV5);
+            return Resources.ResourceManager.GetString("MAMBAlibrary_Constantes_Divisa_DólaresDeLasIslasSalomón", Resources.resourceCulture);
         }
     }
 
@@ -760,7 +760,7 @@ public partial class Resources
     {
         get
         {
-            return Resources.ResourceManager.GetString("MAMBAlibrary_Constantes_Divisa_DólaresDelCaribeOriental", Resources.L9kga1EV5);
+            return Resources.ResourceManager.GetString("MAMBAlibrary_Constantes_Divisa_DólaresDelCaribeOriental", Resources.resourceCulture);
         }
     }
 
@@ -772,7 +772,7 @@ public partial class Resources
     {
         get
         {
-            return Resources.ResourceManager.GetString("MAMBAlibrary_Constantes_Divisa_DólaresEstadounidenses", Resources.L9kga1EV5);
+            return Resources.ResourceManager.GetString("MAMBAlibrary_Constantes_Divisa_DólaresEstadounidenses", Resources.resourceCulture);
         }
     }
 
@@ -784,7 +784,7 @@ public partial class Resources
     {
         get
         {
-            return Resources.ResourceManager.GetString("MAMBAlibrary_Constantes_Divisa_DólaresHongKong", Resources.L9kga1EV5);
+            return Resources.ResourceManager.GetString("MAMBAlibrary_Constantes_Divisa_DólaresHongKong", Resources.resourceCulture);
         }
     }
 
@@ -792,7 +792,7 @@ public partial class Resources
     {
         get
         {
-            return Resources.ResourceManager.GetString("MAMBAlibrary_Constantes_Divisa_DólaresIslasCaimán", Resources.L9kga1EV5);
+            return Resources.ResourceManager.GetString("MAMBAlibrary_Constantes_Divisa_DólaresIslasCaimán", Resources.resourceCulture);
         }
     }
 
@@ -800,7 +800,7 @@ public partial class Resources
     {
         get
         {
-            return Resources.ResourceManager.GetString("MAMBAlibrary_Constantes_Divisa_DólaresJamaicanos", Resources.L9kga1EV5);
+            return Resources.ResourceManager.GetString("MAMBAlibrary_Constantes_Divisa_DólaresJamaicanos", Resources.resourceCulture);
         }
     }
 
@@ -808,7 +808,7 @@ public partial class Resources
     {
         get
         {
-            return Resources.ResourceManager.GetString("MAMBAlibrary_Constantes_Divisa_DólaresNeozelandeses", Resources.L9kga1EV5);
+            return Resources.ResourceManager.GetString("MAMBAlibrary_Constantes_Divisa_DólaresNeozelandeses", Resources.resourceCulture);
         }
     }
 
@@ -816,7 +816,7 @@ public partial class Resources
     {
         get
         {
-            return Resources.ResourceManager.GetString("MAMBAlibrary_Constantes_Divisa_DólaresSingapur", Resources.L9kga1EV5);
+            return Resources.ResourceManager.GetString("MAMBAlibrary_Constantes_Divisa_DólaresSingapur", Resources.resourceCulture);
         }
     }
 
@@ -824,7 +824,7 @@ public partial class Resources
     {
         get
         {
-            return Resources.ResourceManager.GetString("MAMBAlibrary_Constantes_Divisa_DólarEstadounidense", Resources.L9kga1EV5);
+            return Resources.ResourceManager.GetString("MAMBAlibrary_Constantes_Divisa_DólarEstadounidense", Resources.resourceCulture);
         }
     }
 
@@ -832,7 +832,7 @@ public partial class Resources
     {
         get
         {
-            return Resources.ResourceManager.GetString("MAMBAlibrary_Constantes_Divisa_DólaresTrinitenses", Resources.L9kga1EV5);
+            return Resources.ResourceManager.GetString("MAMBAlibrary_Constantes_Divisa_DólaresTrinitenses", Resources.resourceCulture);
         }
     }
 
@@ -840,7 +840,7 @@ public partial class Resources
     {
         get
         {
-            return Resources.ResourceManager.GetString("MAMBAlibrary_Constantes_Divisa_DólarHongKong", Resources.L9kga1EV5);
+            return Resources.ResourceManager.GetString("MAMBAlibrary_Constantes_Divisa_DólarHongKong", Resources.resourceCulture);
         }
     }
 
@@ -848,7 +848,7 @@ public partial class Resources
     {
         get
         {
-            return Resources.ResourceManager.GetString("MAMBAlibrary_Constantes_Divisa_DólarIslasCaimán", Resources.L9kga1EV5);
+            return Resources.ResourceManager.GetString("MAMBAlibrary_Constantes_Divisa_DólarIslasCaimán", Resources.resourceCulture);
         }
     }
 
@@ -856,7 +856,7 @@ public partial class Resources
     {
         get
         {
-            return Resources.ResourceManager.GetString("MAMBAlibrary_Constantes_Divisa_DólarJamaicano", Resources.L9kga1EV5);
+            return Resources.ResourceManager.GetString("MAMBAlibrary_Constantes_Divisa_DólarJamaicano", Resources.resourceCulture);
         }
     }
 
@@ -868,7 +868,7 @@ public partial class Resources
     {
         get
         {
-            return Resources.ResourceManager.GetString("MAMBAlibrary_Constantes_Divisa_DólarNeozelandés", Resources.L9kga1EV5);
+            return Resources.ResourceManager.GetString("MAMBAlibrary_Constantes_Divisa_DólarNeozelandés", Resources.resourceCulture);
         }
     }
 }

@@ -7,7 +7,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
         {
             get
             {
-                return ResourceManager.GetString(global::BrivaTo.MAMBAlibrary.Recursos.ProtectedStrings.Decoder.Get(unchecked(-(-28339933)) ^ 28501081), L9kga1EV5);
+                return ResourceManager.GetString(global::BrivaTo.MAMBAlibrary.Recursos.ProtectedStrings.Decoder.Get(unchecked(-(-28339933)) ^ 28501081), resourceCulture);
             }
         }
         
@@ -15,7 +15,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
         {
             get
             {
-                return ResourceManager.GetString(global::BrivaTo.MAMBAlibrary.Recursos.ProtectedStrings.Decoder.Get((222838315 << 2) ^ 891449948), L9kga1EV5);
+                return ResourceManager.GetString(global::BrivaTo.MAMBAlibrary.Recursos.ProtectedStrings.Decoder.Get((222838315 << 2) ^ 891449948), resourceCulture);
             }
         }
         
@@ -23,7 +23,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
         {
             get
             {
-                return ResourceManager.GetString(global::BrivaTo.MAMBAlibrary.Recursos.ProtectedStrings.Decoder.Get(unchecked(471582584 - 1062465366) ^ -591047862), L9kga1EV5);
+                return ResourceManager.GetString(global::BrivaTo.MAMBAlibrary.Recursos.ProtectedStrings.Decoder.Get(unchecked(471582584 - 1062465366) ^ -591047862), resourceCulture);
             }
         }
         
@@ -31,7 +31,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
         {
             get
             {
-                return ResourceManager.GetString(global::BrivaTo.MAMBAlibrary.Recursos.ProtectedStrings.Decoder.Get(2074792330 ^ 2074630722), L9kga1EV5);
+                return ResourceManager.GetString(global::BrivaTo.MAMBAlibrary.Recursos.ProtectedStrings.Decoder.Get(2074792330 ^ 2074630722), resourceCulture);
             }
         }
         
@@ -39,7 +39,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
         {
             get
             {
-                return ResourceManager.GetString(global::BrivaTo.MAMBAlibrary.Recursos.ProtectedStrings.Decoder.Get(406553550 ^ -1526902012 ^ -1127981850), L9kga1EV5);
+                return ResourceManager.GetString(global::BrivaTo.MAMBAlibrary.Recursos.ProtectedStrings.Decoder.Get(406553550 ^ -1526902012 ^ -1127981850), resourceCulture);
             }
         }
         
@@ -47,7 +47,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
         {
             get
             {
-                return ResourceManager.GetString(global::BrivaTo.MAMBAlibrary.Recursos.ProtectedStrings.Decoder.Get((1694223877 << 5) ^ -1619309518), L9kga1EV5);
+                return ResourceManager.GetString(global::BrivaTo.MAMBAlibrary.Recursos.ProtectedStrings.Decoder.Get((1694223877 << 5) ^ -1619309518), resourceCulture);
             }
         }
         
@@ -55,7 +55,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
         {
             get
             {
-                return ResourceManager.GetString(global::BrivaTo.MAMBAlibrary.Recursos.ProtectedStrings.Decoder.Get(-2003937915 ^ -2004035203), L9kga1EV5);
+                return ResourceManager.GetString(global::BrivaTo.MAMBAlibrary.Recursos.ProtectedStrings.Decoder.Get(-2003937915 ^ -2004035203), resourceCulture);
             }
         }
         
@@ -63,7 +63,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
         {
             get
             {
-                return ResourceManager.GetString(global::BrivaTo.MAMBAlibrary.Recursos.ProtectedStrings.Decoder.Get(unchecked(1791147303 + -2145436293) ^ -354191362), L9kga1EV5);
+                return ResourceManager.GetString(global::BrivaTo.MAMBAlibrary.Recursos.ProtectedStrings.Decoder.Get(unchecked(1791147303 + -2145436293) ^ -354191362), resourceCulture);
             }
         }
         
@@ -71,7 +71,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
         {
             get
             {
-                return ResourceManager.GetString(global::BrivaTo.MAMBAlibrary.Recursos.ProtectedStrings.Decoder.Get(1224529705 ^ 1224628887), L9kga1EV5);
+                return ResourceManager.GetString(global::BrivaTo.MAMBAlibrary.Recursos.ProtectedStrings.Decoder.Get(1224529705 ^ 1224628887), resourceCulture);
             }
         }
         
@@ -79,7 +79,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
         {
             get
             {
-                return ResourceManager.GetString(global::BrivaTo.MAMBAlibrary.Recursos.ProtectedStrings.Decoder.Get(~-1357409573 ^ 1357570816), L9kga1EV5);
+                return ResourceManager.GetString(global::BrivaTo.MAMBAlibrary.Recursos.ProtectedStrings.Decoder.Get(~-1357409573 ^ 1357570816), resourceCulture);
             }
         }
         
@@ -87,7 +87,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
         {
             get
             {
-                return ResourceManager.GetString(global::BrivaTo.MAMBAlibrary.Recursos.ProtectedStrings.Decoder.Get(-1905026035 ^ -1905192289), L9kga1EV5);
+                return ResourceManager.GetString(global::BrivaTo.MAMBAlibrary.Recursos.ProtectedStrings.Decoder.Get(-1905026035 ^ -1905192289), resourceCulture);
             }
         }
         
@@ -95,7 +95,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
         {
             get
             {
-                return ResourceManager.GetString(global::BrivaTo.MAMBAlibrary.Recursos.ProtectedStrings.Decoder.Get((222838315 << 2) ^ 891450974), L9kga1EV5);
+                return ResourceManager.GetString(global::BrivaTo.MAMBAlibrary.Recursos.ProtectedStrings.Decoder.Get((222838315 << 2) ^ 891450974), resourceCulture);
             }
         }
         
@@ -103,7 +103,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
         {
             get
             {
-                return ResourceManager.GetString(global::BrivaTo.MAMBAlibrary.Recursos.ProtectedStrings.Decoder.Get(unchecked(-(1411832254)) ^ -1411667692), L9kga1EV5);
+                return ResourceManager.GetString(global::BrivaTo.MAMBAlibrary.Recursos.ProtectedStrings.Decoder.Get(unchecked(-(1411832254)) ^ -1411667692), resourceCulture);
             }
         }
         
@@ -111,7 +111,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
         {
             get
             {
-                return ResourceManager.GetString(global::BrivaTo.MAMBAlibrary.Recursos.ProtectedStrings.Decoder.Get(-1647661045 ^ -1647820863), L9kga1EV5);
+                return ResourceManager.GetString(global::BrivaTo.MAMBAlibrary.Recursos.ProtectedStrings.Decoder.Get(-1647661045 ^ -1647820863), resourceCulture);
             }
         }
         
@@ -119,7 +119,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
         {
             get
             {
-                return ResourceManager.GetString(global::BrivaTo.MAMBAlibrary.Recursos.ProtectedStrings.Decoder.Get(unchecked(318917564 - 880241288) ^ -561483506), L9kga1EV5);
+                return ResourceManager.GetString(global::BrivaTo.MAMBAlibrary.Recursos.ProtectedStrings.Decoder.Get(unchecked(318917564 - 880241288) ^ -561483506), resourceCulture);
             }
         }
         
@@ -127,7 +127,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
         {
             get
             {
-                return ResourceManager.GetString(global::BrivaTo.MAMBAlibrary.Recursos.ProtectedStrings.Decoder.Get((-571543612 >> 1) ^ -285874338), L9kga1EV5);
+                return ResourceManager.GetString(global::BrivaTo.MAMBAlibrary.Recursos.ProtectedStrings.Decoder.Get((-571543612 >> 1) ^ -285874338), resourceCulture);
             }
         }
         
@@ -135,7 +135,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
         {
             get
             {
-                return ResourceManager.GetString(global::BrivaTo.MAMBAlibrary.Recursos.ProtectedStrings.Decoder.Get(unchecked(-(-1415022484)) ^ 1414862518), L9kga1EV5);
+                return ResourceManager.GetString(global::BrivaTo.MAMBAlibrary.Recursos.ProtectedStrings.Decoder.Get(unchecked(-(-1415022484)) ^ 1414862518), resourceCulture);
             }
         }
         
@@ -143,7 +143,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
         {
             get
             {
-                return ResourceManager.GetString(global::BrivaTo.MAMBAlibrary.Recursos.ProtectedStrings.Decoder.Get(unchecked(-(334690301)) ^ -334521967), L9kga1EV5);
+                return ResourceManager.GetString(global::BrivaTo.MAMBAlibrary.Recursos.ProtectedStrings.Decoder.Get(unchecked(-(334690301)) ^ -334521967), resourceCulture);
             }
         }
         
@@ -151,7 +151,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
         {
             get
             {
-                return ResourceManager.GetString(global::BrivaTo.MAMBAlibrary.Recursos.ProtectedStrings.Decoder.Get(-1789264897 ^ -1789171197), L9kga1EV5);
+                return ResourceManager.GetString(global::BrivaTo.MAMBAlibrary.Recursos.ProtectedStrings.Decoder.Get(-1789264897 ^ -1789171197), resourceCulture);
             }
         }
         
@@ -159,7 +159,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
         {
             get
             {
-                return ResourceManager.GetString(global::BrivaTo.MAMBAlibrary.Recursos.ProtectedStrings.Decoder.Get(1993946762 ^ 1994106068), L9kga1EV5);
+                return ResourceManager.GetString(global::BrivaTo.MAMBAlibrary.Recursos.ProtectedStrings.Decoder.Get(1993946762 ^ 1994106068), resourceCulture);
             }
         }
         
@@ -167,7 +167,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
         {
             get
             {
-                return ResourceManager.GetString(global::BrivaTo.MAMBAlibrary.Recursos.ProtectedStrings.Decoder.Get(~646416253 ^ -646256058), L9kga1EV5);
+                return ResourceManager.GetString(global::BrivaTo.MAMBAlibrary.Recursos.ProtectedStrings.Decoder.Get(~646416253 ^ -646256058), resourceCulture);
             }
         }
         
@@ -175,7 +175,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
         {
             get
             {
-                return ResourceManager.GetString(global::BrivaTo.MAMBAlibrary.Recursos.ProtectedStrings.Decoder.Get(-573799973 ^ 2138802221 ^ -1565156646), L9kga1EV5);
+                return ResourceManager.GetString(global::BrivaTo.MAMBAlibrary.Recursos.ProtectedStrings.Decoder.Get(-573799973 ^ 2138802221 ^ -1565156646), resourceCulture);
             }
         }
         
@@ -183,7 +183,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
         {
             get
             {
-                return ResourceManager.GetString(global::BrivaTo.MAMBAlibrary.Recursos.ProtectedStrings.Decoder.Get(-568602589 ^ 1645433487 ^ -1140190944), L9kga1EV5);
+                return ResourceManager.GetString(global::BrivaTo.MAMBAlibrary.Recursos.ProtectedStrings.Decoder.Get(-568602589 ^ 1645433487 ^ -1140190944), resourceCulture);
             }
         }
         
@@ -191,7 +191,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
         {
             get
             {
-                return ResourceManager.GetString(global::BrivaTo.MAMBAlibrary.Recursos.ProtectedStrings.Decoder.Get(-1666110741 ^ -1665943271), L9kga1EV5);
+                return ResourceManager.GetString(global::BrivaTo.MAMBAlibrary.Recursos.ProtectedStrings.Decoder.Get(-1666110741 ^ -1665943271), resourceCulture);
             }
         }
         
@@ -199,7 +199,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
         {
             get
             {
-                return ResourceManager.GetString(global::BrivaTo.MAMBAlibrary.Recursos.ProtectedStrings.Decoder.Get(-1666110741 ^ -1665941831), L9kga1EV5);
+                return ResourceManager.GetString(global::BrivaTo.MAMBAlibrary.Recursos.ProtectedStrings.Decoder.Get(-1666110741 ^ -1665941831), resourceCulture);
             }
         }
         
@@ -207,7 +207,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
         {
             get
             {
-                return ResourceManager.GetString(global::BrivaTo.MAMBAlibrary.Recursos.ProtectedStrings.Decoder.Get(-1627959030 ^ -1628060216), L9kga1EV5);
+                return ResourceManager.GetString(global::BrivaTo.MAMBAlibrary.Recursos.ProtectedStrings.Decoder.Get(-1627959030 ^ -1628060216), resourceCulture);
             }
         }
         
@@ -215,7 +215,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
         {
             get
             {
-                return ResourceManager.GetString(global::BrivaTo.MAMBAlibrary.Recursos.ProtectedStrings.Decoder.Get(837541790 ^ 837372600), L9kga1EV5);
+                return ResourceManager.GetString(global::BrivaTo.MAMBAlibrary.Recursos.ProtectedStrings.Decoder.Get(837541790 ^ 837372600), resourceCulture);
             }
         }
         
@@ -223,7 +223,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
         {
             get
             {
-                return ResourceManager.GetString(global::BrivaTo.MAMBAlibrary.Recursos.ProtectedStrings.Decoder.Get(1847309071 ^ 1847142017), L9kga1EV5);
+                return ResourceManager.GetString(global::BrivaTo.MAMBAlibrary.Recursos.ProtectedStrings.Decoder.Get(1847309071 ^ 1847142017), resourceCulture);
             }
         }
         
@@ -231,7 +231,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
         {
             get
             {
-                return ResourceManager.GetString(global::BrivaTo.MAMBAlibrary.Recursos.ProtectedStrings.Decoder.Get(unchecked(-(-1652823825)) ^ 1652982501), L9kga1EV5);
+                return ResourceManager.GetString(global::BrivaTo.MAMBAlibrary.Recursos.ProtectedStrings.Decoder.Get(unchecked(-(-1652823825)) ^ 1652982501), resourceCulture);
             }
         }
         
@@ -239,7 +239,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
         {
             get
             {
-                return ResourceManager.GetString(global::BrivaTo.MAMBAlibrary.Recursos.ProtectedStrings.Decoder.Get(-1666110741 ^ -1665942391), L9kga1EV5);
+                return ResourceManager.GetString(global::BrivaTo.MAMBAlibrary.Recursos.ProtectedStrings.Decoder.Get(-1666110741 ^ -1665942391), resourceCulture);
             }
         }
         
@@ -247,7 +247,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
         {
             get
             {
-                return ResourceManager.GetString(global::BrivaTo.MAMBAlibrary.Recursos.ProtectedStrings.Decoder.Get(-664758359 ^ -664665731), L9kga1EV5);
+                return ResourceManager.GetString(global::BrivaTo.MAMBAlibrary.Recursos.ProtectedStrings.Decoder.Get(-664758359 ^ -664665731), resourceCulture);
             }
         }
         
@@ -255,7 +255,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
         {
             get
             {
-                return ResourceManager.GetString(global::BrivaTo.MAMBAlibrary.Recursos.ProtectedStrings.Decoder.Get(-1131709204 ^ -1131811908), L9kga1EV5);
+                return ResourceManager.GetString(global::BrivaTo.MAMBAlibrary.Recursos.ProtectedStrings.Decoder.Get(-1131709204 ^ -1131811908), resourceCulture);
             }
         }
         
@@ -263,7 +263,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
         {
             get
             {
-                return ResourceManager.GetString(global::BrivaTo.MAMBAlibrary.Recursos.ProtectedStrings.Decoder.Get((1694223877 << 5) ^ -1619306646), L9kga1EV5);
+                return ResourceManager.GetString(global::BrivaTo.MAMBAlibrary.Recursos.ProtectedStrings.Decoder.Get((1694223877 << 5) ^ -1619306646), resourceCulture);
             }
         }
         
@@ -271,7 +271,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
         {
             get
             {
-                return ResourceManager.GetString(global::BrivaTo.MAMBAlibrary.Recursos.ProtectedStrings.Decoder.Get((-1143839776 << 1) ^ 2007392136), L9kga1EV5);
+                return ResourceManager.GetString(global::BrivaTo.MAMBAlibrary.Recursos.ProtectedStrings.Decoder.Get((-1143839776 << 1) ^ 2007392136), resourceCulture);
             }
         }
         
@@ -279,7 +279,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
         {
             get
             {
-                return ResourceManager.GetString(global::BrivaTo.MAMBAlibrary.Recursos.ProtectedStrings.Decoder.Get(~-1593243231 ^ 1593077396), L9kga1EV5);
+                return ResourceManager.GetString(global::BrivaTo.MAMBAlibrary.Recursos.ProtectedStrings.Decoder.Get(~-1593243231 ^ 1593077396), resourceCulture);
             }
         }
         
@@ -287,7 +287,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
         {
             get
             {
-                return ResourceManager.GetString(global::BrivaTo.MAMBAlibrary.Recursos.ProtectedStrings.Decoder.Get(-1845370556 ^ 804350682 ^ -1108208950), L9kga1EV5);
+                return ResourceManager.GetString(global::BrivaTo.MAMBAlibrary.Recursos.ProtectedStrings.Decoder.Get(-1845370556 ^ 804350682 ^ -1108208950), resourceCulture);
             }
         }
         
@@ -295,7 +295,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
         {
             get
             {
-                return ResourceManager.GetString(global::BrivaTo.MAMBAlibrary.Recursos.ProtectedStrings.Decoder.Get(unchecked(-(1795767167)) ^ -1795924647), L9kga1EV5);
+                return ResourceManager.GetString(global::BrivaTo.MAMBAlibrary.Recursos.ProtectedStrings.Decoder.Get(unchecked(-(1795767167)) ^ -1795924647), resourceCulture);
             }
         }
         
@@ -303,7 +303,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
         {
             get
             {
-                return ResourceManager.GetString(global::BrivaTo.MAMBAlibrary.Recursos.ProtectedStrings.Decoder.Get(-1430855014 ^ -1431013210), L9kga1EV5);
+                return ResourceManager.GetString(global::BrivaTo.MAMBAlibrary.Recursos.ProtectedStrings.Decoder.Get(-1430855014 ^ -1431013210), resourceCulture);
             }
         }
         
@@ -311,7 +311,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
         {
             get
             {
-                return ResourceManager.GetString(global::BrivaTo.MAMBAlibrary.Recursos.ProtectedStrings.Decoder.Get(487775534 ^ 487606158), L9kga1EV5);
+                return ResourceManager.GetString(global::BrivaTo.MAMBAlibrary.Recursos.ProtectedStrings.Decoder.Get(487775534 ^ 487606158), resourceCulture);
             }
         }
         
@@ -319,7 +319,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
         {
             get
             {
-                return ResourceManager.GetString(global::BrivaTo.MAMBAlibrary.Recursos.ProtectedStrings.Decoder.Get(unchecked(-(-1652823825)) ^ 1652984851), L9kga1EV5);
+                return ResourceManager.GetString(global::BrivaTo.MAMBAlibrary.Recursos.ProtectedStrings.Decoder.Get(unchecked(-(-1652823825)) ^ 1652984851), resourceCulture);
             }
         }
         
@@ -327,7 +327,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
         {
             get
             {
-                return ResourceManager.GetString(global::BrivaTo.MAMBAlibrary.Recursos.ProtectedStrings.Decoder.Get((-1906362983 << 1) ^ 482144346), L9kga1EV5);
+                return ResourceManager.GetString(global::BrivaTo.MAMBAlibrary.Recursos.ProtectedStrings.Decoder.Get((-1906362983 << 1) ^ 482144346), resourceCulture);
             }
         }
         
@@ -335,7 +335,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
         {
             get
             {
-                return ResourceManager.GetString(global::BrivaTo.MAMBAlibrary.Recursos.ProtectedStrings.Decoder.Get(504951707 ^ 505047113), L9kga1EV5);
+                return ResourceManager.GetString(global::BrivaTo.MAMBAlibrary.Recursos.ProtectedStrings.Decoder.Get(504951707 ^ 505047113), resourceCulture);
             }
         }
         
@@ -343,7 +343,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
         {
             get
             {
-                return ResourceManager.GetString(global::BrivaTo.MAMBAlibrary.Recursos.ProtectedStrings.Decoder.Get(-2003937915 ^ -2004039227), L9kga1EV5);
+                return ResourceManager.GetString(global::BrivaTo.MAMBAlibrary.Recursos.ProtectedStrings.Decoder.Get(-2003937915 ^ -2004039227), resourceCulture);
             }
         }
         
@@ -351,7 +351,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
         {
             get
             {
-                return ResourceManager.GetString(global::BrivaTo.MAMBAlibrary.Recursos.ProtectedStrings.Decoder.Get(~646416253 ^ -646257626), L9kga1EV5);
+                return ResourceManager.GetString(global::BrivaTo.MAMBAlibrary.Recursos.ProtectedStrings.Decoder.Get(~646416253 ^ -646257626), resourceCulture);
             }
         }
         
@@ -359,7 +359,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
         {
             get
             {
-                return ResourceManager.GetString(global::BrivaTo.MAMBAlibrary.Recursos.ProtectedStrings.Decoder.Get(-1789264897 ^ -1789171983), L9kga1EV5);
+                return ResourceManager.GetString(global::BrivaTo.MAMBAlibrary.Recursos.ProtectedStrings.Decoder.Get(-1789264897 ^ -1789171983), resourceCulture);
             }
         }
         
@@ -367,7 +367,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
         {
             get
             {
-                return ResourceManager.GetString(global::BrivaTo.MAMBAlibrary.Recursos.ProtectedStrings.Decoder.Get((-1213258412 << 5) ^ -169462002), L9kga1EV5);
+                return ResourceManager.GetString(global::BrivaTo.MAMBAlibrary.Recursos.ProtectedStrings.Decoder.Get((-1213258412 << 5) ^ -169462002), resourceCulture);
             }
         }
         
@@ -375,7 +375,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
         {
             get
             {
-                return ResourceManager.GetString(global::BrivaTo.MAMBAlibrary.Recursos.ProtectedStrings.Decoder.Get(56168633 ^ 56331595), L9kga1EV5);
+                return ResourceManager.GetString(global::BrivaTo.MAMBAlibrary.Recursos.ProtectedStrings.Decoder.Get(56168633 ^ 56331595), resourceCulture);
             }
         }
         
@@ -383,7 +383,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
         {
             get
             {
-                return ResourceManager.GetString(global::BrivaTo.MAMBAlibrary.Recursos.ProtectedStrings.Decoder.Get(2042707027 ^ 2042864135), L9kga1EV5);
+                return ResourceManager.GetString(global::BrivaTo.MAMBAlibrary.Recursos.ProtectedStrings.Decoder.Get(2042707027 ^ 2042864135), resourceCulture);
             }
         }
         
@@ -391,7 +391,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
         {
             get
             {
-                return ResourceManager.GetString(global::BrivaTo.MAMBAlibrary.Recursos.ProtectedStrings.Decoder.Get(unchecked(471582584 - 1062465366) ^ -591051112), L9kga1EV5);
+                return ResourceManager.GetString(global::BrivaTo.MAMBAlibrary.Recursos.ProtectedStrings.Decoder.Get(unchecked(471582584 - 1062465366) ^ -591051112), resourceCulture);
             }
         }
         
@@ -399,7 +399,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
         {
             get
             {
-                return ResourceManager.GetString(global::BrivaTo.MAMBAlibrary.Recursos.ProtectedStrings.Decoder.Get(-119160 ^ -216686), L9kga1EV5);
+                return ResourceManager.GetString(global::BrivaTo.MAMBAlibrary.Recursos.ProtectedStrings.Decoder.Get(-119160 ^ -216686), resourceCulture);
             }
         }
         
@@ -407,7 +407,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
         {
             get
             {
-                return ResourceManager.GetString(global::BrivaTo.MAMBAlibrary.Recursos.ProtectedStrings.Decoder.Get(-1374422970 ^ -1374591036), L9kga1EV5);
+                return ResourceManager.GetString(global::BrivaTo.MAMBAlibrary.Recursos.ProtectedStrings.Decoder.Get(-1374422970 ^ -1374591036), resourceCulture);
             }
         }
         
@@ -415,7 +415,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
         {
             get
             {
-                return ResourceManager.GetString(global::BrivaTo.MAMBAlibrary.Recursos.ProtectedStrings.Decoder.Get((1550558213 >> 3) ^ 193981286), L9kga1EV5);
+                return ResourceManager.GetString(global::BrivaTo.MAMBAlibrary.Recursos.ProtectedStrings.Decoder.Get((1550558213 >> 3) ^ 193981286), resourceCulture);
             }
         }
         
@@ -423,7 +423,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
         {
             get
             {
-                return ResourceManager.GetString(global::BrivaTo.MAMBAlibrary.Recursos.ProtectedStrings.Decoder.Get(-545512509 ^ -545356923), L9kga1EV5);
+                return ResourceManager.GetString(global::BrivaTo.MAMBAlibrary.Recursos.ProtectedStrings.Decoder.Get(-545512509 ^ -545356923), resourceCulture);
             }
         }
         
@@ -431,7 +431,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
         {
             get
             {
-                return ResourceManager.GetString(global::BrivaTo.MAMBAlibrary.Recursos.ProtectedStrings.Decoder.Get((636939930 >> 2) ^ 159324932), L9kga1EV5);
+                return ResourceManager.GetString(global::BrivaTo.MAMBAlibrary.Recursos.ProtectedStrings.Decoder.Get((636939930 >> 2) ^ 159324932), resourceCulture);
             }
         }
         
@@ -439,7 +439,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
         {
             get
             {
-                return ResourceManager.GetString(global::BrivaTo.MAMBAlibrary.Recursos.ProtectedStrings.Decoder.Get(444576342 ^ 444404384), L9kga1EV5);
+                return ResourceManager.GetString(global::BrivaTo.MAMBAlibrary.Recursos.ProtectedStrings.Decoder.Get(444576342 ^ 444404384), resourceCulture);
             }
         }
         
@@ -447,7 +447,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
         {
             get
             {
-                return ResourceManager.GetString(global::BrivaTo.MAMBAlibrary.Recursos.ProtectedStrings.Decoder.Get(unchecked(1745932738 + 1482944394) ^ -1065983794), L9kga1EV5);
+                return ResourceManager.GetString(global::BrivaTo.MAMBAlibrary.Recursos.ProtectedStrings.Decoder.Get(unchecked(1745932738 + 1482944394) ^ -1065983794), resourceCulture);
             }
         }
         
@@ -455,7 +455,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
         {
             get
             {
-                return ResourceManager.GetString(global::BrivaTo.MAMBAlibrary.Recursos.ProtectedStrings.Decoder.Get(unchecked(-(-1025468495)) ^ 1025362363), L9kga1EV5);
+                return ResourceManager.GetString(global::BrivaTo.MAMBAlibrary.Recursos.ProtectedStrings.Decoder.Get(unchecked(-(-1025468495)) ^ 1025362363), resourceCulture);
             }
         }
         
@@ -463,7 +463,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
         {
             get
             {
-                return ResourceManager.GetString(global::BrivaTo.MAMBAlibrary.Recursos.ProtectedStrings.Decoder.Get(~-1593243231 ^ 1593070646), L9kga1EV5);
+                return ResourceManager.GetString(global::BrivaTo.MAMBAlibrary.Recursos.ProtectedStrings.Decoder.Get(~-1593243231 ^ 1593070646), resourceCulture);
             }
         }
         
@@ -471,7 +471,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
         {
             get
             {
-                return ResourceManager.GetString(global::BrivaTo.MAMBAlibrary.Recursos.ProtectedStrings.Decoder.Get(-1971293663 ^ -1971138305), L9kga1EV5);
+                return ResourceManager.GetString(global::BrivaTo.MAMBAlibrary.Recursos.ProtectedStrings.Decoder.Get(-1971293663 ^ -1971138305), resourceCulture);
             }
         }
         
@@ -479,7 +479,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
         {
             get
             {
-                return ResourceManager.GetString(global::BrivaTo.MAMBAlibrary.Recursos.ProtectedStrings.Decoder.Get((222838315 << 2) ^ 891444218), L9kga1EV5);
+                return ResourceManager.GetString(global::BrivaTo.MAMBAlibrary.Recursos.ProtectedStrings.Decoder.Get((222838315 << 2) ^ 891444218), resourceCulture);
             }
         }
         
@@ -487,7 +487,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
         {
             get
             {
-                return ResourceManager.GetString(global::BrivaTo.MAMBAlibrary.Recursos.ProtectedStrings.Decoder.Get(-1971293663 ^ -1971138077), L9kga1EV5);
+                return ResourceManager.GetString(global::BrivaTo.MAMBAlibrary.Recursos.ProtectedStrings.Decoder.Get(-1971293663 ^ -1971138077), resourceCulture);
             }
         }
         
@@ -495,7 +495,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
         {
             get
             {
-                return ResourceManager.GetString(global::BrivaTo.MAMBAlibrary.Recursos.ProtectedStrings.Decoder.Get(1731061732 ^ 1731150800), L9kga1EV5);
+                return ResourceManager.GetString(global::BrivaTo.MAMBAlibrary.Recursos.ProtectedStrings.Decoder.Get(1731061732 ^ 1731150800), resourceCulture);
             }
         }
         
@@ -503,7 +503,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
         {
             get
             {
-                return ResourceManager.GetString(global::BrivaTo.MAMBAlibrary.Recursos.ProtectedStrings.Decoder.Get((636939930 >> 2) ^ 159325966), L9kga1EV5);
+                return ResourceManager.GetString(global::BrivaTo.MAMBAlibrary.Recursos.ProtectedStrings.Decoder.Get((636939930 >> 2) ^ 159325966), resourceCulture);
             }
         }
         
@@ -511,7 +511,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
         {
             get
             {
-                return ResourceManager.GetString(global::BrivaTo.MAMBAlibrary.Recursos.ProtectedStrings.Decoder.Get(2118736927 ^ -1334286914 ^ -835478337), L9kga1EV5);
+                return ResourceManager.GetString(global::BrivaTo.MAMBAlibrary.Recursos.ProtectedStrings.Decoder.Get(2118736927 ^ -1334286914 ^ -835478337), resourceCulture);
             }
         }
         
@@ -519,7 +519,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
         {
             get
             {
-                return ResourceManager.GetString(global::BrivaTo.MAMBAlibrary.Recursos.ProtectedStrings.Decoder.Get(2034426296 ^ 2034255054), L9kga1EV5);
+                return ResourceManager.GetString(global::BrivaTo.MAMBAlibrary.Recursos.ProtectedStrings.Decoder.Get(2034426296 ^ 2034255054), resourceCulture);
             }
         }
         
@@ -527,7 +527,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
         {
             get
             {
-                return ResourceManager.GetString(global::BrivaTo.MAMBAlibrary.Recursos.ProtectedStrings.Decoder.Get(unchecked(-(-1652823825)) ^ 1652994753), L9kga1EV5);
+                return ResourceManager.GetString(global::BrivaTo.MAMBAlibrary.Recursos.ProtectedStrings.Decoder.Get(unchecked(-(-1652823825)) ^ 1652994753), resourceCulture);
             }
         }
         
@@ -535,7 +535,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
         {
             get
             {
-                return ResourceManager.GetString(global::BrivaTo.MAMBAlibrary.Recursos.ProtectedStrings.Decoder.Get(unchecked(152608335 - -1160596079) ^ 1313296042), L9kga1EV5);
+                return ResourceManager.GetString(global::BrivaTo.MAMBAlibrary.Recursos.ProtectedStrings.Decoder.Get(unchecked(152608335 - -1160596079) ^ 1313296042), resourceCulture);
             }
         }
         
@@ -543,7 +543,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
         {
             get
             {
-                return ResourceManager.GetString(global::BrivaTo.MAMBAlibrary.Recursos.ProtectedStrings.Decoder.Get((1550558213 >> 3) ^ 193975008), L9kga1EV5);
+                return ResourceManager.GetString(global::BrivaTo.MAMBAlibrary.Recursos.ProtectedStrings.Decoder.Get((1550558213 >> 3) ^ 193975008), resourceCulture);
             }
         }
         
@@ -551,7 +551,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
         {
             get
             {
-                return ResourceManager.GetString(global::BrivaTo.MAMBAlibrary.Recursos.ProtectedStrings.Decoder.Get((222838315 << 2) ^ 891444766), L9kga1EV5);
+                return ResourceManager.GetString(global::BrivaTo.MAMBAlibrary.Recursos.ProtectedStrings.Decoder.Get((222838315 << 2) ^ 891444766), resourceCulture);
             }
         }
         
@@ -559,7 +559,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
         {
             get
             {
-                return ResourceManager.GetString(global::BrivaTo.MAMBAlibrary.Recursos.ProtectedStrings.Decoder.Get(406553550 ^ -1526902012 ^ -1127974918), L9kga1EV5);
+                return ResourceManager.GetString(global::BrivaTo.MAMBAlibrary.Recursos.ProtectedStrings.Decoder.Get(406553550 ^ -1526902012 ^ -1127974918), resourceCulture);
             }
         }
         
@@ -567,7 +567,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
         {
             get
             {
-                return ResourceManager.GetString(global::BrivaTo.MAMBAlibrary.Recursos.ProtectedStrings.Decoder.Get(unchecked(-(-1652823825)) ^ 1652994155), L9kga1EV5);
+                return ResourceManager.GetString(global::BrivaTo.MAMBAlibrary.Recursos.ProtectedStrings.Decoder.Get(unchecked(-(-1652823825)) ^ 1652994155), resourceCulture);
             }
         }
         
@@ -575,7 +575,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
         {
             get
             {
-                return ResourceManager.GetString(global::BrivaTo.MAMBAlibrary.Recursos.ProtectedStrings.Decoder.Get(406553550 ^ -1526902012 ^ -1127975144), L9kga1EV5);
+                return ResourceManager.GetString(global::BrivaTo.MAMBAlibrary.Recursos.ProtectedStrings.Decoder.Get(406553550 ^ -1526902012 ^ -1127975144), resourceCulture);
             }
         }
         
@@ -583,7 +583,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
         {
             get
             {
-                return ResourceManager.GetString(global::BrivaTo.MAMBAlibrary.Recursos.ProtectedStrings.Decoder.Get(719020273 ^ 718915801), L9kga1EV5);
+                return ResourceManager.GetString(global::BrivaTo.MAMBAlibrary.Recursos.ProtectedStrings.Decoder.Get(719020273 ^ 718915801), resourceCulture);
             }
         }
         
@@ -591,7 +591,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
         {
             get
             {
-                return ResourceManager.GetString(global::BrivaTo.MAMBAlibrary.Recursos.ProtectedStrings.Decoder.Get(56168633 ^ 56342721), L9kga1EV5);
+                return ResourceManager.GetString(global::BrivaTo.MAMBAlibrary.Recursos.ProtectedStrings.Decoder.Get(56168633 ^ 56342721), resourceCulture);
             }
         }
         
@@ -599,7 +599,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
         {
             get
             {
-                return ResourceManager.GetString(global::BrivaTo.MAMBAlibrary.Recursos.ProtectedStrings.Decoder.Get(-1971293663 ^ -1971135757), L9kga1EV5);
+                return ResourceManager.GetString(global::BrivaTo.MAMBAlibrary.Recursos.ProtectedStrings.Decoder.Get(-1971293663 ^ -1971135757), resourceCulture);
             }
         }
         
@@ -607,7 +607,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
         {
             get
             {
-                return ResourceManager.GetString(global::BrivaTo.MAMBAlibrary.Recursos.ProtectedStrings.Decoder.Get(unchecked(-(-1025468495)) ^ 1025360239), L9kga1EV5);
+                return ResourceManager.GetString(global::BrivaTo.MAMBAlibrary.Recursos.ProtectedStrings.Decoder.Get(unchecked(-(-1025468495)) ^ 1025360239), resourceCulture);
             }
         }
         
@@ -615,7 +615,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
         {
             get
             {
-                return ResourceManager.GetString(global::BrivaTo.MAMBAlibrary.Recursos.ProtectedStrings.Decoder.Get(unchecked(-(588037952)) ^ -588125774), L9kga1EV5);
+                return ResourceManager.GetString(global::BrivaTo.MAMBAlibrary.Recursos.ProtectedStrings.Decoder.Get(unchecked(-(588037952)) ^ -588125774), resourceCulture);
             }
         }
         
@@ -623,7 +623,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
         {
             get
             {
-                return ResourceManager.GetString(global::BrivaTo.MAMBAlibrary.Recursos.ProtectedStrings.Decoder.Get(~468857259 ^ -468752496), L9kga1EV5);
+                return ResourceManager.GetString(global::BrivaTo.MAMBAlibrary.Recursos.ProtectedStrings.Decoder.Get(~468857259 ^ -468752496), resourceCulture);
             }
         }
         
@@ -631,7 +631,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
         {
             get
             {
-                return ResourceManager.GetString(global::BrivaTo.MAMBAlibrary.Recursos.ProtectedStrings.Decoder.Get(unchecked(152608335 - -1160596079) ^ 1313292958), L9kga1EV5);
+                return ResourceManager.GetString(global::BrivaTo.MAMBAlibrary.Recursos.ProtectedStrings.Decoder.Get(unchecked(152608335 - -1160596079) ^ 1313292958), resourceCulture);
             }
         }
         
@@ -639,7 +639,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
         {
             get
             {
-                return ResourceManager.GetString(global::BrivaTo.MAMBAlibrary.Recursos.ProtectedStrings.Decoder.Get((270181016 << 5) ^ 56031706), L9kga1EV5);
+                return ResourceManager.GetString(global::BrivaTo.MAMBAlibrary.Recursos.ProtectedStrings.Decoder.Get((270181016 << 5) ^ 56031706), resourceCulture);
             }
         }
         
@@ -647,7 +647,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
         {
             get
             {
-                return ResourceManager.GetString(global::BrivaTo.MAMBAlibrary.Recursos.ProtectedStrings.Decoder.Get(1224529705 ^ 1224637547), L9kga1EV5);
+                return ResourceManager.GetString(global::BrivaTo.MAMBAlibrary.Recursos.ProtectedStrings.Decoder.Get(1224529705 ^ 1224637547), resourceCulture);
             }
         }
         
@@ -655,7 +655,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
         {
             get
             {
-                return ResourceManager.GetString(global::BrivaTo.MAMBAlibrary.Recursos.ProtectedStrings.Decoder.Get(1224529705 ^ 1224637575), L9kga1EV5);
+                return ResourceManager.GetString(global::BrivaTo.MAMBAlibrary.Recursos.ProtectedStrings.Decoder.Get(1224529705 ^ 1224637575), resourceCulture);
             }
         }
         
@@ -663,7 +663,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
         {
             get
             {
-                return ResourceManager.GetString(global::BrivaTo.MAMBAlibrary.Recursos.ProtectedStrings.Decoder.Get(719020273 ^ 718916365), L9kga1EV5);
+                return ResourceManager.GetString(global::BrivaTo.MAMBAlibrary.Recursos.ProtectedStrings.Decoder.Get(719020273 ^ 718916365), resourceCulture);
             }
         }
         
@@ -671,7 +671,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
         {
             get
             {
-                return ResourceManager.GetString(global::BrivaTo.MAMBAlibrary.Recursos.ProtectedStrings.Decoder.Get(~-1016436397 ^ 1016543988), L9kga1EV5);
+                return ResourceManager.GetString(global::BrivaTo.MAMBAlibrary.Recursos.ProtectedStrings.Decoder.Get(~-1016436397 ^ 1016543988), resourceCulture);
             }
         }
         
@@ -679,7 +679,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
         {
             get
             {
-                return ResourceManager.GetString(global::BrivaTo.MAMBAlibrary.Recursos.ProtectedStrings.Decoder.Get((384004213 << 3) ^ -1223086318), L9kga1EV5);
+                return ResourceManager.GetString(global::BrivaTo.MAMBAlibrary.Recursos.ProtectedStrings.Decoder.Get((384004213 << 3) ^ -1223086318), resourceCulture);
             }
         }
         
@@ -687,7 +687,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
         {
             get
             {
-                return ResourceManager.GetString(global::BrivaTo.MAMBAlibrary.Recursos.ProtectedStrings.Decoder.Get(-664758359 ^ -664651127), L9kga1EV5);
+                return ResourceManager.GetString(global::BrivaTo.MAMBAlibrary.Recursos.ProtectedStrings.Decoder.Get(-664758359 ^ -664651127), resourceCulture);
             }
         }
         
@@ -695,7 +695,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
         {
             get
             {
-                return ResourceManager.GetString(global::BrivaTo.MAMBAlibrary.Recursos.ProtectedStrings.Decoder.Get((-161559796 << 5) ^ -874787586), L9kga1EV5);
+                return ResourceManager.GetString(global::BrivaTo.MAMBAlibrary.Recursos.ProtectedStrings.Decoder.Get((-161559796 << 5) ^ -874787586), resourceCulture);
             }
         }
         
@@ -703,7 +703,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
         {
             get
             {
-                return ResourceManager.GetString(global::BrivaTo.MAMBAlibrary.Recursos.ProtectedStrings.Decoder.Get(-1662181667 ^ -1662012625), L9kga1EV5);
+                return ResourceManager.GetString(global::BrivaTo.MAMBAlibrary.Recursos.ProtectedStrings.Decoder.Get(-1662181667 ^ -1662012625), resourceCulture);
             }
         }
         
@@ -711,7 +711,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
         {
             get
             {
-                return ResourceManager.GetString(global::BrivaTo.MAMBAlibrary.Recursos.ProtectedStrings.Decoder.Get(unchecked(71413366 - -617917725) ^ 689239519), L9kga1EV5);
+                return ResourceManager.GetString(global::BrivaTo.MAMBAlibrary.Recursos.ProtectedStrings.Decoder.Get(unchecked(71413366 - -617917725) ^ 689239519), resourceCulture);
             }
         }
         
@@ -719,7 +719,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
         {
             get
             {
-                return ResourceManager.GetString(global::BrivaTo.MAMBAlibrary.Recursos.ProtectedStrings.Decoder.Get(unchecked(-(1795767167)) ^ -1795921367), L9kga1EV5);
+                return ResourceManager.GetString(global::BrivaTo.MAMBAlibrary.Recursos.ProtectedStrings.Decoder.Get(unchecked(-(1795767167)) ^ -1795921367), resourceCulture);
             }
         }
         
@@ -727,7 +727,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
         {
             get
             {
-                return ResourceManager.GetString(global::BrivaTo.MAMBAlibrary.Recursos.ProtectedStrings.Decoder.Get((270181016 << 5) ^ 56032258), L9kga1EV5);
+                return ResourceManager.GetString(global::BrivaTo.MAMBAlibrary.Recursos.ProtectedStrings.Decoder.Get((270181016 << 5) ^ 56032258), resourceCulture);
             }
         }
         
@@ -735,7 +735,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
         {
             get
             {
-                return ResourceManager.GetString(global::BrivaTo.MAMBAlibrary.Recursos.ProtectedStrings.Decoder.Get(-1789264897 ^ -1789176659), L9kga1EV5);
+                return ResourceManager.GetString(global::BrivaTo.MAMBAlibrary.Recursos.ProtectedStrings.Decoder.Get(-1789264897 ^ -1789176659), resourceCulture);
             }
         }
         
@@ -743,7 +743,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
         {
             get
             {
-                return ResourceManager.GetString(global::BrivaTo.MAMBAlibrary.Recursos.ProtectedStrings.Decoder.Get(-1800918153 ^ -1800764233), L9kga1EV5);
+                return ResourceManager.GetString(global::BrivaTo.MAMBAlibrary.Recursos.ProtectedStrings.Decoder.Get(-1800918153 ^ -1800764233), resourceCulture);
             }
         }
         
@@ -751,7 +751,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
         {
             get
             {
-                return ResourceManager.GetString(global::BrivaTo.MAMBAlibrary.Recursos.ProtectedStrings.Decoder.Get((-1213258412 << 5) ^ -169469278), L9kga1EV5);
+                return ResourceManager.GetString(global::BrivaTo.MAMBAlibrary.Recursos.ProtectedStrings.Decoder.Get((-1213258412 << 5) ^ -169469278), resourceCulture);
             }
         }
         
@@ -759,7 +759,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
         {
             get
             {
-                return ResourceManager.GetString(global::BrivaTo.MAMBAlibrary.Recursos.ProtectedStrings.Decoder.Get(648828187 ^ 648996195), L9kga1EV5);
+                return ResourceManager.GetString(global::BrivaTo.MAMBAlibrary.Recursos.ProtectedStrings.Decoder.Get(648828187 ^ 648996195), resourceCulture);
             }
         }
         
@@ -767,7 +767,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
         {
             get
             {
-                return ResourceManager.GetString(global::BrivaTo.MAMBAlibrary.Recursos.ProtectedStrings.Decoder.Get(2118736927 ^ -1334286914 ^ -835483285), L9kga1EV5);
+                return ResourceManager.GetString(global::BrivaTo.MAMBAlibrary.Recursos.ProtectedStrings.Decoder.Get(2118736927 ^ -1334286914 ^ -835483285), resourceCulture);
             }
         }
         
@@ -775,7 +775,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
         {
             get
             {
-                return ResourceManager.GetString(global::BrivaTo.MAMBAlibrary.Recursos.ProtectedStrings.Decoder.Get((1694223877 << 5) ^ -1619299964), L9kga1EV5);
+                return ResourceManager.GetString(global::BrivaTo.MAMBAlibrary.Recursos.ProtectedStrings.Decoder.Get((1694223877 << 5) ^ -1619299964), resourceCulture);
             }
         }
         
@@ -783,7 +783,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
         {
             get
             {
-                return ResourceManager.GetString(global::BrivaTo.MAMBAlibrary.Recursos.ProtectedStrings.Decoder.Get(-559552496 ^ -559457900), L9kga1EV5);
+                return ResourceManager.GetString(global::BrivaTo.MAMBAlibrary.Recursos.ProtectedStrings.Decoder.Get(-559552496 ^ -559457900), resourceCulture);
             }
         }
         
@@ -791,7 +791,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
         {
             get
             {
-                return ResourceManager.GetString(global::BrivaTo.MAMBAlibrary.Recursos.ProtectedStrings.Decoder.Get(-1399758537 ^ -1399598899), L9kga1EV5);
+                return ResourceManager.GetString(global::BrivaTo.MAMBAlibrary.Recursos.ProtectedStrings.Decoder.Get(-1399758537 ^ -1399598899), resourceCulture);
             }
         }
     }

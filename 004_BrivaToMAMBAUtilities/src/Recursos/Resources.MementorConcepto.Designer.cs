@@ -6,7 +6,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
         {
             get
             {
-                return ResourceManager.GetString(NZsIDlm0PovO4fVFBYj.cttSvSmo4LeHFykS8VV.FjomGgqnO4(unchecked(-2092261388 + 2087732194) ^ -4594354), L9kga1EV5);
+                return ResourceManager.GetString(NZsIDlm0PovO4fVFBYj.cttSvSmo4LeHFykS8VV.FjomGgqnO4(unchecked(-2092261388 + 2087732194) ^ -4594354), resourceCulture);
             }
         }
         
@@ -14,7 +14,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
         {
             get
             {
-                return ResourceManager.GetString(NZsIDlm0PovO4fVFBYj.cttSvSmo4LeHFykS8VV.FjomGgqnO4(-62624655 << 5 ^ -2003924692), L9kga1EV5);
+                return ResourceManager.GetString(NZsIDlm0PovO4fVFBYj.cttSvSmo4LeHFykS8VV.FjomGgqnO4(-62624655 << 5 ^ -2003924692), resourceCulture);
             }
         }
         
@@ -22,7 +22,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
         {
             get
             {
-                return ResourceManager.GetString(NZsIDlm0PovO4fVFBYj.cttSvSmo4LeHFykS8VV.FjomGgqnO4(187022985 ^ 187087115), L9kga1EV5);
+                return ResourceManager.GetString(NZsIDlm0PovO4fVFBYj.cttSvSmo4LeHFykS8VV.FjomGgqnO4(187022985 ^ 187087115), resourceCulture);
             }
         }
         
@@ -30,7 +30,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
         {
             get
             {
-                return ResourceManager.GetString(NZsIDlm0PovO4fVFBYj.cttSvSmo4LeHFykS8VV.FjomGgqnO4(-2066276672 ^ -2066474718), L9kga1EV5);
+                return ResourceManager.GetString(NZsIDlm0PovO4fVFBYj.cttSvSmo4LeHFykS8VV.FjomGgqnO4(-2066276672 ^ -2066474718), resourceCulture);
             }
         }
         
@@ -38,7 +38,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
         {
             get
             {
-                return ResourceManager.GetString(NZsIDlm0PovO4fVFBYj.cttSvSmo4LeHFykS8VV.FjomGgqnO4(105083338 >> 5 ^ 3216330), L9kga1EV5);
+                return ResourceManager.GetString(NZsIDlm0PovO4fVFBYj.cttSvSmo4LeHFykS8VV.FjomGgqnO4(105083338 >> 5 ^ 3216330), resourceCulture);
             }
         }
         
@@ -46,7 +46,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
         {
             get
             {
-                return ResourceManager.GetString(NZsIDlm0PovO4fVFBYj.cttSvSmo4LeHFykS8VV.FjomGgqnO4(-1232854201 ^ -1232655385), L9kga1EV5);
+                return ResourceManager.GetString(NZsIDlm0PovO4fVFBYj.cttSvSmo4LeHFykS8VV.FjomGgqnO4(-1232854201 ^ -1232655385), resourceCulture);
             }
         }
         
@@ -54,7 +54,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
         {
             get
             {
-                return ResourceManager.GetString(NZsIDlm0PovO4fVFBYj.cttSvSmo4LeHFykS8VV.FjomGgqnO4(-1915524514 ^ -1915722914), L9kga1EV5);
+                return ResourceManager.GetString(NZsIDlm0PovO4fVFBYj.cttSvSmo4LeHFykS8VV.FjomGgqnO4(-1915524514 ^ -1915722914), resourceCulture);
             }
         }
         
@@ -62,7 +62,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
         {
             get
             {
-                return ResourceManager.GetString(NZsIDlm0PovO4fVFBYj.cttSvSmo4LeHFykS8VV.FjomGgqnO4(~-1705491205 ^ 1705292390), L9kga1EV5);
+                return ResourceManager.GetString(NZsIDlm0PovO4fVFBYj.cttSvSmo4LeHFykS8VV.FjomGgqnO4(~-1705491205 ^ 1705292390), resourceCulture);
             }
         }
         
@@ -70,7 +70,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
         {
             get
             {
-                return ResourceManager.GetString(NZsIDlm0PovO4fVFBYj.cttSvSmo4LeHFykS8VV.FjomGgqnO4(406553550 ^ -1526902012 ^ -1127884542), L9kga1EV5);
+                return ResourceManager.GetString(NZsIDlm0PovO4fVFBYj.cttSvSmo4LeHFykS8VV.FjomGgqnO4(406553550 ^ -1526902012 ^ -1127884542), resourceCulture);
             }
         }
 
@@ -78,7 +78,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
         {
             get
             {
-                return ResourceManager.GetString(NZsIDlm0PovO4fVFBYj.cttSvSmo4LeHFykS8VV.FjomGgqnO4(unchecked(391191227 + 26650483) ^ 417646596), L9kga1EV5);
+                return ResourceManager.GetString(NZsIDlm0PovO4fVFBYj.cttSvSmo4LeHFykS8VV.FjomGgqnO4(unchecked(391191227 + 26650483) ^ 417646596), resourceCulture);
             }
         }
         
@@ -86,7 +86,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
         {
             get
             {
-                return ResourceManager.GetString(NZsIDlm0PovO4fVFBYj.cttSvSmo4LeHFykS8VV.FjomGgqnO4(-1905026035 ^ -1905224041), L9kga1EV5);
+                return ResourceManager.GetString(NZsIDlm0PovO4fVFBYj.cttSvSmo4LeHFykS8VV.FjomGgqnO4(-1905026035 ^ -1905224041), resourceCulture);
             }
         }
         
@@ -94,7 +94,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
         {
             get
             {
-                return ResourceManager.GetString(NZsIDlm0PovO4fVFBYj.cttSvSmo4LeHFykS8VV.FjomGgqnO4(-436451561 ^ 1895249351 ^ -1794606626), L9kga1EV5);
+                return ResourceManager.GetString(NZsIDlm0PovO4fVFBYj.cttSvSmo4LeHFykS8VV.FjomGgqnO4(-436451561 ^ 1895249351 ^ -1794606626), resourceCulture);
             }
         }
         
@@ -102,7 +102,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
         {
             get
             {
-                return ResourceManager.GetString(NZsIDlm0PovO4fVFBYj.cttSvSmo4LeHFykS8VV.FjomGgqnO4(-740826841 ^ 602679139 ^ -264712762), L9kga1EV5);
+                return ResourceManager.GetString(NZsIDlm0PovO4fVFBYj.cttSvSmo4LeHFykS8VV.FjomGgqnO4(-740826841 ^ 602679139 ^ -264712762), resourceCulture);
             }
         }
         
@@ -110,7 +110,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
         {
             get
             {
-                return ResourceManager.GetString(NZsIDlm0PovO4fVFBYj.cttSvSmo4LeHFykS8VV.FjomGgqnO4(-451904638 ^ -1122020721 ^ 1477190389), L9kga1EV5);
+                return ResourceManager.GetString(NZsIDlm0PovO4fVFBYj.cttSvSmo4LeHFykS8VV.FjomGgqnO4(-451904638 ^ -1122020721 ^ 1477190389), resourceCulture);
             }
         }
         
@@ -118,7 +118,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
         {
             get
             {
-                return ResourceManager.GetString(NZsIDlm0PovO4fVFBYj.cttSvSmo4LeHFykS8VV.FjomGgqnO4(unchecked(-(1411832254)) ^ -1411765712), L9kga1EV5);
+                return ResourceManager.GetString(NZsIDlm0PovO4fVFBYj.cttSvSmo4LeHFykS8VV.FjomGgqnO4(unchecked(-(1411832254)) ^ -1411765712), resourceCulture);
             }
         }
         
@@ -126,7 +126,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
         {
             get
             {
-                return ResourceManager.GetString(NZsIDlm0PovO4fVFBYj.cttSvSmo4LeHFykS8VV.FjomGgqnO4(unchecked(-(-1539183846)) ^ 1539119104), L9kga1EV5);
+                return ResourceManager.GetString(NZsIDlm0PovO4fVFBYj.cttSvSmo4LeHFykS8VV.FjomGgqnO4(unchecked(-(-1539183846)) ^ 1539119104), resourceCulture);
             }
         }
         
@@ -134,7 +134,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
         {
             get
             {
-                return ResourceManager.GetString(NZsIDlm0PovO4fVFBYj.cttSvSmo4LeHFykS8VV.FjomGgqnO4(1468030003 << 5 ^ -267875580), L9kga1EV5);
+                return ResourceManager.GetString(NZsIDlm0PovO4fVFBYj.cttSvSmo4LeHFykS8VV.FjomGgqnO4(1468030003 << 5 ^ -267875580), resourceCulture);
             }
         }
         
@@ -142,7 +142,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
         {
             get
             {
-                return ResourceManager.GetString(NZsIDlm0PovO4fVFBYj.cttSvSmo4LeHFykS8VV.FjomGgqnO4(293455562 ^ 293522220), L9kga1EV5);
+                return ResourceManager.GetString(NZsIDlm0PovO4fVFBYj.cttSvSmo4LeHFykS8VV.FjomGgqnO4(293455562 ^ 293522220), resourceCulture);
             }
         }
         
@@ -150,7 +150,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
         {
             get
             {
-                return ResourceManager.GetString(NZsIDlm0PovO4fVFBYj.cttSvSmo4LeHFykS8VV.FjomGgqnO4(unchecked(318917564 - 880241288) ^ -561385634), L9kga1EV5);
+                return ResourceManager.GetString(NZsIDlm0PovO4fVFBYj.cttSvSmo4LeHFykS8VV.FjomGgqnO4(unchecked(318917564 - 880241288) ^ -561385634), resourceCulture);
             }
         }
         
@@ -158,7 +158,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
         {
             get
             {
-                return ResourceManager.GetString(NZsIDlm0PovO4fVFBYj.cttSvSmo4LeHFykS8VV.FjomGgqnO4(~-1790661024 ^ 1790467929), L9kga1EV5);
+                return ResourceManager.GetString(NZsIDlm0PovO4fVFBYj.cttSvSmo4LeHFykS8VV.FjomGgqnO4(~-1790661024 ^ 1790467929), resourceCulture);
             }
         }
         
@@ -166,7 +166,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
         {
             get
             {
-                return ResourceManager.GetString(NZsIDlm0PovO4fVFBYj.cttSvSmo4LeHFykS8VV.FjomGgqnO4(-573799973 ^ 2138802221 ^ -1565260080), L9kga1EV5);
+                return ResourceManager.GetString(NZsIDlm0PovO4fVFBYj.cttSvSmo4LeHFykS8VV.FjomGgqnO4(-573799973 ^ 2138802221 ^ -1565260080), resourceCulture);
             }
         }
         
@@ -174,7 +174,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
         {
             get
             {
-                return ResourceManager.GetString(NZsIDlm0PovO4fVFBYj.cttSvSmo4LeHFykS8VV.FjomGgqnO4(unchecked(447649706 - -264393582) ^ 712238238), L9kga1EV5);
+                return ResourceManager.GetString(NZsIDlm0PovO4fVFBYj.cttSvSmo4LeHFykS8VV.FjomGgqnO4(unchecked(447649706 - -264393582) ^ 712238238), resourceCulture);
             }
         }
         
@@ -182,7 +182,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
         {
             get
             {
-                return ResourceManager.GetString(NZsIDlm0PovO4fVFBYj.cttSvSmo4LeHFykS8VV.FjomGgqnO4(unchecked(-(-1025468495)) ^ 1025275997), L9kga1EV5);
+                return ResourceManager.GetString(NZsIDlm0PovO4fVFBYj.cttSvSmo4LeHFykS8VV.FjomGgqnO4(unchecked(-(-1025468495)) ^ 1025275997), resourceCulture);
             }
         }
         
@@ -190,7 +190,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
         {
             get
             {
-                return ResourceManager.GetString(NZsIDlm0PovO4fVFBYj.cttSvSmo4LeHFykS8VV.FjomGgqnO4(1993946762 ^ 1994008082), L9kga1EV5);
+                return ResourceManager.GetString(NZsIDlm0PovO4fVFBYj.cttSvSmo4LeHFykS8VV.FjomGgqnO4(1993946762 ^ 1994008082), resourceCulture);
             }
         }
         
@@ -198,7 +198,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
         {
             get
             {
-                return ResourceManager.GetString(NZsIDlm0PovO4fVFBYj.cttSvSmo4LeHFykS8VV.FjomGgqnO4(unchecked(-(334690301)) ^ -334620371), L9kga1EV5);
+                return ResourceManager.GetString(NZsIDlm0PovO4fVFBYj.cttSvSmo4LeHFykS8VV.FjomGgqnO4(unchecked(-(334690301)) ^ -334620371), resourceCulture);
             }
         }
         
@@ -206,7 +206,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
         {
             get
             {
-                return ResourceManager.GetString(NZsIDlm0PovO4fVFBYj.cttSvSmo4LeHFykS8VV.FjomGgqnO4(1224529705 ^ 1224722077), L9kga1EV5);
+                return ResourceManager.GetString(NZsIDlm0PovO4fVFBYj.cttSvSmo4LeHFykS8VV.FjomGgqnO4(1224529705 ^ 1224722077), resourceCulture);
             }
         }
         
@@ -214,7 +214,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
         {
             get
             {
-                return ResourceManager.GetString(NZsIDlm0PovO4fVFBYj.cttSvSmo4LeHFykS8VV.FjomGgqnO4(-1322182206 ^ -1322120220), L9kga1EV5);
+                return ResourceManager.GetString(NZsIDlm0PovO4fVFBYj.cttSvSmo4LeHFykS8VV.FjomGgqnO4(-1322182206 ^ -1322120220), resourceCulture);
             }
         }
         
@@ -222,7 +222,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
         {
             get
             {
-                return ResourceManager.GetString(NZsIDlm0PovO4fVFBYj.cttSvSmo4LeHFykS8VV.FjomGgqnO4(-193835442 ^ -193897272), L9kga1EV5);
+                return ResourceManager.GetString(NZsIDlm0PovO4fVFBYj.cttSvSmo4LeHFykS8VV.FjomGgqnO4(-193835442 ^ -193897272), resourceCulture);
             }
         }
         
@@ -230,7 +230,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
         {
             get
             {
-                return ResourceManager.GetString(NZsIDlm0PovO4fVFBYj.cttSvSmo4LeHFykS8VV.FjomGgqnO4(-105544060 ^ -105474960), L9kga1EV5);
+                return ResourceManager.GetString(NZsIDlm0PovO4fVFBYj.cttSvSmo4LeHFykS8VV.FjomGgqnO4(-105544060 ^ -105474960), resourceCulture);
             }
         }
         
@@ -238,7 +238,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
         {
             get
             {
-                return ResourceManager.GetString(NZsIDlm0PovO4fVFBYj.cttSvSmo4LeHFykS8VV.FjomGgqnO4(~-1016436397 ^ 1016497610), L9kga1EV5);
+                return ResourceManager.GetString(NZsIDlm0PovO4fVFBYj.cttSvSmo4LeHFykS8VV.FjomGgqnO4(~-1016436397 ^ 1016497610), resourceCulture);
             }
         }
         
@@ -246,7 +246,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
         {
             get
             {
-                return ResourceManager.GetString(NZsIDlm0PovO4fVFBYj.cttSvSmo4LeHFykS8VV.FjomGgqnO4(83672308 << 2 ^ 334618638), L9kga1EV5);
+                return ResourceManager.GetString(NZsIDlm0PovO4fVFBYj.cttSvSmo4LeHFykS8VV.FjomGgqnO4(83672308 << 2 ^ 334618638), resourceCulture);
             }
         }
         
@@ -254,7 +254,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
         {
             get
             {
-                return ResourceManager.GetString(NZsIDlm0PovO4fVFBYj.cttSvSmo4LeHFykS8VV.FjomGgqnO4(-1905026035 ^ -1905227681), L9kga1EV5);
+                return ResourceManager.GetString(NZsIDlm0PovO4fVFBYj.cttSvSmo4LeHFykS8VV.FjomGgqnO4(-1905026035 ^ -1905227681), resourceCulture);
             }
         }
         
@@ -262,7 +262,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
         {
             get
             {
-                return ResourceManager.GetString(NZsIDlm0PovO4fVFBYj.cttSvSmo4LeHFykS8VV.FjomGgqnO4(1991140698 ^ 1991078390), L9kga1EV5);
+                return ResourceManager.GetString(NZsIDlm0PovO4fVFBYj.cttSvSmo4LeHFykS8VV.FjomGgqnO4(1991140698 ^ 1991078390), resourceCulture);
             }
         }
         
@@ -270,7 +270,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
         {
             get
             {
-                return ResourceManager.GetString(NZsIDlm0PovO4fVFBYj.cttSvSmo4LeHFykS8VV.FjomGgqnO4(187022985 ^ 187083655), L9kga1EV5);
+                return ResourceManager.GetString(NZsIDlm0PovO4fVFBYj.cttSvSmo4LeHFykS8VV.FjomGgqnO4(187022985 ^ 187083655), resourceCulture);
             }
         }
         
@@ -278,7 +278,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
         {
             get
             {
-                return ResourceManager.GetString(NZsIDlm0PovO4fVFBYj.cttSvSmo4LeHFykS8VV.FjomGgqnO4(-1727714411 ^ -1727643935), L9kga1EV5);
+                return ResourceManager.GetString(NZsIDlm0PovO4fVFBYj.cttSvSmo4LeHFykS8VV.FjomGgqnO4(-1727714411 ^ -1727643935), resourceCulture);
             }
         }
         
@@ -286,7 +286,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
         {
             get
             {
-                return ResourceManager.GetString(NZsIDlm0PovO4fVFBYj.cttSvSmo4LeHFykS8VV.FjomGgqnO4(-1800918153 ^ -1800716629), L9kga1EV5);
+                return ResourceManager.GetString(NZsIDlm0PovO4fVFBYj.cttSvSmo4LeHFykS8VV.FjomGgqnO4(-1800918153 ^ -1800716629), resourceCulture);
             }
         }
         
@@ -294,7 +294,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
         {
             get
             {
-                return ResourceManager.GetString(NZsIDlm0PovO4fVFBYj.cttSvSmo4LeHFykS8VV.FjomGgqnO4(~1126073899 ^ -1126010992), L9kga1EV5);
+                return ResourceManager.GetString(NZsIDlm0PovO4fVFBYj.cttSvSmo4LeHFykS8VV.FjomGgqnO4(~1126073899 ^ -1126010992), resourceCulture);
             }
         }
         
@@ -302,7 +302,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
         {
             get
             {
-                return ResourceManager.GetString(NZsIDlm0PovO4fVFBYj.cttSvSmo4LeHFykS8VV.FjomGgqnO4(unchecked(-(10775544)) ^ -10976598), L9kga1EV5);
+                return ResourceManager.GetString(NZsIDlm0PovO4fVFBYj.cttSvSmo4LeHFykS8VV.FjomGgqnO4(unchecked(-(10775544)) ^ -10976598), resourceCulture);
             }
         }
         
@@ -310,7 +310,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
         {
             get
             {
-                return ResourceManager.GetString(NZsIDlm0PovO4fVFBYj.cttSvSmo4LeHFykS8VV.FjomGgqnO4(83672308 << 2 ^ 334619894), L9kga1EV5);
+                return ResourceManager.GetString(NZsIDlm0PovO4fVFBYj.cttSvSmo4LeHFykS8VV.FjomGgqnO4(83672308 << 2 ^ 334619894), resourceCulture);
             }
         }
         
@@ -318,7 +318,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
         {
             get
             {
-                return ResourceManager.GetString(NZsIDlm0PovO4fVFBYj.cttSvSmo4LeHFykS8VV.FjomGgqnO4(unchecked(-867072722 - 1357314206) ^ 2070518576), L9kga1EV5);
+                return ResourceManager.GetString(NZsIDlm0PovO4fVFBYj.cttSvSmo4LeHFykS8VV.FjomGgqnO4(unchecked(-867072722 - 1357314206) ^ 2070518576), resourceCulture);
             }
         }
 
@@ -326,7 +326,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
         {
             get
             {
-                return ResourceManager.GetString(NZsIDlm0PovO4fVFBYj.cttSvSmo4LeHFykS8VV.FjomGgqnO4(1739932876 ^ 644367836 ^ 1105074444), L9kga1EV5);
+                return ResourceManager.GetString(NZsIDlm0PovO4fVFBYj.cttSvSmo4LeHFykS8VV.FjomGgqnO4(1739932876 ^ 644367836 ^ 1105074444), resourceCulture);
             }
         }
         
@@ -334,7 +334,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
         {
             get
             {
-                return ResourceManager.GetString(NZsIDlm0PovO4fVFBYj.cttSvSmo4LeHFykS8VV.FjomGgqnO4(1382867005 ^ 1383069849), L9kga1EV5);
+                return ResourceManager.GetString(NZsIDlm0PovO4fVFBYj.cttSvSmo4LeHFykS8VV.FjomGgqnO4(1382867005 ^ 1383069849), resourceCulture);
             }
         }
         
@@ -342,7 +342,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
         {
             get
             {
-                return ResourceManager.GetString(NZsIDlm0PovO4fVFBYj.cttSvSmo4LeHFykS8VV.FjomGgqnO4(unchecked(1791147303 + -2145436293) ^ -354229318), L9kga1EV5);
+                return ResourceManager.GetString(NZsIDlm0PovO4fVFBYj.cttSvSmo4LeHFykS8VV.FjomGgqnO4(unchecked(1791147303 + -2145436293) ^ -354229318), resourceCulture);
             }
         }
         
@@ -350,7 +350,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
         {
             get
             {
-                return ResourceManager.GetString(NZsIDlm0PovO4fVFBYj.cttSvSmo4LeHFykS8VV.FjomGgqnO4(-1913464585 ^ -1913536181), L9kga1EV5);
+                return ResourceManager.GetString(NZsIDlm0PovO4fVFBYj.cttSvSmo4LeHFykS8VV.FjomGgqnO4(-1913464585 ^ -1913536181), resourceCulture);
             }
         }
 
@@ -358,7 +358,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
         {
             get
             {
-                return ResourceManager.GetString(NZsIDlm0PovO4fVFBYj.cttSvSmo4LeHFykS8VV.FjomGgqnO4(1224529705 ^ 1224723811), L9kga1EV5);
+                return ResourceManager.GetString(NZsIDlm0PovO4fVFBYj.cttSvSmo4LeHFykS8VV.FjomGgqnO4(1224529705 ^ 1224723811), resourceCulture);
             }
         }
         
@@ -366,7 +366,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
         {
             get
             {
-                return ResourceManager.GetString(NZsIDlm0PovO4fVFBYj.cttSvSmo4LeHFykS8VV.FjomGgqnO4(-559552496 ^ -559484184), L9kga1EV5);
+                return ResourceManager.GetString(NZsIDlm0PovO4fVFBYj.cttSvSmo4LeHFykS8VV.FjomGgqnO4(-559552496 ^ -559484184), resourceCulture);
             }
         }
         
@@ -374,7 +374,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
         {
             get
             {
-                return ResourceManager.GetString(NZsIDlm0PovO4fVFBYj.cttSvSmo4LeHFykS8VV.FjomGgqnO4(108186168 ^ 108122534), L9kga1EV5);
+                return ResourceManager.GetString(NZsIDlm0PovO4fVFBYj.cttSvSmo4LeHFykS8VV.FjomGgqnO4(108186168 ^ 108122534), resourceCulture);
             }
         }
         
@@ -382,7 +382,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
         {
             get
             {
-                return ResourceManager.GetString(NZsIDlm0PovO4fVFBYj.cttSvSmo4LeHFykS8VV.FjomGgqnO4(~-1593243231 ^ 1593174548), L9kga1EV5);
+                return ResourceManager.GetString(NZsIDlm0PovO4fVFBYj.cttSvSmo4LeHFykS8VV.FjomGgqnO4(~-1593243231 ^ 1593174548), resourceCulture);
             }
         }
         
@@ -390,7 +390,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
         {
             get
             {
-                return ResourceManager.GetString(NZsIDlm0PovO4fVFBYj.cttSvSmo4LeHFykS8VV.FjomGgqnO4(-234678284 << 1 ^ -469421308), L9kga1EV5);
+                return ResourceManager.GetString(NZsIDlm0PovO4fVFBYj.cttSvSmo4LeHFykS8VV.FjomGgqnO4(-234678284 << 1 ^ -469421308), resourceCulture);
             }
         }
         
@@ -398,7 +398,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
         {
             get
             {
-                return ResourceManager.GetString(NZsIDlm0PovO4fVFBYj.cttSvSmo4LeHFykS8VV.FjomGgqnO4(222838315 << 2 ^ 891544836), L9kga1EV5);
+                return ResourceManager.GetString(NZsIDlm0PovO4fVFBYj.cttSvSmo4LeHFykS8VV.FjomGgqnO4(222838315 << 2 ^ 891544836), resourceCulture);
             }
         }
         
@@ -406,7 +406,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
         {
             get
             {
-                return ResourceManager.GetString(NZsIDlm0PovO4fVFBYj.cttSvSmo4LeHFykS8VV.FjomGgqnO4(-758607558 ^ -758411424), L9kga1EV5);
+                return ResourceManager.GetString(NZsIDlm0PovO4fVFBYj.cttSvSmo4LeHFykS8VV.FjomGgqnO4(-758607558 ^ -758411424), resourceCulture);
             }
         }
         
@@ -414,7 +414,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
         {
             get
             {
-                return ResourceManager.GetString(NZsIDlm0PovO4fVFBYj.cttSvSmo4LeHFykS8VV.FjomGgqnO4(477260698 ^ 477197682), L9kga1EV5);
+                return ResourceManager.GetString(NZsIDlm0PovO4fVFBYj.cttSvSmo4LeHFykS8VV.FjomGgqnO4(477260698 ^ 477197682), resourceCulture);
             }
         }
         
@@ -422,7 +422,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
         {
             get
             {
-                return ResourceManager.GetString(NZsIDlm0PovO4fVFBYj.cttSvSmo4LeHFykS8VV.FjomGgqnO4(648828187 ^ 649022059), L9kga1EV5);
+                return ResourceManager.GetString(NZsIDlm0PovO4fVFBYj.cttSvSmo4LeHFykS8VV.FjomGgqnO4(648828187 ^ 649022059), resourceCulture);
             }
         }
         
@@ -430,7 +430,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
         {
             get
             {
-                return ResourceManager.GetString(NZsIDlm0PovO4fVFBYj.cttSvSmo4LeHFykS8VV.FjomGgqnO4(-1627959030 ^ -1628147456), L9kga1EV5);
+                return ResourceManager.GetString(NZsIDlm0PovO4fVFBYj.cttSvSmo4LeHFykS8VV.FjomGgqnO4(-1627959030 ^ -1628147456), resourceCulture);
             }
         }
         
@@ -438,7 +438,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
         {
             get
             {
-                return ResourceManager.GetString(NZsIDlm0PovO4fVFBYj.cttSvSmo4LeHFykS8VV.FjomGgqnO4(unchecked(-(1795767167)) ^ -1795824603), L9kga1EV5);
+                return ResourceManager.GetString(NZsIDlm0PovO4fVFBYj.cttSvSmo4LeHFykS8VV.FjomGgqnO4(unchecked(-(1795767167)) ^ -1795824603), resourceCulture);
             }
         }
         
@@ -446,7 +446,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
         {
             get
             {
-                return ResourceManager.GetString(NZsIDlm0PovO4fVFBYj.cttSvSmo4LeHFykS8VV.FjomGgqnO4(unchecked(-1568727955 + 86416190) ^ -1482254715), L9kga1EV5);
+                return ResourceManager.GetString(NZsIDlm0PovO4fVFBYj.cttSvSmo4LeHFykS8VV.FjomGgqnO4(unchecked(-1568727955 + 86416190) ^ -1482254715), resourceCulture);
             }
         }
         
@@ -454,7 +454,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
         {
             get
             {
-                return ResourceManager.GetString(NZsIDlm0PovO4fVFBYj.cttSvSmo4LeHFykS8VV.FjomGgqnO4(1739932876 ^ 644367836 ^ 1105076388), L9kga1EV5);
+                return ResourceManager.GetString(NZsIDlm0PovO4fVFBYj.cttSvSmo4LeHFykS8VV.FjomGgqnO4(1739932876 ^ 644367836 ^ 1105076388), resourceCulture);
             }
         }
         
@@ -462,7 +462,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
         {
             get
             {
-                return ResourceManager.GetString(NZsIDlm0PovO4fVFBYj.cttSvSmo4LeHFykS8VV.FjomGgqnO4(648828187 ^ 649033505), L9kga1EV5);
+                return ResourceManager.GetString(NZsIDlm0PovO4fVFBYj.cttSvSmo4LeHFykS8VV.FjomGgqnO4(648828187 ^ 649033505), resourceCulture);
             }
         }
         
@@ -470,7 +470,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
         {
             get
             {
-                return ResourceManager.GetString(NZsIDlm0PovO4fVFBYj.cttSvSmo4LeHFykS8VV.FjomGgqnO4(1134293017 >> 5 ^ 35650874), L9kga1EV5);
+                return ResourceManager.GetString(NZsIDlm0PovO4fVFBYj.cttSvSmo4LeHFykS8VV.FjomGgqnO4(1134293017 >> 5 ^ 35650874), resourceCulture);
             }
         }
         
@@ -478,7 +478,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
         {
             get
             {
-                return ResourceManager.GetString(NZsIDlm0PovO4fVFBYj.cttSvSmo4LeHFykS8VV.FjomGgqnO4(~-1593243231 ^ 1593169248), L9kga1EV5);
+                return ResourceManager.GetString(NZsIDlm0PovO4fVFBYj.cttSvSmo4LeHFykS8VV.FjomGgqnO4(~-1593243231 ^ 1593169248), resourceCulture);
             }
         }
         
@@ -486,7 +486,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
         {
             get
             {
-                return ResourceManager.GetString(NZsIDlm0PovO4fVFBYj.cttSvSmo4LeHFykS8VV.FjomGgqnO4(-1662181667 ^ -1662108319), L9kga1EV5);
+                return ResourceManager.GetString(NZsIDlm0PovO4fVFBYj.cttSvSmo4LeHFykS8VV.FjomGgqnO4(-1662181667 ^ -1662108319), resourceCulture);
             }
         }
         
@@ -494,7 +494,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
         {
             get
             {
-                return ResourceManager.GetString(NZsIDlm0PovO4fVFBYj.cttSvSmo4LeHFykS8VV.FjomGgqnO4(1377386545 ^ 1377461375), L9kga1EV5);
+                return ResourceManager.GetString(NZsIDlm0PovO4fVFBYj.cttSvSmo4LeHFykS8VV.FjomGgqnO4(1377386545 ^ 1377461375), resourceCulture);
             }
         }
         
@@ -502,7 +502,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
         {
             get
             {
-                return ResourceManager.GetString(NZsIDlm0PovO4fVFBYj.cttSvSmo4LeHFykS8VV.FjomGgqnO4(-664758359 ^ -664554631), L9kga1EV5);
+                return ResourceManager.GetString(NZsIDlm0PovO4fVFBYj.cttSvSmo4LeHFykS8VV.FjomGgqnO4(-664758359 ^ -664554631), resourceCulture);
             }
         }
         
@@ -510,7 +510,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
         {
             get
             {
-                return ResourceManager.GetString(NZsIDlm0PovO4fVFBYj.cttSvSmo4LeHFykS8VV.FjomGgqnO4(unchecked(447649706 - -264393582) ^ 712232534), L9kga1EV5);
+                return ResourceManager.GetString(NZsIDlm0PovO4fVFBYj.cttSvSmo4LeHFykS8VV.FjomGgqnO4(unchecked(447649706 - -264393582) ^ 712232534), resourceCulture);
             }
         }
         
@@ -518,7 +518,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
         {
             get
             {
-                return ResourceManager.GetString(NZsIDlm0PovO4fVFBYj.cttSvSmo4LeHFykS8VV.FjomGgqnO4(~-1593243231 ^ 1593168792), L9kga1EV5);
+                return ResourceManager.GetString(NZsIDlm0PovO4fVFBYj.cttSvSmo4LeHFykS8VV.FjomGgqnO4(~-1593243231 ^ 1593168792), resourceCulture);
             }
         }
         
@@ -526,7 +526,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
         {
             get
             {
-                return ResourceManager.GetString(NZsIDlm0PovO4fVFBYj.cttSvSmo4LeHFykS8VV.FjomGgqnO4(1550558213 >> 3 ^ 193876674), L9kga1EV5);
+                return ResourceManager.GetString(NZsIDlm0PovO4fVFBYj.cttSvSmo4LeHFykS8VV.FjomGgqnO4(1550558213 >> 3 ^ 193876674), resourceCulture);
             }
         }
         
@@ -534,7 +534,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
         {
             get
             {
-                return ResourceManager.GetString(NZsIDlm0PovO4fVFBYj.cttSvSmo4LeHFykS8VV.FjomGgqnO4(unchecked(-(1795767167)) ^ -1795825095), L9kga1EV5);
+                return ResourceManager.GetString(NZsIDlm0PovO4fVFBYj.cttSvSmo4LeHFykS8VV.FjomGgqnO4(unchecked(-(1795767167)) ^ -1795825095), resourceCulture);
             }
         }
 
@@ -542,7 +542,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
         {
             get
             {
-                return ResourceManager.GetString(NZsIDlm0PovO4fVFBYj.cttSvSmo4LeHFykS8VV.FjomGgqnO4(83863696 ^ -1537005324 ^ -1600149688), L9kga1EV5);
+                return ResourceManager.GetString(NZsIDlm0PovO4fVFBYj.cttSvSmo4LeHFykS8VV.FjomGgqnO4(83863696 ^ -1537005324 ^ -1600149688), resourceCulture);
             }
         }
         
@@ -550,7 +550,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
         {
             get
             {
-                return ResourceManager.GetString(NZsIDlm0PovO4fVFBYj.cttSvSmo4LeHFykS8VV.FjomGgqnO4(-2066276672 ^ -2066466460), L9kga1EV5);
+                return ResourceManager.GetString(NZsIDlm0PovO4fVFBYj.cttSvSmo4LeHFykS8VV.FjomGgqnO4(-2066276672 ^ -2066466460), resourceCulture);
             }
         }
         
@@ -558,7 +558,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
         {
             get
             {
-                return ResourceManager.GetString(NZsIDlm0PovO4fVFBYj.cttSvSmo4LeHFykS8VV.FjomGgqnO4(-1627959030 ^ -1628145366), L9kga1EV5);
+                return ResourceManager.GetString(NZsIDlm0PovO4fVFBYj.cttSvSmo4LeHFykS8VV.FjomGgqnO4(-1627959030 ^ -1628145366), resourceCulture);
             }
         }
         
@@ -566,7 +566,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
         {
             get
             {
-                return ResourceManager.GetString(NZsIDlm0PovO4fVFBYj.cttSvSmo4LeHFykS8VV.FjomGgqnO4(-105544060 ^ -105468358), L9kga1EV5);
+                return ResourceManager.GetString(NZsIDlm0PovO4fVFBYj.cttSvSmo4LeHFykS8VV.FjomGgqnO4(-105544060 ^ -105468358), resourceCulture);
             }
         }
         
@@ -574,7 +574,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
         {
             get
             {
-                return ResourceManager.GetString(NZsIDlm0PovO4fVFBYj.cttSvSmo4LeHFykS8VV.FjomGgqnO4(-179005023 ^ -1354194979 ^ 1511993138), L9kga1EV5);
+                return ResourceManager.GetString(NZsIDlm0PovO4fVFBYj.cttSvSmo4LeHFykS8VV.FjomGgqnO4(-179005023 ^ -1354194979 ^ 1511993138), resourceCulture);
             }
         }
         
@@ -582,7 +582,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
         {
             get
             {
-                return ResourceManager.GetString(NZsIDlm0PovO4fVFBYj.cttSvSmo4LeHFykS8VV.FjomGgqnO4(1462774730 ^ 1462960666), L9kga1EV5);
+                return ResourceManager.GetString(NZsIDlm0PovO4fVFBYj.cttSvSmo4LeHFykS8VV.FjomGgqnO4(1462774730 ^ 1462960666), resourceCulture);
             }
         }
         
@@ -590,7 +590,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
         {
             get
             {
-                return ResourceManager.GetString(NZsIDlm0PovO4fVFBYj.cttSvSmo4LeHFykS8VV.FjomGgqnO4(1462774730 ^ 1462960516), L9kga1EV5);
+                return ResourceManager.GetString(NZsIDlm0PovO4fVFBYj.cttSvSmo4LeHFykS8VV.FjomGgqnO4(1462774730 ^ 1462960516), resourceCulture);
             }
         }
 
@@ -598,7 +598,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
         {
             get
             {
-                return ResourceManager.GetString(NZsIDlm0PovO4fVFBYj.cttSvSmo4LeHFykS8VV.FjomGgqnO4(1847309071 ^ 1847105997), L9kga1EV5);
+                return ResourceManager.GetString(NZsIDlm0PovO4fVFBYj.cttSvSmo4LeHFykS8VV.FjomGgqnO4(1847309071 ^ 1847105997), resourceCulture);
             }
         }
 
@@ -606,7 +606,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
         {
             get
             {
-                return ResourceManager.GetString(NZsIDlm0PovO4fVFBYj.cttSvSmo4LeHFykS8VV.FjomGgqnO4(~-1357409573 ^ 1357596172), L9kga1EV5);
+                return ResourceManager.GetString(NZsIDlm0PovO4fVFBYj.cttSvSmo4LeHFykS8VV.FjomGgqnO4(~-1357409573 ^ 1357596172), resourceCulture);
             }
         }
         
@@ -614,7 +614,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
         {
             get
             {
-                return ResourceManager.GetString(NZsIDlm0PovO4fVFBYj.cttSvSmo4LeHFykS8VV.FjomGgqnO4(-973910148 ^ -974101296), L9kga1EV5);
+                return ResourceManager.GetString(NZsIDlm0PovO4fVFBYj.cttSvSmo4LeHFykS8VV.FjomGgqnO4(-973910148 ^ -974101296), resourceCulture);
             }
         }
         
@@ -622,7 +622,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
         {
             get
             {
-                return ResourceManager.GetString(NZsIDlm0PovO4fVFBYj.cttSvSmo4LeHFykS8VV.FjomGgqnO4(-62624655 << 5 ^ -2003918278), L9kga1EV5);
+                return ResourceManager.GetString(NZsIDlm0PovO4fVFBYj.cttSvSmo4LeHFykS8VV.FjomGgqnO4(-62624655 << 5 ^ -2003918278), resourceCulture);
             }
         }
         
@@ -630,7 +630,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
         {
             get
             {
-                return ResourceManager.GetString(NZsIDlm0PovO4fVFBYj.cttSvSmo4LeHFykS8VV.FjomGgqnO4(-1575358463 ^ -1575297869), L9kga1EV5);
+                return ResourceManager.GetString(NZsIDlm0PovO4fVFBYj.cttSvSmo4LeHFykS8VV.FjomGgqnO4(-1575358463 ^ -1575297869), resourceCulture);
             }
         }
         
@@ -638,7 +638,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
         {
             get
             {
-                return ResourceManager.GetString(NZsIDlm0PovO4fVFBYj.cttSvSmo4LeHFykS8VV.FjomGgqnO4(unchecked(-(-1539183846)) ^ 1539127746), L9kga1EV5);
+                return ResourceManager.GetString(NZsIDlm0PovO4fVFBYj.cttSvSmo4LeHFykS8VV.FjomGgqnO4(unchecked(-(-1539183846)) ^ 1539127746), resourceCulture);
             }
         }
         
@@ -646,7 +646,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
         {
             get
             {
-                return ResourceManager.GetString(NZsIDlm0PovO4fVFBYj.cttSvSmo4LeHFykS8VV.FjomGgqnO4(-193835442 ^ -193895446), L9kga1EV5);
+                return ResourceManager.GetString(NZsIDlm0PovO4fVFBYj.cttSvSmo4LeHFykS8VV.FjomGgqnO4(-193835442 ^ -193895446), resourceCulture);
             }
         }
         
@@ -654,7 +654,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
         {
             get
             {
-                return ResourceManager.GetString(NZsIDlm0PovO4fVFBYj.cttSvSmo4LeHFykS8VV.FjomGgqnO4(~-540875303 ^ 540947566), L9kga1EV5);
+                return ResourceManager.GetString(NZsIDlm0PovO4fVFBYj.cttSvSmo4LeHFykS8VV.FjomGgqnO4(~-540875303 ^ 540947566), resourceCulture);
             }
         }
         
@@ -662,7 +662,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
         {
             get
             {
-                return ResourceManager.GetString(NZsIDlm0PovO4fVFBYj.cttSvSmo4LeHFykS8VV.FjomGgqnO4(~-1016436397 ^ 1016510528), L9kga1EV5);
+                return ResourceManager.GetString(NZsIDlm0PovO4fVFBYj.cttSvSmo4LeHFykS8VV.FjomGgqnO4(~-1016436397 ^ 1016510528), resourceCulture);
             }
         }
         
@@ -670,7 +670,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
         {
             get
             {
-                return ResourceManager.GetString(NZsIDlm0PovO4fVFBYj.cttSvSmo4LeHFykS8VV.FjomGgqnO4(-1143839776 << 1 ^ 2007492680), L9kga1EV5);
+                return ResourceManager.GetString(NZsIDlm0PovO4fVFBYj.cttSvSmo4LeHFykS8VV.FjomGgqnO4(-1143839776 << 1 ^ 2007492680), resourceCulture);
             }
         }
         
@@ -678,7 +678,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
         {
             get
             {
-                return ResourceManager.GetString(NZsIDlm0PovO4fVFBYj.cttSvSmo4LeHFykS8VV.FjomGgqnO4(-1789264897 ^ -1789211667), L9kga1EV5);
+                return ResourceManager.GetString(NZsIDlm0PovO4fVFBYj.cttSvSmo4LeHFykS8VV.FjomGgqnO4(-1789264897 ^ -1789211667), resourceCulture);
             }
         }
         
@@ -686,7 +686,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
         {
             get
             {
-                return ResourceManager.GetString(NZsIDlm0PovO4fVFBYj.cttSvSmo4LeHFykS8VV.FjomGgqnO4(-973910148 ^ -974094368), L9kga1EV5);
+                return ResourceManager.GetString(NZsIDlm0PovO4fVFBYj.cttSvSmo4LeHFykS8VV.FjomGgqnO4(-973910148 ^ -974094368), resourceCulture);
             }
         }
         
@@ -694,7 +694,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
         {
             get
             {
-                return ResourceManager.GetString(NZsIDlm0PovO4fVFBYj.cttSvSmo4LeHFykS8VV.FjomGgqnO4(unchecked(-2092261388 + 2087732194) ^ -4599046), L9kga1EV5);
+                return ResourceManager.GetString(NZsIDlm0PovO4fVFBYj.cttSvSmo4LeHFykS8VV.FjomGgqnO4(unchecked(-2092261388 + 2087732194) ^ -4599046), resourceCulture);
             }
         }
         
@@ -702,7 +702,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
         {
             get
             {
-                return ResourceManager.GetString(NZsIDlm0PovO4fVFBYj.cttSvSmo4LeHFykS8VV.FjomGgqnO4(-1374422970 ^ -1374631430), L9kga1EV5);
+                return ResourceManager.GetString(NZsIDlm0PovO4fVFBYj.cttSvSmo4LeHFykS8VV.FjomGgqnO4(-1374422970 ^ -1374631430), resourceCulture);
             }
         }
         
@@ -710,7 +710,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
         {
             get
             {
-                return ResourceManager.GetString(NZsIDlm0PovO4fVFBYj.cttSvSmo4LeHFykS8VV.FjomGgqnO4(-1789264897 ^ -1789212225), L9kga1EV5);
+                return ResourceManager.GetString(NZsIDlm0PovO4fVFBYj.cttSvSmo4LeHFykS8VV.FjomGgqnO4(-1789264897 ^ -1789212225), resourceCulture);
             }
         }
         
@@ -718,7 +718,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
         {
             get
             {
-                return ResourceManager.GetString(NZsIDlm0PovO4fVFBYj.cttSvSmo4LeHFykS8VV.FjomGgqnO4(~34443380 ^ -34513593), L9kga1EV5);
+                return ResourceManager.GetString(NZsIDlm0PovO4fVFBYj.cttSvSmo4LeHFykS8VV.FjomGgqnO4(~34443380 ^ -34513593), resourceCulture);
             }
         }
         
@@ -726,7 +726,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
         {
             get
             {
-                return ResourceManager.GetString(NZsIDlm0PovO4fVFBYj.cttSvSmo4LeHFykS8VV.FjomGgqnO4(-1322182206 ^ -1322112268), L9kga1EV5);
+                return ResourceManager.GetString(NZsIDlm0PovO4fVFBYj.cttSvSmo4LeHFykS8VV.FjomGgqnO4(-1322182206 ^ -1322112268), resourceCulture);
             }
         }
         
@@ -734,7 +734,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
         {
             get
             {
-                return ResourceManager.GetString(NZsIDlm0PovO4fVFBYj.cttSvSmo4LeHFykS8VV.FjomGgqnO4(unchecked(-(-28339933)) ^ 28532035), L9kga1EV5);
+                return ResourceManager.GetString(NZsIDlm0PovO4fVFBYj.cttSvSmo4LeHFykS8VV.FjomGgqnO4(unchecked(-(-28339933)) ^ 28532035), resourceCulture);
             }
         }
         
@@ -742,7 +742,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
         {
             get
             {
-                return ResourceManager.GetString(NZsIDlm0PovO4fVFBYj.cttSvSmo4LeHFykS8VV.FjomGgqnO4(636939930 >> 2 ^ 159289274), L9kga1EV5);
+                return ResourceManager.GetString(NZsIDlm0PovO4fVFBYj.cttSvSmo4LeHFykS8VV.FjomGgqnO4(636939930 >> 2 ^ 159289274), resourceCulture);
             }
         }
     }

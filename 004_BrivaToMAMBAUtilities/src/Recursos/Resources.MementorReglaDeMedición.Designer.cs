@@ -6,7 +6,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Mementor_MediciónDeConceptoVinculado_ExpresiónCambiada {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Mementor_MediciónDeConceptoVinculado_ExpresiónCambiada", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Mementor_MediciónDeConceptoVinculado_ExpresiónCambiada", resourceCulture);
             }
         }
 
@@ -15,7 +15,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Mementor_MediciónDeConceptoVinculado_LatitudCambiada {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Mementor_MediciónDeConceptoVinculado_LatitudCambiada", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Mementor_MediciónDeConceptoVinculado_LatitudCambiada", resourceCulture);
             }
         }
 
@@ -24,7 +24,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Mementor_MediciónDeConceptoVinculado_LongitudCambiada {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Mementor_MediciónDeConceptoVinculado_LongitudCambiada", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Mementor_MediciónDeConceptoVinculado_LongitudCambiada", resourceCulture);
             }
         }
 
@@ -33,7 +33,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Mementor_MediciónDeConceptoVinculado_MultiplicadorCambiado {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Mementor_MediciónDeConceptoVinculado_MultiplicadorCambiado", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Mementor_MediciónDeConceptoVinculado_MultiplicadorCambiado", resourceCulture);
             }
         }
 
@@ -42,7 +42,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Mementor_MetadatosDeModeloBim_CargarComoReferenciaActivado {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Mementor_MetadatosDeModeloBim_CargarComoReferenciaActivado", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Mementor_MetadatosDeModeloBim_CargarComoReferenciaActivado", resourceCulture);
             }
         }
 
@@ -51,7 +51,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Mementor_MetadatosDeModeloBim_CargarComoReferenciaDesactivado {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Mementor_MetadatosDeModeloBim_CargarComoReferenciaDesactivado", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Mementor_MetadatosDeModeloBim_CargarComoReferenciaDesactivado", resourceCulture);
             }
         }
 
@@ -60,7 +60,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Mementor_MetadatosDeModeloBim_ComentarioDeEjemplarCambiado {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Mementor_MetadatosDeModeloBim_ComentarioDeEjemplarCambiado", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Mementor_MetadatosDeModeloBim_ComentarioDeEjemplarCambiado", resourceCulture);
             }
         }
 
@@ -69,7 +69,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Mementor_MetadatosDeModeloBim_ComentarioDeTipoCambiado {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Mementor_MetadatosDeModeloBim_ComentarioDeTipoCambiado", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Mementor_MetadatosDeModeloBim_ComentarioDeTipoCambiado", resourceCulture);
             }
         }
 
@@ -78,7 +78,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Mementor_MetadatosDeModeloBim_EstáBloqueadoCambiado {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Mementor_MetadatosDeModeloBim_EstáBloqueadoCambiado", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Mementor_MetadatosDeModeloBim_EstáBloqueadoCambiado", resourceCulture);
             }
         }
 
@@ -87,7 +87,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Mementor_MetadatosDeModeloBim_EstáOcultoCambiado {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Mementor_MetadatosDeModeloBim_EstáOcultoCambiado", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Mementor_MetadatosDeModeloBim_EstáOcultoCambiado", resourceCulture);
             }
         }
 
@@ -96,7 +96,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Mementor_MetadatosDeModeloBim_FaseCambiado {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Mementor_MetadatosDeModeloBim_FaseCambiado", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Mementor_MetadatosDeModeloBim_FaseCambiado", resourceCulture);
             }
         }
 
@@ -105,7 +105,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Mementor_MetadatosDeModeloBim_GeorreferenciaciónCambiada {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Mementor_MetadatosDeModeloBim_GeorreferenciaciónCambiada", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Mementor_MetadatosDeModeloBim_GeorreferenciaciónCambiada", resourceCulture);
             }
         }
 
@@ -114,7 +114,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Mementor_MetadatosDeModeloBim_InversorHuecosCambiado {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Mementor_MetadatosDeModeloBim_InversorHuecosCambiado", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Mementor_MetadatosDeModeloBim_InversorHuecosCambiado", resourceCulture);
             }
         }
 
@@ -123,7 +123,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Mementor_MetadatosDeModeloBim_MultiplicadorCambiado {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Mementor_MetadatosDeModeloBim_MultiplicadorCambiado", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Mementor_MetadatosDeModeloBim_MultiplicadorCambiado", resourceCulture);
             }
         }
 
@@ -132,7 +132,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Mementor_MetadatosDeModeloBim_OpciónDeDiseñoCambiado {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Mementor_MetadatosDeModeloBim_OpciónDeDiseñoCambiado", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Mementor_MetadatosDeModeloBim_OpciónDeDiseñoCambiado", resourceCulture);
             }
         }
 
@@ -141,7 +141,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Mementor_MetadatosDeModeloBim_RotaciónCambiada {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Mementor_MetadatosDeModeloBim_RotaciónCambiada", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Mementor_MetadatosDeModeloBim_RotaciónCambiada", resourceCulture);
             }
         }
 
@@ -150,7 +150,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Mementor_MetadatosDeModeloBim_RutaDeBancoDePreciosCambiada {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Mementor_MetadatosDeModeloBim_RutaDeBancoDePreciosCambiada", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Mementor_MetadatosDeModeloBim_RutaDeBancoDePreciosCambiada", resourceCulture);
             }
         }
 
@@ -159,7 +159,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Mementor_MetadatosDeModeloBim_SobreescribirCongeladasCambiado {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Mementor_MetadatosDeModeloBim_SobreescribirCongeladasCambiado", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Mementor_MetadatosDeModeloBim_SobreescribirCongeladasCambiado", resourceCulture);
             }
         }
 
@@ -168,7 +168,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Mementor_MetadatosDeModeloBim_TraslaciónXCambiada {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Mementor_MetadatosDeModeloBim_TraslaciónXCambiada", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Mementor_MetadatosDeModeloBim_TraslaciónXCambiada", resourceCulture);
             }
         }
 
@@ -177,7 +177,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Mementor_MetadatosDeModeloBim_TraslaciónYCambiada {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Mementor_MetadatosDeModeloBim_TraslaciónYCambiada", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Mementor_MetadatosDeModeloBim_TraslaciónYCambiada", resourceCulture);
             }
         }
 
@@ -186,7 +186,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Mementor_MetadatosDeModeloBim_TraslaciónZCambiada {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Mementor_MetadatosDeModeloBim_TraslaciónZCambiada", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Mementor_MetadatosDeModeloBim_TraslaciónZCambiada", resourceCulture);
             }
         }
 
@@ -195,7 +195,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Mementor_MetadatosDeModeloBim_UnidadRegistralCambiado {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Mementor_MetadatosDeModeloBim_UnidadRegistralCambiado", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Mementor_MetadatosDeModeloBim_UnidadRegistralCambiado", resourceCulture);
             }
         }
 
@@ -204,7 +204,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Mementor_MetadatosDeModeloBim_UriCambiado {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Mementor_MetadatosDeModeloBim_UriCambiado", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Mementor_MetadatosDeModeloBim_UriCambiado", resourceCulture);
             }
         }
 
@@ -213,7 +213,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Mementor_MetadatosDeModeloBim_UtilizarRutaDeBancoDePreciosCambiada {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Mementor_MetadatosDeModeloBim_UtilizarRutaDeBancoDePreciosCambiada", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Mementor_MetadatosDeModeloBim_UtilizarRutaDeBancoDePreciosCambiada", resourceCulture);
             }
         }
 
@@ -222,7 +222,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Mementor_MetadatosDeModeloBim_UtilizarRutaDeCapítulosCambiada {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Mementor_MetadatosDeModeloBim_UtilizarRutaDeCapítulosCambiada", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Mementor_MetadatosDeModeloBim_UtilizarRutaDeCapítulosCambiada", resourceCulture);
             }
         }
 
@@ -231,7 +231,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Mementor_MetadatosDeRuta_AncestroCambiado {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Mementor_MetadatosDeRuta_AncestroCambiado", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Mementor_MetadatosDeRuta_AncestroCambiado", resourceCulture);
             }
         }
 
@@ -240,7 +240,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Mementor_MetadatosDeRuta_CódigoCambiado {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Mementor_MetadatosDeRuta_CódigoCambiado", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Mementor_MetadatosDeRuta_CódigoCambiado", resourceCulture);
             }
         }
 
@@ -249,7 +249,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Mementor_MetadatosDeRuta_MetadatoAñadido {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Mementor_MetadatosDeRuta_MetadatoAñadido", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Mementor_MetadatosDeRuta_MetadatoAñadido", resourceCulture);
             }
         }
 
@@ -258,7 +258,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Mementor_MetadatosDeRuta_MetadatoEliminado {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Mementor_MetadatosDeRuta_MetadatoEliminado", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Mementor_MetadatosDeRuta_MetadatoEliminado", resourceCulture);
             }
         }
 
@@ -267,7 +267,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Mementor_MetadatosDeRuta_MetadatosEliminados {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Mementor_MetadatosDeRuta_MetadatosEliminados", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Mementor_MetadatosDeRuta_MetadatosEliminados", resourceCulture);
             }
         }
 
@@ -276,7 +276,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Mementor_MetadatosDeRuta_ResumenCambiado {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Mementor_MetadatosDeRuta_ResumenCambiado", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Mementor_MetadatosDeRuta_ResumenCambiado", resourceCulture);
             }
         }
 
@@ -285,7 +285,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Mementor_ParDeInformaciónTécnica_InformaciónTécnicaCambiada {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Mementor_ParDeInformaciónTécnica_InformaciónTécnicaCambiada", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Mementor_ParDeInformaciónTécnica_InformaciónTécnicaCambiada", resourceCulture);
             }
         }
 
@@ -294,7 +294,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Mementor_ParDeInformaciónTécnica_ValorCambiado {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Mementor_ParDeInformaciónTécnica_ValorCambiado", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Mementor_ParDeInformaciónTécnica_ValorCambiado", resourceCulture);
             }
         }
 
@@ -303,7 +303,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Mementor_Persona_NombreYApellidosCambiado {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Mementor_Persona_NombreYApellidosCambiado", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Mementor_Persona_NombreYApellidosCambiado", resourceCulture);
             }
         }
 
@@ -312,7 +312,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Mementor_Precio_FechaDePrecioCambiada {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Mementor_Precio_FechaDePrecioCambiada", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Mementor_Precio_FechaDePrecioCambiada", resourceCulture);
             }
         }
 
@@ -321,7 +321,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Mementor_Precio_RótuloDeIdentificaciónCambiado {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Mementor_Precio_RótuloDeIdentificaciónCambiado", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Mementor_Precio_RótuloDeIdentificaciónCambiado", resourceCulture);
             }
         }
 
@@ -330,7 +330,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Mementor_Precio_ValorDePrecioCambiado {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Mementor_Precio_ValorDePrecioCambiado", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Mementor_Precio_ValorDePrecioCambiado", resourceCulture);
             }
         }
 
@@ -339,7 +339,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Mementor_RangoDeValoresDeEstado_ValorInferiorCambiado {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Mementor_RangoDeValoresDeEstado_ValorInferiorCambiado", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Mementor_RangoDeValoresDeEstado_ValorInferiorCambiado", resourceCulture);
             }
         }
 
@@ -348,7 +348,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Mementor_RangoDeValoresDeEstado_ValorSuperiorCambiado {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Mementor_RangoDeValoresDeEstado_ValorSuperiorCambiado", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Mementor_RangoDeValoresDeEstado_ValorSuperiorCambiado", resourceCulture);
             }
         }
 
@@ -357,7 +357,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Mementor_ReglaDeMedición_Activada {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Mementor_ReglaDeMedición_Activada", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Mementor_ReglaDeMedición_Activada", resourceCulture);
             }
         }
 
@@ -366,7 +366,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Mementor_ReglaDeMedición_ClavesCambiada {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Mementor_ReglaDeMedición_ClavesCambiada", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Mementor_ReglaDeMedición_ClavesCambiada", resourceCulture);
             }
         }
 
@@ -375,7 +375,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Mementor_ReglaDeMedición_CódigoCambiado {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Mementor_ReglaDeMedición_CódigoCambiado", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Mementor_ReglaDeMedición_CódigoCambiado", resourceCulture);
             }
         }
 
@@ -384,7 +384,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Mementor_ReglaDeMedición_ColorHexadecimalCambiado {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Mementor_ReglaDeMedición_ColorHexadecimalCambiado", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Mementor_ReglaDeMedición_ColorHexadecimalCambiado", resourceCulture);
             }
         }
 
@@ -393,7 +393,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Mementor_ReglaDeMedición_ConceptosVinculadosActualizaciónDeRutas {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Mementor_ReglaDeMedición_ConceptosVinculadosActualizaciónDeRutas", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Mementor_ReglaDeMedición_ConceptosVinculadosActualizaciónDeRutas", resourceCulture);
             }
         }
 
@@ -402,7 +402,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Mementor_ReglaDeMedición_ConceptosVinculadosAsignaciónDeEstados {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Mementor_ReglaDeMedición_ConceptosVinculadosAsignaciónDeEstados", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Mementor_ReglaDeMedición_ConceptosVinculadosAsignaciónDeEstados", resourceCulture);
             }
         }
 
@@ -411,7 +411,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Mementor_ReglaDeMedición_ConceptosVinculadosAsignaciónDeRutas {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Mementor_ReglaDeMedición_ConceptosVinculadosAsignaciónDeRutas", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Mementor_ReglaDeMedición_ConceptosVinculadosAsignaciónDeRutas", resourceCulture);
             }
         }
 
@@ -420,7 +420,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Mementor_ReglaDeMedición_ConceptosVinculadosEliminados {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Mementor_ReglaDeMedición_ConceptosVinculadosEliminados", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Mementor_ReglaDeMedición_ConceptosVinculadosEliminados", resourceCulture);
             }
         }
 
@@ -429,7 +429,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Mementor_ReglaDeMedición_ConceptosVinculadosVaciados {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Mementor_ReglaDeMedición_ConceptosVinculadosVaciados", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Mementor_ReglaDeMedición_ConceptosVinculadosVaciados", resourceCulture);
             }
         }
 
@@ -438,7 +438,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Mementor_ReglaDeMedición_ConceptoVinculadoAñadido {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Mementor_ReglaDeMedición_ConceptoVinculadoAñadido", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Mementor_ReglaDeMedición_ConceptoVinculadoAñadido", resourceCulture);
             }
         }
 
@@ -447,7 +447,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Mementor_ReglaDeMedición_ConceptoVinculadoEliminado {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Mementor_ReglaDeMedición_ConceptoVinculadoEliminado", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Mementor_ReglaDeMedición_ConceptoVinculadoEliminado", resourceCulture);
             }
         }
 
@@ -456,7 +456,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Mementor_ReglaDeMedición_CondiciónAñadida {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Mementor_ReglaDeMedición_CondiciónAñadida", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Mementor_ReglaDeMedición_CondiciónAñadida", resourceCulture);
             }
         }
 
@@ -465,7 +465,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Mementor_ReglaDeMedición_CondiciónEliminada {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Mementor_ReglaDeMedición_CondiciónEliminada", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Mementor_ReglaDeMedición_CondiciónEliminada", resourceCulture);
             }
         }
 
@@ -474,7 +474,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Mementor_ReglaDeMedición_CondicionesDesdeConjuntoDeSelección {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Mementor_ReglaDeMedición_CondicionesDesdeConjuntoDeSelección", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Mementor_ReglaDeMedición_CondicionesDesdeConjuntoDeSelección", resourceCulture);
             }
         }
 
@@ -483,7 +483,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Mementor_ReglaDeMedición_CondicionesDesdeElementosBim {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Mementor_ReglaDeMedición_CondicionesDesdeElementosBim", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Mementor_ReglaDeMedición_CondicionesDesdeElementosBim", resourceCulture);
             }
         }
 
@@ -492,7 +492,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Mementor_ReglaDeMedición_CondicionesEliminadas {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Mementor_ReglaDeMedición_CondicionesEliminadas", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Mementor_ReglaDeMedición_CondicionesEliminadas", resourceCulture);
             }
         }
 
@@ -501,7 +501,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Mementor_ReglaDeMedición_CondicionesVaciadas {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Mementor_ReglaDeMedición_CondicionesVaciadas", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Mementor_ReglaDeMedición_CondicionesVaciadas", resourceCulture);
             }
         }
 
@@ -510,7 +510,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Mementor_ReglaDeMedición_Desactivada {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Mementor_ReglaDeMedición_Desactivada", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Mementor_ReglaDeMedición_Desactivada", resourceCulture);
             }
         }
 
@@ -519,7 +519,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Mementor_ReglaDeMedición_MedicionesGeneradas {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Mementor_ReglaDeMedición_MedicionesGeneradas", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Mementor_ReglaDeMedición_MedicionesGeneradas", resourceCulture);
             }
         }
 
@@ -528,7 +528,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Mementor_ReglaDeMedición_NombreCambiado {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Mementor_ReglaDeMedición_NombreCambiado", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Mementor_ReglaDeMedición_NombreCambiado", resourceCulture);
             }
         }
 
@@ -537,7 +537,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Mementor_ReglaDeMedición_ResultadoDeMediciónCambiado {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Mementor_ReglaDeMedición_ResultadoDeMediciónCambiado", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Mementor_ReglaDeMedición_ResultadoDeMediciónCambiado", resourceCulture);
             }
         }
 
@@ -546,7 +546,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Mementor_ReglaDeMedición_RutaDeBancoDePreciosCambiada {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Mementor_ReglaDeMedición_RutaDeBancoDePreciosCambiada", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Mementor_ReglaDeMedición_RutaDeBancoDePreciosCambiada", resourceCulture);
             }
         }
 
@@ -555,7 +555,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Mementor_ReglaDeMedición_UtilizarRutaDeBancoDePreciosCambiada {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Mementor_ReglaDeMedición_UtilizarRutaDeBancoDePreciosCambiada", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Mementor_ReglaDeMedición_UtilizarRutaDeBancoDePreciosCambiada", resourceCulture);
             }
         }
 
@@ -564,7 +564,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Mementor_ReglaDeMedición_UtilizarRutaDeCapítulosCambiada {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Mementor_ReglaDeMedición_UtilizarRutaDeCapítulosCambiada", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Mementor_ReglaDeMedición_UtilizarRutaDeCapítulosCambiada", resourceCulture);
             }
         }
 
@@ -573,7 +573,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Mementor_RótuloDeCódigo_ValorCambiado {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Mementor_RótuloDeCódigo_ValorCambiado", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Mementor_RótuloDeCódigo_ValorCambiado", resourceCulture);
             }
         }
 
@@ -582,7 +582,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Mementor_RótuloDeIdentificación_ValorCambiado {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Mementor_RótuloDeIdentificación_ValorCambiado", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Mementor_RótuloDeIdentificación_ValorCambiado", resourceCulture);
             }
         }
 
@@ -591,7 +591,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Mementor_SecciónDePliego_NombreDeArchivoCambiado {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Mementor_SecciónDePliego_NombreDeArchivoCambiado", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Mementor_SecciónDePliego_NombreDeArchivoCambiado", resourceCulture);
             }
         }
 
@@ -600,7 +600,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Mementor_SecciónDePliego_ValorCambiado {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Mementor_SecciónDePliego_ValorCambiado", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Mementor_SecciónDePliego_ValorCambiado", resourceCulture);
             }
         }
 
@@ -609,7 +609,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Mementor_TeléfonoOFax_NúmeroTeléfonicoCambiado {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Mementor_TeléfonoOFax_NúmeroTeléfonicoCambiado", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Mementor_TeléfonoOFax_NúmeroTeléfonicoCambiado", resourceCulture);
             }
         }
 
@@ -618,7 +618,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Mementor_TipoDePliego_CódigoCambiado {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Mementor_TipoDePliego_CódigoCambiado", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Mementor_TipoDePliego_CódigoCambiado", resourceCulture);
             }
         }
 
@@ -627,7 +627,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Mementor_TipoDePliego_DescripciónCambiada {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Mementor_TipoDePliego_DescripciónCambiada", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Mementor_TipoDePliego_DescripciónCambiada", resourceCulture);
             }
         }
 
@@ -636,7 +636,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Mementor_ValorCertificado_ValorActualizado {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Mementor_ValorCertificado_ValorActualizado", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Mementor_ValorCertificado_ValorActualizado", resourceCulture);
             }
         }
 
@@ -645,7 +645,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Mementor_ValorCertificado_ValorCambiado {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Mementor_ValorCertificado_ValorCambiado", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Mementor_ValorCertificado_ValorCambiado", resourceCulture);
             }
         }
 
@@ -654,7 +654,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Mementor_ValorCertificado_ValoresCertificadosPorElementoOHuecoBimCambiado {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Mementor_ValorCertificado_ValoresCertificadosPorElementoOHuecoBimCambiado", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Mementor_ValorCertificado_ValoresCertificadosPorElementoOHuecoBimCambiado", resourceCulture);
             }
         }
 
@@ -663,7 +663,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Mementor_ValorDeParámetro_ComparadorCambiado {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Mementor_ValorDeParámetro_ComparadorCambiado", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Mementor_ValorDeParámetro_ComparadorCambiado", resourceCulture);
             }
         }
 
@@ -672,7 +672,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Mementor_ValorDeParámetro_EsExpresiónCambiado {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Mementor_ValorDeParámetro_EsExpresiónCambiado", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Mementor_ValorDeParámetro_EsExpresiónCambiado", resourceCulture);
             }
         }
 
@@ -681,7 +681,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Mementor_ValorDeParámetro_ValorCambiado {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Mementor_ValorDeParámetro_ValorCambiado", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Mementor_ValorDeParámetro_ValorCambiado", resourceCulture);
             }
         }
 
@@ -692,7 +692,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Tareas_AlmacénDeCertificaciones_ActualizaciónPorcentajesYCuantías {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Tareas_AlmacénDeCertificaciones_ActualizaciónPorcentajesYCuantías", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Tareas_AlmacénDeCertificaciones_ActualizaciónPorcentajesYCuantías", resourceCulture);
             }
         }
 
@@ -702,7 +702,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Tareas_AlmacénDeCertificaciones_EliminaciónDeÚltimaCertificación {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Tareas_AlmacénDeCertificaciones_EliminaciónDeÚltimaCertificación", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Tareas_AlmacénDeCertificaciones_EliminaciónDeÚltimaCertificación", resourceCulture);
             }
         }
 
@@ -712,7 +712,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Tareas_AlmacénDeObjetosBim_AdiciónDeConceptoVinculado {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Tareas_AlmacénDeObjetosBim_AdiciónDeConceptoVinculado", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Tareas_AlmacénDeObjetosBim_AdiciónDeConceptoVinculado", resourceCulture);
             }
         }
 
@@ -722,7 +722,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Tareas_AlmacénDeObjetosBim_AdiciónDeConjuntosDeSelección {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Tareas_AlmacénDeObjetosBim_AdiciónDeConjuntosDeSelección", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Tareas_AlmacénDeObjetosBim_AdiciónDeConjuntosDeSelección", resourceCulture);
             }
         }
 
@@ -732,7 +732,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Tareas_AlmacénDeObjetosBim_AdiciónDeReglasDeMedición {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Tareas_AlmacénDeObjetosBim_AdiciónDeReglasDeMedición", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Tareas_AlmacénDeObjetosBim_AdiciónDeReglasDeMedición", resourceCulture);
             }
         }
 
@@ -742,7 +742,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Tareas_AlmacénDeObjetosBim_EliminaciónDeConceptoVinculado {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Tareas_AlmacénDeObjetosBim_EliminaciónDeConceptoVinculado", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Tareas_AlmacénDeObjetosBim_EliminaciónDeConceptoVinculado", resourceCulture);
             }
         }
 
@@ -752,7 +752,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Tareas_AlmacénDeObjetosBim_EliminaciónDeConjuntoDeSelección {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Tareas_AlmacénDeObjetosBim_EliminaciónDeConjuntoDeSelección", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Tareas_AlmacénDeObjetosBim_EliminaciónDeConjuntoDeSelección", resourceCulture);
             }
         }
 
@@ -762,7 +762,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Tareas_AlmacénDeObjetosBim_EliminaciónDeModelosBim {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Tareas_AlmacénDeObjetosBim_EliminaciónDeModelosBim", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Tareas_AlmacénDeObjetosBim_EliminaciónDeModelosBim", resourceCulture);
             }
         }
 
@@ -772,7 +772,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Tareas_AlmacénDeObjetosBim_EliminaciónDeReglasDeMedición {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Tareas_AlmacénDeObjetosBim_EliminaciónDeReglasDeMedición", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Tareas_AlmacénDeObjetosBim_EliminaciónDeReglasDeMedición", resourceCulture);
             }
         }
 
@@ -783,7 +783,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Tareas_AlmacénDeObjetosBim_ProcesandoReglasDeMedición {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Tareas_AlmacénDeObjetosBim_ProcesandoReglasDeMedición", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Tareas_AlmacénDeObjetosBim_ProcesandoReglasDeMedición", resourceCulture);
             }
         }
 
@@ -793,7 +793,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Tareas_AlmacénDeObjetosBim_VaciadoDeConceptosVinculados {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Tareas_AlmacénDeObjetosBim_VaciadoDeConceptosVinculados", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Tareas_AlmacénDeObjetosBim_VaciadoDeConceptosVinculados", resourceCulture);
             }
         }
 
@@ -803,7 +803,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Tareas_AlmacénDeObjetosBim_VaciadoDeConjuntosDeSelección {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Tareas_AlmacénDeObjetosBim_VaciadoDeConjuntosDeSelección", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Tareas_AlmacénDeObjetosBim_VaciadoDeConjuntosDeSelección", resourceCulture);
             }
         }
 
@@ -813,7 +813,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Tareas_AlmacénDeObjetosBim_VaciadoDeReglasDeMedición {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Tareas_AlmacénDeObjetosBim_VaciadoDeReglasDeMedición", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Tareas_AlmacénDeObjetosBim_VaciadoDeReglasDeMedición", resourceCulture);
             }
         }
 
@@ -823,7 +823,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Tareas_Certificación_CertificaciónDePorcentajeAOrigen {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Tareas_Certificación_CertificaciónDePorcentajeAOrigen", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Tareas_Certificación_CertificaciónDePorcentajeAOrigen", resourceCulture);
             }
         }
 
@@ -833,7 +833,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Tareas_Concepto_RecodificaciónDeConcepto {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Tareas_Concepto_RecodificaciónDeConcepto", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Tareas_Concepto_RecodificaciónDeConcepto", resourceCulture);
             }
         }
 
@@ -843,7 +843,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Tareas_Concepto_RefrescoPropiedadesDescomposición {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Tareas_Concepto_RefrescoPropiedadesDescomposición", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Tareas_Concepto_RefrescoPropiedadesDescomposición", resourceCulture);
             }
         }
 
@@ -853,7 +853,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAlibrary_Tareas_ConfiguraciónDeModelo_EliminaciónDeConjuntosDeAplicación {
             get {
-                return ResourceManager.GetString("MAMBAlibrary_Tareas_ConfiguraciónDeModelo_EliminaciónDeConjuntosDeAplicación", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAlibrary_Tareas_ConfiguraciónDeModelo_EliminaciónDeConjuntosDeAplicación", resourceCulture);
             }
         }
     }

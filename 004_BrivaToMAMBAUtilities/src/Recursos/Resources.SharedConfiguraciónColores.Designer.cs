@@ -10,553 +10,553 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         
         public static string MAMBAshared_Mementor_ControlDeMapa_CoordenadasDeUbicaciónModificadas {
             get {
-                return ResourceManager.GetString("MAMBAshared_Mementor_ControlDeMapa_CoordenadasDeUbicaciónModificadas", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAshared_Mementor_ControlDeMapa_CoordenadasDeUbicaciónModificadas", resourceCulture);
             }
         }
         
         public static string MAMBAshared_Mementor_ControlDeMapa_EliminadaUbicaciónDeConcepto {
             get {
-                return ResourceManager.GetString("MAMBAshared_Mementor_ControlDeMapa_EliminadaUbicaciónDeConcepto", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAshared_Mementor_ControlDeMapa_EliminadaUbicaciónDeConcepto", resourceCulture);
             }
         }
         
         public static string MAMBAshared_Mementor_ControlDeMapa_EliminadaUbicaciónDeEntidad {
             get {
-                return ResourceManager.GetString("MAMBAshared_Mementor_ControlDeMapa_EliminadaUbicaciónDeEntidad", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAshared_Mementor_ControlDeMapa_EliminadaUbicaciónDeEntidad", resourceCulture);
             }
         }
 
         public static string MAMBAshared_Mementor_ControlDeMapa_UbicacionesDeConceptoModificadas {
             get {
-                return ResourceManager.GetString("MAMBAshared_Mementor_ControlDeMapa_UbicacionesDeConceptoModificadas", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAshared_Mementor_ControlDeMapa_UbicacionesDeConceptoModificadas", resourceCulture);
             }
         }
         
         public static string MAMBAshared_Mementor_ControlDeMapa_UbicacionesDeEntidadModificadas {
             get {
-                return ResourceManager.GetString("MAMBAshared_Mementor_ControlDeMapa_UbicacionesDeEntidadModificadas", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAshared_Mementor_ControlDeMapa_UbicacionesDeEntidadModificadas", resourceCulture);
             }
         }
 
         public static string MAMBAshared_Mementor_ControlDeMapa_UbicaciónModificada {
             get {
-                return ResourceManager.GetString("MAMBAshared_Mementor_ControlDeMapa_UbicaciónModificada", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAshared_Mementor_ControlDeMapa_UbicaciónModificada", resourceCulture);
             }
         }
         
         public static string MAMBAshared_Mementor_ControlDeReglasDeMedición_ConceptosArrastrados {
             get {
-                return ResourceManager.GetString("MAMBAshared_Mementor_ControlDeReglasDeMedición_ConceptosArrastrados", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAshared_Mementor_ControlDeReglasDeMedición_ConceptosArrastrados", resourceCulture);
             }
         }
         
         public static string MAMBAshared_Mementor_ControlDeReglasDeMedición_CondicionesArrastradas {
             get {
-                return ResourceManager.GetString("MAMBAshared_Mementor_ControlDeReglasDeMedición_CondicionesArrastradas", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAshared_Mementor_ControlDeReglasDeMedición_CondicionesArrastradas", resourceCulture);
             }
         }
         
         public static string MAMBAshared_Mementor_ControlDeReglasDeMedición_ValoresArrastrados {
             get {
-                return ResourceManager.GetString("MAMBAshared_Mementor_ControlDeReglasDeMedición_ValoresArrastrados", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAshared_Mementor_ControlDeReglasDeMedición_ValoresArrastrados", resourceCulture);
             }
         }
         
         public static string MAMBAshared_Mementor_CualquierClase_OperaciónNoPermitida {
             get {
-                return ResourceManager.GetString("MAMBAshared_Mementor_CualquierClase_OperaciónNoPermitida", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAshared_Mementor_CualquierClase_OperaciónNoPermitida", resourceCulture);
             }
         }
         
         public static string MAMBAshared_Mementor_VistaModeloBase_FaltaCódigoAEliminar {
             get {
-                return ResourceManager.GetString("MAMBAshared_Mementor_VistaModeloBase_FaltaCódigoAEliminar", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAshared_Mementor_VistaModeloBase_FaltaCódigoAEliminar", resourceCulture);
             }
         }
         
         public static string MAMBAshared_Mementor_VistaModeloBase_FaltaPrecioAEliminar {
             get {
-                return ResourceManager.GetString("MAMBAshared_Mementor_VistaModeloBase_FaltaPrecioAEliminar", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAshared_Mementor_VistaModeloBase_FaltaPrecioAEliminar", resourceCulture);
             }
         }
         
         public static string MAMBAshared_Tareas_ControlDeGráficosDeConceptos_GenerarGráficos {
             get {
-                return ResourceManager.GetString("MAMBAshared_Tareas_ControlDeGráficosDeConceptos_GenerarGráficos", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAshared_Tareas_ControlDeGráficosDeConceptos_GenerarGráficos", resourceCulture);
             }
         }
         
         public static string MAMBAshared_Tareas_ControlDeVistaDeImpresión_PreparandVistaPrevia {
             get {
-                return ResourceManager.GetString("MAMBAshared_Tareas_ControlDeVistaDeImpresión_PreparandVistaPrevia", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAshared_Tareas_ControlDeVistaDeImpresión_PreparandVistaPrevia", resourceCulture);
             }
         }
         
         public static string MAMBAshared_Tareas_Documento_AñadirParámetrosBim {
             get {
-                return ResourceManager.GetString("MAMBAshared_Tareas_Documento_AñadirParámetrosBim", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAshared_Tareas_Documento_AñadirParámetrosBim", resourceCulture);
             }
         }
         
         public static string MAMBAshared_Tareas_VistaModeloBase_AlternarCongelación {
             get {
-                return ResourceManager.GetString("MAMBAshared_Tareas_VistaModeloBase_AlternarCongelación", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAshared_Tareas_VistaModeloBase_AlternarCongelación", resourceCulture);
             }
         }
         
         public static string MAMBAshared_Tareas_VistaModeloBase_CargarDocumento {
             get {
-                return ResourceManager.GetString("MAMBAshared_Tareas_VistaModeloBase_CargarDocumento", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAshared_Tareas_VistaModeloBase_CargarDocumento", resourceCulture);
             }
         }
         
         public static string MAMBAshared_Tareas_VistaModeloBase_CearDiccionarioDeElementosBim {
             get {
-                return ResourceManager.GetString("MAMBAshared_Tareas_VistaModeloBase_CearDiccionarioDeElementosBim", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAshared_Tareas_VistaModeloBase_CearDiccionarioDeElementosBim", resourceCulture);
             }
         }
         
         public static string MAMBAshared_Tareas_VistaModeloBase_DeshacerOperaciones {
             get {
-                return ResourceManager.GetString("MAMBAshared_Tareas_VistaModeloBase_DeshacerOperaciones", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAshared_Tareas_VistaModeloBase_DeshacerOperaciones", resourceCulture);
             }
         }
         
         public static string MAMBAshared_Tareas_VistaModeloBase_ExportarAPdf {
             get {
-                return ResourceManager.GetString("MAMBAshared_Tareas_VistaModeloBase_ExportarAPdf", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAshared_Tareas_VistaModeloBase_ExportarAPdf", resourceCulture);
             }
         }
         
         public static string MAMBAshared_Tareas_VistaModeloBase_ProcesarModeloBim {
             get {
-                return ResourceManager.GetString("MAMBAshared_Tareas_VistaModeloBase_ProcesarModeloBim", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAshared_Tareas_VistaModeloBase_ProcesarModeloBim", resourceCulture);
             }
         }
         
         public static string MAMBAshared_Tareas_VistaModeloBase_ProcesarParámetrosBim {
             get {
-                return ResourceManager.GetString("MAMBAshared_Tareas_VistaModeloBase_ProcesarParámetrosBim", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAshared_Tareas_VistaModeloBase_ProcesarParámetrosBim", resourceCulture);
             }
         }
         
         public static string MAMBAshared_Tareas_VistaModeloBase_RehacerOperaciones {
             get {
-                return ResourceManager.GetString("MAMBAshared_Tareas_VistaModeloBase_RehacerOperaciones", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAshared_Tareas_VistaModeloBase_RehacerOperaciones", resourceCulture);
             }
         }
 
         public static string MAMBAshared_VentanaDePeticiónDeCredenciales_Administrador_ErrorCreandoConfiguraciónDeCredenciales {
             get {
-                return ResourceManager.GetString("MAMBAshared_VentanaDePeticiónDeCredenciales_Administrador_ErrorCreandoConfiguraciónDeCredenciales", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAshared_VentanaDePeticiónDeCredenciales_Administrador_ErrorCreandoConfiguraciónDeCredenciales", resourceCulture);
             }
         }
 
         public static string MAMBAshared_VisualizadorIfc_GeorreferenciaciónIncorrecta_Texto {
             get {
-                return ResourceManager.GetString("MAMBAshared_VisualizadorIfc_GeorreferenciaciónIncorrecta_Texto", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAshared_VisualizadorIfc_GeorreferenciaciónIncorrecta_Texto", resourceCulture);
             }
         }
         
         public static string MAMBAshared_VisualizadorIfc_GeorreferenciaciónIncorrecta_TextoOpcional {
             get {
-                return ResourceManager.GetString("MAMBAshared_VisualizadorIfc_GeorreferenciaciónIncorrecta_TextoOpcional", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAshared_VisualizadorIfc_GeorreferenciaciónIncorrecta_TextoOpcional", resourceCulture);
             }
         }
         
         public static string MAMBAshared_VisualizadorIfc_GeorreferenciaciónIncorrecta_Título {
             get {
-                return ResourceManager.GetString("MAMBAshared_VisualizadorIfc_GeorreferenciaciónIncorrecta_Título", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAshared_VisualizadorIfc_GeorreferenciaciónIncorrecta_Título", resourceCulture);
             }
         }
         
         public static string MAMBAshared_Xaml_CajaDeTextoConRuta_LocalizarArchivoAyuda {
             get {
-                return ResourceManager.GetString("MAMBAshared_Xaml_CajaDeTextoConRuta_LocalizarArchivoAyuda", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAshared_Xaml_CajaDeTextoConRuta_LocalizarArchivoAyuda", resourceCulture);
             }
         }
         
         public static string MAMBAshared_Xaml_CajaDeTextoConRuta_LocalizarArchivoTexto {
             get {
-                return ResourceManager.GetString("MAMBAshared_Xaml_CajaDeTextoConRuta_LocalizarArchivoTexto", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAshared_Xaml_CajaDeTextoConRuta_LocalizarArchivoTexto", resourceCulture);
             }
         }
         
         public static string MAMBAshared_Xaml_CajaDeTextoConSugerencias_SinCoincidenciasTexto {
             get {
-                return ResourceManager.GetString("MAMBAshared_Xaml_CajaDeTextoConSugerencias_SinCoincidenciasTexto", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAshared_Xaml_CajaDeTextoConSugerencias_SinCoincidenciasTexto", resourceCulture);
             }
         }
         
         public static string MAMBAshared_Xaml_ComandosDeConfiguración_AbrirProgramaPredefinidoAlExportarContenido {
             get {
-                return ResourceManager.GetString("MAMBAshared_Xaml_ComandosDeConfiguración_AbrirProgramaPredefinidoAlExportarContenido", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAshared_Xaml_ComandosDeConfiguración_AbrirProgramaPredefinidoAlExportarContenido", resourceCulture);
             }
         }
         
         public static string MAMBAshared_Xaml_ComandosDeConfiguración_AbrirProgramaPredefinidoAlExportarDescripción {
             get {
-                return ResourceManager.GetString("MAMBAshared_Xaml_ComandosDeConfiguración_AbrirProgramaPredefinidoAlExportarDescripción", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAshared_Xaml_ComandosDeConfiguración_AbrirProgramaPredefinidoAlExportarDescripción", resourceCulture);
             }
         }
         
         public static string MAMBAshared_Xaml_ComandosDeConfiguración_AbrirProgramaPredefinidoAlExportarTítulo {
             get {
-                return ResourceManager.GetString("MAMBAshared_Xaml_ComandosDeConfiguración_AbrirProgramaPredefinidoAlExportarTítulo", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAshared_Xaml_ComandosDeConfiguración_AbrirProgramaPredefinidoAlExportarTítulo", resourceCulture);
             }
         }
         
         public static string MAMBAshared_Xaml_ComandosDeConfiguración_ActualizarDivisasContenido {
             get {
-                return ResourceManager.GetString("MAMBAshared_Xaml_ComandosDeConfiguración_ActualizarDivisasContenido", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAshared_Xaml_ComandosDeConfiguración_ActualizarDivisasContenido", resourceCulture);
             }
         }
         
         public static string MAMBAshared_Xaml_ComandosDeConfiguración_ActualizarDivisasDescripción {
             get {
-                return ResourceManager.GetString("MAMBAshared_Xaml_ComandosDeConfiguración_ActualizarDivisasDescripción", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAshared_Xaml_ComandosDeConfiguración_ActualizarDivisasDescripción", resourceCulture);
             }
         }
         
         public static string MAMBAshared_Xaml_ComandosDeConfiguración_ActualizarDivisasTítulo {
             get {
-                return ResourceManager.GetString("MAMBAshared_Xaml_ComandosDeConfiguración_ActualizarDivisasTítulo", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAshared_Xaml_ComandosDeConfiguración_ActualizarDivisasTítulo", resourceCulture);
             }
         }
         
         public static string MAMBAshared_Xaml_ComandosDeConfiguración_AlturaFilasEncabezadoAyuda {
             get {
-                return ResourceManager.GetString("MAMBAshared_Xaml_ComandosDeConfiguración_AlturaFilasEncabezadoAyuda", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAshared_Xaml_ComandosDeConfiguración_AlturaFilasEncabezadoAyuda", resourceCulture);
             }
         }
         
         public static string MAMBAshared_Xaml_ComandosDeConfiguración_AlturaFilasEncabezadoContenido {
             get {
-                return ResourceManager.GetString("MAMBAshared_Xaml_ComandosDeConfiguración_AlturaFilasEncabezadoContenido", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAshared_Xaml_ComandosDeConfiguración_AlturaFilasEncabezadoContenido", resourceCulture);
             }
         }
         
         public static string MAMBAshared_Xaml_ComandosDeConfiguración_AlturaFilasEncabezadoDescripción {
             get {
-                return ResourceManager.GetString("MAMBAshared_Xaml_ComandosDeConfiguración_AlturaFilasEncabezadoDescripción", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAshared_Xaml_ComandosDeConfiguración_AlturaFilasEncabezadoDescripción", resourceCulture);
             }
         }
         
         public static string MAMBAshared_Xaml_ComandosDeConfiguración_AlturaFilasEncabezadoTítulo {
             get {
-                return ResourceManager.GetString("MAMBAshared_Xaml_ComandosDeConfiguración_AlturaFilasEncabezadoTítulo", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAshared_Xaml_ComandosDeConfiguración_AlturaFilasEncabezadoTítulo", resourceCulture);
             }
         }
         
         public static string MAMBAshared_Xaml_ComandosDeConfiguración_AlturaFilasGeneralAyuda {
             get {
-                return ResourceManager.GetString("MAMBAshared_Xaml_ComandosDeConfiguración_AlturaFilasGeneralAyuda", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAshared_Xaml_ComandosDeConfiguración_AlturaFilasGeneralAyuda", resourceCulture);
             }
         }
         
         public static string MAMBAshared_Xaml_ComandosDeConfiguración_AlturaFilasGeneralContenido {
             get {
-                return ResourceManager.GetString("MAMBAshared_Xaml_ComandosDeConfiguración_AlturaFilasGeneralContenido", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAshared_Xaml_ComandosDeConfiguración_AlturaFilasGeneralContenido", resourceCulture);
             }
         }
         
         public static string MAMBAshared_Xaml_ComandosDeConfiguración_AlturaFilasGeneralDescripción {
             get {
-                return ResourceManager.GetString("MAMBAshared_Xaml_ComandosDeConfiguración_AlturaFilasGeneralDescripción", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAshared_Xaml_ComandosDeConfiguración_AlturaFilasGeneralDescripción", resourceCulture);
             }
         }
         
         public static string MAMBAshared_Xaml_ComandosDeConfiguración_AlturaFilasGeneralTítulo {
             get {
-                return ResourceManager.GetString("MAMBAshared_Xaml_ComandosDeConfiguración_AlturaFilasGeneralTítulo", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAshared_Xaml_ComandosDeConfiguración_AlturaFilasGeneralTítulo", resourceCulture);
             }
         }
         
         public static string MAMBAshared_Xaml_ComandosDeConfiguración_ArchivosTítulo {
             get {
-                return ResourceManager.GetString("MAMBAshared_Xaml_ComandosDeConfiguración_ArchivosTítulo", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAshared_Xaml_ComandosDeConfiguración_ArchivosTítulo", resourceCulture);
             }
         }
         
         public static string MAMBAshared_Xaml_ComandosDeConfiguración_AutoZoomSelecciónContenido {
             get {
-                return ResourceManager.GetString("MAMBAshared_Xaml_ComandosDeConfiguración_AutoZoomSelecciónContenido", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAshared_Xaml_ComandosDeConfiguración_AutoZoomSelecciónContenido", resourceCulture);
             }
         }
         
         public static string MAMBAshared_Xaml_ComandosDeConfiguración_AutoZoomSelecciónDescripción {
             get {
-                return ResourceManager.GetString("MAMBAshared_Xaml_ComandosDeConfiguración_AutoZoomSelecciónDescripción", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAshared_Xaml_ComandosDeConfiguración_AutoZoomSelecciónDescripción", resourceCulture);
             }
         }
         
         public static string MAMBAshared_Xaml_ComandosDeConfiguración_AutoZoomSelecciónTítulo {
             get {
-                return ResourceManager.GetString("MAMBAshared_Xaml_ComandosDeConfiguración_AutoZoomSelecciónTítulo", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAshared_Xaml_ComandosDeConfiguración_AutoZoomSelecciónTítulo", resourceCulture);
             }
         }
         
         public static string MAMBAshared_Xaml_ComandosDeConfiguración_CadenaConcatenadoraDeParámetrosContenido {
             get {
-                return ResourceManager.GetString("MAMBAshared_Xaml_ComandosDeConfiguración_CadenaConcatenadoraDeParámetrosContenido", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAshared_Xaml_ComandosDeConfiguración_CadenaConcatenadoraDeParámetrosContenido", resourceCulture);
             }
         }
         
         public static string MAMBAshared_Xaml_ComandosDeConfiguración_CadenaConcatenadoraDeParámetrosDescripción {
             get {
-                return ResourceManager.GetString("MAMBAshared_Xaml_ComandosDeConfiguración_CadenaConcatenadoraDeParámetrosDescripción", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAshared_Xaml_ComandosDeConfiguración_CadenaConcatenadoraDeParámetrosDescripción", resourceCulture);
             }
         }
         
         public static string MAMBAshared_Xaml_ComandosDeConfiguración_CadenaConcatenadoraDeParámetrosTítulo {
             get {
-                return ResourceManager.GetString("MAMBAshared_Xaml_ComandosDeConfiguración_CadenaConcatenadoraDeParámetrosTítulo", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAshared_Xaml_ComandosDeConfiguración_CadenaConcatenadoraDeParámetrosTítulo", resourceCulture);
             }
         }
         
         public static string MAMBAshared_Xaml_ComandosDeConfiguración_CadenaSeparadoraNivelesContenido {
             get {
-                return ResourceManager.GetString("MAMBAshared_Xaml_ComandosDeConfiguración_CadenaSeparadoraNivelesContenido", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAshared_Xaml_ComandosDeConfiguración_CadenaSeparadoraNivelesContenido", resourceCulture);
             }
         }
         
         public static string MAMBAshared_Xaml_ComandosDeConfiguración_CadenaSeparadoraNivelesDescripción {
             get {
-                return ResourceManager.GetString("MAMBAshared_Xaml_ComandosDeConfiguración_CadenaSeparadoraNivelesDescripción", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAshared_Xaml_ComandosDeConfiguración_CadenaSeparadoraNivelesDescripción", resourceCulture);
             }
         }
         
         public static string MAMBAshared_Xaml_ComandosDeConfiguración_CadenaSeparadoraNivelesTítulo {
             get {
-                return ResourceManager.GetString("MAMBAshared_Xaml_ComandosDeConfiguración_CadenaSeparadoraNivelesTítulo", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAshared_Xaml_ComandosDeConfiguración_CadenaSeparadoraNivelesTítulo", resourceCulture);
             }
         }
         
         public static string MAMBAshared_Xaml_ComandosDeConfiguración_CódigosTítulo {
             get {
-                return ResourceManager.GetString("MAMBAshared_Xaml_ComandosDeConfiguración_CódigosTítulo", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAshared_Xaml_ComandosDeConfiguración_CódigosTítulo", resourceCulture);
             }
         }
         
         public static string MAMBAshared_Xaml_ComandosDeConfiguración_ColorDeAristasNoSeleccionadasTítulo {
             get {
-                return ResourceManager.GetString("MAMBAshared_Xaml_ComandosDeConfiguración_ColorDeAristasNoSeleccionadasTítulo", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAshared_Xaml_ComandosDeConfiguración_ColorDeAristasNoSeleccionadasTítulo", resourceCulture);
             }
         }
         
         public static string MAMBAshared_Xaml_ComandosDeConfiguración_ColorDeAristasSeleccionadasTítulo {
             get {
-                return ResourceManager.GetString("MAMBAshared_Xaml_ComandosDeConfiguración_ColorDeAristasSeleccionadasTítulo", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAshared_Xaml_ComandosDeConfiguración_ColorDeAristasSeleccionadasTítulo", resourceCulture);
             }
         }
         
         public static string MAMBAshared_Xaml_ComandosDeConfiguración_ColorDeElementosCongeladosTítulo {
             get {
-                return ResourceManager.GetString("MAMBAshared_Xaml_ComandosDeConfiguración_ColorDeElementosCongeladosTítulo", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAshared_Xaml_ComandosDeConfiguración_ColorDeElementosCongeladosTítulo", resourceCulture);
             }
         }
         
         public static string MAMBAshared_Xaml_ComandosDeConfiguración_ColorDeFondoTítulo {
             get {
-                return ResourceManager.GetString("MAMBAshared_Xaml_ComandosDeConfiguración_ColorDeFondoTítulo", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAshared_Xaml_ComandosDeConfiguración_ColorDeFondoTítulo", resourceCulture);
             }
         }
         
         public static string MAMBAshared_Xaml_ComandosDeConfiguración_ColorDeTextoTítulo {
             get {
-                return ResourceManager.GetString("MAMBAshared_Xaml_ComandosDeConfiguración_ColorDeTextoTítulo", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAshared_Xaml_ComandosDeConfiguración_ColorDeTextoTítulo", resourceCulture);
             }
         }
         
         public static string MAMBAshared_Xaml_ComandosDeConfiguración_ColoresDeAplicaciónTítulo {
             get {
-                return ResourceManager.GetString("MAMBAshared_Xaml_ComandosDeConfiguración_ColoresDeAplicaciónTítulo", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAshared_Xaml_ComandosDeConfiguración_ColoresDeAplicaciónTítulo", resourceCulture);
             }
         }
         
         public static string MAMBAshared_Xaml_ComandosDeConfiguración_ColoresDeConceptosTítulo {
             get {
-                return ResourceManager.GetString("MAMBAshared_Xaml_ComandosDeConfiguración_ColoresDeConceptosTítulo", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAshared_Xaml_ComandosDeConfiguración_ColoresDeConceptosTítulo", resourceCulture);
             }
         }
         
         public static string MAMBAshared_Xaml_ComandosDeConfiguración_ColoresDeDefiniciónParamétricaTítulo {
             get {
-                return ResourceManager.GetString("MAMBAshared_Xaml_ComandosDeConfiguración_ColoresDeDefiniciónParamétricaTítulo", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAshared_Xaml_ComandosDeConfiguración_ColoresDeDefiniciónParamétricaTítulo", resourceCulture);
             }
         }
         
         public static string MAMBAshared_Xaml_ComandosDeConfiguración_ColoresDeEstadoDeReglasTítulo {
             get {
-                return ResourceManager.GetString("MAMBAshared_Xaml_ComandosDeConfiguración_ColoresDeEstadoDeReglasTítulo", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAshared_Xaml_ComandosDeConfiguración_ColoresDeEstadoDeReglasTítulo", resourceCulture);
             }
         }
         
         public static string MAMBAshared_Xaml_ComandosDeConfiguración_ColoresDeVentana3DTítulo {
             get {
-                return ResourceManager.GetString("MAMBAshared_Xaml_ComandosDeConfiguración_ColoresDeVentana3DTítulo", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAshared_Xaml_ComandosDeConfiguración_ColoresDeVentana3DTítulo", resourceCulture);
             }
         }
         
         public static string MAMBAshared_Xaml_ComandosDeConfiguración_ColoresTítulo {
             get {
-                return ResourceManager.GetString("MAMBAshared_Xaml_ComandosDeConfiguración_ColoresTítulo", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAshared_Xaml_ComandosDeConfiguración_ColoresTítulo", resourceCulture);
             }
         }
         
         public static string MAMBAshared_Xaml_ComandosDeConfiguración_ColorMarcoAjusteCódigosTítulo {
             get {
-                return ResourceManager.GetString("MAMBAshared_Xaml_ComandosDeConfiguración_ColorMarcoAjusteCódigosTítulo", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAshared_Xaml_ComandosDeConfiguración_ColorMarcoAjusteCódigosTítulo", resourceCulture);
             }
         }
         
         public static string MAMBAshared_Xaml_ComandosDeConfiguración_ColorMarcoAjustePreciosTítulo {
             get {
-                return ResourceManager.GetString("MAMBAshared_Xaml_ComandosDeConfiguración_ColorMarcoAjustePreciosTítulo", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAshared_Xaml_ComandosDeConfiguración_ColorMarcoAjustePreciosTítulo", resourceCulture);
             }
         }
         
         public static string MAMBAshared_Xaml_ComandosDeConfiguración_ColorPreselecciónTítulo {
             get {
-                return ResourceManager.GetString("MAMBAshared_Xaml_ComandosDeConfiguración_ColorPreselecciónTítulo", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAshared_Xaml_ComandosDeConfiguración_ColorPreselecciónTítulo", resourceCulture);
             }
         }
         
         public static string MAMBAshared_Xaml_ComandosDeConfiguración_ColorPrincipalTítulo {
             get {
-                return ResourceManager.GetString("MAMBAshared_Xaml_ComandosDeConfiguración_ColorPrincipalTítulo", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAshared_Xaml_ComandosDeConfiguración_ColorPrincipalTítulo", resourceCulture);
             }
         }
         
         public static string MAMBAshared_Xaml_ComandosDeConfiguración_ColorProcesandoParámetrosBimTítulo {
             get {
-                return ResourceManager.GetString("MAMBAshared_Xaml_ComandosDeConfiguración_ColorProcesandoParámetrosBimTítulo", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAshared_Xaml_ComandosDeConfiguración_ColorProcesandoParámetrosBimTítulo", resourceCulture);
             }
         }
         
         public static string MAMBAshared_Xaml_ComandosDeConfiguración_ColorSelecciónTítulo {
             get {
-                return ResourceManager.GetString("MAMBAshared_Xaml_ComandosDeConfiguración_ColorSelecciónTítulo", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAshared_Xaml_ComandosDeConfiguración_ColorSelecciónTítulo", resourceCulture);
             }
         }
         
         public static string MAMBAshared_Xaml_ComandosDeConfiguración_ConfiguraciónTítulo {
             get {
-                return ResourceManager.GetString("MAMBAshared_Xaml_ComandosDeConfiguración_ConfiguraciónTítulo", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAshared_Xaml_ComandosDeConfiguración_ConfiguraciónTítulo", resourceCulture);
             }
         }
         
         public static string MAMBAshared_Xaml_ComandosDeConfiguración_CopiarMedicionesEntreDocumentosContenido {
             get {
-                return ResourceManager.GetString("MAMBAshared_Xaml_ComandosDeConfiguración_CopiarMedicionesEntreDocumentosContenido", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAshared_Xaml_ComandosDeConfiguración_CopiarMedicionesEntreDocumentosContenido", resourceCulture);
             }
         }
         
         public static string MAMBAshared_Xaml_ComandosDeConfiguración_CopiarMedicionesEntreDocumentosDescripción {
             get {
-                return ResourceManager.GetString("MAMBAshared_Xaml_ComandosDeConfiguración_CopiarMedicionesEntreDocumentosDescripción", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAshared_Xaml_ComandosDeConfiguración_CopiarMedicionesEntreDocumentosDescripción", resourceCulture);
             }
         }
         
         public static string MAMBAshared_Xaml_ComandosDeConfiguración_CopiarMedicionesEntreDocumentosTítulo {
             get {
-                return ResourceManager.GetString("MAMBAshared_Xaml_ComandosDeConfiguración_CopiarMedicionesEntreDocumentosTítulo", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAshared_Xaml_ComandosDeConfiguración_CopiarMedicionesEntreDocumentosTítulo", resourceCulture);
             }
         }
         
         public static string MAMBAshared_Xaml_ComandosDeConfiguración_DepuraciónTítulo {
             get {
-                return ResourceManager.GetString("MAMBAshared_Xaml_ComandosDeConfiguración_DepuraciónTítulo", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAshared_Xaml_ComandosDeConfiguración_DepuraciónTítulo", resourceCulture);
             }
         }
         
         public static string MAMBAshared_Xaml_ComandosDeConfiguración_DesactivarEspaciosAlCargarContenido {
             get {
-                return ResourceManager.GetString("MAMBAshared_Xaml_ComandosDeConfiguración_DesactivarEspaciosAlCargarContenido", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAshared_Xaml_ComandosDeConfiguración_DesactivarEspaciosAlCargarContenido", resourceCulture);
             }
         }
         
         public static string MAMBAshared_Xaml_ComandosDeConfiguración_DesactivarEspaciosAlCargarDescripción {
             get {
-                return ResourceManager.GetString("MAMBAshared_Xaml_ComandosDeConfiguración_DesactivarEspaciosAlCargarDescripción", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAshared_Xaml_ComandosDeConfiguración_DesactivarEspaciosAlCargarDescripción", resourceCulture);
             }
         }
         
         public static string MAMBAshared_Xaml_ComandosDeConfiguración_DesactivarEspaciosAlCargarTítulo {
             get {
-                return ResourceManager.GetString("MAMBAshared_Xaml_ComandosDeConfiguración_DesactivarEspaciosAlCargarTítulo", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAshared_Xaml_ComandosDeConfiguración_DesactivarEspaciosAlCargarTítulo", resourceCulture);
             }
         }
         
         public static string MAMBAshared_Xaml_ComandosDeConfiguración_DesactivarHuecosAlCargarDescripción {
             get {
-                return ResourceManager.GetString("MAMBAshared_Xaml_ComandosDeConfiguración_DesactivarHuecosAlCargarDescripción", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAshared_Xaml_ComandosDeConfiguración_DesactivarHuecosAlCargarDescripción", resourceCulture);
             }
         }
         
         public static string MAMBAshared_Xaml_ComandosDeConfiguración_DesactivarHuecosAlCargarTítulo {
             get {
-                return ResourceManager.GetString("MAMBAshared_Xaml_ComandosDeConfiguración_DesactivarHuecosAlCargarTítulo", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAshared_Xaml_ComandosDeConfiguración_DesactivarHuecosAlCargarTítulo", resourceCulture);
             }
         }
         
         public static string MAMBAshared_Xaml_ComandosDeConfiguración_DesactualizadoTítulo {
             get {
-                return ResourceManager.GetString("MAMBAshared_Xaml_ComandosDeConfiguración_DesactualizadoTítulo", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAshared_Xaml_ComandosDeConfiguración_DesactualizadoTítulo", resourceCulture);
             }
         }
         
         public static string MAMBAshared_Xaml_ComandosDeConfiguración_DescartarHuérfanosContenido {
             get {
-                return ResourceManager.GetString("MAMBAshared_Xaml_ComandosDeConfiguración_DescartarHuérfanosContenido", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAshared_Xaml_ComandosDeConfiguración_DescartarHuérfanosContenido", resourceCulture);
             }
         }
         
         public static string MAMBAshared_Xaml_ComandosDeConfiguración_DescartarHuérfanosDescripción {
             get {
-                return ResourceManager.GetString("MAMBAshared_Xaml_ComandosDeConfiguración_DescartarHuérfanosDescripción", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAshared_Xaml_ComandosDeConfiguración_DescartarHuérfanosDescripción", resourceCulture);
             }
         }
         
         public static string MAMBAshared_Xaml_ComandosDeConfiguración_DescartarHuérfanosTítulo {
             get {
-                return ResourceManager.GetString("MAMBAshared_Xaml_ComandosDeConfiguración_DescartarHuérfanosTítulo", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAshared_Xaml_ComandosDeConfiguración_DescartarHuérfanosTítulo", resourceCulture);
             }
         }
         
         public static string MAMBAshared_Xaml_ComandosDeConfiguración_EliminarModelosIfcProcesadosContenido {
             get {
-                return ResourceManager.GetString("MAMBAshared_Xaml_ComandosDeConfiguración_EliminarModelosIfcProcesadosContenido", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAshared_Xaml_ComandosDeConfiguración_EliminarModelosIfcProcesadosContenido", resourceCulture);
             }
         }
         
         public static string MAMBAshared_Xaml_ComandosDeConfiguración_EliminarModelosIfcProcesadosDescripción {
             get {
-                return ResourceManager.GetString("MAMBAshared_Xaml_ComandosDeConfiguración_EliminarModelosIfcProcesadosDescripción", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAshared_Xaml_ComandosDeConfiguración_EliminarModelosIfcProcesadosDescripción", resourceCulture);
             }
         }
         
         public static string MAMBAshared_Xaml_ComandosDeConfiguración_EliminarModelosIfcProcesadosTítulo {
             get {
-                return ResourceManager.GetString("MAMBAshared_Xaml_ComandosDeConfiguración_EliminarModelosIfcProcesadosTítulo", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAshared_Xaml_ComandosDeConfiguración_EliminarModelosIfcProcesadosTítulo", resourceCulture);
             }
         }
         
         public static string MAMBAshared_Xaml_ComandosDeConfiguración_EntidadesTítulo {
             get {
-                return ResourceManager.GetString("MAMBAshared_Xaml_ComandosDeConfiguración_EntidadesTítulo", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAshared_Xaml_ComandosDeConfiguración_EntidadesTítulo", resourceCulture);
             }
         }
         
         public static string MAMBAshared_Xaml_ComandosDeConfiguración_ExportaciónTítulo {
             get {
-                return ResourceManager.GetString("MAMBAshared_Xaml_ComandosDeConfiguración_ExportaciónTítulo", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAshared_Xaml_ComandosDeConfiguración_ExportaciónTítulo", resourceCulture);
             }
         }
         
         public static string MAMBAshared_Xaml_ComandosDeConfiguración_ExportarDescompuestosAExcelContenido {
             get {
-                return ResourceManager.GetString("MAMBAshared_Xaml_ComandosDeConfiguración_ExportarDescompuestosAExcelContenido", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAshared_Xaml_ComandosDeConfiguración_ExportarDescompuestosAExcelContenido", resourceCulture);
             }
         }
     }

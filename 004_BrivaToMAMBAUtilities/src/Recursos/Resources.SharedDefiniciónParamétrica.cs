@@ -15,12 +15,12 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
                 // the two halves adding up exactly to the entry name in the resource file, or the
                 // lookup returns null.
                 return ResourceManager.GetString("MAMBAshared_Xaml_ControlDeConjuntosDeSelección_MenúContextualVaciarValoresTítul" +
-                        "o", L9kga1EV5);
+                        "o", resourceCulture);
             }
         }
 
         /// <summary>
-        /// The second argument of every lookup in this class is the same L9kga1EV5, used as the
+        /// The second argument of every lookup in this class is the same resourceCulture, used as the
         /// culture for the lookup. If it is null, ResourceManager falls back to the thread's
         /// current UI culture, so a Spanish text appears only when that culture resolves to a
         /// Spanish resource set or to the neutral one.
@@ -31,63 +31,63 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
                 // Keys are case-sensitive and must match the resource entry character for
                 // character, including accented letters such as "ó" and "ú". Converting the file's
                 // encoding or normalising those characters would break the match.
-                return ResourceManager.GetString("MAMBAshared_Xaml_ControlDeConsolaDeDepuración_BotónBinarioTítulo", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAshared_Xaml_ControlDeConsolaDeDepuración_BotónBinarioTítulo", resourceCulture);
             }
         }
 
         public static string MAMBAshared_Xaml_ControlDeConsolaDeDepuración_BotónLimpiarTítulo
         {
             get {
-                return ResourceManager.GetString("MAMBAshared_Xaml_ControlDeConsolaDeDepuración_BotónLimpiarTítulo", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAshared_Xaml_ControlDeConsolaDeDepuración_BotónLimpiarTítulo", resourceCulture);
             }
         }
 
         public static string MAMBAshared_Xaml_ControlDeConsolaDeDepuración_ColumnaClaseTítulo
         {
             get {
-                return ResourceManager.GetString("MAMBAshared_Xaml_ControlDeConsolaDeDepuración_ColumnaClaseTítulo", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAshared_Xaml_ControlDeConsolaDeDepuración_ColumnaClaseTítulo", resourceCulture);
             }
         }
 
         public static string MAMBAshared_Xaml_ControlDeConsolaDeDepuración_ColumnaExcepciónAyuda
         {
             get {
-                return ResourceManager.GetString("MAMBAshared_Xaml_ControlDeConsolaDeDepuración_ColumnaExcepciónAyuda", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAshared_Xaml_ControlDeConsolaDeDepuración_ColumnaExcepciónAyuda", resourceCulture);
             }
         }
 
         public static string MAMBAshared_Xaml_ControlDeConsolaDeDepuración_ColumnaExcepciónTítulo
         {
             get {
-                return ResourceManager.GetString("MAMBAshared_Xaml_ControlDeConsolaDeDepuración_ColumnaExcepciónTítulo", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAshared_Xaml_ControlDeConsolaDeDepuración_ColumnaExcepciónTítulo", resourceCulture);
             }
         }
 
         public static string MAMBAshared_Xaml_ControlDeConsolaDeDepuración_ColumnaHiloTítulo
         {
             get {
-                return ResourceManager.GetString("MAMBAshared_Xaml_ControlDeConsolaDeDepuración_ColumnaHiloTítulo", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAshared_Xaml_ControlDeConsolaDeDepuración_ColumnaHiloTítulo", resourceCulture);
             }
         }
 
         public static string MAMBAshared_Xaml_ControlDeConsolaDeDepuración_ColumnaMensajeTítulo
         {
             get {
-                return ResourceManager.GetString("MAMBAshared_Xaml_ControlDeConsolaDeDepuración_ColumnaMensajeTítulo", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAshared_Xaml_ControlDeConsolaDeDepuración_ColumnaMensajeTítulo", resourceCulture);
             }
         }
 
         public static string MAMBAshared_Xaml_ControlDeConsolaDeDepuración_ColumnaNivelTítulo
         {
             get {
-                return ResourceManager.GetString("MAMBAshared_Xaml_ControlDeConsolaDeDepuración_ColumnaNivelTítulo", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAshared_Xaml_ControlDeConsolaDeDepuración_ColumnaNivelTítulo", resourceCulture);
             }
         }
 
         public static string MAMBAshared_Xaml_ControlDeConsolaDeDepuración_ColumnaTiempoTítulo
         {
             get {
-                return ResourceManager.GetString("MAMBAshared_Xaml_ControlDeConsolaDeDepuración_ColumnaTiempoTítulo", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAshared_Xaml_ControlDeConsolaDeDepuración_ColumnaTiempoTítulo", resourceCulture);
             }
         }
 
@@ -98,7 +98,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         public static string MAMBAshared_Xaml_ControlDeConsolaDeDepuración_Constructor
         {
             get {
-                return ResourceManager.GetString("MAMBAshared_Xaml_ControlDeConsolaDeDepuración_Constructor", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAshared_Xaml_ControlDeConsolaDeDepuración_Constructor", resourceCulture);
             }
         }
 
@@ -109,7 +109,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         public static string MAMBAshared_Xaml_ControlDeConsolaDeDepuración_EnBruto
         {
             get {
-                return ResourceManager.GetString("MAMBAshared_Xaml_ControlDeConsolaDeDepuración_EnBruto", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAshared_Xaml_ControlDeConsolaDeDepuración_EnBruto", resourceCulture);
             }
         }
 
@@ -120,21 +120,21 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         public static string MAMBAshared_Xaml_ControlDeConsolaDeDepuración_Matriz
         {
             get {
-                return ResourceManager.GetString("MAMBAshared_Xaml_ControlDeConsolaDeDepuración_Matriz", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAshared_Xaml_ControlDeConsolaDeDepuración_Matriz", resourceCulture);
             }
         }
 
         public static string MAMBAshared_Xaml_ControlDeConsolaDeDepuración_MenúContextualExportarTítulo
         {
             get {
-                return ResourceManager.GetString("MAMBAshared_Xaml_ControlDeConsolaDeDepuración_MenúContextualExportarTítulo", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAshared_Xaml_ControlDeConsolaDeDepuración_MenúContextualExportarTítulo", resourceCulture);
             }
         }
 
         public static string MAMBAshared_Xaml_ControlDeConsolaDeDepuración_MenúContextualVaciarTítulo
         {
             get {
-                return ResourceManager.GetString("MAMBAshared_Xaml_ControlDeConsolaDeDepuración_MenúContextualVaciarTítulo", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAshared_Xaml_ControlDeConsolaDeDepuración_MenúContextualVaciarTítulo", resourceCulture);
             }
         }
 
@@ -142,7 +142,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         {
             get {
                 return ResourceManager.GetString("MAMBAshared_Xaml_ControlDeDefiniciónParamétricaDeConceptos_ColumnaDefiniciónTí" +
-                        "tulo", L9kga1EV5);
+                        "tulo", resourceCulture);
             }
         }
 
@@ -152,7 +152,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
                 // The trailing "" adds nothing. The resulting key ends in "ColumnaEstadosAyuda",
                 // so dropping the empty literal leaves the lookup unchanged.
                 return ResourceManager.GetString("MAMBAshared_Xaml_ControlDeDefiniciónParamétricaDeConceptos_ColumnaEstadosAyuda" +
-                        "", L9kga1EV5);
+                        "", resourceCulture);
             }
         }
 
@@ -160,7 +160,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         {
             get {
                 return ResourceManager.GetString("MAMBAshared_Xaml_ControlDeDefiniciónParamétricaDeConceptos_ColumnaEstadosTítul" +
-                        "o", L9kga1EV5);
+                        "o", resourceCulture);
             }
         }
 
@@ -173,7 +173,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         {
             get {
                 return ResourceManager.GetString("MAMBAshared_Xaml_ControlDeDefiniciónParamétricaDeConceptos_ConceptoDerivadoForm" +
-                        "ato", L9kga1EV5);
+                        "ato", resourceCulture);
             }
         }
 
@@ -181,7 +181,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         {
             get {
                 return ResourceManager.GetString("MAMBAshared_Xaml_ControlDeDefiniciónParamétricaDeConceptos_ConceptoDerivadoTítu" +
-                        "lo", L9kga1EV5);
+                        "lo", resourceCulture);
             }
         }
 
@@ -189,21 +189,21 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         {
             get {
                 return ResourceManager.GetString("MAMBAshared_Xaml_ControlDeDefiniciónParamétricaDeConceptos_DefiniciónParamétric" +
-                        "aTítulo", L9kga1EV5);
+                        "aTítulo", resourceCulture);
             }
         }
 
         public static string MAMBAshared_Xaml_ControlDeDefiniciónParamétricaDeConceptos_FichaLíneasTítulo
         {
             get {
-                return ResourceManager.GetString("MAMBAshared_Xaml_ControlDeDefiniciónParamétricaDeConceptos_FichaLíneasTítulo", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAshared_Xaml_ControlDeDefiniciónParamétricaDeConceptos_FichaLíneasTítulo", resourceCulture);
             }
         }
 
         public static string MAMBAshared_Xaml_ControlDeDefiniciónParamétricaDeConceptos_FichaTextoTítulo
         {
             get {
-                return ResourceManager.GetString("MAMBAshared_Xaml_ControlDeDefiniciónParamétricaDeConceptos_FichaTextoTítulo", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAshared_Xaml_ControlDeDefiniciónParamétricaDeConceptos_FichaTextoTítulo", resourceCulture);
             }
         }
 
@@ -211,7 +211,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         {
             get {
                 return ResourceManager.GetString("MAMBAshared_Xaml_ControlDeDefiniciónParamétricaDeConceptos_MenúContextualElimin" +
-                        "arLíneaTítulo", L9kga1EV5);
+                        "arLíneaTítulo", resourceCulture);
             }
         }
 
@@ -224,7 +224,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         {
             get {
                 return ResourceManager.GetString("MAMBAshared_Xaml_ControlDeDefiniciónParamétricaDeConceptos_MenúContextualInsert" +
-                        "arCálculoDeError", L9kga1EV5);
+                        "arCálculoDeError", resourceCulture);
             }
         }
 
@@ -237,7 +237,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         {
             get {
                 return ResourceManager.GetString("MAMBAshared_Xaml_ControlDeDefiniciónParamétricaDeConceptos_MenúContextualInsert" +
-                        "arComentarioPara_lo", L9kga1EV5);
+                        "arComentarioPara_lo", resourceCulture);
             }
         }
 
@@ -250,7 +250,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         {
             get {
                 return ResourceManager.GetString("MAMBAshared_Xaml_ControlDeDefiniciónParamétricaDeConceptos_MenúContextualInsert" +
-                        "arComentarioG_en_ra", L9kga1EV5);
+                        "arComentarioG_en_ra", resourceCulture);
             }
         }
 
@@ -263,7 +263,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         {
             get {
                 return ResourceManager.GetString("MAMBAshared_Xaml_ControlDeDefiniciónParamétricaDeConceptos_MenúContextualInsert" +
-                        "arDefiniciónDePrecio", L9kga1EV5);
+                        "arDefiniciónDePrecio", resourceCulture);
             }
         }
 
@@ -271,7 +271,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         {
             get {
                 return ResourceManager.GetString("MAMBAshared_Xaml_ControlDeDefiniciónParamétricaDeConceptos_MenúContextualInsert" +
-                        "arDescomposición", L9kga1EV5);
+                        "arDescomposición", resourceCulture);
             }
         }
 
@@ -279,7 +279,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         {
             get {
                 return ResourceManager.GetString("MAMBAshared_Xaml_ControlDeDefiniciónParamétricaDeConceptos_MenúContextualInsert" +
-                        "arLíneaDebajo", L9kga1EV5);
+                        "arLíneaDebajo", resourceCulture);
             }
         }
 
@@ -287,7 +287,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         {
             get {
                 return ResourceManager.GetString("MAMBAshared_Xaml_ControlDeDefiniciónParamétricaDeConceptos_MenúContextualInsert" +
-                        "arLíneaEncima", L9kga1EV5);
+                        "arLíneaEncima", resourceCulture);
             }
         }
 
@@ -295,7 +295,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         {
             get {
                 return ResourceManager.GetString("MAMBAshared_Xaml_ControlDeDefiniciónParamétricaDeConceptos_MenúContextualInsert" +
-                        "arMatrizAlfabética", L9kga1EV5);
+                        "arMatrizAlfabética", resourceCulture);
             }
         }
 
@@ -303,7 +303,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         {
             get {
                 return ResourceManager.GetString("MAMBAshared_Xaml_ControlDeDefiniciónParamétricaDeConceptos_MenúContextualInsert" +
-                        "arMatrizNumérica", L9kga1EV5);
+                        "arMatrizNumérica", resourceCulture);
             }
         }
 
@@ -311,7 +311,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         {
             get {
                 return ResourceManager.GetString("MAMBAshared_Xaml_ControlDeDefiniciónParamétricaDeConceptos_MenúContextualInsert" +
-                        "arParámetro", L9kga1EV5);
+                        "arParámetro", resourceCulture);
             }
         }
 
@@ -319,7 +319,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         {
             get {
                 return ResourceManager.GetString("MAMBAshared_Xaml_ControlDeDefiniciónParamétricaDeConceptos_MenúContextualInsert" +
-                        "arTextoDeError", L9kga1EV5);
+                        "arTextoDeError", resourceCulture);
             }
         }
 
@@ -327,7 +327,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         {
             get {
                 return ResourceManager.GetString("MAMBAshared_Xaml_ControlDeDefiniciónParamétricaDeConceptos_MenúContextualInsert" +
-                        "arVariableAlfabética", L9kga1EV5);
+                        "arVariableAlfabética", resourceCulture);
             }
         }
 
@@ -335,7 +335,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         {
             get {
                 return ResourceManager.GetString("MAMBAshared_Xaml_ControlDeDefiniciónParamétricaDeConceptos_MenúContextualInsert" +
-                        "arVariableNumérica", L9kga1EV5);
+                        "arVariableNumérica", resourceCulture);
             }
         }
 
@@ -347,7 +347,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         {
             get {
                 return ResourceManager.GetString("MAMBAshared_Xaml_ControlDeDefiniciónParamétricaDeConceptos_MenúContextualSustit" +
-                        "uciónClaves", L9kga1EV5);
+                        "uciónClaves", resourceCulture);
             }
         }
 
@@ -355,7 +355,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         {
             get {
                 return ResourceManager.GetString("MAMBAshared_Xaml_ControlDeDefiniciónParamétricaDeConceptos_MenúContextualSustit" +
-                        "uciónPliegos", L9kga1EV5);
+                        "uciónPliegos", resourceCulture);
             }
         }
 
@@ -363,7 +363,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         {
             get {
                 return ResourceManager.GetString("MAMBAshared_Xaml_ControlDeDefiniciónParamétricaDeConceptos_MenúContextualSustit" +
-                        "uciónResumen", L9kga1EV5);
+                        "uciónResumen", resourceCulture);
             }
         }
 
@@ -371,7 +371,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         {
             get {
                 return ResourceManager.GetString("MAMBAshared_Xaml_ControlDeDefiniciónParamétricaDeConceptos_MenúContextualSustit" +
-                        "uciónTexto", L9kga1EV5);
+                        "uciónTexto", resourceCulture);
             }
         }
 
@@ -383,7 +383,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         {
             get {
                 return ResourceManager.GetString("MAMBAshared_Xaml_ControlDeDefiniciónParamétricaDeConceptos_ResumenConceptoDeriv" +
-                        "adoFormato", L9kga1EV5);
+                        "adoFormato", resourceCulture);
             }
         }
 
@@ -391,28 +391,28 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         {
             get {
                 return ResourceManager.GetString("MAMBAshared_Xaml_ControlDeDefiniciónParamétricaDeConceptos_SelecciónDeParámetro" +
-                        "sTítulo", L9kga1EV5);
+                        "sTítulo", resourceCulture);
             }
         }
 
         public static string MAMBAshared_Xaml_ControlDeEdiciónDeColecciones_AñadirAyuda
         {
             get {
-                return ResourceManager.GetString("MAMBAshared_Xaml_ControlDeEdiciónDeColecciones_AñadirAyuda", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAshared_Xaml_ControlDeEdiciónDeColecciones_AñadirAyuda", resourceCulture);
             }
         }
 
         public static string MAMBAshared_Xaml_ControlDeEdiciónDeColecciones_AñadirTítulo
         {
             get {
-                return ResourceManager.GetString("MAMBAshared_Xaml_ControlDeEdiciónDeColecciones_AñadirTítulo", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAshared_Xaml_ControlDeEdiciónDeColecciones_AñadirTítulo", resourceCulture);
             }
         }
 
         public static string MAMBAshared_Xaml_ControlDeEdiciónDeColecciones_EditarColecciónAyuda
         {
             get {
-                return ResourceManager.GetString("MAMBAshared_Xaml_ControlDeEdiciónDeColecciones_EditarColecciónAyuda", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAshared_Xaml_ControlDeEdiciónDeColecciones_EditarColecciónAyuda", resourceCulture);
             }
         }
 
@@ -424,70 +424,70 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         public static string MAMBAshared_Xaml_ControlDeEdiciónDeColecciones_ElementosFormato
         {
             get {
-                return ResourceManager.GetString("MAMBAshared_Xaml_ControlDeEdiciónDeColecciones_ElementosFormato", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAshared_Xaml_ControlDeEdiciónDeColecciones_ElementosFormato", resourceCulture);
             }
         }
 
         public static string MAMBAshared_Xaml_ControlDeEdiciónDeColecciones_ElementosTítulo
         {
             get {
-                return ResourceManager.GetString("MAMBAshared_Xaml_ControlDeEdiciónDeColecciones_ElementosTítulo", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAshared_Xaml_ControlDeEdiciónDeColecciones_ElementosTítulo", resourceCulture);
             }
         }
 
         public static string MAMBAshared_Xaml_ControlDeEdiciónDeColecciones_EliminarAyuda
         {
             get {
-                return ResourceManager.GetString("MAMBAshared_Xaml_ControlDeEdiciónDeColecciones_EliminarAyuda", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAshared_Xaml_ControlDeEdiciónDeColecciones_EliminarAyuda", resourceCulture);
             }
         }
 
         public static string MAMBAshared_Xaml_ControlDeEdiciónDeColecciones_EliminarTítulo
         {
             get {
-                return ResourceManager.GetString("MAMBAshared_Xaml_ControlDeEdiciónDeColecciones_EliminarTítulo", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAshared_Xaml_ControlDeEdiciónDeColecciones_EliminarTítulo", resourceCulture);
             }
         }
 
         public static string MAMBAshared_Xaml_ControlDeEdiciónDeColecciones_PropiedadesTítulo
         {
             get {
-                return ResourceManager.GetString("MAMBAshared_Xaml_ControlDeEdiciónDeColecciones_PropiedadesTítulo", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAshared_Xaml_ControlDeEdiciónDeColecciones_PropiedadesTítulo", resourceCulture);
             }
         }
 
         public static string MAMBAshared_Xaml_ControlDeEdiciónDeColecciones_SinElementosTítulo
         {
             get {
-                return ResourceManager.GetString("MAMBAshared_Xaml_ControlDeEdiciónDeColecciones_SinElementosTítulo", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAshared_Xaml_ControlDeEdiciónDeColecciones_SinElementosTítulo", resourceCulture);
             }
         }
 
         public static string MAMBAshared_Xaml_ControlDeEdiciónDeColecciones_Título
         {
             get {
-                return ResourceManager.GetString("MAMBAshared_Xaml_ControlDeEdiciónDeColecciones_Título", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAshared_Xaml_ControlDeEdiciónDeColecciones_Título", resourceCulture);
             }
         }
 
         public static string MAMBAshared_Xaml_ControlDeEdiciónDeColecciones_UnElementoTítulo
         {
             get {
-                return ResourceManager.GetString("MAMBAshared_Xaml_ControlDeEdiciónDeColecciones_UnElementoTítulo", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAshared_Xaml_ControlDeEdiciónDeColecciones_UnElementoTítulo", resourceCulture);
             }
         }
 
         public static string MAMBAshared_Xaml_ControlDeEdiciónDeColecciones_VaciarAyuda
         {
             get {
-                return ResourceManager.GetString("MAMBAshared_Xaml_ControlDeEdiciónDeColecciones_VaciarAyuda", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAshared_Xaml_ControlDeEdiciónDeColecciones_VaciarAyuda", resourceCulture);
             }
         }
 
         public static string MAMBAshared_Xaml_ControlDeEdiciónDeColecciones_VaciarTítulo
         {
             get {
-                return ResourceManager.GetString("MAMBAshared_Xaml_ControlDeEdiciónDeColecciones_VaciarTítulo", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAshared_Xaml_ControlDeEdiciónDeColecciones_VaciarTítulo", resourceCulture);
             }
         }
 
@@ -499,133 +499,133 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         public static string MAMBAshared_Xaml_ControlDeEstructuraDeModelos_ColumnaEstadoAyudaAislado
         {
             get {
-                return ResourceManager.GetString("MAMBAshared_Xaml_ControlDeEstructuraDeModelos_ColumnaEstadoAyudaAislado", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAshared_Xaml_ControlDeEstructuraDeModelos_ColumnaEstadoAyudaAislado", resourceCulture);
             }
         }
 
         public static string MAMBAshared_Xaml_ControlDeEstructuraDeModelos_ColumnaEstadoAyudaAislado1
         {
             get {
-                return ResourceManager.GetString("MAMBAshared_Xaml_ControlDeEstructuraDeModelos_ColumnaEstadoAyudaAislado1", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAshared_Xaml_ControlDeEstructuraDeModelos_ColumnaEstadoAyudaAislado1", resourceCulture);
             }
         }
 
         public static string MAMBAshared_Xaml_ControlDeEstructuraDeModelos_ColumnaEstadoAyudaAislado2
         {
             get {
-                return ResourceManager.GetString("MAMBAshared_Xaml_ControlDeEstructuraDeModelos_ColumnaEstadoAyudaAislado2", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAshared_Xaml_ControlDeEstructuraDeModelos_ColumnaEstadoAyudaAislado2", resourceCulture);
             }
         }
 
         public static string MAMBAshared_Xaml_ControlDeEstructuraDeModelos_ColumnaEstadoAyudaAislado3
         {
             get {
-                return ResourceManager.GetString("MAMBAshared_Xaml_ControlDeEstructuraDeModelos_ColumnaEstadoAyudaAislado3", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAshared_Xaml_ControlDeEstructuraDeModelos_ColumnaEstadoAyudaAislado3", resourceCulture);
             }
         }
 
         public static string MAMBAshared_Xaml_ControlDeEstructuraDeModelos_ColumnaEstadoAyudaBloquear
         {
             get {
-                return ResourceManager.GetString("MAMBAshared_Xaml_ControlDeEstructuraDeModelos_ColumnaEstadoAyudaBloquear", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAshared_Xaml_ControlDeEstructuraDeModelos_ColumnaEstadoAyudaBloquear", resourceCulture);
             }
         }
 
         public static string MAMBAshared_Xaml_ControlDeEstructuraDeModelos_ColumnaEstadoAyudaBloquear1
         {
             get {
-                return ResourceManager.GetString("MAMBAshared_Xaml_ControlDeEstructuraDeModelos_ColumnaEstadoAyudaBloquear1", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAshared_Xaml_ControlDeEstructuraDeModelos_ColumnaEstadoAyudaBloquear1", resourceCulture);
             }
         }
 
         public static string MAMBAshared_Xaml_ControlDeEstructuraDeModelos_ColumnaEstadoAyudaBloquear2
         {
             get {
-                return ResourceManager.GetString("MAMBAshared_Xaml_ControlDeEstructuraDeModelos_ColumnaEstadoAyudaBloquear2", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAshared_Xaml_ControlDeEstructuraDeModelos_ColumnaEstadoAyudaBloquear2", resourceCulture);
             }
         }
 
         public static string MAMBAshared_Xaml_ControlDeEstructuraDeModelos_ColumnaEstadoAyudaBloquear3
         {
             get {
-                return ResourceManager.GetString("MAMBAshared_Xaml_ControlDeEstructuraDeModelos_ColumnaEstadoAyudaBloquear3", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAshared_Xaml_ControlDeEstructuraDeModelos_ColumnaEstadoAyudaBloquear3", resourceCulture);
             }
         }
 
         public static string MAMBAshared_Xaml_ControlDeEstructuraDeModelos_ColumnaEstadoAyudaCongelar
         {
             get {
-                return ResourceManager.GetString("MAMBAshared_Xaml_ControlDeEstructuraDeModelos_ColumnaEstadoAyudaCongelar", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAshared_Xaml_ControlDeEstructuraDeModelos_ColumnaEstadoAyudaCongelar", resourceCulture);
             }
         }
 
         public static string MAMBAshared_Xaml_ControlDeEstructuraDeModelos_ColumnaEstadoAyudaCongelar1
         {
             get {
-                return ResourceManager.GetString("MAMBAshared_Xaml_ControlDeEstructuraDeModelos_ColumnaEstadoAyudaCongelar1", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAshared_Xaml_ControlDeEstructuraDeModelos_ColumnaEstadoAyudaCongelar1", resourceCulture);
             }
         }
 
         public static string MAMBAshared_Xaml_ControlDeEstructuraDeModelos_ColumnaEstadoAyudaCongelar2
         {
             get {
-                return ResourceManager.GetString("MAMBAshared_Xaml_ControlDeEstructuraDeModelos_ColumnaEstadoAyudaCongelar2", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAshared_Xaml_ControlDeEstructuraDeModelos_ColumnaEstadoAyudaCongelar2", resourceCulture);
             }
         }
 
         public static string MAMBAshared_Xaml_ControlDeEstructuraDeModelos_ColumnaEstadoAyudaCongelar3
         {
             get {
-                return ResourceManager.GetString("MAMBAshared_Xaml_ControlDeEstructuraDeModelos_ColumnaEstadoAyudaCongelar3", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAshared_Xaml_ControlDeEstructuraDeModelos_ColumnaEstadoAyudaCongelar3", resourceCulture);
             }
         }
 
         public static string MAMBAshared_Xaml_ControlDeEstructuraDeModelos_ColumnaEstadoAyudaOculto
         {
             get {
-                return ResourceManager.GetString("MAMBAshared_Xaml_ControlDeEstructuraDeModelos_ColumnaEstadoAyudaOculto", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAshared_Xaml_ControlDeEstructuraDeModelos_ColumnaEstadoAyudaOculto", resourceCulture);
             }
         }
 
         public static string MAMBAshared_Xaml_ControlDeEstructuraDeModelos_ColumnaEstadoAyudaOculto1
         {
             get {
-                return ResourceManager.GetString("MAMBAshared_Xaml_ControlDeEstructuraDeModelos_ColumnaEstadoAyudaOculto1", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAshared_Xaml_ControlDeEstructuraDeModelos_ColumnaEstadoAyudaOculto1", resourceCulture);
             }
         }
 
         public static string MAMBAshared_Xaml_ControlDeEstructuraDeModelos_ColumnaEstadoAyudaOculto2
         {
             get {
-                return ResourceManager.GetString("MAMBAshared_Xaml_ControlDeEstructuraDeModelos_ColumnaEstadoAyudaOculto2", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAshared_Xaml_ControlDeEstructuraDeModelos_ColumnaEstadoAyudaOculto2", resourceCulture);
             }
         }
 
         public static string MAMBAshared_Xaml_ControlDeEstructuraDeModelos_ColumnaEstadoAyudaOculto3
         {
             get {
-                return ResourceManager.GetString("MAMBAshared_Xaml_ControlDeEstructuraDeModelos_ColumnaEstadoAyudaOculto3", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAshared_Xaml_ControlDeEstructuraDeModelos_ColumnaEstadoAyudaOculto3", resourceCulture);
             }
         }
 
         public static string MAMBAshared_Xaml_ControlDeGráficosDeConcepto_CertificacionesAyuda
         {
             get {
-                return ResourceManager.GetString("MAMBAshared_Xaml_ControlDeGráficosDeConcepto_CertificacionesAyuda", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAshared_Xaml_ControlDeGráficosDeConcepto_CertificacionesAyuda", resourceCulture);
             }
         }
 
         public static string MAMBAshared_Xaml_ControlDeGráficosDeConcepto_CódigosDeResiduosTítulo
         {
             get {
-                return ResourceManager.GetString("MAMBAshared_Xaml_ControlDeGráficosDeConcepto_CódigosDeResiduosTítulo", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAshared_Xaml_ControlDeGráficosDeConcepto_CódigosDeResiduosTítulo", resourceCulture);
             }
         }
 
         public static string MAMBAshared_Xaml_ControlDeGráficosDeConcepto_DistribuciónDePreciosAyuda
         {
             get {
-                return ResourceManager.GetString("MAMBAshared_Xaml_ControlDeGráficosDeConcepto_DistribuciónDePreciosAyuda", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAshared_Xaml_ControlDeGráficosDeConcepto_DistribuciónDePreciosAyuda", resourceCulture);
             }
         }
 
@@ -636,49 +636,49 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         public static string MAMBAshared_Xaml_ControlDeGráficosDeConcepto_EjeCuantíeEImportesTítulo
         {
             get {
-                return ResourceManager.GetString("MAMBAshared_Xaml_ControlDeGráficosDeConcepto_EjeCuantíeEImportesTítulo", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAshared_Xaml_ControlDeGráficosDeConcepto_EjeCuantíeEImportesTítulo", resourceCulture);
             }
         }
 
         public static string MAMBAshared_Xaml_ControlDeGráficosDeConcepto_EmisionesYEnergíaAyuda
         {
             get {
-                return ResourceManager.GetString("MAMBAshared_Xaml_ControlDeGráficosDeConcepto_EmisionesYEnergíaAyuda", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAshared_Xaml_ControlDeGráficosDeConcepto_EmisionesYEnergíaAyuda", resourceCulture);
             }
         }
 
         public static string MAMBAshared_Xaml_ControlDeGráficosDeConcepto_MasaYVolumenAyuda
         {
             get {
-                return ResourceManager.GetString("MAMBAshared_Xaml_ControlDeGráficosDeConcepto_MasaYVolumenAyuda", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAshared_Xaml_ControlDeGráficosDeConcepto_MasaYVolumenAyuda", resourceCulture);
             }
         }
 
         public static string MAMBAshared_Xaml_ControlDeGráficosDeConcepto_ResiduosAyuda
         {
             get {
-                return ResourceManager.GetString("MAMBAshared_Xaml_ControlDeGráficosDeConcepto_ResiduosAyuda", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAshared_Xaml_ControlDeGráficosDeConcepto_ResiduosAyuda", resourceCulture);
             }
         }
 
         public static string MAMBAshared_Xaml_ControlDeGráficosDeConcepto_TiposDeResiduosTítulo
         {
             get {
-                return ResourceManager.GetString("MAMBAshared_Xaml_ControlDeGráficosDeConcepto_TiposDeResiduosTítulo", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAshared_Xaml_ControlDeGráficosDeConcepto_TiposDeResiduosTítulo", resourceCulture);
             }
         }
 
         public static string MAMBAshared_Xaml_ControlDeImágenesDeCertificación_FormatoNoAdmitido
         {
             get {
-                return ResourceManager.GetString("MAMBAshared_Xaml_ControlDeImágenesDeCertificación_FormatoNoAdmitido", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAshared_Xaml_ControlDeImágenesDeCertificación_FormatoNoAdmitido", resourceCulture);
             }
         }
 
         public static string MAMBAshared_Xaml_ControlDeImágenesDeCertificación_MenúContextualAñadirTítulo
         {
             get {
-                return ResourceManager.GetString("MAMBAshared_Xaml_ControlDeImágenesDeCertificación_MenúContextualAñadirTítulo", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAshared_Xaml_ControlDeImágenesDeCertificación_MenúContextualAñadirTítulo", resourceCulture);
             }
         }
 
@@ -686,21 +686,21 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         {
             get {
                 return ResourceManager.GetString("MAMBAshared_Xaml_ControlDeImágenesDeCertificación_MenúContextualAsignarIconoTít" +
-                        "ulo", L9kga1EV5);
+                        "ulo", resourceCulture);
             }
         }
 
         public static string MAMBAshared_Xaml_ControlDeImágenesDeCertificación_MenúContextualEliminarTítulo
         {
             get {
-                return ResourceManager.GetString("MAMBAshared_Xaml_ControlDeImágenesDeCertificación_MenúContextualEliminarTítulo", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAshared_Xaml_ControlDeImágenesDeCertificación_MenúContextualEliminarTítulo", resourceCulture);
             }
         }
 
         public static string MAMBAshared_Xaml_ControlDeImágenesDeCertificación_MenúContextualVaciarTítulo
         {
             get {
-                return ResourceManager.GetString("MAMBAshared_Xaml_ControlDeImágenesDeCertificación_MenúContextualVaciarTítulo", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAshared_Xaml_ControlDeImágenesDeCertificación_MenúContextualVaciarTítulo", resourceCulture);
             }
         }
 
@@ -715,14 +715,14 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
                 // The key is split over two literals, and the halves join to "...CapítulosTítulo".
                 // Only the combined string must match the resource entry.
                 return ResourceManager.GetString("MAMBAshared_Xaml_ControlDeImportaciónExcel_MenuContextualAñadirNuevoCapítulosTí" +
-                        "tulo", L9kga1EV5);
+                        "tulo", resourceCulture);
             }
         }
 
         public static string MAMBAshared_Xaml_ControlDeImportaciónExcel_MenuContextualAnidarCapítuloTítulo
         {
             get {
-                return ResourceManager.GetString("MAMBAshared_Xaml_ControlDeImportaciónExcel_MenuContextualAnidarCapítuloTítulo", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAshared_Xaml_ControlDeImportaciónExcel_MenuContextualAnidarCapítuloTítulo", resourceCulture);
             }
         }
 
@@ -734,7 +734,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         {
             get {
                 return ResourceManager.GetString("MAMBAshared_Xaml_ControlDeImportaciónExcel_MenuContextualAsignarPropiedadesTítu" +
-                        "lo", L9kga1EV5);
+                        "lo", resourceCulture);
             }
         }
     }

@@ -13,7 +13,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
                 // has no meaning. A space or character lost at the seam would silently produce a
                 // different key.
                 return ResourceManager.GetString("MAMBAshared_Xaml_ControlDeReglasDeMedición_MenúContextualAñadirEstadoParamétric" +
-                            "oAyuda", L9kga1EV5);
+                            "oAyuda", resourceCulture);
             }
         }
         
@@ -25,7 +25,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         public static string MAMBAshared_Xaml_ControlDeReglasDeMedición_MenúContextualAñadirEstadoParamétricoTítulo {
             get {
                 return ResourceManager.GetString("MAMBAshared_Xaml_ControlDeReglasDeMedición_MenúContextualAñadirEstadoParamétric" +
-                            "oTítulo", L9kga1EV5);
+                            "oTítulo", resourceCulture);
             }
         }
         
@@ -34,14 +34,14 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
                 // The trailing empty literal adds nothing to the key. The lookup string is exactly
                 // the property name.
                 return ResourceManager.GetString("MAMBAshared_Xaml_ControlDeReglasDeMedición_MenúContextualAñadirParámetroAyuda" +
-                        "", L9kga1EV5);
+                        "", resourceCulture);
             }
         }
         
         public static string MAMBAshared_Xaml_ControlDeReglasDeMedición_MenúContextualAñadirParámetroTítulo {
             get {
                 return ResourceManager.GetString("MAMBAshared_Xaml_ControlDeReglasDeMedición_MenúContextualAñadirParámetroTítulo" +
-                        "", L9kga1EV5);
+                        "", resourceCulture);
             }
         }
         
@@ -52,13 +52,13 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAshared_Xaml_ControlDeReglasDeMedición_MenúContextualAñadirReglaAyuda {
             get {
-                return ResourceManager.GetString("MAMBAshared_Xaml_ControlDeReglasDeMedición_MenúContextualAñadirReglaAyuda", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAshared_Xaml_ControlDeReglasDeMedición_MenúContextualAñadirReglaAyuda", resourceCulture);
             }
         }
         
         public static string MAMBAshared_Xaml_ControlDeReglasDeMedición_MenúContextualAñadirReglaTítulo {
             get {
-                return ResourceManager.GetString("MAMBAshared_Xaml_ControlDeReglasDeMedición_MenúContextualAñadirReglaTítulo", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAshared_Xaml_ControlDeReglasDeMedición_MenúContextualAñadirReglaTítulo", resourceCulture);
             }
         }
         
@@ -69,59 +69,59 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         public static string MAMBAshared_Xaml_ControlDeReglasDeMedición_MenúContextualAñadirSubcapítuloTítulo {
             get {
                 return ResourceManager.GetString("MAMBAshared_Xaml_ControlDeReglasDeMedición_MenúContextualAñadirSubcapítuloTítu" +
-                            "lo", L9kga1EV5);
+                            "lo", resourceCulture);
             }
         }
         
         public static string MAMBAshared_Xaml_ControlDeReglasDeMedición_MenúContextualAñadirValorAyuda {
             get {
-                return ResourceManager.GetString("MAMBAshared_Xaml_ControlDeReglasDeMedición_MenúContextualAñadirValorAyuda", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAshared_Xaml_ControlDeReglasDeMedición_MenúContextualAñadirValorAyuda", resourceCulture);
             }
         }
         
         public static string MAMBAshared_Xaml_ControlDeReglasDeMedición_MenúContextualAñadirValorTítulo {
             get {
-                return ResourceManager.GetString("MAMBAshared_Xaml_ControlDeReglasDeMedición_MenúContextualAñadirValorTítulo", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAshared_Xaml_ControlDeReglasDeMedición_MenúContextualAñadirValorTítulo", resourceCulture);
             }
         }
         
         public static string MAMBAshared_Xaml_ControlDeReglasDeMedición_MenúContextualCrearDesdeElementosBimAyuda {
             get {
                 return ResourceManager.GetString("MAMBAshared_Xaml_ControlDeReglasDeMedición_MenúContextualCrearDesdeElementosBim" +
-                            "Ayuda", L9kga1EV5);
+                            "Ayuda", resourceCulture);
             }
         }
         
         public static string MAMBAshared_Xaml_ControlDeReglasDeMedición_MenúContextualCrearDesdeElementosBimTítulo {
             get {
                 return ResourceManager.GetString("MAMBAshared_Xaml_ControlDeReglasDeMedición_MenúContextualCrearDesdeElementosBim" +
-                            "Título", L9kga1EV5);
+                            "Título", resourceCulture);
             }
         }
         
         public static string MAMBAshared_Xaml_ControlDeReglasDeMedición_MenúContextualDuplicarConceptoAyuda {
             get {
                 return ResourceManager.GetString("MAMBAshared_Xaml_ControlDeReglasDeMedición_MenúContextualDuplicarConceptoAyuda" +
-                        "", L9kga1EV5);
+                        "", resourceCulture);
             }
         }
         
         public static string MAMBAshared_Xaml_ControlDeReglasDeMedición_MenúContextualDuplicarConceptoTítulo {
             get {
                 return ResourceManager.GetString("MAMBAshared_Xaml_ControlDeReglasDeMedición_MenúContextualDuplicarConceptoTítulo" +
-                            "", L9kga1EV5);
+                            "", resourceCulture);
             }
         }
         
         public static string MAMBAshared_Xaml_ControlDeReglasDeMedición_MenúContextualDuplicarReglaAyuda {
             get {
-                return ResourceManager.GetString("MAMBAshared_Xaml_ControlDeReglasDeMedición_MenúContextualDuplicarReglaAyuda", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAshared_Xaml_ControlDeReglasDeMedición_MenúContextualDuplicarReglaAyuda", resourceCulture);
             }
         }
         
         public static string MAMBAshared_Xaml_ControlDeReglasDeMedición_MenúContextualDuplicarReglaTítulo {
             get {
-                return ResourceManager.GetString("MAMBAshared_Xaml_ControlDeReglasDeMedición_MenúContextualDuplicarReglaTítulo", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAshared_Xaml_ControlDeReglasDeMedición_MenúContextualDuplicarReglaTítulo", resourceCulture);
             }
         }
         
@@ -132,21 +132,21 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         public static string MAMBAshared_Xaml_ControlDeReglasDeMedición_MenúContextualEliminarCapítuloTítulo {
             get {
                 return ResourceManager.GetString("MAMBAshared_Xaml_ControlDeReglasDeMedición_MenúContextualEliminarCapítuloTítul" +
-                            "o", L9kga1EV5);
+                            "o", resourceCulture);
             }
         }
         
         public static string MAMBAshared_Xaml_ControlDeReglasDeMedición_MenúContextualEliminarConceptoAyuda {
             get {
                 return ResourceManager.GetString("MAMBAshared_Xaml_ControlDeReglasDeMedición_MenúContextualEliminarConceptoAyuda" +
-                        "", L9kga1EV5);
+                        "", resourceCulture);
             }
         }
         
         public static string MAMBAshared_Xaml_ControlDeReglasDeMedición_MenúContextualEliminarConceptoTítulo {
             get {
                 return ResourceManager.GetString("MAMBAshared_Xaml_ControlDeReglasDeMedición_MenúContextualEliminarConceptoTítulo" +
-                            "", L9kga1EV5);
+                            "", resourceCulture);
             }
         }
         
@@ -158,54 +158,54 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         public static string MAMBAshared_Xaml_ControlDeReglasDeMedición_MenúContextualEliminarEnlacesParamétricosAyuda {
             get {
                 return ResourceManager.GetString("MAMBAshared_Xaml_ControlDeReglasDeMedición_MenúContextualEliminarEnlacesParamé" +
-                            "tricosAyuda", L9kga1EV5);
+                            "tricosAyuda", resourceCulture);
             }
         }
         
         public static string MAMBAshared_Xaml_ControlDeReglasDeMedición_MenúContextualEliminarEnlacesParamétricosTítulo {
             get {
                 return ResourceManager.GetString("MAMBAshared_Xaml_ControlDeReglasDeMedición_MenúContextualEliminarEnlacesParamé" +
-                            "tricosTítulo", L9kga1EV5);
+                            "tricosTítulo", resourceCulture);
             }
         }
         
         public static string MAMBAshared_Xaml_ControlDeReglasDeMedición_MenúContextualEliminarEstadosParamétricosAyuda {
             get {
                 return ResourceManager.GetString("MAMBAshared_Xaml_ControlDeReglasDeMedición_MenúContextualEliminarEstadosParamét" +
-                            "ricosAyuda", L9kga1EV5);
+                            "ricosAyuda", resourceCulture);
             }
         }
         
         public static string MAMBAshared_Xaml_ControlDeReglasDeMedición_MenúContextualEliminarEstadosParamétricosTítulo {
             get {
                 return ResourceManager.GetString("MAMBAshared_Xaml_ControlDeReglasDeMedición_MenúContextualEliminarEstadosParamét" +
-                            "ricosTítulo", L9kga1EV5);
+                            "ricosTítulo", resourceCulture);
             }
         }
         
         public static string MAMBAshared_Xaml_ControlDeReglasDeMedición_MenúContextualEliminarParámetroAyuda {
             get {
                 return ResourceManager.GetString("MAMBAshared_Xaml_ControlDeReglasDeMedición_MenúContextualEliminarParámetroAyud" +
-                            "a", L9kga1EV5);
+                            "a", resourceCulture);
             }
         }
         
         public static string MAMBAshared_Xaml_ControlDeReglasDeMedición_MenúContextualEliminarParámetroTítulo {
             get {
                 return ResourceManager.GetString("MAMBAshared_Xaml_ControlDeReglasDeMedición_MenúContextualEliminarParámetroTítul" +
-                            "o", L9kga1EV5);
+                            "o", resourceCulture);
             }
         }
         
         public static string MAMBAshared_Xaml_ControlDeReglasDeMedición_MenúContextualEliminarReglaAyuda {
             get {
-                return ResourceManager.GetString("MAMBAshared_Xaml_ControlDeReglasDeMedición_MenúContextualEliminarReglaAyuda", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAshared_Xaml_ControlDeReglasDeMedición_MenúContextualEliminarReglaAyuda", resourceCulture);
             }
         }
         
         public static string MAMBAshared_Xaml_ControlDeReglasDeMedición_MenúContextualEliminarReglaTítulo {
             get {
-                return ResourceManager.GetString("MAMBAshared_Xaml_ControlDeReglasDeMedición_MenúContextualEliminarReglaTítulo", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAshared_Xaml_ControlDeReglasDeMedición_MenúContextualEliminarReglaTítulo", resourceCulture);
             }
         }
         
@@ -216,66 +216,66 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         public static string MAMBAshared_Xaml_ControlDeReglasDeMedición_MenúContextualEliminarValorValorAyuda {
             get {
                 return ResourceManager.GetString("MAMBAshared_Xaml_ControlDeReglasDeMedición_MenúContextualEliminarValorValorAyud" +
-                            "a", L9kga1EV5);
+                            "a", resourceCulture);
             }
         }
         
         public static string MAMBAshared_Xaml_ControlDeReglasDeMedición_MenúContextualEliminarValorValorTítulo {
             get {
                 return ResourceManager.GetString("MAMBAshared_Xaml_ControlDeReglasDeMedición_MenúContextualEliminarValorValorTítul" +
-                            "o", L9kga1EV5);
+                            "o", resourceCulture);
             }
         }
         
         public static string MAMBAshared_Xaml_ControlDeReglasDeMedición_MenúContextualExportarExcelReglaAyuda {
             get {
                 return ResourceManager.GetString("MAMBAshared_Xaml_ControlDeReglasDeMedición_MenúContextualExportarExcelReglaAyud" +
-                            "a", L9kga1EV5);
+                            "a", resourceCulture);
             }
         }
         
         public static string MAMBAshared_Xaml_ControlDeReglasDeMedición_MenúContextualExportarExcelReglaTítulo {
             get {
                 return ResourceManager.GetString("MAMBAshared_Xaml_ControlDeReglasDeMedición_MenúContextualExportarExcelReglaTítul" +
-                            "o", L9kga1EV5);
+                            "o", resourceCulture);
             }
         }
         
         public static string MAMBAshared_Xaml_ControlDeReglasDeMedición_MenúContextualExportarReglaAyuda {
             get {
-                return ResourceManager.GetString("MAMBAshared_Xaml_ControlDeReglasDeMedición_MenúContextualExportarReglaAyuda", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAshared_Xaml_ControlDeReglasDeMedición_MenúContextualExportarReglaAyuda", resourceCulture);
             }
         }
         
         public static string MAMBAshared_Xaml_ControlDeReglasDeMedición_MenúContextualExportarReglaTítulo {
             get {
-                return ResourceManager.GetString("MAMBAshared_Xaml_ControlDeReglasDeMedición_MenúContextualExportarReglaTítulo", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAshared_Xaml_ControlDeReglasDeMedición_MenúContextualExportarReglaTítulo", resourceCulture);
             }
         }
         
         public static string MAMBAshared_Xaml_ControlDeReglasDeMedición_MenúContextualImportarReglaAyuda {
             get {
-                return ResourceManager.GetString("MAMBAshared_Xaml_ControlDeReglasDeMedición_MenúContextualImportarReglaAyuda", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAshared_Xaml_ControlDeReglasDeMedición_MenúContextualImportarReglaAyuda", resourceCulture);
             }
         }
         
         public static string MAMBAshared_Xaml_ControlDeReglasDeMedición_MenúContextualImportarReglaTítulo {
             get {
-                return ResourceManager.GetString("MAMBAshared_Xaml_ControlDeReglasDeMedición_MenúContextualImportarReglaTítulo", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAshared_Xaml_ControlDeReglasDeMedición_MenúContextualImportarReglaTítulo", resourceCulture);
             }
         }
         
         public static string MAMBAshared_Xaml_ControlDeReglasDeMedición_MenúContextualImportarYReemplazarExcelReglaAyuda {
             get {
                 return ResourceManager.GetString("MAMBAshared_Xaml_ControlDeReglasDeMedición_MenúContextualImportarYReemplazarExc" +
-                            "elReglaAyuda", L9kga1EV5);
+                            "elReglaAyuda", resourceCulture);
             }
         }
         
         public static string MAMBAshared_Xaml_ControlDeReglasDeMedición_MenúContextualImportarYReemplazarExcelReglaTítulo {
             get {
                 return ResourceManager.GetString("MAMBAshared_Xaml_ControlDeReglasDeMedición_MenúContextualImportarYReemplazarExc" +
-                            "elReglaTítulo", L9kga1EV5);
+                            "elReglaTítulo", resourceCulture);
             }
         }
         
@@ -286,74 +286,74 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         public static string MAMBAshared_Xaml_ControlDeReglasDeMedición_MenúContextualVaciarCapítulosTítulo {
             get {
                 return ResourceManager.GetString("MAMBAshared_Xaml_ControlDeReglasDeMedición_MenúContextualVaciarCapítulosTítulo" +
-                            "", L9kga1EV5);
+                            "", resourceCulture);
             }
         }
         
         public static string MAMBAshared_Xaml_ControlDeReglasDeMedición_MenúContextualVaciarConceptosAyuda {
             get {
-                return ResourceManager.GetString("MAMBAshared_Xaml_ControlDeReglasDeMedición_MenúContextualVaciarConceptosAyuda", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAshared_Xaml_ControlDeReglasDeMedición_MenúContextualVaciarConceptosAyuda", resourceCulture);
             }
         }
         
         public static string MAMBAshared_Xaml_ControlDeReglasDeMedición_MenúContextualVaciarConceptosTítulo {
             get {
                 return ResourceManager.GetString("MAMBAshared_Xaml_ControlDeReglasDeMedición_MenúContextualVaciarConceptosTítulo" +
-                            "", L9kga1EV5);
+                            "", resourceCulture);
             }
         }
         
         public static string MAMBAshared_Xaml_ControlDeReglasDeMedición_MenúContextualVaciarEnlacesParamétricosAyuda {
             get {
                 return ResourceManager.GetString("MAMBAshared_Xaml_ControlDeReglasDeMedición_MenúContextualVaciarEnlacesParamétr" +
-                            "icosAyuda", L9kga1EV5);
+                            "icosAyuda", resourceCulture);
             }
         }
         
         public static string MAMBAshared_Xaml_ControlDeReglasDeMedición_MenúContextualVaciarEnlacesParamétricosTítulo {
             get {
                 return ResourceManager.GetString("MAMBAshared_Xaml_ControlDeReglasDeMedición_MenúContextualVaciarEnlacesParamétr" +
-                            "icosTítulo", L9kga1EV5);
+                            "icosTítulo", resourceCulture);
             }
         }
         
         public static string MAMBAshared_Xaml_ControlDeReglasDeMedición_MenúContextualVaciarEstadosParamétricosAyuda {
             get {
                 return ResourceManager.GetString("MAMBAshared_Xaml_ControlDeReglasDeMedición_MenúContextualVaciarEstadosParamétri" +
-                            "cosAyuda", L9kga1EV5);
+                            "cosAyuda", resourceCulture);
             }
         }
         
         public static string MAMBAshared_Xaml_ControlDeReglasDeMedición_MenúContextualVaciarEstadosParamétricosTítulo {
             get {
                 return ResourceManager.GetString("MAMBAshared_Xaml_ControlDeReglasDeMedición_MenúContextualVaciarEstadosParamétri" +
-                            "cosTítulo", L9kga1EV5);
+                            "cosTítulo", resourceCulture);
             }
         }
         
         public static string MAMBAshared_Xaml_ControlDeReglasDeMedición_MenúContextualVaciarParámetrosAyuda {
             get {
                 return ResourceManager.GetString("MAMBAshared_Xaml_ControlDeReglasDeMedición_MenúContextualVaciarParámetrosAyuda" +
-                        "", L9kga1EV5);
+                        "", resourceCulture);
             }
         }
         
         public static string MAMBAshared_Xaml_ControlDeReglasDeMedición_MenúContextualVaciarParámetrosTítulo {
             get {
                 return ResourceManager.GetString("MAMBAshared_Xaml_ControlDeReglasDeMedición_MenúContextualVaciarParámetrosTítulo" +
-                            "", L9kga1EV5);
+                            "", resourceCulture);
             }
         }
         
         public static string MAMBAshared_Xaml_ControlDeReglasDeMedición_MenúContextualVaciarReglasAyuda {
             get {
-                return ResourceManager.GetString("MAMBAshared_Xaml_ControlDeReglasDeMedición_MenúContextualVaciarReglasAyuda", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAshared_Xaml_ControlDeReglasDeMedición_MenúContextualVaciarReglasAyuda", resourceCulture);
             }
         }
         
         public static string MAMBAshared_Xaml_ControlDeReglasDeMedición_MenúContextualVaciarReglasTítulo {
             get {
-                return ResourceManager.GetString("MAMBAshared_Xaml_ControlDeReglasDeMedición_MenúContextualVaciarReglasTítulo", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAshared_Xaml_ControlDeReglasDeMedición_MenúContextualVaciarReglasTítulo", resourceCulture);
             }
         }
         
@@ -364,14 +364,14 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         public static string MAMBAshared_Xaml_ControlDeReglasDeMedición_MenúContextualVaciarValoresValorAyuda {
             get {
                 return ResourceManager.GetString("MAMBAshared_Xaml_ControlDeReglasDeMedición_MenúContextualVaciarValoresValorAyud" +
-                            "a", L9kga1EV5);
+                            "a", resourceCulture);
             }
         }
         
         public static string MAMBAshared_Xaml_ControlDeReglasDeMedición_MenúContextualVaciarValoresValorTítulo {
             get {
                 return ResourceManager.GetString("MAMBAshared_Xaml_ControlDeReglasDeMedición_MenúContextualVaciarValoresValorTít" +
-                            "ulo", L9kga1EV5);
+                            "ulo", resourceCulture);
             }
         }
         
@@ -380,7 +380,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAshared_Xaml_ControlDeReglasDeMedición_ParámetrosEtiqueta {
             get {
-                return ResourceManager.GetString("MAMBAshared_Xaml_ControlDeReglasDeMedición_ParámetrosEtiqueta", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAshared_Xaml_ControlDeReglasDeMedición_ParámetrosEtiqueta", resourceCulture);
             }
         }
         
@@ -391,32 +391,32 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         public static string MAMBAshared_Xaml_ControlDeReglasDeMedición_VaciarCondicionesDeConceptoVinculadoAyuda {
             get {
                 return ResourceManager.GetString("MAMBAshared_Xaml_ControlDeReglasDeMedición_VaciarCondicionesDeConceptoVinculado" +
-                            "Ayuda", L9kga1EV5);
+                            "Ayuda", resourceCulture);
             }
         }
         
         public static string MAMBAshared_Xaml_ControlDeReglasDeMedición_VaciarCondicionesDeDeducciónDeHuecosAyuda {
             get {
                 return ResourceManager.GetString("MAMBAshared_Xaml_ControlDeReglasDeMedición_VaciarCondicionesDeDeducciónDeHuecos" +
-                            "Ayuda", L9kga1EV5);
+                            "Ayuda", resourceCulture);
             }
         }
         
         public static string MAMBAshared_Xaml_ControlDeReglasDeMedición_VaciarCondicionesTítulo {
             get {
-                return ResourceManager.GetString("MAMBAshared_Xaml_ControlDeReglasDeMedición_VaciarCondicionesTítulo", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAshared_Xaml_ControlDeReglasDeMedición_VaciarCondicionesTítulo", resourceCulture);
             }
         }
         
         public static string MAMBAshared_Xaml_ControlDeReglasDeMedición_VaciarValoresAyuda {
             get {
-                return ResourceManager.GetString("MAMBAshared_Xaml_ControlDeReglasDeMedición_VaciarValoresAyuda", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAshared_Xaml_ControlDeReglasDeMedición_VaciarValoresAyuda", resourceCulture);
             }
         }
         
         public static string MAMBAshared_Xaml_ControlDeReglasDeMedición_VaciarValoresTítulo {
             get {
-                return ResourceManager.GetString("MAMBAshared_Xaml_ControlDeReglasDeMedición_VaciarValoresTítulo", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAshared_Xaml_ControlDeReglasDeMedición_VaciarValoresTítulo", resourceCulture);
             }
         }
         
@@ -426,61 +426,61 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAshared_Xaml_ControlDeSeccionesDePliego_ColumnaCódigoAyuda {
             get {
-                return ResourceManager.GetString("MAMBAshared_Xaml_ControlDeSeccionesDePliego_ColumnaCódigoAyuda", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAshared_Xaml_ControlDeSeccionesDePliego_ColumnaCódigoAyuda", resourceCulture);
             }
         }
         
         public static string MAMBAshared_Xaml_ControlDeSeccionesDePliego_ColumnaCódigoTítulo {
             get {
-                return ResourceManager.GetString("MAMBAshared_Xaml_ControlDeSeccionesDePliego_ColumnaCódigoTítulo", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAshared_Xaml_ControlDeSeccionesDePliego_ColumnaCódigoTítulo", resourceCulture);
             }
         }
         
         public static string MAMBAshared_Xaml_ControlDeSeccionesDePliego_ColumnaValorAyuda {
             get {
-                return ResourceManager.GetString("MAMBAshared_Xaml_ControlDeSeccionesDePliego_ColumnaValorAyuda", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAshared_Xaml_ControlDeSeccionesDePliego_ColumnaValorAyuda", resourceCulture);
             }
         }
         
         public static string MAMBAshared_Xaml_ControlDeSeccionesDePliego_ColumnaValorTítulo {
             get {
-                return ResourceManager.GetString("MAMBAshared_Xaml_ControlDeSeccionesDePliego_ColumnaValorTítulo", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAshared_Xaml_ControlDeSeccionesDePliego_ColumnaValorTítulo", resourceCulture);
             }
         }
         
         public static string MAMBAshared_Xaml_ControlDeSeccionesDePliego_MenúContextualAñadirAyuda {
             get {
-                return ResourceManager.GetString("MAMBAshared_Xaml_ControlDeSeccionesDePliego_MenúContextualAñadirAyuda", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAshared_Xaml_ControlDeSeccionesDePliego_MenúContextualAñadirAyuda", resourceCulture);
             }
         }
         
         public static string MAMBAshared_Xaml_ControlDeSeccionesDePliego_MenúContextualAñadirTítulo {
             get {
-                return ResourceManager.GetString("MAMBAshared_Xaml_ControlDeSeccionesDePliego_MenúContextualAñadirTítulo", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAshared_Xaml_ControlDeSeccionesDePliego_MenúContextualAñadirTítulo", resourceCulture);
             }
         }
         
         public static string MAMBAshared_Xaml_ControlDeSeccionesDePliego_MenúContextualEliminarAyuda {
             get {
-                return ResourceManager.GetString("MAMBAshared_Xaml_ControlDeSeccionesDePliego_MenúContextualEliminarAyuda", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAshared_Xaml_ControlDeSeccionesDePliego_MenúContextualEliminarAyuda", resourceCulture);
             }
         }
         
         public static string MAMBAshared_Xaml_ControlDeSeccionesDePliego_MenúContextualEliminarTítulo {
             get {
-                return ResourceManager.GetString("MAMBAshared_Xaml_ControlDeSeccionesDePliego_MenúContextualEliminarTítulo", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAshared_Xaml_ControlDeSeccionesDePliego_MenúContextualEliminarTítulo", resourceCulture);
             }
         }
         
         public static string MAMBAshared_Xaml_ControlDeSeccionesDePliego_MenúContextualVaciarAyuda {
             get {
-                return ResourceManager.GetString("MAMBAshared_Xaml_ControlDeSeccionesDePliego_MenúContextualVaciarAyuda", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAshared_Xaml_ControlDeSeccionesDePliego_MenúContextualVaciarAyuda", resourceCulture);
             }
         }
         
         public static string MAMBAshared_Xaml_ControlDeSeccionesDePliego_MenúContextualVaciarTítulo {
             get {
-                return ResourceManager.GetString("MAMBAshared_Xaml_ControlDeSeccionesDePliego_MenúContextualVaciarTítulo", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAshared_Xaml_ControlDeSeccionesDePliego_MenúContextualVaciarTítulo", resourceCulture);
             }
         }
         
@@ -489,37 +489,37 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAshared_Xaml_ControlDeTareasAsíncronas_ColumnaCancelaciónTítulo {
             get {
-                return ResourceManager.GetString("MAMBAshared_Xaml_ControlDeTareasAsíncronas_ColumnaCancelaciónTítulo", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAshared_Xaml_ControlDeTareasAsíncronas_ColumnaCancelaciónTítulo", resourceCulture);
             }
         }
         
         public static string MAMBAshared_Xaml_ControlDeTareasAsíncronas_ColumnaDescripciónTítulo {
             get {
-                return ResourceManager.GetString("MAMBAshared_Xaml_ControlDeTareasAsíncronas_ColumnaDescripciónTítulo", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAshared_Xaml_ControlDeTareasAsíncronas_ColumnaDescripciónTítulo", resourceCulture);
             }
         }
         
         public static string MAMBAshared_Xaml_ControlDeTareasAsíncronas_ColumnaEstadoTítulo {
             get {
-                return ResourceManager.GetString("MAMBAshared_Xaml_ControlDeTareasAsíncronas_ColumnaEstadoTítulo", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAshared_Xaml_ControlDeTareasAsíncronas_ColumnaEstadoTítulo", resourceCulture);
             }
         }
         
         public static string MAMBAshared_Xaml_ControlDeTareasAsíncronas_ColumnaExcepciónTítulo {
             get {
-                return ResourceManager.GetString("MAMBAshared_Xaml_ControlDeTareasAsíncronas_ColumnaExcepciónTítulo", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAshared_Xaml_ControlDeTareasAsíncronas_ColumnaExcepciónTítulo", resourceCulture);
             }
         }
         
         public static string MAMBAshared_Xaml_ControlDeTareasAsíncronas_ColumnaObjetosTítulo {
             get {
-                return ResourceManager.GetString("MAMBAshared_Xaml_ControlDeTareasAsíncronas_ColumnaObjetosTítulo", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAshared_Xaml_ControlDeTareasAsíncronas_ColumnaObjetosTítulo", resourceCulture);
             }
         }
         
         public static string MAMBAshared_Xaml_ControlDeTareasAsíncronas_ColumnaTipoTítulo {
             get {
-                return ResourceManager.GetString("MAMBAshared_Xaml_ControlDeTareasAsíncronas_ColumnaTipoTítulo", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAshared_Xaml_ControlDeTareasAsíncronas_ColumnaTipoTítulo", resourceCulture);
             }
         }
         
@@ -530,7 +530,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAshared_Xaml_EstiloDataGrid_Ayuda {
             get {
-                return ResourceManager.GetString("MAMBAshared_Xaml_EstiloDataGrid_Ayuda", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAshared_Xaml_EstiloDataGrid_Ayuda", resourceCulture);
             }
         }
         
@@ -541,37 +541,37 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAshared_Xaml_EstiloDeÁreaDeSoltadoEnRejillaDeDatos_Ayuda1 {
             get {
-                return ResourceManager.GetString("MAMBAshared_Xaml_EstiloDeÁreaDeSoltadoEnRejillaDeDatos_Ayuda1", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAshared_Xaml_EstiloDeÁreaDeSoltadoEnRejillaDeDatos_Ayuda1", resourceCulture);
             }
         }
         
         public static string MAMBAshared_Xaml_EstiloDeÁreaDeSoltadoEnRejillaDeDatos_Ayuda2 {
             get {
-                return ResourceManager.GetString("MAMBAshared_Xaml_EstiloDeÁreaDeSoltadoEnRejillaDeDatos_Ayuda2", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAshared_Xaml_EstiloDeÁreaDeSoltadoEnRejillaDeDatos_Ayuda2", resourceCulture);
             }
         }
         
         public static string MAMBAshared_Xaml_EstiloDeÁreaDeSoltadoEnRejillaDeDatos_Ayuda3 {
             get {
-                return ResourceManager.GetString("MAMBAshared_Xaml_EstiloDeÁreaDeSoltadoEnRejillaDeDatos_Ayuda3", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAshared_Xaml_EstiloDeÁreaDeSoltadoEnRejillaDeDatos_Ayuda3", resourceCulture);
             }
         }
         
         public static string MAMBAshared_Xaml_EstiloDeÁreaDeSoltadoEnRejillaDeDatos_Ayuda4 {
             get {
-                return ResourceManager.GetString("MAMBAshared_Xaml_EstiloDeÁreaDeSoltadoEnRejillaDeDatos_Ayuda4", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAshared_Xaml_EstiloDeÁreaDeSoltadoEnRejillaDeDatos_Ayuda4", resourceCulture);
             }
         }
         
         public static string MAMBAshared_Xaml_EstiloDeÁreaDeSoltadoEnRejillaDeDatos_Ayuda5 {
             get {
-                return ResourceManager.GetString("MAMBAshared_Xaml_EstiloDeÁreaDeSoltadoEnRejillaDeDatos_Ayuda5", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAshared_Xaml_EstiloDeÁreaDeSoltadoEnRejillaDeDatos_Ayuda5", resourceCulture);
             }
         }
         
         public static string MAMBAshared_Xaml_EstiloDeÚltimosDocumentos_Ayuda {
             get {
-                return ResourceManager.GetString("MAMBAshared_Xaml_EstiloDeÚltimosDocumentos_Ayuda", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAshared_Xaml_EstiloDeÚltimosDocumentos_Ayuda", resourceCulture);
             }
         }
         
@@ -582,7 +582,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAshared_Xaml_MambaShared_MásAyuda {
             get {
-                return ResourceManager.GetString("MAMBAshared_Xaml_MambaShared_MásAyuda", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAshared_Xaml_MambaShared_MásAyuda", resourceCulture);
             }
         }
         
@@ -592,25 +592,25 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAshared_Xaml_VentanaConMensajeDeConfirmación_BotónInformaciónTítulo {
             get {
-                return ResourceManager.GetString("MAMBAshared_Xaml_VentanaConMensajeDeConfirmación_BotónInformaciónTítulo", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAshared_Xaml_VentanaConMensajeDeConfirmación_BotónInformaciónTítulo", resourceCulture);
             }
         }
         
         public static string MAMBAshared_Xaml_VentanaConMensajeDeConfirmación_BotónNoTítulo {
             get {
-                return ResourceManager.GetString("MAMBAshared_Xaml_VentanaConMensajeDeConfirmación_BotónNoTítulo", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAshared_Xaml_VentanaConMensajeDeConfirmación_BotónNoTítulo", resourceCulture);
             }
         }
         
         public static string MAMBAshared_Xaml_VentanaConMensajeDeConfirmación_BotónSíTítulo {
             get {
-                return ResourceManager.GetString("MAMBAshared_Xaml_VentanaConMensajeDeConfirmación_BotónSíTítulo", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAshared_Xaml_VentanaConMensajeDeConfirmación_BotónSíTítulo", resourceCulture);
             }
         }
         
         public static string MAMBAshared_Xaml_VentanaConProgreso_BotónCancelarTítulo {
             get {
-                return ResourceManager.GetString("MAMBAshared_Xaml_VentanaConProgreso_BotónCancelarTítulo", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAshared_Xaml_VentanaConProgreso_BotónCancelarTítulo", resourceCulture);
             }
         }
         
@@ -621,19 +621,19 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         /// </summary>
         public static string MAMBAshared_Xaml_VentanaDeFaltaDeConectividad_SinConexiónDescripción {
             get {
-                return ResourceManager.GetString("MAMBAshared_Xaml_VentanaDeFaltaDeConectividad_SinConexiónDescripción", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAshared_Xaml_VentanaDeFaltaDeConectividad_SinConexiónDescripción", resourceCulture);
             }
         }
         
         public static string MAMBAshared_Xaml_VentanaDeFaltaDeConectividad_SinConexiónTítulo {
             get {
-                return ResourceManager.GetString("MAMBAshared_Xaml_VentanaDeFaltaDeConectividad_SinConexiónTítulo", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAshared_Xaml_VentanaDeFaltaDeConectividad_SinConexiónTítulo", resourceCulture);
             }
         }
         
         public static string MAMBAshared_Xaml_VentanaDeFaltaDeConectividad_Título {
             get {
-                return ResourceManager.GetString("MAMBAshared_Xaml_VentanaDeFaltaDeConectividad_Título", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAshared_Xaml_VentanaDeFaltaDeConectividad_Título", resourceCulture);
             }
         }
         
@@ -644,7 +644,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         public static string MAMBAshared_Xaml_VentanaDeParámetrosGlobalesDeBancosDePrecios_CasillaDeDesactivaciónDeAdvertenciaAyuda {
             get {
                 return ResourceManager.GetString("MAMBAshared_Xaml_VentanaDeParámetrosGlobalesDeBancosDePrecios_CasillaDeDesacti" +
-                            "vaciónDeAdvertenciaAyuda", L9kga1EV5);
+                            "vaciónDeAdvertenciaAyuda", resourceCulture);
             }
         }
         
@@ -655,13 +655,13 @@ namespace BrivaTo.MAMBA.Utilities.Recursos {
         public static string MAMBAshared_Xaml_VentanaDeParámetrosGlobalesDeBancosDePrecios_CasillaDeDesactivaciónDeAdvertenciaContenido {
             get {
                 return ResourceManager.GetString("MAMBAshared_Xaml_VentanaDeParámetrosGlobalesDeBancosDePrecios_CasillaDeDesacti" +
-                            "vaciónDeAdvertenciaContenido", L9kga1EV5);
+                            "vaciónDeAdvertenciaContenido", resourceCulture);
             }
         }
         
         public static string MAMBAshared_Xaml_VentanaDeParámetrosGlobalesDeBancosDePrecios_Título {
             get {
-                return ResourceManager.GetString("MAMBAshared_Xaml_VentanaDeParámetrosGlobalesDeBancosDePrecios_Título", L9kga1EV5);
+                return ResourceManager.GetString("MAMBAshared_Xaml_VentanaDeParámetrosGlobalesDeBancosDePrecios_Título", resourceCulture);
             }
         }
     }

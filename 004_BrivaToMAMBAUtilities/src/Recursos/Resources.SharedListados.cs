@@ -5,7 +5,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
     /// <summary>
     /// Every property below follows one pattern. The resource key comes from
     /// ProtectedStrings.Decoder.Get, and the text is looked up with ResourceManager.GetString for
-    /// the culture held in Resources.L9kga1EV5. The key is never written out as a literal, so
+    /// the culture held in Resources.resourceCulture. The key is never written out as a literal, so
     /// renaming an entry in the resource file gives no compile error here. Only the integer passed
     /// to Decoder.Get links a property to its entry.
     /// </summary>
@@ -15,7 +15,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
       {
         // The argument is a constant expression folded at compile time, so no arithmetic runs when
         // the getter is called. Changing any operand changes which key is looked up.
-        return Resources.ResourceManager.GetString(ProtectedStrings.Decoder.Get(1612379876 ^ 1612664700), Resources.L9kga1EV5);
+        return Resources.ResourceManager.GetString(ProtectedStrings.Decoder.Get(1612379876 ^ 1612664700), Resources.resourceCulture);
       }
     }
 
@@ -29,7 +29,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
       {
         // XOR chains such as a ^ b ^ c evaluate left to right. Each step is exact on int, so no
         // overflow can occur here.
-        return Resources.ResourceManager.GetString(ProtectedStrings.Decoder.Get(1745002044 ^ -423798300 ^ -1900380704), Resources.L9kga1EV5);
+        return Resources.ResourceManager.GetString(ProtectedStrings.Decoder.Get(1745002044 ^ -423798300 ^ -1900380704), Resources.resourceCulture);
       }
     }
 
@@ -40,7 +40,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
         // unchecked is required because the subtraction overflows int at compile time. Without it,
         // C# rejects a constant expression that overflows. Removing it breaks the build rather
         // than changing the value.
-        return Resources.ResourceManager.GetString(ProtectedStrings.Decoder.Get(unchecked(-453502545 - 180902913) ^ -634779788), Resources.L9kga1EV5);
+        return Resources.ResourceManager.GetString(ProtectedStrings.Decoder.Get(unchecked(-453502545 - 180902913) ^ -634779788), Resources.resourceCulture);
       }
     }
 
@@ -49,7 +49,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
       get
       {
         // As above, unchecked lets this constant addition wrap instead of failing compilation.
-        return Resources.ResourceManager.GetString(ProtectedStrings.Decoder.Get(unchecked(-2092261388 + 2087732194) ^ -4237142), Resources.L9kga1EV5);
+        return Resources.ResourceManager.GetString(ProtectedStrings.Decoder.Get(unchecked(-2092261388 + 2087732194) ^ -4237142), Resources.resourceCulture);
       }
     }
 
@@ -57,7 +57,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
     {
       get
       {
-        return Resources.ResourceManager.GetString(ProtectedStrings.Decoder.Get(-1322182206 ^ -1321949732), Resources.L9kga1EV5);
+        return Resources.ResourceManager.GetString(ProtectedStrings.Decoder.Get(-1322182206 ^ -1321949732), Resources.resourceCulture);
       }
     }
 
@@ -65,7 +65,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
     {
       get
       {
-        return Resources.ResourceManager.GetString(ProtectedStrings.Decoder.Get(187022985 ^ 186647081), Resources.L9kga1EV5);
+        return Resources.ResourceManager.GetString(ProtectedStrings.Decoder.Get(187022985 ^ 186647081), Resources.resourceCulture);
       }
     }
 
@@ -73,7 +73,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
     {
       get
       {
-        return Resources.ResourceManager.GetString(ProtectedStrings.Decoder.Get(773877711 ^ 774230763), Resources.L9kga1EV5);
+        return Resources.ResourceManager.GetString(ProtectedStrings.Decoder.Get(773877711 ^ 774230763), Resources.resourceCulture);
       }
     }
 
@@ -81,7 +81,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
     {
       get
       {
-        return Resources.ResourceManager.GetString(ProtectedStrings.Decoder.Get(unchecked(-867072722 - 1357314206) ^ 2070884666), Resources.L9kga1EV5);
+        return Resources.ResourceManager.GetString(ProtectedStrings.Decoder.Get(unchecked(-867072722 - 1357314206) ^ 2070884666), Resources.resourceCulture);
       }
     }
 
@@ -90,7 +90,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
       get
       {
         // The ~ operator binds tighter than ^, so the bitwise complement is taken before the XOR.
-        return Resources.ResourceManager.GetString(ProtectedStrings.Decoder.Get(~1126073899 ^ -1125857306), Resources.L9kga1EV5);
+        return Resources.ResourceManager.GetString(ProtectedStrings.Decoder.Get(~1126073899 ^ -1125857306), Resources.resourceCulture);
       }
     }
 
@@ -98,7 +98,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
     {
       get
       {
-        return Resources.ResourceManager.GetString(ProtectedStrings.Decoder.Get(207693124 ^ 207920126), Resources.L9kga1EV5);
+        return Resources.ResourceManager.GetString(ProtectedStrings.Decoder.Get(207693124 ^ 207920126), Resources.resourceCulture);
       }
     }
 
@@ -106,7 +106,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
     {
       get
       {
-        return Resources.ResourceManager.GetString(ProtectedStrings.Decoder.Get(~1126073899 ^ -1125857648), Resources.L9kga1EV5);
+        return Resources.ResourceManager.GetString(ProtectedStrings.Decoder.Get(~1126073899 ^ -1125857648), Resources.resourceCulture);
       }
     }
 
@@ -114,7 +114,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
     {
       get
       {
-        return Resources.ResourceManager.GetString(ProtectedStrings.Decoder.Get(~-1593243231 ^ 1593002390), Resources.L9kga1EV5);
+        return Resources.ResourceManager.GetString(ProtectedStrings.Decoder.Get(~-1593243231 ^ 1593002390), Resources.resourceCulture);
       }
     }
 
@@ -122,7 +122,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
     {
       get
       {
-        return Resources.ResourceManager.GetString(ProtectedStrings.Decoder.Get(2042707027 ^ 2042952733), Resources.L9kga1EV5);
+        return Resources.ResourceManager.GetString(ProtectedStrings.Decoder.Get(2042707027 ^ 2042952733), Resources.resourceCulture);
       }
     }
 
@@ -132,7 +132,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
       {
         // unchecked around a negation is harmless for this operand. It is needed in general
         // because negating int.MinValue overflows.
-        return Resources.ResourceManager.GetString(ProtectedStrings.Decoder.Get(unchecked(-(10775544)) ^ -10595112), Resources.L9kga1EV5);
+        return Resources.ResourceManager.GetString(ProtectedStrings.Decoder.Get(unchecked(-(10775544)) ^ -10595112), Resources.resourceCulture);
       }
     }
 
@@ -140,7 +140,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
     {
       get
       {
-        return Resources.ResourceManager.GetString(ProtectedStrings.Decoder.Get(-664758359 ^ -664447235), Resources.L9kga1EV5);
+        return Resources.ResourceManager.GetString(ProtectedStrings.Decoder.Get(-664758359 ^ -664447235), Resources.resourceCulture);
       }
     }
 
@@ -148,7 +148,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
     {
       get
       {
-        return Resources.ResourceManager.GetString(ProtectedStrings.Decoder.Get(-1374422970 ^ -1374275178), Resources.L9kga1EV5);
+        return Resources.ResourceManager.GetString(ProtectedStrings.Decoder.Get(-1374422970 ^ -1374275178), Resources.resourceCulture);
       }
     }
 
@@ -156,7 +156,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
     {
       get
       {
-        return Resources.ResourceManager.GetString(ProtectedStrings.Decoder.Get(-559552496 ^ -559928760), Resources.L9kga1EV5);
+        return Resources.ResourceManager.GetString(ProtectedStrings.Decoder.Get(-559552496 ^ -559928760), Resources.resourceCulture);
       }
     }
 
@@ -164,7 +164,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
     {
       get
       {
-        return Resources.ResourceManager.GetString(ProtectedStrings.Decoder.Get(-1905026035 ^ -1904845093), Resources.L9kga1EV5);
+        return Resources.ResourceManager.GetString(ProtectedStrings.Decoder.Get(-1905026035 ^ -1904845093), Resources.resourceCulture);
       }
     }
 
@@ -172,7 +172,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
     {
       get
       {
-        return Resources.ResourceManager.GetString(ProtectedStrings.Decoder.Get(-899067274 ^ -898854622), Resources.L9kga1EV5);
+        return Resources.ResourceManager.GetString(ProtectedStrings.Decoder.Get(-899067274 ^ -898854622), Resources.resourceCulture);
       }
     }
 
@@ -180,7 +180,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
     {
       get
       {
-        return Resources.ResourceManager.GetString(ProtectedStrings.Decoder.Get(-1309067188 ^ -1308820584), Resources.L9kga1EV5);
+        return Resources.ResourceManager.GetString(ProtectedStrings.Decoder.Get(-1309067188 ^ -1308820584), Resources.resourceCulture);
       }
     }
 
@@ -191,7 +191,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
         // Shift operators bind tighter than ^ in C#, so this is (105083338 >> 5) ^ 3661784. Adding
         // parentheses the other way would give a different key. Right shift of a positive int
         // fills with zeros.
-        return Resources.ResourceManager.GetString(ProtectedStrings.Decoder.Get(105083338 >> 5 ^ 3661784), Resources.L9kga1EV5);
+        return Resources.ResourceManager.GetString(ProtectedStrings.Decoder.Get(105083338 >> 5 ^ 3661784), Resources.resourceCulture);
       }
     }
 
@@ -199,7 +199,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
     {
       get
       {
-        return Resources.ResourceManager.GetString(ProtectedStrings.Decoder.Get(unchecked(-(588037952)) ^ -587824102), Resources.L9kga1EV5);
+        return Resources.ResourceManager.GetString(ProtectedStrings.Decoder.Get(unchecked(-(588037952)) ^ -587824102), Resources.resourceCulture);
       }
     }
 
@@ -207,7 +207,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
     {
       get
       {
-        return Resources.ResourceManager.GetString(ProtectedStrings.Decoder.Get(187022985 ^ 186678231), Resources.L9kga1EV5);
+        return Resources.ResourceManager.GetString(ProtectedStrings.Decoder.Get(187022985 ^ 186678231), Resources.resourceCulture);
       }
     }
 
@@ -215,7 +215,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
     {
       get
       {
-        return Resources.ResourceManager.GetString(ProtectedStrings.Decoder.Get(331004519 ^ 331317123), Resources.L9kga1EV5);
+        return Resources.ResourceManager.GetString(ProtectedStrings.Decoder.Get(331004519 ^ 331317123), Resources.resourceCulture);
       }
     }
 
@@ -223,7 +223,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
     {
       get
       {
-        return Resources.ResourceManager.GetString(ProtectedStrings.Decoder.Get(-1575358463 ^ -1575209373), Resources.L9kga1EV5);
+        return Resources.ResourceManager.GetString(ProtectedStrings.Decoder.Get(-1575358463 ^ -1575209373), Resources.resourceCulture);
       }
     }
 
@@ -233,7 +233,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
       {
         // The Ayuda1 and Ayuda2 properties are separate entries. Callers that show both must fetch
         // each one, because neither property joins them.
-        return Resources.ResourceManager.GetString(ProtectedStrings.Decoder.Get(277097548 ^ 276949678), Resources.L9kga1EV5);
+        return Resources.ResourceManager.GetString(ProtectedStrings.Decoder.Get(277097548 ^ 276949678), Resources.resourceCulture);
       }
     }
 
@@ -241,7 +241,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
     {
       get
       {
-        return Resources.ResourceManager.GetString(ProtectedStrings.Decoder.Get(-1971293663 ^ -1970948793), Resources.L9kga1EV5);
+        return Resources.ResourceManager.GetString(ProtectedStrings.Decoder.Get(-1971293663 ^ -1970948793), Resources.resourceCulture);
       }
     }
 
@@ -249,7 +249,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
     {
       get
       {
-        return Resources.ResourceManager.GetString(ProtectedStrings.Decoder.Get(1134293017 >> 5 ^ 35199082), Resources.L9kga1EV5);
+        return Resources.ResourceManager.GetString(ProtectedStrings.Decoder.Get(1134293017 >> 5 ^ 35199082), Resources.resourceCulture);
       }
     }
 
@@ -257,7 +257,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
     {
       get
       {
-        return Resources.ResourceManager.GetString(ProtectedStrings.Decoder.Get(-1131709204 ^ -1131498366), Resources.L9kga1EV5);
+        return Resources.ResourceManager.GetString(ProtectedStrings.Decoder.Get(-1131709204 ^ -1131498366), Resources.resourceCulture);
       }
     }
 
@@ -265,7 +265,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
     {
       get
       {
-        return Resources.ResourceManager.GetString(ProtectedStrings.Decoder.Get(719020273 ^ 719235087), Resources.L9kga1EV5);
+        return Resources.ResourceManager.GetString(ProtectedStrings.Decoder.Get(719020273 ^ 719235087), Resources.resourceCulture);
       }
     }
 
@@ -275,7 +275,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
       {
         // A left shift on int discards bits moved past bit 31 and may flip the sign. No overflow
         // check applies to shifts, so unchecked is not needed here.
-        return Resources.ResourceManager.GetString(ProtectedStrings.Decoder.Get(1261560336 << 2 ^ 750928322), Resources.L9kga1EV5);
+        return Resources.ResourceManager.GetString(ProtectedStrings.Decoder.Get(1261560336 << 2 ^ 750928322), Resources.resourceCulture);
       }
     }
 
@@ -283,7 +283,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
     {
       get
       {
-        return Resources.ResourceManager.GetString(ProtectedStrings.Decoder.Get(381214624 << 4 ^ 1804087304), Resources.L9kga1EV5);
+        return Resources.ResourceManager.GetString(ProtectedStrings.Decoder.Get(381214624 << 4 ^ 1804087304), Resources.resourceCulture);
       }
     }
 
@@ -291,7 +291,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
     {
       get
       {
-        return Resources.ResourceManager.GetString(ProtectedStrings.Decoder.Get(-1232854201 ^ -1232999945), Resources.L9kga1EV5);
+        return Resources.ResourceManager.GetString(ProtectedStrings.Decoder.Get(-1232854201 ^ -1232999945), Resources.resourceCulture);
       }
     }
 
@@ -299,7 +299,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
     {
       get
       {
-        return Resources.ResourceManager.GetString(ProtectedStrings.Decoder.Get(~-1593243231 ^ 1592999182), Resources.L9kga1EV5);
+        return Resources.ResourceManager.GetString(ProtectedStrings.Decoder.Get(~-1593243231 ^ 1592999182), Resources.resourceCulture);
       }
     }
 
@@ -309,7 +309,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
       {
         // Right shift of a negative int is arithmetic and keeps the sign bit, so the shifted value
         // stays negative before the XOR.
-        return Resources.ResourceManager.GetString(ProtectedStrings.Decoder.Get(-571543612 >> 1 ^ -286082028), Resources.L9kga1EV5);
+        return Resources.ResourceManager.GetString(ProtectedStrings.Decoder.Get(-571543612 >> 1 ^ -286082028), Resources.resourceCulture);
       }
     }
 
@@ -317,7 +317,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
     {
       get
       {
-        return Resources.ResourceManager.GetString(ProtectedStrings.Decoder.Get(-563707461 ^ -563917513), Resources.L9kga1EV5);
+        return Resources.ResourceManager.GetString(ProtectedStrings.Decoder.Get(-563707461 ^ -563917513), Resources.resourceCulture);
       }
     }
 
@@ -325,7 +325,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
     {
       get
       {
-        return Resources.ResourceManager.GetString(ProtectedStrings.Decoder.Get(~-1705491205 ^ 1705145908), Resources.L9kga1EV5);
+        return Resources.ResourceManager.GetString(ProtectedStrings.Decoder.Get(~-1705491205 ^ 1705145908), Resources.resourceCulture);
       }
     }
 
@@ -335,7 +335,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
       {
         // The sum of two negative operands overflows int, so unchecked is needed to let it wrap at
         // compile time.
-        return Resources.ResourceManager.GetString(ProtectedStrings.Decoder.Get(unchecked(-2055891410 + -2053984048) ^ 185436990), Resources.L9kga1EV5);
+        return Resources.ResourceManager.GetString(ProtectedStrings.Decoder.Get(unchecked(-2055891410 + -2053984048) ^ 185436990), Resources.resourceCulture);
       }
     }
 
@@ -343,7 +343,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
     {
       get
       {
-        return Resources.ResourceManager.GetString(ProtectedStrings.Decoder.Get(-1800918153 ^ -1800542939), Resources.L9kga1EV5);
+        return Resources.ResourceManager.GetString(ProtectedStrings.Decoder.Get(-1800918153 ^ -1800542939), Resources.resourceCulture);
       }
     }
 
@@ -351,7 +351,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
     {
       get
       {
-        return Resources.ResourceManager.GetString(ProtectedStrings.Decoder.Get(-1905026035 ^ -1904848143), Resources.L9kga1EV5);
+        return Resources.ResourceManager.GetString(ProtectedStrings.Decoder.Get(-1905026035 ^ -1904848143), Resources.resourceCulture);
       }
     }
 
@@ -359,7 +359,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
     {
       get
       {
-        return Resources.ResourceManager.GetString(ProtectedStrings.Decoder.Get(187022985 ^ 186675489), Resources.L9kga1EV5);
+        return Resources.ResourceManager.GetString(ProtectedStrings.Decoder.Get(187022985 ^ 186675489), Resources.resourceCulture);
       }
     }
 
@@ -369,7 +369,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
       {
         // The shift by 5 is taken first, and the result is then XORed. The high bits lost in the
         // shift are part of the intended value.
-        return Resources.ResourceManager.GetString(ProtectedStrings.Decoder.Get(1694223877 << 5 ^ -1619259150), Resources.L9kga1EV5);
+        return Resources.ResourceManager.GetString(ProtectedStrings.Decoder.Get(1694223877 << 5 ^ -1619259150), Resources.resourceCulture);
       }
     }
 
@@ -377,7 +377,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
     {
       get
       {
-        return Resources.ResourceManager.GetString(ProtectedStrings.Decoder.Get(487775534 ^ 488050128), Resources.L9kga1EV5);
+        return Resources.ResourceManager.GetString(ProtectedStrings.Decoder.Get(487775534 ^ 488050128), Resources.resourceCulture);
       }
     }
 
@@ -387,7 +387,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
       {
         // Two properties in this group share the left operand -119160 and differ only in the right
         // operand. Each still maps to its own key.
-        return Resources.ResourceManager.GetString(ProtectedStrings.Decoder.Get(-119160 ^ -262374), Resources.L9kga1EV5);
+        return Resources.ResourceManager.GetString(ProtectedStrings.Decoder.Get(-119160 ^ -262374), Resources.resourceCulture);
       }
     }
 
@@ -397,7 +397,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
       {
         // The positive sum exceeds int.MaxValue and wraps to a negative value under unchecked. The
         // XOR partner is negative to match.
-        return Resources.ResourceManager.GetString(ProtectedStrings.Decoder.Get(unchecked(1745932738 + 1482944394) ^ -1066331292), Resources.L9kga1EV5);
+        return Resources.ResourceManager.GetString(ProtectedStrings.Decoder.Get(unchecked(1745932738 + 1482944394) ^ -1066331292), Resources.resourceCulture);
       }
     }
 
@@ -407,7 +407,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
       {
         // A three-way XOR like this one is order-independent, because XOR is associative and
         // commutative.
-        return Resources.ResourceManager.GetString(ProtectedStrings.Decoder.Get(-740826841 ^ 602679139 ^ -264366856), Resources.L9kga1EV5);
+        return Resources.ResourceManager.GetString(ProtectedStrings.Decoder.Get(-740826841 ^ 602679139 ^ -264366856), Resources.resourceCulture);
       }
     }
 
@@ -418,7 +418,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
         // The context-menu title properties in this class use the accent on "Menú", except a few
         // that spell it "Menu". The key passed to GetString comes from the integer, not from the
         // property name, so the spelling does not affect the lookup.
-        return Resources.ResourceManager.GetString(ProtectedStrings.Decoder.Get(-119160 ^ -262694), Resources.L9kga1EV5);
+        return Resources.ResourceManager.GetString(ProtectedStrings.Decoder.Get(-119160 ^ -262694), Resources.resourceCulture);
       }
     }
 
@@ -426,7 +426,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
     {
       get
       {
-        return Resources.ResourceManager.GetString(ProtectedStrings.Decoder.Get(unchecked(-2092261388 + 2087732194) ^ -4247518), Resources.L9kga1EV5);
+        return Resources.ResourceManager.GetString(ProtectedStrings.Decoder.Get(unchecked(-2092261388 + 2087732194) ^ -4247518), Resources.resourceCulture);
       }
     }
 
@@ -434,7 +434,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
     {
       get
       {
-        return Resources.ResourceManager.GetString(ProtectedStrings.Decoder.Get(~687278604 ^ -687005353), Resources.L9kga1EV5);
+        return Resources.ResourceManager.GetString(ProtectedStrings.Decoder.Get(~687278604 ^ -687005353), Resources.resourceCulture);
       }
     }
 
@@ -442,7 +442,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
     {
       get
       {
-        return Resources.ResourceManager.GetString(ProtectedStrings.Decoder.Get(-559552496 ^ -559923898), Resources.L9kga1EV5);
+        return Resources.ResourceManager.GetString(ProtectedStrings.Decoder.Get(-559552496 ^ -559923898), Resources.resourceCulture);
       }
     }
 
@@ -450,7 +450,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
     {
       get
       {
-        return Resources.ResourceManager.GetString(ProtectedStrings.Decoder.Get(~468857259 ^ -469230706), Resources.L9kga1EV5);
+        return Resources.ResourceManager.GetString(ProtectedStrings.Decoder.Get(~468857259 ^ -469230706), Resources.resourceCulture);
       }
     }
 
@@ -458,7 +458,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
     {
       get
       {
-        return Resources.ResourceManager.GetString(ProtectedStrings.Decoder.Get(~-1705491205 ^ 1705143652), Resources.L9kga1EV5);
+        return Resources.ResourceManager.GetString(ProtectedStrings.Decoder.Get(~-1705491205 ^ 1705143652), Resources.resourceCulture);
       }
     }
 
@@ -466,7 +466,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
     {
       get
       {
-        return Resources.ResourceManager.GetString(ProtectedStrings.Decoder.Get(1731061732 ^ 1730687204), Resources.L9kga1EV5);
+        return Resources.ResourceManager.GetString(ProtectedStrings.Decoder.Get(1731061732 ^ 1730687204), Resources.resourceCulture);
       }
     }
 
@@ -476,7 +476,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
       {
         // Negating a negative literal gives a positive int here. unchecked only matters if the
         // literal were int.MinValue.
-        return Resources.ResourceManager.GetString(ProtectedStrings.Decoder.Get(unchecked(-(-1415022484)) ^ 1414680630), Resources.L9kga1EV5);
+        return Resources.ResourceManager.GetString(ProtectedStrings.Decoder.Get(unchecked(-(-1415022484)) ^ 1414680630), Resources.resourceCulture);
       }
     }
 
@@ -484,7 +484,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
     {
       get
       {
-        return Resources.ResourceManager.GetString(ProtectedStrings.Decoder.Get(-1727714411 ^ -1727990865), Resources.L9kga1EV5);
+        return Resources.ResourceManager.GetString(ProtectedStrings.Decoder.Get(-1727714411 ^ -1727990865), Resources.resourceCulture);
       }
     }
 
@@ -494,7 +494,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
       {
         // A left shift by 1 of a negative value can change its sign once bits move past bit 31.
         // The result is then XORed as an ordinary int.
-        return Resources.ResourceManager.GetString(ProtectedStrings.Decoder.Get(-1502081045 << 1 ^ 1291175682), Resources.L9kga1EV5);
+        return Resources.ResourceManager.GetString(ProtectedStrings.Decoder.Get(-1502081045 << 1 ^ 1291175682), Resources.resourceCulture);
       }
     }
 
@@ -502,7 +502,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
     {
       get
       {
-        return Resources.ResourceManager.GetString(ProtectedStrings.Decoder.Get(unchecked(-(1795767167)) ^ -1796006443), Resources.L9kga1EV5);
+        return Resources.ResourceManager.GetString(ProtectedStrings.Decoder.Get(unchecked(-(1795767167)) ^ -1796006443), Resources.resourceCulture);
       }
     }
 
@@ -510,7 +510,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
     {
       get
       {
-        return Resources.ResourceManager.GetString(ProtectedStrings.Decoder.Get(unchecked(-(1188476545)) ^ -1188261719), Resources.L9kga1EV5);
+        return Resources.ResourceManager.GetString(ProtectedStrings.Decoder.Get(unchecked(-(1188476545)) ^ -1188261719), Resources.resourceCulture);
       }
     }
 
@@ -518,7 +518,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
     {
       get
       {
-        return Resources.ResourceManager.GetString(ProtectedStrings.Decoder.Get(-899067274 ^ -898856932), Resources.L9kga1EV5);
+        return Resources.ResourceManager.GetString(ProtectedStrings.Decoder.Get(-899067274 ^ -898856932), Resources.resourceCulture);
       }
     }
 
@@ -526,7 +526,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
     {
       get
       {
-        return Resources.ResourceManager.GetString(ProtectedStrings.Decoder.Get(2118736927 ^ -1334286914 ^ -835394911), Resources.L9kga1EV5);
+        return Resources.ResourceManager.GetString(ProtectedStrings.Decoder.Get(2118736927 ^ -1334286914 ^ -835394911), Resources.resourceCulture);
       }
     }
 
@@ -534,7 +534,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
     {
       get
       {
-        return Resources.ResourceManager.GetString(ProtectedStrings.Decoder.Get(-1915524514 ^ -1915309622), Resources.L9kga1EV5);
+        return Resources.ResourceManager.GetString(ProtectedStrings.Decoder.Get(-1915524514 ^ -1915309622), Resources.resourceCulture);
       }
     }
 
@@ -542,7 +542,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
     {
       get
       {
-        return Resources.ResourceManager.GetString(ProtectedStrings.Decoder.Get(1134293017 >> 5 ^ 35193770), Resources.L9kga1EV5);
+        return Resources.ResourceManager.GetString(ProtectedStrings.Decoder.Get(1134293017 >> 5 ^ 35193770), Resources.resourceCulture);
       }
     }
 
@@ -550,7 +550,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
     {
       get
       {
-        return Resources.ResourceManager.GetString(ProtectedStrings.Decoder.Get(~687278604 ^ -687003325), Resources.L9kga1EV5);
+        return Resources.ResourceManager.GetString(ProtectedStrings.Decoder.Get(~687278604 ^ -687003325), Resources.resourceCulture);
       }
     }
 
@@ -558,7 +558,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
     {
       get
       {
-        return Resources.ResourceManager.GetString(ProtectedStrings.Decoder.Get(~-1790661024 ^ 1790872745), Resources.L9kga1EV5);
+        return Resources.ResourceManager.GetString(ProtectedStrings.Decoder.Get(~-1790661024 ^ 1790872745), Resources.resourceCulture);
       }
     }
 
@@ -566,7 +566,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
     {
       get
       {
-        return Resources.ResourceManager.GetString(ProtectedStrings.Decoder.Get(-1131709204 ^ -1131503280), Resources.L9kga1EV5);
+        return Resources.ResourceManager.GetString(ProtectedStrings.Decoder.Get(-1131709204 ^ -1131503280), Resources.resourceCulture);
       }
     }
 
@@ -574,7 +574,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
     {
       get
       {
-        return Resources.ResourceManager.GetString(ProtectedStrings.Decoder.Get(1694223877 << 5 ^ -1619255576), Resources.L9kga1EV5);
+        return Resources.ResourceManager.GetString(ProtectedStrings.Decoder.Get(1694223877 << 5 ^ -1619255576), Resources.resourceCulture);
       }
     }
 
@@ -582,7 +582,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
     {
       get
       {
-        return Resources.ResourceManager.GetString(ProtectedStrings.Decoder.Get(-1036366691 ^ -1036021175), Resources.L9kga1EV5);
+        return Resources.ResourceManager.GetString(ProtectedStrings.Decoder.Get(-1036366691 ^ -1036021175), Resources.resourceCulture);
       }
     }
 
@@ -592,7 +592,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
       {
         // Subtracting a negative number is an addition, and unchecked lets any wrap past
         // int.MaxValue stand as a constant.
-        return Resources.ResourceManager.GetString(ProtectedStrings.Decoder.Get(unchecked(447649706 - -264393582) ^ 712324216), Resources.L9kga1EV5);
+        return Resources.ResourceManager.GetString(ProtectedStrings.Decoder.Get(unchecked(447649706 - -264393582) ^ 712324216), Resources.resourceCulture);
       }
     }
 
@@ -600,7 +600,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
     {
       get
       {
-        return Resources.ResourceManager.GetString(ProtectedStrings.Decoder.Get(-545512509 ^ -545653725), Resources.L9kga1EV5);
+        return Resources.ResourceManager.GetString(ProtectedStrings.Decoder.Get(-545512509 ^ -545653725), Resources.resourceCulture);
       }
     }
 
@@ -608,7 +608,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
     {
       get
       {
-        return Resources.ResourceManager.GetString(ProtectedStrings.Decoder.Get(~-1593243231 ^ 1592989244), Resources.L9kga1EV5);
+        return Resources.ResourceManager.GetString(ProtectedStrings.Decoder.Get(~-1593243231 ^ 1592989244), Resources.resourceCulture);
       }
     }
 
@@ -616,7 +616,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
     {
       get
       {
-        return Resources.ResourceManager.GetString(ProtectedStrings.Decoder.Get(unchecked(-(-1652823825)) ^ 1652684793), Resources.L9kga1EV5);
+        return Resources.ResourceManager.GetString(ProtectedStrings.Decoder.Get(unchecked(-(-1652823825)) ^ 1652684793), Resources.resourceCulture);
       }
     }
 
@@ -624,7 +624,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
     {
       get
       {
-        return Resources.ResourceManager.GetString(ProtectedStrings.Decoder.Get(-2003937915 ^ -2004110091), Resources.L9kga1EV5);
+        return Resources.ResourceManager.GetString(ProtectedStrings.Decoder.Get(-2003937915 ^ -2004110091), Resources.resourceCulture);
       }
     }
 
@@ -632,7 +632,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
     {
       get
       {
-        return Resources.ResourceManager.GetString(ProtectedStrings.Decoder.Get(625626905 ^ 625979109), Resources.L9kga1EV5);
+        return Resources.ResourceManager.GetString(ProtectedStrings.Decoder.Get(625626905 ^ 625979109), Resources.resourceCulture);
       }
     }
 
@@ -640,7 +640,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
     {
       get
       {
-        return Resources.ResourceManager.GetString(ProtectedStrings.Decoder.Get(477260698 ^ 477595920), Resources.L9kga1EV5);
+        return Resources.ResourceManager.GetString(ProtectedStrings.Decoder.Get(477260698 ^ 477595920), Resources.resourceCulture);
       }
     }
 
@@ -648,7 +648,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
     {
       get
       {
-        return Resources.ResourceManager.GetString(ProtectedStrings.Decoder.Get(-119160 ^ -275048), Resources.L9kga1EV5);
+        return Resources.ResourceManager.GetString(ProtectedStrings.Decoder.Get(-119160 ^ -275048), Resources.resourceCulture);
       }
     }
 
@@ -656,7 +656,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
     {
       get
       {
-        return Resources.ResourceManager.GetString(ProtectedStrings.Decoder.Get(207693124 ^ 207931100), Resources.L9kga1EV5);
+        return Resources.ResourceManager.GetString(ProtectedStrings.Decoder.Get(207693124 ^ 207931100), Resources.resourceCulture);
       }
     }
 
@@ -664,7 +664,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
     {
       get
       {
-        return Resources.ResourceManager.GetString(ProtectedStrings.Decoder.Get(-1213258412 << 5 ^ -169783648), Resources.L9kga1EV5);
+        return Resources.ResourceManager.GetString(ProtectedStrings.Decoder.Get(-1213258412 << 5 ^ -169783648), Resources.resourceCulture);
       }
     }
 
@@ -672,7 +672,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
     {
       get
       {
-        return Resources.ResourceManager.GetString(ProtectedStrings.Decoder.Get(-1575358463 ^ -1575218005), Resources.L9kga1EV5);
+        return Resources.ResourceManager.GetString(ProtectedStrings.Decoder.Get(-1575358463 ^ -1575218005), Resources.resourceCulture);
       }
     }
 
@@ -680,7 +680,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
     {
       get
       {
-        return Resources.ResourceManager.GetString(ProtectedStrings.Decoder.Get(~-1790661024 ^ 1790883039), Resources.L9kga1EV5);
+        return Resources.ResourceManager.GetString(ProtectedStrings.Decoder.Get(~-1790661024 ^ 1790883039), Resources.resourceCulture);
       }
     }
 
@@ -689,7 +689,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
       get
       {
         // The shift count is taken modulo 32 for int, so only shifts of 0 to 31 are meaningful.
-        return Resources.ResourceManager.GetString(ProtectedStrings.Decoder.Get(222838315 << 2 ^ 891624820), Resources.L9kga1EV5);
+        return Resources.ResourceManager.GetString(ProtectedStrings.Decoder.Get(222838315 << 2 ^ 891624820), Resources.resourceCulture);
       }
     }
 
@@ -697,7 +697,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
     {
       get
       {
-        return Resources.ResourceManager.GetString(ProtectedStrings.Decoder.Get(1468030003 << 5 ^ -267493366), Resources.L9kga1EV5);
+        return Resources.ResourceManager.GetString(ProtectedStrings.Decoder.Get(1468030003 << 5 ^ -267493366), Resources.resourceCulture);
       }
     }
 
@@ -706,7 +706,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
       get
       {
         // unchecked is kept on this addition, although these operands stay within int range.
-        return Resources.ResourceManager.GetString(ProtectedStrings.Decoder.Get(unchecked(391191227 + 26650483) ^ 417473744), Resources.L9kga1EV5);
+        return Resources.ResourceManager.GetString(ProtectedStrings.Decoder.Get(unchecked(391191227 + 26650483) ^ 417473744), Resources.resourceCulture);
       }
     }
 
@@ -714,7 +714,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
     {
       get
       {
-        return Resources.ResourceManager.GetString(ProtectedStrings.Decoder.Get(-1727714411 ^ -1728001003), Resources.L9kga1EV5);
+        return Resources.ResourceManager.GetString(ProtectedStrings.Decoder.Get(-1727714411 ^ -1728001003), Resources.resourceCulture);
       }
     }
 
@@ -722,10 +722,10 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
     {
       get
       {
-        // Each property reads the current value of Resources.L9kga1EV5 on every call. Changing
+        // Each property reads the current value of Resources.resourceCulture on every call. Changing
         // that culture between calls changes the text returned, and no result is cached in this
         // class.
-        return Resources.ResourceManager.GetString(ProtectedStrings.Decoder.Get(-179005023 ^ -1354194979 ^ 1511648888), Resources.L9kga1EV5);
+        return Resources.ResourceManager.GetString(ProtectedStrings.Decoder.Get(-179005023 ^ -1354194979 ^ 1511648888), Resources.resourceCulture);
       }
     }
 
@@ -735,7 +735,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
       {
         // Subtracting a negative operand adds its magnitude, and unchecked keeps the folding legal
         // if the result leaves int range.
-        return Resources.ResourceManager.GetString(ProtectedStrings.Decoder.Get(unchecked(-1072891712 - -208467865) ^ -864282431), Resources.L9kga1EV5);
+        return Resources.ResourceManager.GetString(ProtectedStrings.Decoder.Get(unchecked(-1072891712 - -208467865) ^ -864282431), Resources.resourceCulture);
       }
     }
 
@@ -745,7 +745,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
       {
         // A shift by 4 of a negative int can drop set high bits. The shifted value, not the
         // literal, is what gets XORed.
-        return Resources.ResourceManager.GetString(ProtectedStrings.Decoder.Get(-762260207 << 4 ^ 688437310), Resources.L9kga1EV5);
+        return Resources.ResourceManager.GetString(ProtectedStrings.Decoder.Get(-762260207 << 4 ^ 688437310), Resources.resourceCulture);
       }
     }
 
@@ -753,7 +753,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
     {
       get
       {
-        return Resources.ResourceManager.GetString(ProtectedStrings.Decoder.Get(625626905 ^ 625977001), Resources.L9kga1EV5);
+        return Resources.ResourceManager.GetString(ProtectedStrings.Decoder.Get(625626905 ^ 625977001), Resources.resourceCulture);
       }
     }
 
@@ -761,7 +761,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
     {
       get
       {
-        return Resources.ResourceManager.GetString(ProtectedStrings.Decoder.Get(-1131709204 ^ -1131505960), Resources.L9kga1EV5);
+        return Resources.ResourceManager.GetString(ProtectedStrings.Decoder.Get(-1131709204 ^ -1131505960), Resources.resourceCulture);
       }
     }
 
@@ -769,7 +769,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
     {
       get
       {
-        return Resources.ResourceManager.GetString(ProtectedStrings.Decoder.Get(1694223877 << 5 ^ -1619252712), Resources.L9kga1EV5);
+        return Resources.ResourceManager.GetString(ProtectedStrings.Decoder.Get(1694223877 << 5 ^ -1619252712), Resources.resourceCulture);
       }
     }
 
@@ -779,7 +779,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
       {
         // A left shift by 2 of a positive int can overflow into the sign bit without any error.
         // The XOR then works on whatever 32 bits remain.
-        return Resources.ResourceManager.GetString(ProtectedStrings.Decoder.Get(83672308 << 2 ^ 334960878), Resources.L9kga1EV5);
+        return Resources.ResourceManager.GetString(ProtectedStrings.Decoder.Get(83672308 << 2 ^ 334960878), Resources.resourceCulture);
       }
     }
   }

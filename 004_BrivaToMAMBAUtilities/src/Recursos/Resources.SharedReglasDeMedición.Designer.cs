@@ -6,7 +6,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
         {
             get
             {
-                return global::BrivaTo.MAMBA.Utilities.Recursos.Resources.ResourceManager.GetString(ObfuscatedStrings.Decoder.Decode(~1126073899 ^ -1125685904), global::BrivaTo.MAMBA.Utilities.Recursos.Resources.L9kga1EV5);
+                return global::BrivaTo.MAMBA.Utilities.Recursos.Resources.ResourceManager.GetString(ObfuscatedStrings.Decoder.Decode(~1126073899 ^ -1125685904), global::BrivaTo.MAMBA.Utilities.Recursos.Resources.resourceCulture);
             }
         }
 
@@ -14,7 +14,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
         {
             get
             {
-                return global::BrivaTo.MAMBA.Utilities.Recursos.Resources.ResourceManager.GetString(ObfuscatedStrings.Decoder.Decode(444576342 ^ 444182392), global::BrivaTo.MAMBA.Utilities.Recursos.Resources.L9kga1EV5);
+                return global::BrivaTo.MAMBA.Utilities.Recursos.Resources.ResourceManager.GetString(ObfuscatedStrings.Decoder.Decode(444576342 ^ 444182392), global::BrivaTo.MAMBA.Utilities.Recursos.Resources.resourceCulture);
             }
         }
 
@@ -22,7 +22,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
         {
             get
             {
-                return global::BrivaTo.MAMBA.Utilities.Recursos.Resources.ResourceManager.GetString(ObfuscatedStrings.Decoder.Decode(-62624655 << 5 ^ -2004118640), global::BrivaTo.MAMBA.Utilities.Recursos.Resources.L9kga1EV5);
+                return global::BrivaTo.MAMBA.Utilities.Recursos.Resources.ResourceManager.GetString(ObfuscatedStrings.Decoder.Decode(-62624655 << 5 ^ -2004118640), global::BrivaTo.MAMBA.Utilities.Recursos.Resources.resourceCulture);
             }
         }
 
@@ -30,7 +30,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
         {
             get
             {
-                return global::BrivaTo.MAMBA.Utilities.Recursos.Resources.ResourceManager.GetString(ObfuscatedStrings.Decoder.Decode(293455562 ^ 293329144), global::BrivaTo.MAMBA.Utilities.Recursos.Resources.L9kga1EV5);
+                return global::BrivaTo.MAMBA.Utilities.Recursos.Resources.ResourceManager.GetString(ObfuscatedStrings.Decoder.Decode(293455562 ^ 293329144), global::BrivaTo.MAMBA.Utilities.Recursos.Resources.resourceCulture);
             }
         }
 
@@ -38,7 +38,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
         {
             get
             {
-                return global::BrivaTo.MAMBA.Utilities.Recursos.Resources.ResourceManager.GetString(ObfuscatedStrings.Decoder.Decode(unchecked(318917564 - 880241288) ^ -561184896), global::BrivaTo.MAMBA.Utilities.Recursos.Resources.L9kga1EV5);
+                return global::BrivaTo.MAMBA.Utilities.Recursos.Resources.ResourceManager.GetString(ObfuscatedStrings.Decoder.Decode(unchecked(318917564 - 880241288) ^ -561184896), global::BrivaTo.MAMBA.Utilities.Recursos.Resources.resourceCulture);
             }
         }
 
@@ -46,7 +46,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
         {
             get
             {
-                return global::BrivaTo.MAMBA.Utilities.Recursos.Resources.ResourceManager.GetString(ObfuscatedStrings.Decoder.Decode(-973910148 ^ -973778892), global::BrivaTo.MAMBA.Utilities.Recursos.Resources.L9kga1EV5);
+                return global::BrivaTo.MAMBA.Utilities.Recursos.Resources.ResourceManager.GetString(ObfuscatedStrings.Decoder.Decode(-973910148 ^ -973778892), global::BrivaTo.MAMBA.Utilities.Recursos.Resources.resourceCulture);
             }
         }
 
@@ -54,7 +54,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
         {
             get
             {
-                return global::BrivaTo.MAMBA.Utilities.Recursos.Resources.ResourceManager.GetString(ObfuscatedStrings.Decoder.Decode(2034426296 ^ 2034564710), global::BrivaTo.MAMBA.Utilities.Recursos.Resources.L9kga1EV5);
+                return global::BrivaTo.MAMBA.Utilities.Recursos.Resources.ResourceManager.GetString(ObfuscatedStrings.Decoder.Decode(2034426296 ^ 2034564710), global::BrivaTo.MAMBA.Utilities.Recursos.Resources.resourceCulture);
             }
         }
 
@@ -62,7 +62,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
         {
             get
             {
-                return global::BrivaTo.MAMBA.Utilities.Recursos.Resources.ResourceManager.GetString(ObfuscatedStrings.Decoder.Decode(-568602589 ^ 1645433487 ^ -1139891490), global::BrivaTo.MAMBA.Utilities.Recursos.Resources.L9kga1EV5);
+                return global::BrivaTo.MAMBA.Utilities.Recursos.Resources.ResourceManager.GetString(ObfuscatedStrings.Decoder.Decode(-568602589 ^ 1645433487 ^ -1139891490), global::BrivaTo.MAMBA.Utilities.Recursos.Resources.resourceCulture);
             }
         }
 
@@ -70,7 +70,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
         {
             get
             {
-                return global::BrivaTo.MAMBA.Utilities.Recursos.Resources.ResourceManager.GetString(ObfuscatedStrings.Decoder.Decode(187022985 ^ 186883969), global::BrivaTo.MAMBA.Utilities.Recursos.Resources.L9kga1EV5);
+                return global::BrivaTo.MAMBA.Utilities.Recursos.Resources.ResourceManager.GetString(ObfuscatedStrings.Decoder.Decode(187022985 ^ 186883969), global::BrivaTo.MAMBA.Utilities.Recursos.Resources.resourceCulture);
             }
         }
 
@@ -78,7 +78,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
         {
             get
             {
-                return global::BrivaTo.MAMBA.Utilities.Recursos.Resources.ResourceManager.GetString(ObfuscatedStrings.Decoder.Decode(~-540875303 ^ 540752826), global::BrivaTo.MAMBA.Utilities.Recursos.Resources.L9kga1EV5);
+                return global::BrivaTo.MAMBA.Utilities.Recursos.Resources.ResourceManager.GetString(ObfuscatedStrings.Decoder.Decode(~-540875303 ^ 540752826), global::BrivaTo.MAMBA.Utilities.Recursos.Resources.resourceCulture);
             }
         }
 
@@ -86,7 +86,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
         {
             get
             {
-                return global::BrivaTo.MAMBA.Utilities.Recursos.Resources.ResourceManager.GetString(ObfuscatedStrings.Decoder.Decode(-179005023 ^ -1354194979 ^ 1511662670), global::BrivaTo.MAMBA.Utilities.Recursos.Resources.L9kga1EV5);
+                return global::BrivaTo.MAMBA.Utilities.Recursos.Resources.ResourceManager.GetString(ObfuscatedStrings.Decoder.Decode(-179005023 ^ -1354194979 ^ 1511662670), global::BrivaTo.MAMBA.Utilities.Recursos.Resources.resourceCulture);
             }
         }
 
@@ -94,7 +94,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
         {
             get
             {
-                return global::BrivaTo.MAMBA.Utilities.Recursos.Resources.ResourceManager.GetString(ObfuscatedStrings.Decoder.Decode(1694223877 << 5 ^ -1619008926), global::BrivaTo.MAMBA.Utilities.Recursos.Resources.L9kga1EV5);
+                return global::BrivaTo.MAMBA.Utilities.Recursos.Resources.ResourceManager.GetString(ObfuscatedStrings.Decoder.Decode(1694223877 << 5 ^ -1619008926), global::BrivaTo.MAMBA.Utilities.Recursos.Resources.resourceCulture);
             }
         }
 
@@ -102,7 +102,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
         {
             get
             {
-                return global::BrivaTo.MAMBA.Utilities.Recursos.Resources.ResourceManager.GetString(ObfuscatedStrings.Decoder.Decode(-568602589 ^ 1645433487 ^ -1139891720), global::BrivaTo.MAMBA.Utilities.Recursos.Resources.L9kga1EV5);
+                return global::BrivaTo.MAMBA.Utilities.Recursos.Resources.ResourceManager.GetString(ObfuscatedStrings.Decoder.Decode(-568602589 ^ 1645433487 ^ -1139891720), global::BrivaTo.MAMBA.Utilities.Recursos.Resources.resourceCulture);
             }
         }
 
@@ -110,7 +110,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
         {
             get
             {
-                return global::BrivaTo.MAMBA.Utilities.Recursos.Resources.ResourceManager.GetString(ObfuscatedStrings.Decoder.Decode(-161559796 << 5 ^ -874560920), global::BrivaTo.MAMBA.Utilities.Recursos.Resources.L9kga1EV5);
+                return global::BrivaTo.MAMBA.Utilities.Recursos.Resources.ResourceManager.GetString(ObfuscatedStrings.Decoder.Decode(-161559796 << 5 ^ -874560920), global::BrivaTo.MAMBA.Utilities.Recursos.Resources.resourceCulture);
             }
         }
 
@@ -118,7 +118,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
         {
             get
             {
-                return global::BrivaTo.MAMBA.Utilities.Recursos.Resources.ResourceManager.GetString(ObfuscatedStrings.Decoder.Decode(unchecked(-2092261388 + 2087732194) ^ -4405416), global::BrivaTo.MAMBA.Utilities.Recursos.Resources.L9kga1EV5);
+                return global::BrivaTo.MAMBA.Utilities.Recursos.Resources.ResourceManager.GetString(ObfuscatedStrings.Decoder.Decode(unchecked(-2092261388 + 2087732194) ^ -4405416), global::BrivaTo.MAMBA.Utilities.Recursos.Resources.resourceCulture);
             }
         }
 
@@ -126,7 +126,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
         {
             get
             {
-                return global::BrivaTo.MAMBA.Utilities.Recursos.Resources.ResourceManager.GetString(ObfuscatedStrings.Decoder.Decode(~687278604 ^ -686894905), global::BrivaTo.MAMBA.Utilities.Recursos.Resources.L9kga1EV5);
+                return global::BrivaTo.MAMBA.Utilities.Recursos.Resources.ResourceManager.GetString(ObfuscatedStrings.Decoder.Decode(~687278604 ^ -686894905), global::BrivaTo.MAMBA.Utilities.Recursos.Resources.resourceCulture);
             }
         }
 
@@ -134,7 +134,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
         {
             get
             {
-                return global::BrivaTo.MAMBA.Utilities.Recursos.Resources.ResourceManager.GetString(ObfuscatedStrings.Decoder.Decode(-1915524514 ^ -1915400218), global::BrivaTo.MAMBA.Utilities.Recursos.Resources.L9kga1EV5);
+                return global::BrivaTo.MAMBA.Utilities.Recursos.Resources.ResourceManager.GetString(ObfuscatedStrings.Decoder.Decode(-1915524514 ^ -1915400218), global::BrivaTo.MAMBA.Utilities.Recursos.Resources.resourceCulture);
             }
         }
 
@@ -142,7 +142,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
         {
             get
             {
-                return global::BrivaTo.MAMBA.Utilities.Recursos.Resources.ResourceManager.GetString(ObfuscatedStrings.Decoder.Decode(unchecked(71413366 - -617917725) ^ 688946629), global::BrivaTo.MAMBA.Utilities.Recursos.Resources.L9kga1EV5);
+                return global::BrivaTo.MAMBA.Utilities.Recursos.Resources.ResourceManager.GetString(ObfuscatedStrings.Decoder.Decode(unchecked(71413366 - -617917725) ^ 688946629), global::BrivaTo.MAMBA.Utilities.Recursos.Resources.resourceCulture);
             }
         }
 
@@ -150,7 +150,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
         {
             get
             {
-                return global::BrivaTo.MAMBA.Utilities.Recursos.Resources.ResourceManager.GetString(ObfuscatedStrings.Decoder.Decode(-1213258412 << 5 ^ -169702286), global::BrivaTo.MAMBA.Utilities.Recursos.Resources.L9kga1EV5);
+                return global::BrivaTo.MAMBA.Utilities.Recursos.Resources.ResourceManager.GetString(ObfuscatedStrings.Decoder.Decode(-1213258412 << 5 ^ -169702286), global::BrivaTo.MAMBA.Utilities.Recursos.Resources.resourceCulture);
             }
         }
 
@@ -158,7 +158,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
         {
             get
             {
-                return global::BrivaTo.MAMBA.Utilities.Recursos.Resources.ResourceManager.GetString(ObfuscatedStrings.Decoder.Decode(-565367837 ^ -1426261492 ^ 1958213249), global::BrivaTo.MAMBA.Utilities.Recursos.Resources.L9kga1EV5);
+                return global::BrivaTo.MAMBA.Utilities.Recursos.Resources.ResourceManager.GetString(ObfuscatedStrings.Decoder.Decode(-565367837 ^ -1426261492 ^ 1958213249), global::BrivaTo.MAMBA.Utilities.Recursos.Resources.resourceCulture);
             }
         }
 
@@ -166,7 +166,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
         {
             get
             {
-                return global::BrivaTo.MAMBA.Utilities.Recursos.Resources.ResourceManager.GetString(ObfuscatedStrings.Decoder.Decode(300099909 ^ 300224177), global::BrivaTo.MAMBA.Utilities.Recursos.Resources.L9kga1EV5);
+                return global::BrivaTo.MAMBA.Utilities.Recursos.Resources.ResourceManager.GetString(ObfuscatedStrings.Decoder.Decode(300099909 ^ 300224177), global::BrivaTo.MAMBA.Utilities.Recursos.Resources.resourceCulture);
             }
         }
 
@@ -174,7 +174,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
         {
             get
             {
-                return global::BrivaTo.MAMBA.Utilities.Recursos.Resources.ResourceManager.GetString(ObfuscatedStrings.Decoder.Decode(300099909 ^ 300220729), global::BrivaTo.MAMBA.Utilities.Recursos.Resources.L9kga1EV5);
+                return global::BrivaTo.MAMBA.Utilities.Recursos.Resources.ResourceManager.GetString(ObfuscatedStrings.Decoder.Decode(300099909 ^ 300220729), global::BrivaTo.MAMBA.Utilities.Recursos.Resources.resourceCulture);
             }
         }
 
@@ -182,7 +182,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
         {
             get
             {
-                return global::BrivaTo.MAMBA.Utilities.Recursos.Resources.ResourceManager.GetString(ObfuscatedStrings.Decoder.Decode(1847309071 ^ 1847433733), global::BrivaTo.MAMBA.Utilities.Recursos.Resources.L9kga1EV5);
+                return global::BrivaTo.MAMBA.Utilities.Recursos.Resources.ResourceManager.GetString(ObfuscatedStrings.Decoder.Decode(1847309071 ^ 1847433733), global::BrivaTo.MAMBA.Utilities.Recursos.Resources.resourceCulture);
             }
         }
 
@@ -190,7 +190,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
         {
             get
             {
-                return global::BrivaTo.MAMBA.Utilities.Recursos.Resources.ResourceManager.GetString(ObfuscatedStrings.Decoder.Decode(108186168 ^ 108323746), global::BrivaTo.MAMBA.Utilities.Recursos.Resources.L9kga1EV5);
+                return global::BrivaTo.MAMBA.Utilities.Recursos.Resources.ResourceManager.GetString(ObfuscatedStrings.Decoder.Decode(108186168 ^ 108323746), global::BrivaTo.MAMBA.Utilities.Recursos.Resources.resourceCulture);
             }
         }
 
@@ -198,7 +198,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
         {
             get
             {
-                return global::BrivaTo.MAMBA.Utilities.Recursos.Resources.ResourceManager.GetString(ObfuscatedStrings.Decoder.Decode(-1971293663 ^ -1970907079), global::BrivaTo.MAMBA.Utilities.Recursos.Resources.L9kga1EV5);
+                return global::BrivaTo.MAMBA.Utilities.Recursos.Resources.ResourceManager.GetString(ObfuscatedStrings.Decoder.Decode(-1971293663 ^ -1970907079), global::BrivaTo.MAMBA.Utilities.Recursos.Resources.resourceCulture);
             }
         }
 
@@ -206,7 +206,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
         {
             get
             {
-                return global::BrivaTo.MAMBA.Utilities.Recursos.Resources.ResourceManager.GetString(ObfuscatedStrings.Decoder.Decode(unchecked(-(10775544)) ^ -10633584), global::BrivaTo.MAMBA.Utilities.Recursos.Resources.L9kga1EV5);
+                return global::BrivaTo.MAMBA.Utilities.Recursos.Resources.ResourceManager.GetString(ObfuscatedStrings.Decoder.Decode(unchecked(-(10775544)) ^ -10633584), global::BrivaTo.MAMBA.Utilities.Recursos.Resources.resourceCulture);
             }
         }
 
@@ -214,7 +214,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
         {
             get
             {
-                return global::BrivaTo.MAMBA.Utilities.Recursos.Resources.ResourceManager.GetString(ObfuscatedStrings.Decoder.Decode(unchecked(-2092261388 + 2087732194) ^ -4405056), global::BrivaTo.MAMBA.Utilities.Recursos.Resources.L9kga1EV5);
+                return global::BrivaTo.MAMBA.Utilities.Recursos.Resources.ResourceManager.GetString(ObfuscatedStrings.Decoder.Decode(unchecked(-2092261388 + 2087732194) ^ -4405056), global::BrivaTo.MAMBA.Utilities.Recursos.Resources.resourceCulture);
             }
         }
 
@@ -222,7 +222,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
         {
             get
             {
-                return global::BrivaTo.MAMBA.Utilities.Recursos.Resources.ResourceManager.GetString(ObfuscatedStrings.Decoder.Decode(-1800918153 ^ -1800535841), global::BrivaTo.MAMBA.Utilities.Recursos.Resources.L9kga1EV5);
+                return global::BrivaTo.MAMBA.Utilities.Recursos.Resources.ResourceManager.GetString(ObfuscatedStrings.Decoder.Decode(-1800918153 ^ -1800535841), global::BrivaTo.MAMBA.Utilities.Recursos.Resources.resourceCulture);
             }
         }
 
@@ -230,7 +230,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
         {
             get
             {
-                return global::BrivaTo.MAMBA.Utilities.Recursos.Resources.ResourceManager.GetString(ObfuscatedStrings.Decoder.Decode(2042707027 ^ 2043088917), global::BrivaTo.MAMBA.Utilities.Recursos.Resources.L9kga1EV5);
+                return global::BrivaTo.MAMBA.Utilities.Recursos.Resources.ResourceManager.GetString(ObfuscatedStrings.Decoder.Decode(2042707027 ^ 2043088917), global::BrivaTo.MAMBA.Utilities.Recursos.Resources.resourceCulture);
             }
         }
 
@@ -238,7 +238,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
         {
             get
             {
-                return global::BrivaTo.MAMBA.Utilities.Recursos.Resources.ResourceManager.GetString(ObfuscatedStrings.Decoder.Decode(unchecked(-867072722 - 1357314206) ^ 2070716490), global::BrivaTo.MAMBA.Utilities.Recursos.Resources.L9kga1EV5);
+                return global::BrivaTo.MAMBA.Utilities.Recursos.Resources.ResourceManager.GetString(ObfuscatedStrings.Decoder.Decode(unchecked(-867072722 - 1357314206) ^ 2070716490), global::BrivaTo.MAMBA.Utilities.Recursos.Resources.resourceCulture);
             }
         }
 
@@ -246,7 +246,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
         {
             get
             {
-                return global::BrivaTo.MAMBA.Utilities.Recursos.Resources.ResourceManager.GetString(ObfuscatedStrings.Decoder.Decode(unchecked(-(-1025468495)) ^ 1025066277), global::BrivaTo.MAMBA.Utilities.Recursos.Resources.L9kga1EV5);
+                return global::BrivaTo.MAMBA.Utilities.Recursos.Resources.ResourceManager.GetString(ObfuscatedStrings.Decoder.Decode(unchecked(-(-1025468495)) ^ 1025066277), global::BrivaTo.MAMBA.Utilities.Recursos.Resources.resourceCulture);
             }
         }
 
@@ -254,7 +254,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
         {
             get
             {
-                return global::BrivaTo.MAMBA.Utilities.Recursos.Resources.ResourceManager.GetString(ObfuscatedStrings.Decoder.Decode(unchecked(1791147303 + -2145436293) ^ -353904802), global::BrivaTo.MAMBA.Utilities.Recursos.Resources.L9kga1EV5);
+                return global::BrivaTo.MAMBA.Utilities.Recursos.Resources.ResourceManager.GetString(ObfuscatedStrings.Decoder.Decode(unchecked(1791147303 + -2145436293) ^ -353904802), global::BrivaTo.MAMBA.Utilities.Recursos.Resources.resourceCulture);
             }
         }
 
@@ -262,7 +262,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
         {
             get
             {
-                return global::BrivaTo.MAMBA.Utilities.Recursos.Resources.ResourceManager.GetString(ObfuscatedStrings.Decoder.Decode(384004213 << 3 ^ -1222791724), global::BrivaTo.MAMBA.Utilities.Recursos.Resources.L9kga1EV5);
+                return global::BrivaTo.MAMBA.Utilities.Recursos.Resources.ResourceManager.GetString(ObfuscatedStrings.Decoder.Decode(384004213 << 3 ^ -1222791724), global::BrivaTo.MAMBA.Utilities.Recursos.Resources.resourceCulture);
             }
         }
 
@@ -270,7 +270,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
         {
             get
             {
-                return global::BrivaTo.MAMBA.Utilities.Recursos.Resources.ResourceManager.GetString(ObfuscatedStrings.Decoder.Decode(unchecked(-(1188476545)) ^ -1188075641), global::BrivaTo.MAMBA.Utilities.Recursos.Resources.L9kga1EV5);
+                return global::BrivaTo.MAMBA.Utilities.Recursos.Resources.ResourceManager.GetString(ObfuscatedStrings.Decoder.Decode(unchecked(-(1188476545)) ^ -1188075641), global::BrivaTo.MAMBA.Utilities.Recursos.Resources.resourceCulture);
             }
         }
 
@@ -278,7 +278,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
         {
             get
             {
-                return global::BrivaTo.MAMBA.Utilities.Recursos.Resources.ResourceManager.GetString(ObfuscatedStrings.Decoder.Decode(-193835442 ^ -193699528), global::BrivaTo.MAMBA.Utilities.Recursos.Resources.L9kga1EV5);
+                return global::BrivaTo.MAMBA.Utilities.Recursos.Resources.ResourceManager.GetString(ObfuscatedStrings.Decoder.Decode(-193835442 ^ -193699528), global::BrivaTo.MAMBA.Utilities.Recursos.Resources.resourceCulture);
             }
         }
 
@@ -286,7 +286,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
         {
             get
             {
-                return global::BrivaTo.MAMBA.Utilities.Recursos.Resources.ResourceManager.GetString(ObfuscatedStrings.Decoder.Decode(-899067274 ^ -898669978), global::BrivaTo.MAMBA.Utilities.Recursos.Resources.L9kga1EV5);
+                return global::BrivaTo.MAMBA.Utilities.Recursos.Resources.ResourceManager.GetString(ObfuscatedStrings.Decoder.Decode(-899067274 ^ -898669978), global::BrivaTo.MAMBA.Utilities.Recursos.Resources.resourceCulture);
             }
         }
 
@@ -294,7 +294,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
         {
             get
             {
-                return global::BrivaTo.MAMBA.Utilities.Recursos.Resources.ResourceManager.GetString(ObfuscatedStrings.Decoder.Decode(331004519 ^ 331123403), global::BrivaTo.MAMBA.Utilities.Recursos.Resources.L9kga1EV5);
+                return global::BrivaTo.MAMBA.Utilities.Recursos.Resources.ResourceManager.GetString(ObfuscatedStrings.Decoder.Decode(331004519 ^ 331123403), global::BrivaTo.MAMBA.Utilities.Recursos.Resources.resourceCulture);
             }
         }
 
@@ -302,7 +302,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
         {
             get
             {
-                return global::BrivaTo.MAMBA.Utilities.Recursos.Resources.ResourceManager.GetString(ObfuscatedStrings.Decoder.Decode(unchecked(318917564 - 880241288) ^ -561197052), global::BrivaTo.MAMBA.Utilities.Recursos.Resources.L9kga1EV5);
+                return global::BrivaTo.MAMBA.Utilities.Recursos.Resources.ResourceManager.GetString(ObfuscatedStrings.Decoder.Decode(unchecked(318917564 - 880241288) ^ -561197052), global::BrivaTo.MAMBA.Utilities.Recursos.Resources.resourceCulture);
             }
         }
 
@@ -310,7 +310,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
         {
             get
             {
-                return global::BrivaTo.MAMBA.Utilities.Recursos.Resources.ResourceManager.GetString(ObfuscatedStrings.Decoder.Decode(~468857259 ^ -468975646), global::BrivaTo.MAMBA.Utilities.Recursos.Resources.L9kga1EV5);
+                return global::BrivaTo.MAMBA.Utilities.Recursos.Resources.ResourceManager.GetString(ObfuscatedStrings.Decoder.Decode(~468857259 ^ -468975646), global::BrivaTo.MAMBA.Utilities.Recursos.Resources.resourceCulture);
             }
         }
 
@@ -318,7 +318,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
         {
             get
             {
-                return global::BrivaTo.MAMBA.Utilities.Recursos.Resources.ResourceManager.GetString(ObfuscatedStrings.Decoder.Decode(105083338 >> 5 ^ 3418544), global::BrivaTo.MAMBA.Utilities.Recursos.Resources.L9kga1EV5);
+                return global::BrivaTo.MAMBA.Utilities.Recursos.Resources.ResourceManager.GetString(ObfuscatedStrings.Decoder.Decode(105083338 >> 5 ^ 3418544), global::BrivaTo.MAMBA.Utilities.Recursos.Resources.resourceCulture);
             }
         }
 
@@ -326,7 +326,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
         {
             get
             {
-                return global::BrivaTo.MAMBA.Utilities.Recursos.Resources.ResourceManager.GetString(ObfuscatedStrings.Decoder.Decode(unchecked(152608335 - -1160596079) ^ 1313069686), global::BrivaTo.MAMBA.Utilities.Recursos.Resources.L9kga1EV5);
+                return global::BrivaTo.MAMBA.Utilities.Recursos.Resources.ResourceManager.GetString(ObfuscatedStrings.Decoder.Decode(unchecked(152608335 - -1160596079) ^ 1313069686), global::BrivaTo.MAMBA.Utilities.Recursos.Resources.resourceCulture);
             }
         }
 
@@ -334,7 +334,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
         {
             get
             {
-                return global::BrivaTo.MAMBA.Utilities.Recursos.Resources.ResourceManager.GetString(ObfuscatedStrings.Decoder.Decode(~-152709846 ^ 152836507), global::BrivaTo.MAMBA.Utilities.Recursos.Resources.L9kga1EV5);
+                return global::BrivaTo.MAMBA.Utilities.Recursos.Resources.ResourceManager.GetString(ObfuscatedStrings.Decoder.Decode(~-152709846 ^ 152836507), global::BrivaTo.MAMBA.Utilities.Recursos.Resources.resourceCulture);
             }
         }
 
@@ -342,7 +342,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
         {
             get
             {
-                return global::BrivaTo.MAMBA.Utilities.Recursos.Resources.ResourceManager.GetString(ObfuscatedStrings.Decoder.Decode(unchecked(391191227 + 26650483) ^ 417460728), global::BrivaTo.MAMBA.Utilities.Recursos.Resources.L9kga1EV5);
+                return global::BrivaTo.MAMBA.Utilities.Recursos.Resources.ResourceManager.GetString(ObfuscatedStrings.Decoder.Decode(unchecked(391191227 + 26650483) ^ 417460728), global::BrivaTo.MAMBA.Utilities.Recursos.Resources.resourceCulture);
             }
         }
 
@@ -350,7 +350,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
         {
             get
             {
-                return global::BrivaTo.MAMBA.Utilities.Recursos.Resources.ResourceManager.GetString(ObfuscatedStrings.Decoder.Decode(1739932876 ^ 644367836 ^ 1104885108), global::BrivaTo.MAMBA.Utilities.Recursos.Resources.L9kga1EV5);
+                return global::BrivaTo.MAMBA.Utilities.Recursos.Resources.ResourceManager.GetString(ObfuscatedStrings.Decoder.Decode(1739932876 ^ 644367836 ^ 1104885108), global::BrivaTo.MAMBA.Utilities.Recursos.Resources.resourceCulture);
             }
         }
 
@@ -358,7 +358,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
         {
             get
             {
-                return global::BrivaTo.MAMBA.Utilities.Recursos.Resources.ResourceManager.GetString(ObfuscatedStrings.Decoder.Decode(1377386545 ^ 1377793221), global::BrivaTo.MAMBA.Utilities.Recursos.Resources.L9kga1EV5);
+                return global::BrivaTo.MAMBA.Utilities.Recursos.Resources.ResourceManager.GetString(ObfuscatedStrings.Decoder.Decode(1377386545 ^ 1377793221), global::BrivaTo.MAMBA.Utilities.Recursos.Resources.resourceCulture);
             }
         }
 
@@ -366,7 +366,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
         {
             get
             {
-                return global::BrivaTo.MAMBA.Utilities.Recursos.Resources.ResourceManager.GetString(ObfuscatedStrings.Decoder.Decode(300099909 ^ 300227639), global::BrivaTo.MAMBA.Utilities.Recursos.Resources.L9kga1EV5);
+                return global::BrivaTo.MAMBA.Utilities.Recursos.Resources.ResourceManager.GetString(ObfuscatedStrings.Decoder.Decode(300099909 ^ 300227639), global::BrivaTo.MAMBA.Utilities.Recursos.Resources.resourceCulture);
             }
         }
 
@@ -374,7 +374,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
         {
             get
             {
-                return global::BrivaTo.MAMBA.Utilities.Recursos.Resources.ResourceManager.GetString(ObfuscatedStrings.Decoder.Decode(-496933532 ^ -44600251 ^ 523248851), global::BrivaTo.MAMBA.Utilities.Recursos.Resources.L9kga1EV5);
+                return global::BrivaTo.MAMBA.Utilities.Recursos.Resources.ResourceManager.GetString(ObfuscatedStrings.Decoder.Decode(-496933532 ^ -44600251 ^ 523248851), global::BrivaTo.MAMBA.Utilities.Recursos.Resources.resourceCulture);
             }
         }
 
@@ -382,7 +382,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
         {
             get
             {
-                return global::BrivaTo.MAMBA.Utilities.Recursos.Resources.ResourceManager.GetString(ObfuscatedStrings.Decoder.Decode(unchecked(-(1795767167)) ^ -1796148495), global::BrivaTo.MAMBA.Utilities.Recursos.Resources.L9kga1EV5);
+                return global::BrivaTo.MAMBA.Utilities.Recursos.Resources.ResourceManager.GetString(ObfuscatedStrings.Decoder.Decode(unchecked(-(1795767167)) ^ -1796148495), global::BrivaTo.MAMBA.Utilities.Recursos.Resources.resourceCulture);
             }
         }
 
@@ -390,7 +390,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
         {
             get
             {
-                return global::BrivaTo.MAMBA.Utilities.Recursos.Resources.ResourceManager.GetString(ObfuscatedStrings.Decoder.Decode(-1789264897 ^ -1788883697), global::BrivaTo.MAMBA.Utilities.Recursos.Resources.L9kga1EV5);
+                return global::BrivaTo.MAMBA.Utilities.Recursos.Resources.ResourceManager.GetString(ObfuscatedStrings.Decoder.Decode(-1789264897 ^ -1788883697), global::BrivaTo.MAMBA.Utilities.Recursos.Resources.resourceCulture);
             }
         }
 
@@ -398,7 +398,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
         {
             get
             {
-                return global::BrivaTo.MAMBA.Utilities.Recursos.Resources.ResourceManager.GetString(ObfuscatedStrings.Decoder.Decode(-1666110741 ^ -1665720955), global::BrivaTo.MAMBA.Utilities.Recursos.Resources.L9kga1EV5);
+                return global::BrivaTo.MAMBA.Utilities.Recursos.Resources.ResourceManager.GetString(ObfuscatedStrings.Decoder.Decode(-1666110741 ^ -1665720955), global::BrivaTo.MAMBA.Utilities.Recursos.Resources.resourceCulture);
             }
         }
 
@@ -406,7 +406,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
         {
             get
             {
-                return global::BrivaTo.MAMBA.Utilities.Recursos.Resources.ResourceManager.GetString(ObfuscatedStrings.Decoder.Decode(-664758359 ^ -664362925), global::BrivaTo.MAMBA.Utilities.Recursos.Resources.L9kga1EV5);
+                return global::BrivaTo.MAMBA.Utilities.Recursos.Resources.ResourceManager.GetString(ObfuscatedStrings.Decoder.Decode(-664758359 ^ -664362925), global::BrivaTo.MAMBA.Utilities.Recursos.Resources.resourceCulture);
             }
         }
 
@@ -414,7 +414,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
         {
             get
             {
-                return global::BrivaTo.MAMBA.Utilities.Recursos.Resources.ResourceManager.GetString(ObfuscatedStrings.Decoder.Decode(108186168 ^ 108327594), global::BrivaTo.MAMBA.Utilities.Recursos.Resources.L9kga1EV5);
+                return global::BrivaTo.MAMBA.Utilities.Recursos.Resources.ResourceManager.GetString(ObfuscatedStrings.Decoder.Decode(108186168 ^ 108327594), global::BrivaTo.MAMBA.Utilities.Recursos.Resources.resourceCulture);
             }
         }
 
@@ -422,7 +422,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
         {
             get
             {
-                return global::BrivaTo.MAMBA.Utilities.Recursos.Resources.ResourceManager.GetString(ObfuscatedStrings.Decoder.Decode(-1727714411 ^ -1727851851), global::BrivaTo.MAMBA.Utilities.Recursos.Resources.L9kga1EV5);
+                return global::BrivaTo.MAMBA.Utilities.Recursos.Resources.ResourceManager.GetString(ObfuscatedStrings.Decoder.Decode(-1727714411 ^ -1727851851), global::BrivaTo.MAMBA.Utilities.Recursos.Resources.resourceCulture);
             }
         }
 
@@ -430,7 +430,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
         {
             get
             {
-                return global::BrivaTo.MAMBA.Utilities.Recursos.Resources.ResourceManager.GetString(ObfuscatedStrings.Decoder.Decode(-565367837 ^ -1426261492 ^ 1958209615), global::BrivaTo.MAMBA.Utilities.Recursos.Resources.L9kga1EV5);
+                return global::BrivaTo.MAMBA.Utilities.Recursos.Resources.ResourceManager.GetString(ObfuscatedStrings.Decoder.Decode(-565367837 ^ -1426261492 ^ 1958209615), global::BrivaTo.MAMBA.Utilities.Recursos.Resources.resourceCulture);
             }
         }
 
@@ -438,7 +438,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
         {
             get
             {
-                return global::BrivaTo.MAMBA.Utilities.Recursos.Resources.ResourceManager.GetString(ObfuscatedStrings.Decoder.Decode(-1309067188 ^ -1308687748), global::BrivaTo.MAMBA.Utilities.Recursos.Resources.L9kga1EV5);
+                return global::BrivaTo.MAMBA.Utilities.Recursos.Resources.ResourceManager.GetString(ObfuscatedStrings.Decoder.Decode(-1309067188 ^ -1308687748), global::BrivaTo.MAMBA.Utilities.Recursos.Resources.resourceCulture);
             }
         }
 
@@ -446,7 +446,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
         {
             get
             {
-                return global::BrivaTo.MAMBA.Utilities.Recursos.Resources.ResourceManager.GetString(ObfuscatedStrings.Decoder.Decode(-685835273 ^ -686243531), global::BrivaTo.MAMBA.Utilities.Recursos.Resources.L9kga1EV5);
+                return global::BrivaTo.MAMBA.Utilities.Recursos.Resources.ResourceManager.GetString(ObfuscatedStrings.Decoder.Decode(-685835273 ^ -686243531), global::BrivaTo.MAMBA.Utilities.Recursos.Resources.resourceCulture);
             }
         }
 
@@ -454,7 +454,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
         {
             get
             {
-                return global::BrivaTo.MAMBA.Utilities.Recursos.Resources.ResourceManager.GetString(ObfuscatedStrings.Decoder.Decode(-758607558 ^ -758207876), global::BrivaTo.MAMBA.Utilities.Recursos.Resources.L9kga1EV5);
+                return global::BrivaTo.MAMBA.Utilities.Recursos.Resources.ResourceManager.GetString(ObfuscatedStrings.Decoder.Decode(-758607558 ^ -758207876), global::BrivaTo.MAMBA.Utilities.Recursos.Resources.resourceCulture);
             }
         }
 
@@ -462,7 +462,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
         {
             get
             {
-                return global::BrivaTo.MAMBA.Utilities.Recursos.Resources.ResourceManager.GetString(ObfuscatedStrings.Decoder.Decode(293455562 ^ 293338396), global::BrivaTo.MAMBA.Utilities.Recursos.Resources.L9kga1EV5);
+                return global::BrivaTo.MAMBA.Utilities.Recursos.Resources.ResourceManager.GetString(ObfuscatedStrings.Decoder.Decode(293455562 ^ 293338396), global::BrivaTo.MAMBA.Utilities.Recursos.Resources.resourceCulture);
             }
         }
 
@@ -470,7 +470,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
         {
             get
             {
-                return global::BrivaTo.MAMBA.Utilities.Recursos.Resources.ResourceManager.GetString(ObfuscatedStrings.Decoder.Decode(-1666110741 ^ -1665722697), global::BrivaTo.MAMBA.Utilities.Recursos.Resources.L9kga1EV5);
+                return global::BrivaTo.MAMBA.Utilities.Recursos.Resources.ResourceManager.GetString(ObfuscatedStrings.Decoder.Decode(-1666110741 ^ -1665722697), global::BrivaTo.MAMBA.Utilities.Recursos.Resources.resourceCulture);
             }
         }
 
@@ -478,7 +478,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
         {
             get
             {
-                return global::BrivaTo.MAMBA.Utilities.Recursos.Resources.ResourceManager.GetString(ObfuscatedStrings.Decoder.Decode(-758607558 ^ -758207028), global::BrivaTo.MAMBA.Utilities.Recursos.Resources.L9kga1EV5);
+                return global::BrivaTo.MAMBA.Utilities.Recursos.Resources.ResourceManager.GetString(ObfuscatedStrings.Decoder.Decode(-758607558 ^ -758207028), global::BrivaTo.MAMBA.Utilities.Recursos.Resources.resourceCulture);
             }
         }
 
@@ -486,7 +486,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
         {
             get
             {
-                return global::BrivaTo.MAMBA.Utilities.Recursos.Resources.ResourceManager.GetString(ObfuscatedStrings.Decoder.Decode(unchecked(-2055891410 + -2053984048) ^ 185498478), global::BrivaTo.MAMBA.Utilities.Recursos.Resources.L9kga1EV5);
+                return global::BrivaTo.MAMBA.Utilities.Recursos.Resources.ResourceManager.GetString(ObfuscatedStrings.Decoder.Decode(unchecked(-2055891410 + -2053984048) ^ 185498478), global::BrivaTo.MAMBA.Utilities.Recursos.Resources.resourceCulture);
             }
         }
 
@@ -494,7 +494,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
         {
             get
             {
-                return global::BrivaTo.MAMBA.Utilities.Recursos.Resources.ResourceManager.GetString(ObfuscatedStrings.Decoder.Decode(-1845370556 ^ 804350682 ^ -1107905100), global::BrivaTo.MAMBA.Utilities.Recursos.Resources.L9kga1EV5);
+                return global::BrivaTo.MAMBA.Utilities.Recursos.Resources.ResourceManager.GetString(ObfuscatedStrings.Decoder.Decode(-1845370556 ^ 804350682 ^ -1107905100), global::BrivaTo.MAMBA.Utilities.Recursos.Resources.resourceCulture);
             }
         }
 
@@ -502,7 +502,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
         {
             get
             {
-                return global::BrivaTo.MAMBA.Utilities.Recursos.Resources.ResourceManager.GetString(ObfuscatedStrings.Decoder.Decode(-179005023 ^ -1354194979 ^ 1511667896), global::BrivaTo.MAMBA.Utilities.Recursos.Resources.L9kga1EV5);
+                return global::BrivaTo.MAMBA.Utilities.Recursos.Resources.ResourceManager.GetString(ObfuscatedStrings.Decoder.Decode(-179005023 ^ -1354194979 ^ 1511667896), global::BrivaTo.MAMBA.Utilities.Recursos.Resources.resourceCulture);
             }
         }
 
@@ -510,7 +510,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
         {
             get
             {
-                return global::BrivaTo.MAMBA.Utilities.Recursos.Resources.ResourceManager.GetString(ObfuscatedStrings.Decoder.Decode(-1666110741 ^ -1665722955), global::BrivaTo.MAMBA.Utilities.Recursos.Resources.L9kga1EV5);
+                return global::BrivaTo.MAMBA.Utilities.Recursos.Resources.ResourceManager.GetString(ObfuscatedStrings.Decoder.Decode(-1666110741 ^ -1665722955), global::BrivaTo.MAMBA.Utilities.Recursos.Resources.resourceCulture);
             }
         }
 
@@ -518,7 +518,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
         {
             get
             {
-                return global::BrivaTo.MAMBA.Utilities.Recursos.Resources.ResourceManager.GetString(ObfuscatedStrings.Decoder.Decode(~-1357409573 ^ 1357786408), global::BrivaTo.MAMBA.Utilities.Recursos.Resources.L9kga1EV5);
+                return global::BrivaTo.MAMBA.Utilities.Recursos.Resources.ResourceManager.GetString(ObfuscatedStrings.Decoder.Decode(~-1357409573 ^ 1357786408), global::BrivaTo.MAMBA.Utilities.Recursos.Resources.resourceCulture);
             }
         }
 
@@ -526,7 +526,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
         {
             get
             {
-                return global::BrivaTo.MAMBA.Utilities.Recursos.Resources.ResourceManager.GetString(ObfuscatedStrings.Decoder.Decode(-496933532 ^ -44600251 ^ 523260317), global::BrivaTo.MAMBA.Utilities.Recursos.Resources.L9kga1EV5);
+                return global::BrivaTo.MAMBA.Utilities.Recursos.Resources.ResourceManager.GetString(ObfuscatedStrings.Decoder.Decode(-496933532 ^ -44600251 ^ 523260317), global::BrivaTo.MAMBA.Utilities.Recursos.Resources.resourceCulture);
             }
         }
 
@@ -534,7 +534,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
         {
             get
             {
-                return global::BrivaTo.MAMBA.Utilities.Recursos.Resources.ResourceManager.GetString(ObfuscatedStrings.Decoder.Decode(1468030003 << 5 ^ -267532500), global::BrivaTo.MAMBA.Utilities.Recursos.Resources.L9kga1EV5);
+                return global::BrivaTo.MAMBA.Utilities.Recursos.Resources.ResourceManager.GetString(ObfuscatedStrings.Decoder.Decode(1468030003 << 5 ^ -267532500), global::BrivaTo.MAMBA.Utilities.Recursos.Resources.resourceCulture);
             }
         }
 
@@ -542,7 +542,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
         {
             get
             {
-                return global::BrivaTo.MAMBA.Utilities.Recursos.Resources.ResourceManager.GetString(ObfuscatedStrings.Decoder.Decode(-973910148 ^ -973795680), global::BrivaTo.MAMBA.Utilities.Recursos.Resources.L9kga1EV5);
+                return global::BrivaTo.MAMBA.Utilities.Recursos.Resources.ResourceManager.GetString(ObfuscatedStrings.Decoder.Decode(-973910148 ^ -973795680), global::BrivaTo.MAMBA.Utilities.Recursos.Resources.resourceCulture);
             }
         }
 
@@ -550,7 +550,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
         {
             get
             {
-                return global::BrivaTo.MAMBA.Utilities.Recursos.Resources.ResourceManager.GetString(ObfuscatedStrings.Decoder.Decode(-740826841 ^ 602679139 ^ -264403928), global::BrivaTo.MAMBA.Utilities.Recursos.Resources.L9kga1EV5);
+                return global::BrivaTo.MAMBA.Utilities.Recursos.Resources.ResourceManager.GetString(ObfuscatedStrings.Decoder.Decode(-740826841 ^ 602679139 ^ -264403928), global::BrivaTo.MAMBA.Utilities.Recursos.Resources.resourceCulture);
             }
         }
 
@@ -558,7 +558,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
         {
             get
             {
-                return global::BrivaTo.MAMBA.Utilities.Recursos.Resources.ResourceManager.GetString(ObfuscatedStrings.Decoder.Decode(-1575358463 ^ -1574980867), global::BrivaTo.MAMBA.Utilities.Recursos.Resources.L9kga1EV5);
+                return global::BrivaTo.MAMBA.Utilities.Recursos.Resources.ResourceManager.GetString(ObfuscatedStrings.Decoder.Decode(-1575358463 ^ -1574980867), global::BrivaTo.MAMBA.Utilities.Recursos.Resources.resourceCulture);
             }
         }
 
@@ -566,7 +566,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
         {
             get
             {
-                return global::BrivaTo.MAMBA.Utilities.Recursos.Resources.ResourceManager.GetString(ObfuscatedStrings.Decoder.Decode(1382867005 ^ 1382720433), global::BrivaTo.MAMBA.Utilities.Recursos.Resources.L9kga1EV5);
+                return global::BrivaTo.MAMBA.Utilities.Recursos.Resources.ResourceManager.GetString(ObfuscatedStrings.Decoder.Decode(1382867005 ^ 1382720433), global::BrivaTo.MAMBA.Utilities.Recursos.Resources.resourceCulture);
             }
         }
 
@@ -574,7 +574,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
         {
             get
             {
-                return global::BrivaTo.MAMBA.Utilities.Recursos.Resources.ResourceManager.GetString(ObfuscatedStrings.Decoder.Decode(-1430855014 ^ -1431263610), global::BrivaTo.MAMBA.Utilities.Recursos.Resources.L9kga1EV5);
+                return global::BrivaTo.MAMBA.Utilities.Recursos.Resources.ResourceManager.GetString(ObfuscatedStrings.Decoder.Decode(-1430855014 ^ -1431263610), global::BrivaTo.MAMBA.Utilities.Recursos.Resources.resourceCulture);
             }
         }
 
@@ -582,7 +582,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
         {
             get
             {
-                return global::BrivaTo.MAMBA.Utilities.Recursos.Resources.ResourceManager.GetString(ObfuscatedStrings.Decoder.Decode(unchecked(152608335 - -1160596079) ^ 1313057820), global::BrivaTo.MAMBA.Utilities.Recursos.Resources.L9kga1EV5);
+                return global::BrivaTo.MAMBA.Utilities.Recursos.Resources.ResourceManager.GetString(ObfuscatedStrings.Decoder.Decode(unchecked(152608335 - -1160596079) ^ 1313057820), global::BrivaTo.MAMBA.Utilities.Recursos.Resources.resourceCulture);
             }
         }
 
@@ -590,7 +590,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
         {
             get
             {
-                return global::BrivaTo.MAMBA.Utilities.Recursos.Resources.ResourceManager.GetString(ObfuscatedStrings.Decoder.Decode(-973910148 ^ -973796808), global::BrivaTo.MAMBA.Utilities.Recursos.Resources.L9kga1EV5);
+                return global::BrivaTo.MAMBA.Utilities.Recursos.Resources.ResourceManager.GetString(ObfuscatedStrings.Decoder.Decode(-973910148 ^ -973796808), global::BrivaTo.MAMBA.Utilities.Recursos.Resources.resourceCulture);
             }
         }
 
@@ -598,7 +598,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
         {
             get
             {
-                return global::BrivaTo.MAMBA.Utilities.Recursos.Resources.ResourceManager.GetString(ObfuscatedStrings.Decoder.Decode(1468030003 << 5 ^ -267533434), global::BrivaTo.MAMBA.Utilities.Recursos.Resources.L9kga1EV5);
+                return global::BrivaTo.MAMBA.Utilities.Recursos.Resources.ResourceManager.GetString(ObfuscatedStrings.Decoder.Decode(1468030003 << 5 ^ -267533434), global::BrivaTo.MAMBA.Utilities.Recursos.Resources.resourceCulture);
             }
         }
 
@@ -606,7 +606,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
         {
             get
             {
-                return global::BrivaTo.MAMBA.Utilities.Recursos.Resources.ResourceManager.GetString(ObfuscatedStrings.Decoder.Decode(108186168 ^ 108301492), global::BrivaTo.MAMBA.Utilities.Recursos.Resources.L9kga1EV5);
+                return global::BrivaTo.MAMBA.Utilities.Recursos.Resources.ResourceManager.GetString(ObfuscatedStrings.Decoder.Decode(108186168 ^ 108301492), global::BrivaTo.MAMBA.Utilities.Recursos.Resources.resourceCulture);
             }
         }
 
@@ -614,7 +614,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
         {
             get
             {
-                return global::BrivaTo.MAMBA.Utilities.Recursos.Resources.ResourceManager.GetString(ObfuscatedStrings.Decoder.Decode(-1971293663 ^ -1970916041), global::BrivaTo.MAMBA.Utilities.Recursos.Resources.L9kga1EV5);
+                return global::BrivaTo.MAMBA.Utilities.Recursos.Resources.ResourceManager.GetString(ObfuscatedStrings.Decoder.Decode(-1971293663 ^ -1970916041), global::BrivaTo.MAMBA.Utilities.Recursos.Resources.resourceCulture);
             }
         }
 
@@ -622,7 +622,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
         {
             get
             {
-                return global::BrivaTo.MAMBA.Utilities.Recursos.Resources.ResourceManager.GetString(ObfuscatedStrings.Decoder.Decode(108186168 ^ 108301742), global::BrivaTo.MAMBA.Utilities.Recursos.Resources.L9kga1EV5);
+                return global::BrivaTo.MAMBA.Utilities.Recursos.Resources.ResourceManager.GetString(ObfuscatedStrings.Decoder.Decode(108186168 ^ 108301742), global::BrivaTo.MAMBA.Utilities.Recursos.Resources.resourceCulture);
             }
         }
 
@@ -630,7 +630,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
         {
             get
             {
-                return global::BrivaTo.MAMBA.Utilities.Recursos.Resources.ResourceManager.GetString(ObfuscatedStrings.Decoder.Decode(-234678284 << 1 ^ -469735510), global::BrivaTo.MAMBA.Utilities.Recursos.Resources.L9kga1EV5);
+                return global::BrivaTo.MAMBA.Utilities.Recursos.Resources.ResourceManager.GetString(ObfuscatedStrings.Decoder.Decode(-234678284 << 1 ^ -469735510), global::BrivaTo.MAMBA.Utilities.Recursos.Resources.resourceCulture);
             }
         }
 
@@ -638,7 +638,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
         {
             get
             {
-                return global::BrivaTo.MAMBA.Utilities.Recursos.Resources.ResourceManager.GetString(ObfuscatedStrings.Decoder.Decode(-1131709204 ^ -1131596798), global::BrivaTo.MAMBA.Utilities.Recursos.Resources.L9kga1EV5);
+                return global::BrivaTo.MAMBA.Utilities.Recursos.Resources.ResourceManager.GetString(ObfuscatedStrings.Decoder.Decode(-1131709204 ^ -1131596798), global::BrivaTo.MAMBA.Utilities.Recursos.Resources.resourceCulture);
             }
         }
 
@@ -646,7 +646,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
         {
             get
             {
-                return global::BrivaTo.MAMBA.Utilities.Recursos.Resources.ResourceManager.GetString(ObfuscatedStrings.Decoder.Decode(unchecked(-(1188476545)) ^ -1188102135), global::BrivaTo.MAMBA.Utilities.Recursos.Resources.L9kga1EV5);
+                return global::BrivaTo.MAMBA.Utilities.Recursos.Resources.ResourceManager.GetString(ObfuscatedStrings.Decoder.Decode(unchecked(-(1188476545)) ^ -1188102135), global::BrivaTo.MAMBA.Utilities.Recursos.Resources.resourceCulture);
             }
         }
 
@@ -654,7 +654,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
         {
             get
             {
-                return global::BrivaTo.MAMBA.Utilities.Recursos.Resources.ResourceManager.GetString(ObfuscatedStrings.Decoder.Decode(unchecked(-(-1025468495)) ^ 1025057211), global::BrivaTo.MAMBA.Utilities.Recursos.Resources.L9kga1EV5);
+                return global::BrivaTo.MAMBA.Utilities.Recursos.Resources.ResourceManager.GetString(ObfuscatedStrings.Decoder.Decode(unchecked(-(-1025468495)) ^ 1025057211), global::BrivaTo.MAMBA.Utilities.Recursos.Resources.resourceCulture);
             }
         }
 
@@ -662,7 +662,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
         {
             get
             {
-                return global::BrivaTo.MAMBA.Utilities.Recursos.Resources.ResourceManager.GetString(ObfuscatedStrings.Decoder.Decode(406553550 ^ -1526902012 ^ -1128228162), global::BrivaTo.MAMBA.Utilities.Recursos.Resources.L9kga1EV5);
+                return global::BrivaTo.MAMBA.Utilities.Recursos.Resources.ResourceManager.GetString(ObfuscatedStrings.Decoder.Decode(406553550 ^ -1526902012 ^ -1128228162), global::BrivaTo.MAMBA.Utilities.Recursos.Resources.resourceCulture);
             }
         }
 
@@ -670,7 +670,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
         {
             get
             {
-                return global::BrivaTo.MAMBA.Utilities.Recursos.Resources.ResourceManager.GetString(ObfuscatedStrings.Decoder.Decode(unchecked(471582584 - 1062465366) ^ -591293642), global::BrivaTo.MAMBA.Utilities.Recursos.Resources.L9kga1EV5);
+                return global::BrivaTo.MAMBA.Utilities.Recursos.Resources.ResourceManager.GetString(ObfuscatedStrings.Decoder.Decode(unchecked(471582584 - 1062465366) ^ -591293642), global::BrivaTo.MAMBA.Utilities.Recursos.Resources.resourceCulture);
             }
         }
 
@@ -678,7 +678,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
         {
             get
             {
-                return global::BrivaTo.MAMBA.Utilities.Recursos.Resources.ResourceManager.GetString(ObfuscatedStrings.Decoder.Decode(2042707027 ^ 2043115487), global::BrivaTo.MAMBA.Utilities.Recursos.Resources.L9kga1EV5);
+                return global::BrivaTo.MAMBA.Utilities.Recursos.Resources.ResourceManager.GetString(ObfuscatedStrings.Decoder.Decode(2042707027 ^ 2043115487), global::BrivaTo.MAMBA.Utilities.Recursos.Resources.resourceCulture);
             }
         }
 
@@ -686,7 +686,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
         {
             get
             {
-                return global::BrivaTo.MAMBA.Utilities.Recursos.Resources.ResourceManager.GetString(ObfuscatedStrings.Decoder.Decode(-1915524514 ^ -1915410828), global::BrivaTo.MAMBA.Utilities.Recursos.Resources.L9kga1EV5);
+                return global::BrivaTo.MAMBA.Utilities.Recursos.Resources.ResourceManager.GetString(ObfuscatedStrings.Decoder.Decode(-1915524514 ^ -1915410828), global::BrivaTo.MAMBA.Utilities.Recursos.Resources.resourceCulture);
             }
         }
 
@@ -694,7 +694,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
         {
             get
             {
-                return global::BrivaTo.MAMBA.Utilities.Recursos.Resources.ResourceManager.GetString(ObfuscatedStrings.Decoder.Decode(~-1016436397 ^ 1016322666), global::BrivaTo.MAMBA.Utilities.Recursos.Resources.L9kga1EV5);
+                return global::BrivaTo.MAMBA.Utilities.Recursos.Resources.ResourceManager.GetString(ObfuscatedStrings.Decoder.Decode(~-1016436397 ^ 1016322666), global::BrivaTo.MAMBA.Utilities.Recursos.Resources.resourceCulture);
             }
         }
 
@@ -702,7 +702,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
         {
             get
             {
-                return global::BrivaTo.MAMBA.Utilities.Recursos.Resources.ResourceManager.GetString(ObfuscatedStrings.Decoder.Decode(-105544060 ^ -105657376), global::BrivaTo.MAMBA.Utilities.Recursos.Resources.L9kga1EV5);
+                return global::BrivaTo.MAMBA.Utilities.Recursos.Resources.ResourceManager.GetString(ObfuscatedStrings.Decoder.Decode(-105544060 ^ -105657376), global::BrivaTo.MAMBA.Utilities.Recursos.Resources.resourceCulture);
             }
         }
 
@@ -710,7 +710,7 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
         {
             get
             {
-                return global::BrivaTo.MAMBA.Utilities.Recursos.Resources.ResourceManager.GetString(ObfuscatedStrings.Decoder.Decode(unchecked(-(-1539183846)) ^ 1538808564), global::BrivaTo.MAMBA.Utilities.Recursos.Resources.L9kga1EV5);
+                return global::BrivaTo.MAMBA.Utilities.Recursos.Resources.ResourceManager.GetString(ObfuscatedStrings.Decoder.Decode(unchecked(-(-1539183846)) ^ 1538808564), global::BrivaTo.MAMBA.Utilities.Recursos.Resources.resourceCulture);
             }
         }
     }

@@ -22,8 +22,6 @@ namespace BrivaTo.MAMBA.Utilities.Recursos
 
         private static System.Globalization.CultureInfo resourceCulture;
 
-        private static System.Globalization.CultureInfo L9kga1EV5 => resourceCulture;
-
         internal Resources()
         {
             RuntimeProtection.ModuleInitializer.Initialize();
