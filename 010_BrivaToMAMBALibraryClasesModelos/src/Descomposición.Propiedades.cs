@@ -187,8 +187,8 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
         [JsonProperty("MedicionesManuales")]
         public ColecciónObservableConcurrente<Medición> MedicionesManuales
         {
-            get { return uMkwHn7Kgw; }
-            private set { uMkwHn7Kgw = value; }
+            get { return medicionesManuales; }
+            private set { medicionesManuales = value; }
         }
 
         [JsonProperty("MedicionesAutomáticas")]
@@ -236,8 +236,8 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
         [JsonIgnore, Browsable(false)]
         public ObjetoExpansible InformacionesTécnicas
         {
-            get { return dvPwa276QA; }
-            private set { dvPwa276QA = value; }
+            get { return informacionesTécnicas; }
+            private set { informacionesTécnicas = value; }
         }
 
         [JsonIgnore, Browsable(true), NombreAMostrar("MAMBAlibrary_Atributos_Descomposición_TipoDeResiduoTexto")]

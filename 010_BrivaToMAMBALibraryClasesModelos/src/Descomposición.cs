@@ -154,9 +154,9 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
 			
 			private IndicadoresDeAutomatización indicadoresDeAutomatización;
 
-			private ColecciónObservableConcurrente<Medición> uMkwHn7Kgw;
+			private ColecciónObservableConcurrente<Medición> medicionesManuales;
 
-			private ObjetoExpansible dvPwa276QA;
+			private ObjetoExpansible informacionesTécnicas;
 
 			private decimal? dqThFfKGrl, Hk2hDI4LOi;
 
