@@ -354,12 +354,12 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                 // The mass is computed once and cached; it is not recalculated when measurements
                 // or density change until the cache is cleared. If the density lookup does not
                 // yield a number, the cached mass is zero.
-                if (!Hk2hDI4LOi.HasValue)
-                    Hk2hDI4LOi = CalcularInformaciónTécnicaRecusivamente(this.Documento.DatosGenerales.InformacionesTécnicas.FirstOrDefault(x => x.CódigoIT == TiposDeInformaciónTécnica.Densidad), true).ToString().EsNúmero(out decimal? masa) ? masa.Value : decimal.Zero;
+                if (!masaDeResiduo.HasValue)
+                    masaDeResiduo = CalcularInformaciónTécnicaRecusivamente(this.Documento.DatosGenerales.InformacionesTécnicas.FirstOrDefault(x => x.CódigoIT == TiposDeInformaciónTécnica.Densidad), true).ToString().EsNúmero(out decimal? masa) ? masa.Value : decimal.Zero;
 
                 // The cache is known to hold a value here because it is filled just above when
                 // empty.
-                return Hk2hDI4LOi.Value;
+                return masaDeResiduo.Value;
             }
         }
 

@@ -31,10 +31,10 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
 				// The waste volume is computed once and cached in the field. Nothing here clears
 				// it, so later changes to the source data are not seen until the field is reset
 				// elsewhere. A value that does not parse as a number is stored as 0.
-				if (dqThFfKGrl == null)
-					dqThFfKGrl = CalcularInformaciónTécnicaRecusivamente(Documento.DatosGenerales.InformacionesTécnicas.FirstOrDefault(información => información.CódigoIT != null && información.CódigoIT.Equals("Nib12mKLEuM7JIGJAS1YYg==")), true).ToString().EsNúmero(out decimal? volumen) ? volumen.Value : 0;
+				if (volumenDeResiduo == null)
+					volumenDeResiduo = CalcularInformaciónTécnicaRecusivamente(Documento.DatosGenerales.InformacionesTécnicas.FirstOrDefault(información => información.CódigoIT != null && información.CódigoIT.Equals("Nib12mKLEuM7JIGJAS1YYg==")), true).ToString().EsNúmero(out decimal? volumen) ? volumen.Value : 0;
 
-				return dqThFfKGrl.Value;
+				return volumenDeResiduo.Value;
 			}
 		}
 

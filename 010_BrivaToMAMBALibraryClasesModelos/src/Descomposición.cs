@@ -158,7 +158,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
 
 			private ObjetoExpansible informacionesTécnicas;
 
-			private decimal? dqThFfKGrl, Hk2hDI4LOi;
+			private decimal? volumenDeResiduo, masaDeResiduo;
 
 			private decimal M1EhnyPnnf, aBdhCr7VUK, kj7hSmRGrZ, uWXhm4oPw0, uT8hePj8k8;
 
