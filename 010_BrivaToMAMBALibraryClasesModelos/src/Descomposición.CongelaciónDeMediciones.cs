@@ -293,10 +293,10 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
 
 			tareaQueLlamaAlMétodo?.IncrementarIteraciónActual(string.Format(Resources.MAMBAlibrary_BarraDeEstado_Descomposición_ActualizandoCuantíasYPorcentajesCertificadosDe, ConceptoHijo.ValorDeCódigoAsociadoARótuloSeleccionado));
 
-			aBdhCr7VUK = ObtenerCuantíaCertificadaAOrigen(Documento.Certificaciones.CertificaciónActiva);
-			M1EhnyPnnf = ObtenerCuantíaCertificadaParcial(Documento.Certificaciones.CertificaciónActiva);
-			kj7hSmRGrZ = ObtenerPorcentajeCertificadoAOrigen(Documento.Certificaciones.CertificaciónActiva);
-			uWXhm4oPw0 = ObtenerPorcentajeCertificadoParcial(Documento.Certificaciones.CertificaciónActiva);
+			cuantíaCertificadaAOrigen = ObtenerCuantíaCertificadaAOrigen(Documento.Certificaciones.CertificaciónActiva);
+			cuantíaCertificadaParcial = ObtenerCuantíaCertificadaParcial(Documento.Certificaciones.CertificaciónActiva);
+			porcentajeCertificadoAOrigen = ObtenerPorcentajeCertificadoAOrigen(Documento.Certificaciones.CertificaciónActiva);
+			porcentajeCertificadoParcial = ObtenerPorcentajeCertificadoParcial(Documento.Certificaciones.CertificaciónActiva);
 			// The accumulated percentage of the previous certification is kept as well. It is zero
 			// when no certification is active or there is no previous one.
 			PorcentajeCertificadoAOrigenAnterior = ObtenerPorcentajeCertificadoAOrigen(Documento.Certificaciones.CertificaciónActiva?.CertificaciónAnterior);

@@ -91,14 +91,14 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
 		[DisponibilidadEnExportación(TipoDeValorMamba.Porcentaje, new TiposDeObjetoDeOrdenDeIteración[] { TiposDeObjetoDeOrdenDeIteración.Todos })]
 		public decimal PorcentajeCertificadoParcial
 		{
-			get => uWXhm4oPw0;
+			get => porcentajeCertificadoParcial;
 			set
 			{
 				// The assignment is ignored unless there is an active certification that is not
 				// closed. The value is rounded to the yield decimals before it is compared, so an
 				// input that rounds to the current value does nothing. The value is not stored
 				// here: CertificarPorcentajeParcial is expected to update the field.
-				if (Documento.Certificaciones.CertificaciónActiva != null && Documento.Certificaciones.CertificaciónActiva.NoCerrada && uWXhm4oPw0 != Math.Round(value, Documento.DatosGenerales.DecimalesDeRendimiento < 0 ? 9 : Documento.DatosGenerales.DecimalesDeRendimiento, ConfiguraciónDeModelo.InstanciaÚnicaDeConfiguración.RedondeoDePuntoMedioAPar ? MidpointRounding.ToEven : MidpointRounding.AwayFromZero))
+				if (Documento.Certificaciones.CertificaciónActiva != null && Documento.Certificaciones.CertificaciónActiva.NoCerrada && porcentajeCertificadoParcial != Math.Round(value, Documento.DatosGenerales.DecimalesDeRendimiento < 0 ? 9 : Documento.DatosGenerales.DecimalesDeRendimiento, ConfiguraciónDeModelo.InstanciaÚnicaDeConfiguración.RedondeoDePuntoMedioAPar ? MidpointRounding.ToEven : MidpointRounding.AwayFromZero))
 					CertificarPorcentajeParcial(Documento.Certificaciones.CertificaciónActiva, Math.Round(value, Documento.DatosGenerales.DecimalesDeRendimiento < 0 ? 9 : Documento.DatosGenerales.DecimalesDeRendimiento, ConfiguraciónDeModelo.InstanciaÚnicaDeConfiguración.RedondeoDePuntoMedioAPar ? MidpointRounding.ToEven : MidpointRounding.AwayFromZero));
 			}
 		}
@@ -113,13 +113,13 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
 		[DisponibilidadEnExportación(TipoDeValorMamba.Porcentaje, new TiposDeObjetoDeOrdenDeIteración[] { TiposDeObjetoDeOrdenDeIteración.Todos })]
 		public decimal PorcentajeCertificadoAOrigen
 		{
-			get => kj7hSmRGrZ;
+			get => porcentajeCertificadoAOrigen;
 			set
 			{
 				// Same rule as the partial percentage: it only takes effect on an open active
 				// certification, and only when the rounded value differs. The cumulative
 				// percentage is written through CertificarPorcentajeAOrigen.
-				if (Documento.Certificaciones.CertificaciónActiva != null && Documento.Certificaciones.CertificaciónActiva.NoCerrada && kj7hSmRGrZ != Math.Round(value, Documento.DatosGenerales.DecimalesDeRendimiento < 0 ? 9 : Documento.DatosGenerales.DecimalesDeRendimiento, ConfiguraciónDeModelo.InstanciaÚnicaDeConfiguración.RedondeoDePuntoMedioAPar ? MidpointRounding.ToEven : MidpointRounding.AwayFromZero))
+				if (Documento.Certificaciones.CertificaciónActiva != null && Documento.Certificaciones.CertificaciónActiva.NoCerrada && porcentajeCertificadoAOrigen != Math.Round(value, Documento.DatosGenerales.DecimalesDeRendimiento < 0 ? 9 : Documento.DatosGenerales.DecimalesDeRendimiento, ConfiguraciónDeModelo.InstanciaÚnicaDeConfiguración.RedondeoDePuntoMedioAPar ? MidpointRounding.ToEven : MidpointRounding.AwayFromZero))
 					CertificarPorcentajeAOrigen(Documento.Certificaciones.CertificaciónActiva, Math.Round(value, Documento.DatosGenerales.DecimalesDeRendimiento < 0 ? 9 : Documento.DatosGenerales.DecimalesDeRendimiento, ConfiguraciónDeModelo.InstanciaÚnicaDeConfiguración.RedondeoDePuntoMedioAPar ? MidpointRounding.ToEven : MidpointRounding.AwayFromZero));
 			}
 		}
@@ -134,12 +134,12 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
 		[DisponibilidadEnExportación(TipoDeValorMamba.Porcentaje, new TiposDeObjetoDeOrdenDeIteración[] { TiposDeObjetoDeOrdenDeIteración.Todos })]
 		public decimal PorcentajeCertificadoAOrigenAnterior
 		{
-			get => uT8hePj8k8;
+			get => porcentajeCertificadoAOrigenAnterior;
 			set
 			{
-				if (uT8hePj8k8 != value)
+				if (porcentajeCertificadoAOrigenAnterior != value)
 				{
-					uT8hePj8k8 = value;
+					porcentajeCertificadoAOrigenAnterior = value;
 
 					// Views are notified only on a real change, so assigning the same value again
 					// raises no refresh.
@@ -158,13 +158,13 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
 		[JsonIgnore]
 		public decimal CuantíaCertificadaParcial
 		{
-			get => M1EhnyPnnf;
+			get => cuantíaCertificadaParcial;
 			set
 			{
 				// For chapters the certified quantity is an amount, so it is rounded to price
 				// decimals. Other lines use yield decimals. The setter acts only on an open active
 				// certification and only when the rounded value changes.
-				if (Documento.Certificaciones.CertificaciónActiva != null && Documento.Certificaciones.CertificaciónActiva.NoCerrada && M1EhnyPnnf != Math.Round(value, (ConceptoHijo.EsCapítulo) ? (Documento.DatosGenerales.DecimalesDePrecios < 0 ? 9 : Documento.DatosGenerales.DecimalesDePrecios) : (Documento.DatosGenerales.DecimalesDeRendimiento < 0 ? 9 : Documento.DatosGenerales.DecimalesDeRendimiento), ConfiguraciónDeModelo.InstanciaÚnicaDeConfiguración.RedondeoDePuntoMedioAPar ? MidpointRounding.ToEven : MidpointRounding.AwayFromZero))
+				if (Documento.Certificaciones.CertificaciónActiva != null && Documento.Certificaciones.CertificaciónActiva.NoCerrada && cuantíaCertificadaParcial != Math.Round(value, (ConceptoHijo.EsCapítulo) ? (Documento.DatosGenerales.DecimalesDePrecios < 0 ? 9 : Documento.DatosGenerales.DecimalesDePrecios) : (Documento.DatosGenerales.DecimalesDeRendimiento < 0 ? 9 : Documento.DatosGenerales.DecimalesDeRendimiento), ConfiguraciónDeModelo.InstanciaÚnicaDeConfiguración.RedondeoDePuntoMedioAPar ? MidpointRounding.ToEven : MidpointRounding.AwayFromZero))
 					CertificarCuantíaParcial(Documento.Certificaciones.CertificaciónActiva, Math.Round(value, (ConceptoHijo.EsCapítulo) ? (Documento.DatosGenerales.DecimalesDePrecios < 0 ? 9 : Documento.DatosGenerales.DecimalesDePrecios) : (Documento.DatosGenerales.DecimalesDeRendimiento < 0 ? 9 : Documento.DatosGenerales.DecimalesDeRendimiento), ConfiguraciónDeModelo.InstanciaÚnicaDeConfiguración.RedondeoDePuntoMedioAPar ? MidpointRounding.ToEven : MidpointRounding.AwayFromZero));
 			}
 		}
@@ -179,12 +179,12 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
 		[JsonIgnore]
 		public decimal CuantíaCertificadaAOrigen
 		{
-			get => aBdhCr7VUK;
+			get => cuantíaCertificadaAOrigen;
 			set
 			{
 				// Same decimals rule as the partial quantity: price decimals for chapters, yield
 				// decimals otherwise. The write goes through CertificarCuantíaAOrigen.
-				if (Documento.Certificaciones.CertificaciónActiva != null && Documento.Certificaciones.CertificaciónActiva.NoCerrada && aBdhCr7VUK != Math.Round(value, (ConceptoHijo.EsCapítulo) ? (Documento.DatosGenerales.DecimalesDePrecios < 0 ? 9 : Documento.DatosGenerales.DecimalesDePrecios) : (Documento.DatosGenerales.DecimalesDeRendimiento < 0 ? 9 : Documento.DatosGenerales.DecimalesDeRendimiento), ConfiguraciónDeModelo.InstanciaÚnicaDeConfiguración.RedondeoDePuntoMedioAPar ? MidpointRounding.ToEven : MidpointRounding.AwayFromZero))
+				if (Documento.Certificaciones.CertificaciónActiva != null && Documento.Certificaciones.CertificaciónActiva.NoCerrada && cuantíaCertificadaAOrigen != Math.Round(value, (ConceptoHijo.EsCapítulo) ? (Documento.DatosGenerales.DecimalesDePrecios < 0 ? 9 : Documento.DatosGenerales.DecimalesDePrecios) : (Documento.DatosGenerales.DecimalesDeRendimiento < 0 ? 9 : Documento.DatosGenerales.DecimalesDeRendimiento), ConfiguraciónDeModelo.InstanciaÚnicaDeConfiguración.RedondeoDePuntoMedioAPar ? MidpointRounding.ToEven : MidpointRounding.AwayFromZero))
 					CertificarCuantíaAOrigen(Documento.Certificaciones.CertificaciónActiva, Math.Round(value, (ConceptoHijo.EsCapítulo) ? (Documento.DatosGenerales.DecimalesDePrecios < 0 ? 9 : Documento.DatosGenerales.DecimalesDePrecios) : (Documento.DatosGenerales.DecimalesDeRendimiento < 0 ? 9 : Documento.DatosGenerales.DecimalesDeRendimiento), ConfiguraciónDeModelo.InstanciaÚnicaDeConfiguración.RedondeoDePuntoMedioAPar ? MidpointRounding.ToEven : MidpointRounding.AwayFromZero));
 			}
 		}

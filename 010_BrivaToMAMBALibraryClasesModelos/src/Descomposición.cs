@@ -160,7 +160,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
 
 			private decimal? volumenDeResiduo, masaDeResiduo;
 
-			private decimal M1EhnyPnnf, aBdhCr7VUK, kj7hSmRGrZ, uWXhm4oPw0, uT8hePj8k8;
+			private decimal cuantíaCertificadaParcial, cuantíaCertificadaAOrigen, porcentajeCertificadoAOrigen, porcentajeCertificadoParcial, porcentajeCertificadoAOrigenAnterior;
 
 			private bool oCwwMINTJ8;
 
