@@ -517,7 +517,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
             Mediciones = null;
             TipoDeResiduo = null;
             factorDeResiduo = 0;
-            oCwwMINTJ8 = false;
+            certificada = false;
             ValoresCertificados = new ColecciónObservableConcurrente<ValorCertificado>();
             // The automation indicators are bound to this line from construction.
             CalidadBim = new IndicadoresDeAutomatización(this);

@@ -69,7 +69,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
             TipoDeResiduo = null;
             factorDeResiduo = 0;
             #region Certificado
-            oCwwMINTJ8 = false;
+            certificada = false;
             ValoresCertificados = new ColecciónObservableConcurrente<ValorCertificado>();
             #endregion
             #region CalidadBIM
@@ -112,7 +112,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
             TipoDeResiduo = null;
             factorDeResiduo = 0;
             #region Certificado
-            oCwwMINTJ8 = false;
+            certificada = false;
             ValoresCertificados = new ColecciónObservableConcurrente<ValorCertificado>();
             #endregion
             #region CalidadBIM

@@ -162,7 +162,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
 
 			private decimal cuantíaCertificadaParcial, cuantíaCertificadaAOrigen, porcentajeCertificadoAOrigen, porcentajeCertificadoParcial, porcentajeCertificadoAOrigenAnterior;
 
-			private bool oCwwMINTJ8;
+			private bool certificada;
 
 			/// <summary>
 			/// Indica que la recodificación encontró en esta línea un concepto hijo derivado.
