@@ -31,24 +31,24 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
             // Factor accepts only invariant-culture text with an optional sign, a dot as decimal
             // separator and surrounding spaces; thousands separators, exponents, commas or null
             // fail, so "2.5" gives 2.5 but "2,5" falls back to 1.
-            if (!decimal.TryParse(factor, System.Globalization.NumberStyles.AllowLeadingWhite | System.Globalization.NumberStyles.AllowLeadingSign | System.Globalization.NumberStyles.AllowDecimalPoint | System.Globalization.NumberStyles.AllowTrailingWhite, System.Globalization.CultureInfo.InvariantCulture, out decimal españolito))
+            if (!decimal.TryParse(factor, System.Globalization.NumberStyles.AllowLeadingWhite | System.Globalization.NumberStyles.AllowLeadingSign | System.Globalization.NumberStyles.AllowDecimalPoint | System.Globalization.NumberStyles.AllowTrailingWhite, System.Globalization.CultureInfo.InvariantCulture, out decimal factorLeído))
             {
                 // A factor of 1 leaves the child amount unscaled when the text cannot be read.
-                españolito = 1;
+                factorLeído = 1;
             }
             #endregion
 
             #region Modificaciones Standarizacion
             // Yield is parsed under the same rules as factor, but unreadable text falls back to 0
             // instead of 1.
-            if (!decimal.TryParse(rendimiento, System.Globalization.NumberStyles.AllowLeadingWhite | System.Globalization.NumberStyles.AllowLeadingSign | System.Globalization.NumberStyles.AllowDecimalPoint | System.Globalization.NumberStyles.AllowTrailingWhite, System.Globalization.CultureInfo.InvariantCulture, out decimal argentino))
-                argentino = 0;
+            if (!decimal.TryParse(rendimiento, System.Globalization.NumberStyles.AllowLeadingWhite | System.Globalization.NumberStyles.AllowLeadingSign | System.Globalization.NumberStyles.AllowDecimalPoint | System.Globalization.NumberStyles.AllowTrailingWhite, System.Globalization.CultureInfo.InvariantCulture, out decimal rendimientoLeído))
+                rendimientoLeído = 0;
             #endregion
 
             this.conceptoPadre = conceptoPadre;
             this.conceptoHijo = conceptoHijo;
-            factorDeRendimiento = españolito;
-            this.rendimiento = argentino;
+            factorDeRendimiento = factorLeído;
+            this.rendimiento = rendimientoLeído;
             PreciosPorRótulo = new ObjetoExpansible();
             ImportesPorRótulo = new ObjetoExpansible();
             VariacionesDePrecioPorRótulo = new ObjetoExpansible();
