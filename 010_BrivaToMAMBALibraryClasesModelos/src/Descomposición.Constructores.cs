@@ -151,7 +151,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
         /// <summary>
         /// Forwards every property change to the views, whatever its name.
         /// </summary>
-        private void StandarizPropertyDesContructor(object objetoOrigen, PropertyChangedEventArgs evento)
+        private void NotificarCambiosDePropiedadesDelConceptoHijo(object objetoOrigen, PropertyChangedEventArgs evento)
         {
             NotificarAVistaCambioEnLaPropiedad(evento.PropertyName);
         }

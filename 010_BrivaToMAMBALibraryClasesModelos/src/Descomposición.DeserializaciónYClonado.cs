@@ -226,7 +226,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
             // Event handlers are not serialized, so every subscription has to be rebuilt after
             // deserialization.
             InformacionesTécnicas.PropertyChanged += NotificarCambiosDePropiedadesISustituta;
-            ConceptoHijo.PropertyChanged += StandarizPropertyDesContructor;
+            ConceptoHijo.PropertyChanged += NotificarCambiosDePropiedadesDelConceptoHijo;
 
             // Without a document there are no labels and no technical information, so the dynamic
             // dictionaries stay empty.
