@@ -410,13 +410,13 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
             
             tareaQueLlamaAlMétodo?.IncrementarIteraciónActual();
 
-            this.RrksgyKNXL = 
+            this.cuantíaCertificadaAOrigen = 
                 this.ObtenerCuantíaCertificadaAOrigen(this.Documento.Certificaciones.CertificaciónActiva);
-            this.LicsTsygCT = 
+            this.cuantíaCertificadaParcial = 
                 this.ObtenerCuantíaCertificadaParcial(this.Documento.Certificaciones.CertificaciónActiva);
-            this.geTsbxA8lT = 
+            this.porcentajeCertificadoAOrigen = 
                 this.ObtenerPorcentajeCertificadoAOrigen(this.Documento.Certificaciones.CertificaciónActiva);
-            this.rtUsWVVW12 =
+            this.porcentajeCertificadoParcial =
                 this.ObtenerPorcentajeCertificadoParcial(this.Documento.Certificaciones.CertificaciónActiva);
             // The earlier percentage uses the period before the active one. When that period is
             // null, the at-origin quantity comes from ValoresCertificados entries whose period is

@@ -32,7 +32,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
         {
             get
             {
-                return this.LicsTsygCT;
+                return this.cuantíaCertificadaParcial;
             }
             set
             {
@@ -47,18 +47,18 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                     // negative DecimalesDeMediciones means no fixed precision and rounds to 9
                     // places; with 2 decimals and away-from-zero rounding, 3.125 becomes 3.13,
                     // while with round-half-to-even it becomes 3.12.
-                    if (this.LicsTsygCT != Math.Round(value, this.Documento.DatosGenerales.DecimalesDeMediciones < 0 ? 9 : this.Documento.DatosGenerales.DecimalesDeMediciones, ConfiguraciónDeModelo.InstanciaÚnicaDeConfiguración.RedondeoDePuntoMedioAPar ? MidpointRounding.ToEven : MidpointRounding.AwayFromZero))
+                    if (this.cuantíaCertificadaParcial != Math.Round(value, this.Documento.DatosGenerales.DecimalesDeMediciones < 0 ? 9 : this.Documento.DatosGenerales.DecimalesDeMediciones, ConfiguraciónDeModelo.InstanciaÚnicaDeConfiguración.RedondeoDePuntoMedioAPar ? MidpointRounding.ToEven : MidpointRounding.AwayFromZero))
                     {
-                        decimal vieja = this.LicsTsygCT;
+                        decimal vieja = this.cuantíaCertificadaParcial;
                         this.CertificarCuantíaParcial(certificaciónActiva, Math.Round(value, this.Documento.DatosGenerales.DecimalesDeMediciones < 0 ? 9 : this.Documento.DatosGenerales.DecimalesDeMediciones, ConfiguraciónDeModelo.InstanciaÚnicaDeConfiguración.RedondeoDePuntoMedioAPar ? MidpointRounding.ToEven : MidpointRounding.AwayFromZero));
                         // The cached value is read back from the certification after writing, not
                         // taken from the rounded input, so the property shows what the
                         // certification actually holds.
-                        this.LicsTsygCT = this.ObtenerCuantíaCertificadaParcial(certificaciónActiva);
+                        this.cuantíaCertificadaParcial = this.ObtenerCuantíaCertificadaParcial(certificaciónActiva);
                         this.NotificarAVistaCambioEnLaPropiedad(nameof(this.CuantíaCertificadaParcial));
                         // Listeners get the old cached value and the value re-read from the
                         // certification, which may differ from what the caller assigned.
-                        this.EventoDePropiedadModificada?.Invoke(this, new ArgumentosDelEventoDeObjetoModificado(nameof(this.CuantíaCertificadaParcial), typeof(decimal), vieja, this.LicsTsygCT));
+                        this.EventoDePropiedadModificada?.Invoke(this, new ArgumentosDelEventoDeObjetoModificado(nameof(this.CuantíaCertificadaParcial), typeof(decimal), vieja, this.cuantíaCertificadaParcial));
                     }
                 }
             }
@@ -75,7 +75,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
         {
             get
             {
-                return this.geTsbxA8lT;
+                return this.porcentajeCertificadoAOrigen;
             }
             set
             {
@@ -86,15 +86,15 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                     // Percentages round to DecimalesDeRendimiento rather than
                     // DecimalesDeMediciones, using the same rule that a negative setting means 9
                     // places and the same midpoint mode.
-                    if (this.geTsbxA8lT != Math.Round(value, Documento.DatosGenerales.DecimalesDeRendimiento < 0 ? 9 : Documento.DatosGenerales.DecimalesDeRendimiento, ConfiguraciónDeModelo.InstanciaÚnicaDeConfiguración.RedondeoDePuntoMedioAPar ? MidpointRounding.ToEven : MidpointRounding.AwayFromZero))
+                    if (this.porcentajeCertificadoAOrigen != Math.Round(value, Documento.DatosGenerales.DecimalesDeRendimiento < 0 ? 9 : Documento.DatosGenerales.DecimalesDeRendimiento, ConfiguraciónDeModelo.InstanciaÚnicaDeConfiguración.RedondeoDePuntoMedioAPar ? MidpointRounding.ToEven : MidpointRounding.AwayFromZero))
                     {
-                        decimal vieja = this.geTsbxA8lT;
+                        decimal vieja = this.porcentajeCertificadoAOrigen;
                         this.CertificarPorcentajeAOrigen(certificaciónActiva, Math.Round(value, Documento.DatosGenerales.DecimalesDeRendimiento < 0 ? 9 : Documento.DatosGenerales.DecimalesDeRendimiento, ConfiguraciónDeModelo.InstanciaÚnicaDeConfiguración.RedondeoDePuntoMedioAPar ? MidpointRounding.ToEven : MidpointRounding.AwayFromZero));
                         // The cached percentage is refreshed from the active certification after
                         // the write, so the view and listeners see the stored result.
-                        this.geTsbxA8lT = ObtenerPorcentajeCertificadoAOrigen(certificaciónActiva);
+                        this.porcentajeCertificadoAOrigen = ObtenerPorcentajeCertificadoAOrigen(certificaciónActiva);
                         this.NotificarAVistaCambioEnLaPropiedad(nameof(this.PorcentajeCertificadoAOrigen));
-                        this.EventoDePropiedadModificada?.Invoke(this, new ArgumentosDelEventoDeObjetoModificado(nameof(this.PorcentajeCertificadoAOrigen), typeof(decimal), vieja, this.geTsbxA8lT));
+                        this.EventoDePropiedadModificada?.Invoke(this, new ArgumentosDelEventoDeObjetoModificado(nameof(this.PorcentajeCertificadoAOrigen), typeof(decimal), vieja, this.porcentajeCertificadoAOrigen));
                     }
                 }
             }
@@ -111,7 +111,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
         {
             get
             {
-                return this.RrksgyKNXL;
+                return this.cuantíaCertificadaAOrigen;
             }
             set
             {
@@ -122,15 +122,15 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                     // The cumulative quantity follows the same rounding and open-certification
                     // rules as the partial quantity, with DecimalesDeMediciones deciding the
                     // precision.
-                    if (this.RrksgyKNXL != Math.Round(value, Documento.DatosGenerales.DecimalesDeMediciones < 0 ? 9 : Documento.DatosGenerales.DecimalesDeMediciones, ConfiguraciónDeModelo.InstanciaÚnicaDeConfiguración.RedondeoDePuntoMedioAPar ? MidpointRounding.ToEven : MidpointRounding.AwayFromZero))
+                    if (this.cuantíaCertificadaAOrigen != Math.Round(value, Documento.DatosGenerales.DecimalesDeMediciones < 0 ? 9 : Documento.DatosGenerales.DecimalesDeMediciones, ConfiguraciónDeModelo.InstanciaÚnicaDeConfiguración.RedondeoDePuntoMedioAPar ? MidpointRounding.ToEven : MidpointRounding.AwayFromZero))
                     {
-                        decimal vieja = this.RrksgyKNXL;
+                        decimal vieja = this.cuantíaCertificadaAOrigen;
                         this.CertificarCuantíaAOrigen(certificaciónActiva, Math.Round(value, Documento.DatosGenerales.DecimalesDeMediciones < 0 ? 9 : Documento.DatosGenerales.DecimalesDeMediciones, ConfiguraciónDeModelo.InstanciaÚnicaDeConfiguración.RedondeoDePuntoMedioAPar ? MidpointRounding.ToEven : MidpointRounding.AwayFromZero));
                         // The cached cumulative quantity is re-read from the certification so it
                         // matches what CertificarCuantíaAOrigen stored.
-                        this.RrksgyKNXL = this.ObtenerCuantíaCertificadaAOrigen(certificaciónActiva);
+                        this.cuantíaCertificadaAOrigen = this.ObtenerCuantíaCertificadaAOrigen(certificaciónActiva);
                         this.NotificarAVistaCambioEnLaPropiedad(nameof(this.CuantíaCertificadaAOrigen));
-                        this.EventoDePropiedadModificada?.Invoke(this, new ArgumentosDelEventoDeObjetoModificado(nameof(this.CuantíaCertificadaAOrigen), typeof(decimal), vieja, this.RrksgyKNXL));
+                        this.EventoDePropiedadModificada?.Invoke(this, new ArgumentosDelEventoDeObjetoModificado(nameof(this.CuantíaCertificadaAOrigen), typeof(decimal), vieja, this.cuantíaCertificadaAOrigen));
                     }
                 }
             }
@@ -143,15 +143,15 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
         {
             get
             {
-                return this.Klhs8rgvar;
+                return this.porcentajeCertificadoAOrigenAnterior;
             }
             set
             {
                 // This setter ignores the certification state and rounding, and records no undo
                 // step. It only updates the cache and notifies views; no listener event is raised.
-                if (this.Klhs8rgvar != value)
+                if (this.porcentajeCertificadoAOrigenAnterior != value)
                 {
-                    this.Klhs8rgvar = value;
+                    this.porcentajeCertificadoAOrigenAnterior = value;
                     this.NotificarAVistaCambioEnLaPropiedad(nameof(this.PorcentajeCertificadoAOrigenAnterior));
                 }
             }

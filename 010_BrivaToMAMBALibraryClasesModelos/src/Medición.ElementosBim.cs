@@ -270,8 +270,8 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
         {
             // The identifier lists are serialized to JSON under fixed names and can only be
             // replaced from inside the class.
-            get => gZpst5Dkjj;
-            private set => gZpst5Dkjj = value;
+            get => identificadoresDeElementosBim;
+            private set => identificadoresDeElementosBim = value;
         }
 
         /// <summary>
@@ -281,8 +281,8 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
         [Browsable(false)]
         public ColecciónObservableConcurrente<string> IdentificadoresDeHuecosBim
         {
-            get => lXYswU86ux;
-            private set => lXYswU86ux = value;
+            get => identificadoresDeHuecosBim;
+            private set => identificadoresDeHuecosBim = value;
         }
 
         /// <summary>
@@ -341,7 +341,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
         [NombreAMostrar("MAMBAlibrary_Atributos_Medición_PorcentajeCertificadoParcialTexto")]
         public decimal PorcentajeCertificadoParcial
         {
-            get => rtUsWVVW12;
+            get => porcentajeCertificadoParcial;
             set
             {
                 // Partial percentages are only applied when there is an active certification that
@@ -353,7 +353,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                 // the current value do nothing. Negative DecimalesDeRendimiento falls back to 9
                 // decimals. With 2 decimals and away-from-zero rounding, 12.345 becomes 12.35;
                 // with to-even rounding it becomes 12.34.
-                if (rtUsWVVW12 != Math.Round(value,
+                if (porcentajeCertificadoParcial != Math.Round(value,
                     Documento.DatosGenerales.DecimalesDeRendimiento < 0
                         ? 9
                         : Documento.DatosGenerales.DecimalesDeRendimiento,
@@ -361,7 +361,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                         ? MidpointRounding.ToEven
                         : MidpointRounding.AwayFromZero))
                 {
-                    var valorAnterior = rtUsWVVW12;
+                    var valorAnterior = porcentajeCertificadoParcial;
                     
                     // The same rounding as in the comparison is applied here, so the value
                     // certified matches the value that was compared.
@@ -377,11 +377,11 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                     // the input. Views and the event therefore see what
                     // CertificarPorcentajeParcial actually recorded, which may differ from the
                     // rounded input.
-                    rtUsWVVW12 = ObtenerPorcentajeCertificadoParcial(Documento.Certificaciones.CertificaciónActiva);
+                    porcentajeCertificadoParcial = ObtenerPorcentajeCertificadoParcial(Documento.Certificaciones.CertificaciónActiva);
                     NotificarAVistaCambioEnLaPropiedad(nameof(Documento.SeHaModificado));
                     EventoDePropiedadModificada?.Invoke(this,
                         new ArgumentosDelEventoDeObjetoModificado(nameof(PorcentajeCertificadoParcial), typeof(decimal),
-                            valorAnterior, rtUsWVVW12));
+                            valorAnterior, porcentajeCertificadoParcial));
                 }
 
             }

@@ -301,9 +301,9 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
       resultado = null;
       string expresionComprobar = this.Expresión ?? string.Empty;
 
-      // The substrings in XHAsBRFHaF are removed only from the copy used for the checks below. The
+      // The substrings in nombresDeFuncionesDelEvaluador are removed only from the copy used for the checks below. The
       // formula that is actually evaluated is still the unmodified Expresión.
-      foreach (var str in XHAsBRFHaF)
+      foreach (var str in nombresDeFuncionesDelEvaluador)
       {
         if (expresionComprobar.Contains(str))
           expresionComprobar = expresionComprobar.Replace(str, string.Empty);

@@ -190,9 +190,9 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
         /// </summary>
         private ColecciónObservableConcurrente<ValorCertificado> listaDeValoresCertificados;
 
-        private ColecciónObservableConcurrente<string> gZpst5Dkjj, lXYswU86ux;
+        private ColecciónObservableConcurrente<string> identificadoresDeElementosBim, identificadoresDeHuecosBim;
 
-        private decimal rtUsWVVW12, geTsbxA8lT, LicsTsygCT, RrksgyKNXL, Klhs8rgvar;
+        private decimal porcentajeCertificadoParcial, porcentajeCertificadoAOrigen, cuantíaCertificadaParcial, cuantíaCertificadaAOrigen, porcentajeCertificadoAOrigenAnterior;
         #endregion
         #endregion
 
@@ -260,7 +260,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
         /// <summary>
         /// Nombres de las funciones del evaluador, que no cuentan como variables al validar una expresión.
         /// </summary>
-        private static readonly IList<string> XHAsBRFHaF = BrivaTo.MAMBA.Parser.Clases.Modelos.Operadores.GenerarOperadores().Where(operador => operador.Símbolo.Length > 1).Select(operador => operador.Símbolo).ToList();
+        private static readonly IList<string> nombresDeFuncionesDelEvaluador = BrivaTo.MAMBA.Parser.Clases.Modelos.Operadores.GenerarOperadores().Where(operador => operador.Símbolo.Length > 1).Select(operador => operador.Símbolo).ToList();
 
         /// <summary>
         /// Lista de propiedades a excluir de los mementos de cambio entre documentos de MAMBA.
