@@ -154,14 +154,14 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
 		[Browsable(false)]
 		public string ComentarioSobreLaSelecciónDeParámetros
 		{
-			get => clDUKwvjjx;
+			get => _ComentarioSobreLaSelecciónDeParámetros;
 			set
 			{
 				// This setter bypasses undo and does not mark the document as modified; only the
 				// view is notified.
-				if (clDUKwvjjx != value)
+				if (_ComentarioSobreLaSelecciónDeParámetros != value)
 				{
-					clDUKwvjjx = value;
+					_ComentarioSobreLaSelecciónDeParámetros = value;
 					NotificarAVistaCambioEnLaPropiedad(nameof(ComentarioSobreLaSelecciónDeParámetros));
 				}
 			}
@@ -185,14 +185,14 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
 		[Browsable(false)]
 		public Concepto ConceptoDerivado
 		{
-			get => wN7UuOeKNJ;
+			get => _ConceptoDerivado;
 			set
 			{
 				// Like the comment setter, changing the source concept is not recorded for undo
 				// and does not mark the document as modified.
-				if (wN7UuOeKNJ != value)
+				if (_ConceptoDerivado != value)
 				{
-					wN7UuOeKNJ = value;
+					_ConceptoDerivado = value;
 					NotificarAVistaCambioEnLaPropiedad(nameof(ConceptoDerivado));
 				}
 			}
@@ -274,11 +274,11 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
 				// general data.
 				DatosGenerales Datos = Documento?.DatosGenerales;
 				// The filter is lazy, so it is evaluated each time the result is enumerated.
-				return Datos?.TiposDePliego.Where(new Func<TipoDePliego, bool>(pYqvZn1bdb));
+				return Datos?.TiposDePliego.Where(new Func<TipoDePliego, bool>(TieneSecciónDeTipoDePliego));
 			}
 		}
 
-		private bool pYqvZn1bdb(TipoDePliego tipoDePliego) => SeccionesDePliego.Any(sección => sección.TipoDePliego == tipoDePliego);
+		private bool TieneSecciónDeTipoDePliego(TipoDePliego tipoDePliego) => SeccionesDePliego.Any(sección => sección.TipoDePliego == tipoDePliego);
 		/// <summary>
 		/// Obtiene el número de secciones de pliego asociadas al elemento
 		/// </summary>

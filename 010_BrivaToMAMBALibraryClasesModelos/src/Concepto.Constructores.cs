@@ -65,7 +65,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
             LíneasParamétricas = new ColecciónObservableConcurrente<LíneaParamétrica>();
             SentenciasParamétricas = new HashSet<SentenciaParamétrica>();
             Parámetros = new ColecciónObservableConcurrente<Variable>();
-            wN7UuOeKNJ = null;
+            _ConceptoDerivado = null;
             SeccionesDePliego = new ColecciónObservableConcurrente<SecciónDePliego>();
             ConceptosPadre = new ConcurrentHashSet<Concepto>();
             Imágenes = new ColecciónObservableConcurrente<Uri>();
@@ -168,7 +168,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
             LíneasParamétricas = new ColecciónObservableConcurrente<LíneaParamétrica>();
             SentenciasParamétricas = new HashSet<SentenciaParamétrica>();
             Parámetros = new ColecciónObservableConcurrente<Variable>();
-            wN7UuOeKNJ = null;
+            _ConceptoDerivado = null;
             SeccionesDePliego = new ColecciónObservableConcurrente<SecciónDePliego>();
             ConceptosPadre = new ConcurrentHashSet<Concepto>();
             Imágenes = new ColecciónObservableConcurrente<Uri>();

@@ -433,7 +433,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                         }
                         else if (esLlamadaPrincipal)
                         {
-                            wN7UuOeKNJ = null;
+                            _ConceptoDerivado = null;
                         }
                     }
                     //si la sentencia resuelta en el último valor alfabético de un parámetro no tenía errores detiene las llamadas recursivas

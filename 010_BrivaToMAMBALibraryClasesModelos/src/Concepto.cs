@@ -155,9 +155,9 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
 
         private ColecciónObservableConcurrente<DocumentoAdjunto> _DocumentosAdjuntos;
 
-        private string clDUKwvjjx;
+        private string _ComentarioSobreLaSelecciónDeParámetros;
 
-        private Concepto wN7UuOeKNJ;
+        private Concepto _ConceptoDerivado;
 
         /// <summary>
         /// Grupo (icono) con el que se registran en el historial de deshacer/rehacer las modificaciones del concepto.
