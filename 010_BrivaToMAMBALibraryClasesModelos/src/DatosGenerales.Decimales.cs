@@ -217,7 +217,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
         public int DecimalesDePartesIguales
         {
             // The decimal-place setters share one order: record undo, assign, mark modified, raise
-            // lVxy3y8BHs, raise GITyKJhDj2, notify the view, then refresh the visual controls. No
+            // EventoDeDecimalesCambiados, raise EventoDeDatosGeneralesModificados, notify the view, then refresh the visual controls. No
             // range check is made here, so any int is stored as given.
             get => this.decimalesDePartesIguales;
             set
@@ -240,7 +240,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                     this.Documento.SeHaModificado = true;
 
                     // This event fires only for the decimal settings and before the general
-                    // GITyKJhDj2 event, so its subscribers react first. Both get the same old and
+                    // EventoDeDatosGeneralesModificados event, so its subscribers react first. Both get the same old and
                     // new values, for example 2 and 3.
                     this.EventoDeDecimalesCambiados?.Invoke(
                         this,
@@ -289,7 +289,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                     this.decimalesDeMagnitudes = value;
                     this.Documento.SeHaModificado = true;
 
-                    // This event fires before GITyKJhDj2, the same order used by every decimal
+                    // This event fires before EventoDeDatosGeneralesModificados, the same order used by every decimal
                     // setting.
                     this.EventoDeDecimalesCambiados?.Invoke(
                         this,
@@ -394,7 +394,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                     this.decimalesDeFactorDeRendimiento = value;
                     this.Documento.SeHaModificado = true;
 
-                    // This event fires before GITyKJhDj2 with the same pair of values.
+                    // This event fires before EventoDeDatosGeneralesModificados with the same pair of values.
                     this.EventoDeDecimalesCambiados?.Invoke(
                         this,
                         new ArgumentosDelEventoDeObjetoModificado(
