@@ -311,14 +311,14 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
             }
 
             // Later steps run only if this rule really held the element. A call for an element the
-            // rule never had leaves eYNSe8jejM untouched.
+            // rule never had leaves _ElementosPorRegla untouched.
             if (_ElementosPorReglaDeMedición.TryGetValue(reglaAsociada,
                 out var diccionario))
             {
                 if (diccionario.TryRemove(elementoAEliminar.IdentificadorUniversal,
                     out _))
                 {
-                    // This flag decides whether the element goes back into eYNSe8jejM, the
+                    // This flag decides whether the element goes back into _ElementosPorRegla, the
                     // per-model record of elements that no rule holds.
                     bool leSigueQuedandoLasReglasAlModelo = false;
 
@@ -373,7 +373,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                     }
 
                     // The element is recorded under its model only when no other rule in
-                    // iDySmIQgSE holds it. The record is keyed by Identificador, not by
+                    // _ElementosPorReglaDeMedición holds it. The record is keyed by Identificador, not by
                     // IdentificadorUniversal. If that key is already there, TryAdd keeps the
                     // existing set and does not add this element.
                     if (!leSigueQuedandoLasReglasAlModelo)

@@ -216,7 +216,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                     this.Procesar(categoríaOriginal, modeloBim, tareaQueInvocaElMétodo);
             // Runs after every category loop has returned, so a cancellation raised by any element
             // or prerequisite check removes the whole model instead of leaving it half stored;
-            // Kvnm2wI2E7 is used as it stands.
+            // _ancestro is used as it stands.
             if (tareaQueInvocaElMétodo?.SeHaSolicitadoCancelación == true)
                 this._ancestro.EliminarModeloBim(modeloBim);
             else
@@ -466,7 +466,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
         /// <returns>Retorna la lista de reglas</returns>
         public ICollection<IContenedorDeFiltroBim> ObtenerReglas()
         {
-            // Returns the rules currently keyed in iDySmIQgSE; the result is not kept up to date
+            // Returns the rules currently keyed in _ElementosPorReglaDeMedición; the result is not kept up to date
             // if rules are added later.
             return this._ElementosPorReglaDeMedición.Keys;
         }
