@@ -149,14 +149,14 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                     // list, or information this concept already holds is skipped. Only the first
                     // value given for a piece of information is kept.
                     if(!string.IsNullOrEmpty(informaciones[i]) &&
-                        (información = Documento.DatosGenerales.InformacionesTécnicas.FirstOrDefault(ifrmcnTcn => ifrmcnTcn.Código == informaciones[i])) != null &&
+                        (información = Documento.DatosGenerales.InformacionesTécnicas.FirstOrDefault(cualquierInformaciónTécnica => cualquierInformaciónTécnica.Código == informaciones[i])) != null &&
                         !ParesDeDatosDeInformaciónTécnica.Any(parr => parr.InformaciónTécnica == información))
                     {
                         // The value is tried as an int, then a decimal, then a bool, then a
                         // defined EstadoDeVigencia name, and is otherwise kept as the raw string.
                         // The first match wins, so "1" becomes an int, never a bool.
                         ParesDeDatosDeInformaciónTécnica.Add(new ParDeInformaciónTécnica(this, información,
-                            (dynamic)(int.TryParse(informaciones[i + 1].Replace(",", "."), NumberStyles.Any, CultureInfo.InvariantCulture, out var nntgr) ? nntgr : decimal.TryParse(informaciones[i + 1].Replace(",", "."), NumberStyles.AllowDecimalPoint | NumberStyles.AllowLeadingSign, CultureInfo.InvariantCulture, out var nmr) ? nmr : bool.TryParse(informaciones[i + 1], out var lgc) ? lgc : Enum.IsDefined(typeof(EstadoDeVigencia), informaciones[i + 1]) && Enum.TryParse(informaciones[i + 1], out EstadoDeVigencia estdDVgnc) ? estdDVgnc : (dynamic)informaciones[i + 1]))
+                            (dynamic)(int.TryParse(informaciones[i + 1].Replace(",", "."), NumberStyles.Any, CultureInfo.InvariantCulture, out var valorEntero) ? valorEntero : decimal.TryParse(informaciones[i + 1].Replace(",", "."), NumberStyles.AllowDecimalPoint | NumberStyles.AllowLeadingSign, CultureInfo.InvariantCulture, out var valorDecimal) ? valorDecimal : bool.TryParse(informaciones[i + 1], out var valorLógico) ? valorLógico : Enum.IsDefined(typeof(EstadoDeVigencia), informaciones[i + 1]) && Enum.TryParse(informaciones[i + 1], out EstadoDeVigencia estadoDeVigencia) ? estadoDeVigencia : (dynamic)informaciones[i + 1]))
                         );
                     }
                 }
