@@ -48,26 +48,26 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
         [NombreAMostrar(nameof(Resources.MAMBAlibrary_Atributos_Documento_ResiduosDeConstrucciónYDemoliciónTexto))]
         [DisponibilidadEnExportación(TipoDeValorMamba.Residuo, TiposDeObjetoDeOrdenDeIteración.Todos)]
         public ResiduoDeExportación ResiduosDeConstrucciónYDemolición {
-            get => oEn8rkMIIh;
-            private set => oEn8rkMIIh = value;
+            get => residuosDeConstrucciónYDemolición;
+            private set => residuosDeConstrucciónYDemolición = value;
         }
 
         [JsonIgnore]
         public IList<ResiduoDeExportación> ResiduosDeConstrucciónYDemoliciónPorNaturaleza {
-            get => cas8vsKssp;
-            private set => cas8vsKssp = value;
+            get => residuosDeConstrucciónYDemoliciónPorNaturaleza;
+            private set => residuosDeConstrucciónYDemoliciónPorNaturaleza = value;
         }
 
         [JsonProperty("Actividades")]
         public AlmacénDeActividades Actividades {
-            get => VYY8UoankW;
-            private set => VYY8UoankW = value;
+            get => actividades;
+            private set => actividades = value;
         }
 
         [JsonProperty("Incidencias")]
         public AlmacénDeIncidencias Incidencias {
-            get => JDm8taM3ZT;
-            private set => JDm8taM3ZT = value;
+            get => incidencias;
+            private set => incidencias = value;
         }
         #endregion
 

@@ -11,22 +11,22 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
         /// <summary>
         /// Datos para la propiedad <see cref="ResiduosDeConstrucciónYDemolición"/>
         /// </summary>
-        private ResiduoDeExportación oEn8rkMIIh;
+        private ResiduoDeExportación residuosDeConstrucciónYDemolición;
 
         /// <summary>
         /// Datos para la propiedad <see cref="ResiduosDeConstrucciónYDemoliciónPorNaturaleza"/>
         /// </summary>
-        private IList<ResiduoDeExportación> cas8vsKssp;
+        private IList<ResiduoDeExportación> residuosDeConstrucciónYDemoliciónPorNaturaleza;
 
         /// <summary>
         /// Datos para la propiedad <see cref="Actividades"/>
         /// </summary>
-        private AlmacénDeActividades VYY8UoankW;
+        private AlmacénDeActividades actividades;
 
         /// <summary>
         /// Datos para la propiedad <see cref="Incidencias"/>
         /// </summary>
-        private AlmacénDeIncidencias JDm8taM3ZT;
+        private AlmacénDeIncidencias incidencias;
 
         /// <summary>
         /// Ruta de la propiedad que cambia <see cref="CambiarValoresDePropiedadesEnObjetos"/>, con sus niveles separados por puntos.
