@@ -346,7 +346,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
             using FlujoConProgreso flujo=new FlujoConProgreso(flujoEnMemoria);
             using StreamReader sr=new StreamReader(flujo);
             using JsonTextReader jtr=new JsonTextReader(sr);
-            flujo.DelegadoDeBytesLeídos+=D6XTaIPZCE;
+            flujo.DelegadoDeBytesLeídos+=AlLeerBytesDelFlujo;
             try
             {
                 documentoCargado=serializador.Deserialize<Documento>(jtr);

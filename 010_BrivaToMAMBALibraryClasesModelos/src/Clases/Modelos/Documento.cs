@@ -54,7 +54,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
         /// <summary>
         /// Publica en la barra de estado el avance de la lectura de un archivo .mba.
         /// </summary>
-        private static void D6XTaIPZCE(object remitente, ArgumentosDelEventoDeInformeDeProgresoDelFlujo argumentosDelEvento)
+        private static void AlLeerBytesDelFlujo(object remitente, ArgumentosDelEventoDeInformeDeProgresoDelFlujo argumentosDelEvento)
         {
             InformaciónDeProgreso.InstanciaÚnicaDeInformaciónDeProgreso.ActualizarProgreso(
                 BrivaTo.MAMBA.Utilities.Recursos.Resources.MAMBAlibrary_BarraDeEstado_Documento_LeyendoArchivo,
