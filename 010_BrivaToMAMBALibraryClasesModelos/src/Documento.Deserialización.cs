@@ -300,7 +300,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
             // visited.
             for (int m = descomposición.ConceptoHijo.Descomposición.Count - 1; m > -1; m--) {
                 ConcurrentHashSet<Descomposición> DescomposicionesAnidadas = new();
-                descomposición.ConceptoHijo.Descomposición[m].ObtenerDescomposicionesAnidadasRecursivamente(ref DescomposicionesAnidadas, new List<string> { ObraVacía.He2RR5A9sk, CapítuloNivel1Vacío.He2RR5A9sk, CapítuloNivel2Vacío.He2RR5A9sk, CapítuloNivel3Vacío.He2RR5A9sk, CapítuloNivel4Vacío.He2RR5A9sk, CapítuloNivel5Vacío.He2RR5A9sk, AcotaciónVacía.He2RR5A9sk, FasePresupuestoVacía.He2RR5A9sk }, true, false, false);
+                descomposición.ConceptoHijo.Descomposición[m].ObtenerDescomposicionesAnidadasRecursivamente(ref DescomposicionesAnidadas, new List<string> { ObraVacía.Tipo, CapítuloNivel1Vacío.Tipo, CapítuloNivel2Vacío.Tipo, CapítuloNivel3Vacío.Tipo, CapítuloNivel4Vacío.Tipo, CapítuloNivel5Vacío.Tipo, AcotaciónVacía.Tipo, FasePresupuestoVacía.Tipo }, true, false, false);
 
                 if (!DescomposicionesAnidadas.Any(d => d.ConceptoHijo.AdmiteMedición || d.ConceptoHijo.AdmiteFilas)) {
                     // The removal is registered for undo before the item is taken out of the list.

@@ -10,21 +10,21 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
         // son conceptos sin clasificar.
 
         /// <summary>Obra sin contenido.</summary>
-        private static class ObraVacía { public const string He2RR5A9sk = TiposDeConcepto.SinClasificar; }
+        private static class ObraVacía { public const string Tipo = TiposDeConcepto.SinClasificar; }
         /// <summary>Capítulo de primer nivel sin contenido.</summary>
-        private static class CapítuloNivel1Vacío { public const string He2RR5A9sk = TiposDeConcepto.SinClasificar; }
+        private static class CapítuloNivel1Vacío { public const string Tipo = TiposDeConcepto.SinClasificar; }
         /// <summary>Capítulo de segundo nivel sin contenido.</summary>
-        private static class CapítuloNivel2Vacío { public const string He2RR5A9sk = TiposDeConcepto.SinClasificar; }
+        private static class CapítuloNivel2Vacío { public const string Tipo = TiposDeConcepto.SinClasificar; }
         /// <summary>Capítulo de tercer nivel sin contenido.</summary>
-        private static class CapítuloNivel3Vacío { public const string He2RR5A9sk = TiposDeConcepto.SinClasificar; }
+        private static class CapítuloNivel3Vacío { public const string Tipo = TiposDeConcepto.SinClasificar; }
         /// <summary>Capítulo de cuarto nivel sin contenido.</summary>
-        private static class CapítuloNivel4Vacío { public const string He2RR5A9sk = TiposDeConcepto.SinClasificar; }
+        private static class CapítuloNivel4Vacío { public const string Tipo = TiposDeConcepto.SinClasificar; }
         /// <summary>Capítulo de quinto nivel sin contenido.</summary>
-        private static class CapítuloNivel5Vacío { public const string He2RR5A9sk = TiposDeConcepto.SinClasificar; }
+        private static class CapítuloNivel5Vacío { public const string Tipo = TiposDeConcepto.SinClasificar; }
         /// <summary>Acotación sin contenido.</summary>
-        private static class AcotaciónVacía { public const string He2RR5A9sk = TiposDeConcepto.SinClasificar; }
+        private static class AcotaciónVacía { public const string Tipo = TiposDeConcepto.SinClasificar; }
         /// <summary>Fase de presupuesto sin contenido.</summary>
-        private static class FasePresupuestoVacía { public const string He2RR5A9sk = TiposDeConcepto.SinClasificar; }
+        private static class FasePresupuestoVacía { public const string Tipo = TiposDeConcepto.SinClasificar; }
         #endregion
 
         #region Etiquetas XML
