@@ -402,7 +402,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
             // Lines that begin with the closing tag of a sheet, comment, comment element or
             // threaded comment keep their line breaks. All other lines have Environment.NewLine
             // removed.
-            líneas.Add((línea.StartsWith($"</{Sheet.ZmMZg30fxk7YT}>") || línea.StartsWith($"</{Comment.ZmMZg30fxk7YT}>") || línea.StartsWith($"</{CommentElement.ZmMZg30fxk7YT}>") || línea.StartsWith($"</{ThreadedComment.ZmMZg30fxk7YT}>")) ? línea : línea.Replace(Environment.NewLine, string.Empty));
+            líneas.Add((línea.StartsWith($"</{Sheet.Nombre}>") || línea.StartsWith($"</{Comment.Nombre}>") || línea.StartsWith($"</{CommentElement.Nombre}>") || línea.StartsWith($"</{ThreadedComment.Nombre}>")) ? línea : línea.Replace(Environment.NewLine, string.Empty));
         }
     }
 }

@@ -32,13 +32,13 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
         // salto de línea en AñadirLínea.
 
         /// <summary>Hoja de cálculo (x:sheet).</summary>
-        private static class Sheet { public const string ZmMZg30fxk7YT = "sheet"; }
+        private static class Sheet { public const string Nombre = "sheet"; }
         /// <summary>Comentario de hoja de cálculo (x:comment).</summary>
-        private static class Comment { public const string ZmMZg30fxk7YT = "comment"; }
+        private static class Comment { public const string Nombre = "comment"; }
         /// <summary>Comentario de documento de texto (w:comment).</summary>
-        private static class CommentElement { public const string ZmMZg30fxk7YT = "w:comment"; }
+        private static class CommentElement { public const string Nombre = "w:comment"; }
         /// <summary>Comentario encadenado de hoja de cálculo (threadedComment).</summary>
-        private static class ThreadedComment { public const string ZmMZg30fxk7YT = "threadedComment"; }
+        private static class ThreadedComment { public const string Nombre = "threadedComment"; }
         #endregion
     }
 }
