@@ -33,7 +33,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
         private void ProcesarCapítulo(bool mostrarProgreso, TareaAsíncrona tareaAsíncrona, KeyValuePair<string, IGrouping<string, string>> registroDeCapítulo, ConcurrentDictionary<string, IGrouping<string, string>> registrosPendientes)
         {
             IList<string> listaDeMediciones;
-            string mediciónRCA=registroDeCapítulo.Value.FirstOrDefault(TipoBase.BNaxmGEBTSj7NvOoDMU.s5QT582oK8NhWQYNoDl);
+            string mediciónRCA=registroDeCapítulo.Value.FirstOrDefault(TipoBase.FiltrosDeRegistrosBC3.EsRegistroTipoDDeMediciones);
             List<string> camposDelRegistroRCA=mediciónRCA?.ObtenerCampos('|').ToList();
             if (camposDelRegistroRCA is null)
             {
@@ -88,42 +88,42 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
             }
             Concepto nuevoCapítulo=new Concepto(this,
                                                 registroDeCapítulo.Value.FirstOrDefault(
-                                                    TipoBase.BNaxmGEBTSj7NvOoDMU
-                                                            .zsAT4Gm717h9RZninYH),
+                                                    TipoBase.FiltrosDeRegistrosBC3
+                                                            .EsRegistroTipoC),
                                                 registroDeCapítulo.Value.FirstOrDefault(
-                                                    TipoBase.BNaxmGEBTSj7NvOoDMU
-                                                            .ErrT8VPAm2f44nBgnwW),
+                                                    TipoBase.FiltrosDeRegistrosBC3
+                                                            .EsRegistroTipoT),
                                                 registroDeCapítulo.Value.FirstOrDefault(
-                                                    TipoBase.BNaxmGEBTSj7NvOoDMU
-                                                            .SoHTvIzkRTPWB8OyJF5),
+                                                    TipoBase.FiltrosDeRegistrosBC3
+                                                            .EsRegistroTipoA),
                                                 registroDeCapítulo.Value.FirstOrDefault(
-                                                    TipoBase.BNaxmGEBTSj7NvOoDMU
-                                                            .Pd7TAaLGa3aWVsHdhsu),
+                                                    TipoBase.FiltrosDeRegistrosBC3
+                                                            .EsRegistroTipoX),
                                                 registroDeCapítulo.Value.FirstOrDefault(
-                                                    TipoBase.BNaxmGEBTSj7NvOoDMU
-                                                            .i86TTRBLTB3gAi8fMCW),
+                                                    TipoBase.FiltrosDeRegistrosBC3
+                                                            .EsRegistroTipoD),
                                                 registroDeCapítulo.Value.FirstOrDefault(
-                                                    TipoBase.BNaxmGEBTSj7NvOoDMU
-                                                            .SHXTqijEgou394PIUkw),
+                                                    TipoBase.FiltrosDeRegistrosBC3
+                                                            .EsRegistroTipoP),
                                                 registroDeCapítulo.Value.FirstOrDefault(
-                                                    TipoBase.BNaxmGEBTSj7NvOoDMU
-                                                            .QYXTeadIuwpKagq3KSa),
+                                                    TipoBase.FiltrosDeRegistrosBC3
+                                                            .EsRegistroTipoR),
                                                 registroDeCapítulo.Value.FirstOrDefault(
-                                                    TipoBase.BNaxmGEBTSj7NvOoDMU
-                                                            .HWGThkrgNG23xUcgRqh),
+                                                    TipoBase.FiltrosDeRegistrosBC3
+                                                            .EsRegistroTipoG),
                                                 registroDeCapítulo.Value.FirstOrDefault(
-                                                    TipoBase.BNaxmGEBTSj7NvOoDMU
-                                                            .AXnTx8v9mOb2f6XQV2O),
+                                                    TipoBase.FiltrosDeRegistrosBC3
+                                                            .EsRegistroTipoF),
                                                 registroDeCapítulo.Value.FirstOrDefault(
-                                                    TipoBase.BNaxmGEBTSj7NvOoDMU
-                                                            .YeXTOSJFlMb9uxaxX39),
+                                                    TipoBase.FiltrosDeRegistrosBC3
+                                                            .EsRegistroTipoO),
                                                 registroDeCapítulo.Value.FirstOrDefault(
-                                                    TipoBase.BNaxmGEBTSj7NvOoDMU
-                                                            .DgbThW2NSU97iqx2Ev9));
+                                                    TipoBase.FiltrosDeRegistrosBC3
+                                                            .EsRegistroTipoL));
             if(Conceptos.Añadir(nuevoCapítulo))
             {
                 IEnumerable<decimal> precios=registroDeCapítulo.Value.FirstOrDefault(
-                    TipoBase.BNaxmGEBTSj7NvOoDMU.SC9TDUcQZS9ddxFsp4k)
+                    TipoBase.FiltrosDeRegistrosBC3.EsRegistroTipoCDePrecios)
                                                                 .ObtenerCampos('|')
                                                                 .ElementAt(4)
                                                                 .ObtenerCampos('\\').Select(
