@@ -233,9 +233,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
         public void VaciarRótulosDeCódigos()
         {
             var tareaAsíncrona = InformaciónDeProgreso.InstanciaÚnicaDeInformaciónDeProgreso.ComenzarTarea(Resources.MAMBAlibrary_Mementor_DatosGenerales_RótulosDeCódigosVaciados);
-            // True when the document had no pending changes before this call. Only a call that
-            // actually opened the batch closes it and refreshes the views at the end.
-            var modificacionesExternas = !this.Documento.SeHaModificado;
+            // Only a call that actually opened the batch closes it and refreshes the views at the end.
             var loteComenzado = this.Documento.DeshacerRehacer.ComenzarLote(Resources.MAMBAlibrary_Mementor_DatosGenerales_RótulosDeCódigosVaciados);
             var sePermiteEdiciónEnÁrbolDeConceptos = ConfiguraciónDeModelo.InstanciaÚnicaDeConfiguración.SePermiteEdiciónEnÁrbolDeConceptos;
             ConfiguraciónDeModelo.InstanciaÚnicaDeConfiguración.SePermiteEdiciónEnÁrbolDeConceptos = false;

@@ -124,10 +124,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Base
         /// </summary>
         public void Clear()
         {
-            // The old pairs are copied before clearing; the Reset notification itself carries
-            // no items.
-            var elementosAnteriores = propiedades.ToList();
-
+            // The Reset notification carries no items.
             propiedades.Clear();
 
             CollectionChanged?.Invoke(this, new NotifyCollectionChangedEventArgs(NotifyCollectionChangedAction.Reset));
