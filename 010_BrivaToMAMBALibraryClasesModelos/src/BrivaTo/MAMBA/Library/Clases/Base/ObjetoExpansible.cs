@@ -110,7 +110,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Base
 
             // The new item is passed as a one-element list holding the key/value pair just
             // inserted, so handlers receive the pair rather than only the value.
-            CollectionChanged?.Invoke(this, new NotifyCollectionChangedEventArgs(NotifyCollectionChangedAction.Add, (System.Collections.IList)propiedades.Where(cualquierPar => cualquierPar.Key == claveNueva).ToList()));
+            CollectionChanged?.Invoke(this, new NotifyCollectionChangedEventArgs(NotifyCollectionChangedAction.Add, propiedades.Where(cualquierPar => cualquierPar.Key == claveNueva).ToList()));
         }
 
         /// <summary>
@@ -173,7 +173,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Base
             // CollectionChanged is raised before the key is removed, so handlers still see the key
             // present; a missing key still raises Remove, with an empty list.
             var elementosRemovidos = propiedades.Where(cualquierPar => cualquierPar.Key == clave).ToList();
-            CollectionChanged?.Invoke(this, new NotifyCollectionChangedEventArgs(NotifyCollectionChangedAction.Remove, (System.Collections.IList)elementosRemovidos));
+            CollectionChanged?.Invoke(this, new NotifyCollectionChangedEventArgs(NotifyCollectionChangedAction.Remove, elementosRemovidos));
 
             return propiedades.Remove(clave);
         }
