@@ -338,7 +338,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
             DecimalesPresupuesto = 3;
             DecimalesTasas = 3;
             DecimalesÚltimaUnidad = 2;
-            DecimalesDeRendimiento = 3;
+            decimalesDeRendimiento = 3;
             Divisa = TipoDeDivisa.EUR;
 
             CantidadPorDefectoTexto = default;
