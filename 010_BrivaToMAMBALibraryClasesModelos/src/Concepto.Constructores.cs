@@ -154,7 +154,8 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
             _Resumen = resumen ?? Resources.MAMBAlibrary_General_Concepto_NuevoConcepto;
             // The first price starts at zero, dated today, and takes the first identification
             // label of the document; with no document or no labels that label is null.
-            Precios = new ColecciónObservableConcurrente<Precio> { new Precio(this, Documento?.DatosGenerales?.RótulosDeIdentificación?.FirstOrDefault(), 0m, DateTime.Today) };
+            Precios = new ColecciónObservableConcurrente<Precio>();
+            Precios.Add(new Precio(this, Documento?.DatosGenerales?.RótulosDeIdentificación?.FirstOrDefault(), 0m, DateTime.Today));
             _Tipo = Constantes.TiposDeConcepto.Tipos.ContainsKey(tipo) ? tipo : Constantes.TiposDeConcepto.SinClasificar;
             _Descripción = descripción ?? string.Empty;
             Descomposición = new ColecciónObservableConcurrente<Descomposición>();
