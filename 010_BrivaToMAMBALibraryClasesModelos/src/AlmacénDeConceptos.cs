@@ -152,7 +152,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
 			HashSet<Descomposición> todasLasDescomposiciones = new HashSet<Descomposición>();
 			// Every decomposition under the root is gathered once into a set. A decomposition
 			// reachable from several parents is therefore indexed only once.
-			this.Documento.DescomposiciónRaiz.FirstOrDefault()?.ObtenerDescomposicionesAnidadasRecursivamente(ref todasLasDescomposiciones, true, true);
+			this.Documento.DescomposiciónRaiz?.FirstOrDefault()?.ObtenerDescomposicionesAnidadasRecursivamente(ref todasLasDescomposiciones, true, true);
 			foreach (var cualquierConcepto in this.ColecciónObservable)
 			{
 				// Códigos
