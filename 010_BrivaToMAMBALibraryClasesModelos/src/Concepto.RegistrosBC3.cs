@@ -41,17 +41,16 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                     Códigos.Add(new Código(this, null, Regex.Replace(códigoActual, @"\x00", string.Empty)));
 
                     // Si se percibe que el Concepto actual es un capítulo.
-                    if (códigoActual.Contains(".") && !c[2].Equals("-"))
+                    if (códigoActual.Contains("#") && !c[2].Equals("-"))
                     {
                         // The chapter flags are set only when the type field is missing or is not
                         // empty.
                         if (c.Length < 7 || !c[6].Equals(""))
                         {
-                            // Los Conceptos que tienen algún punto en sus códigos se determinan como Capítulos raíz, luego, más adelante
-                            // se comprueba si los Conceptos marcados como uno son raíz o no y se desmarcan los capítulos que realmente
-                            // no lo son, que no tengan ninguna ruta hasta ninguna Raíz.
+                            // Los Conceptos que tienen la marca de capítulo "#" en sus códigos se determinan como Capítulos, y el
+                            // que tiene la marca "##", como Capítulo raíz.
                             _EsCapítulo = true;
-                            _EsRaiz = códigoActual.Contains(".");
+                            _EsRaiz = códigoActual.Contains("##");
                         }
                     }
 
