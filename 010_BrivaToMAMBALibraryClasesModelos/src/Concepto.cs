@@ -103,8 +103,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
         private static readonly ConcurrentBag<DescriptorDePropiedadPersonalizado> _DescriptoresDePropiedades;
 
         /// <summary>
-        /// Codes of the concept; EsParamétrico requires every code to carry a non-blank expression,
-        /// and is true when there are no codes at all.
+        /// Codes of the concept.
         /// </summary>
         private ColecciónObservableConcurrente<Código> _Códigos;
 
@@ -259,7 +258,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
         [JsonIgnore]
         [DisponibilidadEnExportación(TipoDeValorMamba.Booleano, new[] { TiposDeObjetoDeOrdenDeIteración.Todos })]
         [NombreAMostrar(nameof(Resources.MAMBAlibrary_Atributos_Concepto_EsParamétricoTexto))]
-        public bool EsParamétrico => !EsCapítulo && this.Códigos.All(código => !string.IsNullOrWhiteSpace(código.Valor));
+        public bool EsParamétrico => !EsCapítulo && this.LíneasParamétricas.Any();
 
         /// <summary>
         /// Indica si este concepto es simple.
