@@ -133,8 +133,9 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                 {
                     Encoding encodingDelFichero;
                     // This reader is only used to detect a byte-order mark. Peek forces the
-                    // detection, and without a BOM the system default encoding is kept.
-                    using (var sr = new StreamReader(rutaDeDocumento, Encoding.Default, true))
+                    // detection, and without a BOM Windows-1252 is kept, the encoding the writer
+                    // uses (Encoding.Default, the system's ANSI page on Windows, is UTF-8 on .NET).
+                    using (var sr = new StreamReader(rutaDeDocumento, Encoding.GetEncoding(1252), true))
                     {
                         sr.Peek();
                         encodingDelFichero = sr.CurrentEncoding;

@@ -592,6 +592,9 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
         static Documento()
         {
             Registro = NLog.LogManager.GetCurrentClassLogger();
+            // On .NET the Windows code pages, such as the 1252 that BC3 files are read and written
+            // in, are available only once their provider is registered.
+            System.Text.Encoding.RegisterProvider(System.Text.CodePagesEncodingProvider.Instance);
         }
     }
 }
