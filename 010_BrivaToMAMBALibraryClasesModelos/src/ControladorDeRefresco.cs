@@ -84,8 +84,9 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                 {
                     HashSet<Descomposición> todasLasDescomposiciones = new HashSet<Descomposición>();
                     // The nested decompositions go into a set, so a decomposition reachable by
-                    // several paths is cleared only once.
-                    documento.DescomposiciónRaiz.First().ObtenerDescomposicionesAnidadasRecursivamente(ref todasLasDescomposiciones, true, true);
+                    // several paths is cleared only once. While the document is being built (the
+                    // refresh at the end of a BC3 read) the root breakdown is null.
+                    documento.DescomposiciónRaiz?.First().ObtenerDescomposicionesAnidadasRecursivamente(ref todasLasDescomposiciones, true, true);
                     nuevaTareaDeRefresco.IteracionesTotales = todasLasDescomposiciones.Count();
 
                     // On machines with fewer cores than the configured minimum, the same clearing
