@@ -1,0 +1,79 @@
+using System;
+using System.IO;
+using System.Linq;
+using BrivaTo.MAMBA.Library.Clases.Modelos;
+using BrivaTo.MAMBA.Shared.Clases.VistasModelo;
+using Xunit;
+
+namespace BrivaTo.MAMBA.Tests
+{
+    /// <summary>
+    /// Documentos tras las comprobaciones de autorización de uso (DetrásDeLaAutorización): nuevo, abrir un BC3,
+    /// guardar, cerrar, recientes, deshacer y rehacer, por los comandos de la vista-modelo como los llama el escritorio.
+    /// </summary>
+    [Collection("Configuración de la aplicación")]
+    public class DocumentosTests : IDisposable
+    {
+        private static readonly string obra = Path.Combine(AppContext.BaseDirectory, "Datos", "Bc3", "Obra.bc3");
+
+        private readonly string carpeta = Path.Combine(Path.GetTempPath(), "DocumentosTests_" + Guid.NewGuid().ToString("N"));
+
+        public DocumentosTests()
+        {
+            Directory.CreateDirectory(carpeta);
+            if (ConfiguraciónDeModelo.InstanciaÚnicaDeConfiguración == null)
+                ConfiguraciónDeModelo.CargarConfiguración();
+        }
+
+        public void Dispose()
+        {
+            DetrásDeLaAutorización.Restablecer();
+            Directory.Delete(carpeta, true);
+        }
+
+        private static Concepto ConceptoDe(Documento documento, string código)
+        {
+            Assert.True(documento.Conceptos.IntentarObtenerConcepto(código, out Concepto concepto), "Falta " + código);
+            return concepto;
+        }
+
+        /// <summary>
+        /// Lo que da Obra.bc3: capítulos C01 (U01 25.50 × 40, U02 12.00 × 10) y C02 (U03 0.76 × 500) bajo la raíz.
+        /// </summary>
+        private static void ComprobarObra(Documento documento)
+        {
+            Descomposición raíz = Assert.Single(documento.DescomposiciónRaiz);
+            Assert.Same(ConceptoDe(documento, "OBRA"), raíz.ConceptoHijo);
+            Assert.Equal("Obra de prueba", raíz.ConceptoHijo.Resumen);
+            Assert.Equal(new[] { "C01", "C02" }, raíz.ConceptoHijo.Descomposición.Select(d => d.ConceptoHijo.Códigos.First().Valor));
+            Assert.Equal(1520.00m, raíz.Importe);
+
+            Descomposición c01 = raíz.ConceptoHijo.Descomposición[0], c02 = raíz.ConceptoHijo.Descomposición[1];
+            Assert.True(c01.ConceptoHijo.EsCapítulo);
+            Assert.Equal("Cimentación", c01.ConceptoHijo.Resumen);
+            Assert.Equal(1140.00m, c01.Importe);
+            Assert.Equal(380.00m, c02.Importe);
+
+            var partidas = c01.ConceptoHijo.Descomposición.Concat(c02.ConceptoHijo.Descomposición).ToArray();
+            Assert.Equal(new[] { "U01", "U02", "U03" }, partidas.Select(d => d.ConceptoHijo.Códigos.First().Valor));
+            Assert.Equal(new[] { "m3", "m2", "kg" }, partidas.Select(d => d.ConceptoHijo.Unidad));
+            Assert.Equal(new[] { "Hormigón de limpieza", "Encofrado de zapatas", "Acero B500S" }, partidas.Select(d => d.ConceptoHijo.Resumen));
+            Assert.Equal(new[] { 25.50m, 12.00m, 0.76m }, partidas.Select(d => d.ConceptoHijo.Precios.Single().ValorDePrecio));
+            Assert.Equal(new[] { 40m, 10m, 500m }, partidas.Select(d => d.Rendimiento));
+            Assert.Equal(new[] { 1020.00m, 120.00m, 380.00m }, partidas.Select(d => d.Importe));
+            Assert.Equal("Encofrado de madera para zapatas.", partidas[1].ConceptoHijo.Descripción);
+            Assert.Equal("Acero corrugado B500S en barras.", partidas[2].ConceptoHijo.Descripción);
+        }
+
+        [Fact]
+        public void AbrirBc3_TraeConceptosÁrbolPreciosTextosEImportes()
+        {
+            var vistaModelo = new VistaModeloBase();
+
+            Documento documento = DetrásDeLaAutorización.AbrirDocumento(vistaModelo, obra);
+
+            Assert.Same(documento, Assert.Single(vistaModelo.DocumentosAbiertos));
+            ComprobarObra(documento);
+        }
+    }
+}
