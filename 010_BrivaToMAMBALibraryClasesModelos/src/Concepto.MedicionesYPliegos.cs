@@ -35,7 +35,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
             if (registroTipoMoNDividido.Length >= 5)
             {
                 string[] rutaPadreAbreviada = registroTipoMoNDividido[1].ObtenerCampos('\\').ToArray();
-                string[] rutaAPartirDeCapitulo = registroTipoMoNDividido[2].ObtenerCampos('\\').ToArray();
+                string[] rutaAPartirDeCapitulo = registroTipoMoNDividido[2].ObtenerCampos('\\', true).ToArray();
                 string[] rutaCompletaAPartirDeCapitulo = registroTipoMoNDividido[4].ObtenerCampos('\\').ToArray();
 
                 // Fewer than five backslash-separated entries means there is no complete
