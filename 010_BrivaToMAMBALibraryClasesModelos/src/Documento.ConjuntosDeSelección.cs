@@ -409,7 +409,8 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
         public bool DescomposiciónEnRuta(IList<int> posiciones, string códigoDeConceptoDescompuesto, out Descomposición resultado, string codigoDeConceptoPadre = null)
         {
             resultado = null;
-            if (posiciones == null || posiciones.Count == 0 || string.IsNullOrEmpty(códigoDeConceptoDescompuesto))
+            // While the document is being built (the BC3 reader) the root breakdown is null.
+            if (posiciones == null || posiciones.Count == 0 || string.IsNullOrEmpty(códigoDeConceptoDescompuesto) || DescomposiciónRaiz == null)
             {
                 return false;
             }
