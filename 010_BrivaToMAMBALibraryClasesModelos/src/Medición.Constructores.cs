@@ -295,7 +295,8 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
         private bool CondiciónParaAñadirMagnitud(string cualquierLetra) => Magnitudes.Count < cualquierLetra.First() - 97;
 
         /// <summary>
-        /// Completa las magnitudes hasta las tres de la línea (b, c y d), añadiendo las que falten vacías.
+        /// Completa las magnitudes hasta las tres de la línea (b, c y d), añadiendo las que falten vacías, y calcula con
+        /// ellas la medición parcial de la línea nueva.
         /// </summary>
         private void AñadirMagnitudesSiFalta()
         {
@@ -304,6 +305,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
             foreach (string letra in new[] { "b", "c", "d" })
                 if (CondiciónParaAñadirMagnitud(letra))
                     Magnitudes.Add(null);
+            ActualizarMediciónParcial();
         }
 
         /// <summary>
