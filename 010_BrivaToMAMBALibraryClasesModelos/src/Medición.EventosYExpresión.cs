@@ -313,12 +313,14 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
       // with a "." decimal point.
       expresionComprobar = expresionComprobar.Replace(Textos.MAMBAlibrary_Lógica_ReglasDeMedición_Pi, Math.PI.ToString(CultureInfo.InvariantCulture));
 
-      // An empty formula with units means units × multiplier. Units are rounded to
-      // DecimalesDePartesIguales, the multiplier to DecimalesDeMultiplicador, and the product
-      // again to DecimalesDePartesIguales.
+      // An empty formula with units means units × multiplier × the magnitudes given (length,
+      // width and height, as in a FIEBDC-3 measurement line). Units are rounded to
+      // DecimalesDePartesIguales, the multiplier to DecimalesDeMultiplicador, each magnitude to
+      // DecimalesDeMagnitudes, and the product again to DecimalesDePartesIguales.
       if (string.IsNullOrEmpty(this.Expresión) && this.Unidades.HasValue)
       {
-        resultado = Math.Round(Math.Round(this.Unidades.Value, this.Documento.DatosGenerales.DecimalesDePartesIguales < 0 ? 9 : this.Documento.DatosGenerales.DecimalesDePartesIguales, ConfiguraciónDeModelo.InstanciaÚnicaDeConfiguración.RedondeoDePuntoMedioAPar ? MidpointRounding.ToEven : MidpointRounding.AwayFromZero) * Math.Round(this.Multiplicador, this.Documento.DatosGenerales.DecimalesDeMultiplicador < 0 ? 9 : this.Documento.DatosGenerales.DecimalesDeMultiplicador, ConfiguraciónDeModelo.InstanciaÚnicaDeConfiguración.RedondeoDePuntoMedioAPar ? MidpointRounding.ToEven : MidpointRounding.AwayFromZero), this.Documento.DatosGenerales.DecimalesDePartesIguales < 0 ? 9 : this.Documento.DatosGenerales.DecimalesDePartesIguales, ConfiguraciónDeModelo.InstanciaÚnicaDeConfiguración.RedondeoDePuntoMedioAPar ? MidpointRounding.ToEven : MidpointRounding.AwayFromZero);
+        resultado = Math.Round(Math.Round(this.Unidades.Value, this.Documento.DatosGenerales.DecimalesDePartesIguales < 0 ? 9 : this.Documento.DatosGenerales.DecimalesDePartesIguales, ConfiguraciónDeModelo.InstanciaÚnicaDeConfiguración.RedondeoDePuntoMedioAPar ? MidpointRounding.ToEven : MidpointRounding.AwayFromZero) * Math.Round(this.Multiplicador, this.Documento.DatosGenerales.DecimalesDeMultiplicador < 0 ? 9 : this.Documento.DatosGenerales.DecimalesDeMultiplicador, ConfiguraciónDeModelo.InstanciaÚnicaDeConfiguración.RedondeoDePuntoMedioAPar ? MidpointRounding.ToEven : MidpointRounding.AwayFromZero)
+          * this.Magnitudes.Where(magnitud => magnitud.HasValue).Aggregate(decimal.One, (producto, magnitud) => producto * Math.Round(magnitud.Value, this.Documento.DatosGenerales.DecimalesDeMagnitudes < 0 ? 9 : this.Documento.DatosGenerales.DecimalesDeMagnitudes, ConfiguraciónDeModelo.InstanciaÚnicaDeConfiguración.RedondeoDePuntoMedioAPar ? MidpointRounding.ToEven : MidpointRounding.AwayFromZero)), this.Documento.DatosGenerales.DecimalesDePartesIguales < 0 ? 9 : this.Documento.DatosGenerales.DecimalesDePartesIguales, ConfiguraciónDeModelo.InstanciaÚnicaDeConfiguración.RedondeoDePuntoMedioAPar ? MidpointRounding.ToEven : MidpointRounding.AwayFromZero);
         return true;
       }
       else if(this.Unidades == null)
