@@ -14,7 +14,11 @@ namespace BrivaTo.MAMBA.Tests
     [Collection("Configuración de la aplicación")]
     public class DocumentosTests : IDisposable
     {
-        private static readonly string obra = Path.Combine(AppContext.BaseDirectory, "Datos", "Bc3", "Obra.bc3");
+        /// <summary>
+        /// Obra.bc3 de las pruebas con las posiciones de sus líneas ~M como rutas desde la raíz (1\1\ para U01 en C01),
+        /// que es como las escribe y las busca MAMBA (Descomposición.ObtenerPosición, Documento.DescomposiciónEnRuta).
+        /// </summary>
+        private static readonly string obra = Path.Combine(AppContext.BaseDirectory, "Datos", "Documentos", "ObraMedida.bc3");
 
         private readonly string carpeta = Path.Combine(Path.GetTempPath(), "DocumentosTests_" + Guid.NewGuid().ToString("N"));
 
@@ -38,7 +42,8 @@ namespace BrivaTo.MAMBA.Tests
         }
 
         /// <summary>
-        /// Lo que da Obra.bc3: capítulos C01 (U01 25.50 × 40, U02 12.00 × 10) y C02 (U03 0.76 × 500) bajo la raíz.
+        /// Lo que da la obra: capítulos C01 (U01 25.50 × 40, U02 12.00 × 10) y C02 (U03 0.76 × 500) bajo la raíz, con las
+        /// líneas de medición cuyas cantidades suman esos rendimientos.
         /// </summary>
         private static void ComprobarObra(Documento documento)
         {
@@ -63,6 +68,13 @@ namespace BrivaTo.MAMBA.Tests
             Assert.Equal(new[] { 1020.00m, 120.00m, 380.00m }, partidas.Select(d => d.Importe));
             Assert.Equal("Encofrado de madera para zapatas.", partidas[1].ConceptoHijo.Descripción);
             Assert.Equal("Acero corrugado B500S en barras.", partidas[2].ConceptoHijo.Descripción);
+
+            Assert.Equal(new[] { "Zapata A", "Zapata B" }, partidas[0].Mediciones.Select(m => m.ComentarioDeEjemplar));
+            Assert.Equal(new decimal?[] { 2, 1 }, partidas[0].Mediciones.Select(m => m.Unidades));
+            Assert.Equal(new decimal?[] { 5, 10 }, partidas[0].Mediciones.Select(m => m.Longitud));
+            Assert.Equal(new decimal?[] { 2, 2 }, partidas[0].Mediciones.Select(m => m.Altura));
+            Assert.Equal(new decimal?[] { 20, 20 }, partidas[0].Mediciones.Select(m => m.MediciónParcial));
+            Assert.Equal(new decimal?[] { 10, 500 }, partidas.Skip(1).Select(d => Assert.Single(d.Mediciones).MediciónParcial));
         }
 
         [Fact]
