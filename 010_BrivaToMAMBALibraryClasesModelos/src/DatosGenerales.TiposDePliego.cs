@@ -325,6 +325,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
             FechaModificaciónPrecios = DateTime.Today;
             ResumenDocumento = string.Empty;
             Cabecera = string.Empty;
+            propiedad = string.Empty;
             programaDeEmisión = string.Empty;
             RótulosDeIdentificación = new ColecciónObservableConcurrente<RótuloDeIdentificación>();
             RótulosDeCódigos = new ColecciónObservableConcurrente<RótuloDeCódigo>();
