@@ -277,6 +277,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
         /// Propiedades que se muestran en los editores (las de <see cref="GetProperties()"/>).
         /// </summary>
         [Browsable(false)]
+        [JsonIgnore]
         public PropertyDescriptorCollection PropiedadesFiltradas => GetProperties();
         /// <summary>
         /// Devuelve el objeto que contiene las propiedades.
