@@ -477,12 +477,6 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
         public string SeparadorDeNombreDeFichero => "_";
 
         /// <summary>
-        /// Nombre de la variable de la configuración del registro (NLog) que guarda el directorio de plantilla.
-        /// </summary>
-        [JsonIgnore]
-        public string ClaveVariableDeDirectorioPlantilla => nameof(ClaveVariableDeDirectorioPlantilla);
-
-        /// <summary>
         /// Obtiene una lista con los tipos de concepto admitidos en operaciones de ajuste de precios.
         /// </summary>
         [JsonIgnore]

@@ -81,13 +81,12 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
             }
 
             // The target name is the document name, plus the separator and certification code when
-            // a certification is given. Its tail comes from cutting off the start of
-            // RutaDeDocumento, as many characters as the rendered template directory variable
-            // holds. The current file is renamed to ~BCK0~ only after the older copies have moved
-            // up, so BCK0 is always free at this point.
-            if (File.Exists(Path.Combine(directorioDelDocumento, $@"{(certificación == null ? this.NombreDeDocumento : $@"{this.NombreDeDocumento}{ConfiguraciónDeModelo.InstanciaÚnicaDeConfiguración.SeparadorDeNombreDeFichero}{certificación.Código}")}{this.RutaDeDocumento.Substring(Documento.Registro.Factory.Configuration.Variables[ConfiguraciónDeModelo.InstanciaÚnicaDeConfiguración.ClaveVariableDeDirectorioPlantilla].Render(new LogEventInfo() { Message = ConfiguraciónDeModelo.InstanciaÚnicaDeConfiguración.ClaveVariableDeDirectorioPlantilla }).Length)}"))) // Si el documentoActual ya tiene un archivo y hay que guardarlo, crea una copia de seguridad.
+            // a certification is given. Its tail is the rest of the document's file name after its
+            // name (the extension). The current file is renamed to ~BCK0~ only after the older
+            // copies have moved up, so BCK0 is always free at this point.
+            if (File.Exists(Path.Combine(directorioDelDocumento, $@"{(certificación == null ? this.NombreDeDocumento : $@"{this.NombreDeDocumento}{ConfiguraciónDeModelo.InstanciaÚnicaDeConfiguración.SeparadorDeNombreDeFichero}{certificación.Código}")}{Path.GetFileName(this.RutaDeDocumento).Substring(this.NombreDeDocumento.Length)}"))) // Si el documentoActual ya tiene un archivo y hay que guardarlo, crea una copia de seguridad.
             {
-                File.Move(Path.Combine(directorioDelDocumento, $@"{(certificación == null ? this.NombreDeDocumento : $@"{this.NombreDeDocumento}{ConfiguraciónDeModelo.InstanciaÚnicaDeConfiguración.SeparadorDeNombreDeFichero}{certificación.Código}")}{this.RutaDeDocumento.Substring(Documento.Registro.Factory.Configuration.Variables[ConfiguraciónDeModelo.InstanciaÚnicaDeConfiguración.ClaveVariableDeDirectorioPlantilla].Render(new LogEventInfo() { Message = ConfiguraciónDeModelo.InstanciaÚnicaDeConfiguración.ClaveVariableDeDirectorioPlantilla }).Length)}"), Path.Combine(directorioDelDocumento, $@"{(certificación == null ? this.NombreDeDocumento : $@"{this.NombreDeDocumento}{ConfiguraciónDeModelo.InstanciaÚnicaDeConfiguración.SeparadorDeNombreDeFichero}{certificación.Código}")}~BCK0~.bc3"));
+                File.Move(Path.Combine(directorioDelDocumento, $@"{(certificación == null ? this.NombreDeDocumento : $@"{this.NombreDeDocumento}{ConfiguraciónDeModelo.InstanciaÚnicaDeConfiguración.SeparadorDeNombreDeFichero}{certificación.Código}")}{Path.GetFileName(this.RutaDeDocumento).Substring(this.NombreDeDocumento.Length)}"), Path.Combine(directorioDelDocumento, $@"{(certificación == null ? this.NombreDeDocumento : $@"{this.NombreDeDocumento}{ConfiguraciónDeModelo.InstanciaÚnicaDeConfiguración.SeparadorDeNombreDeFichero}{certificación.Código}")}~BCK0~.bc3"));
             }
 
             // This check comes after the rotation, so a cancellation here leaves the renamed
@@ -100,7 +99,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
             try
             {
                 // The file is always written as Windows-1252, whatever encoding it was read with.
-                File.WriteAllText(Path.Combine(directorioDelDocumento, $@"{(certificación == null ? this.NombreDeDocumento : $@"{this.NombreDeDocumento}{ConfiguraciónDeModelo.InstanciaÚnicaDeConfiguración.SeparadorDeNombreDeFichero}{certificación.Código}")}{this.RutaDeDocumento.Substring(Documento.Registro.Factory.Configuration.Variables[ConfiguraciónDeModelo.InstanciaÚnicaDeConfiguración.ClaveVariableDeDirectorioPlantilla].Render(new LogEventInfo() { Message = ConfiguraciónDeModelo.InstanciaÚnicaDeConfiguración.ClaveVariableDeDirectorioPlantilla }).Length)}"), BC3Generado.ToString(), Encoding.GetEncoding(1252));
+                File.WriteAllText(Path.Combine(directorioDelDocumento, $@"{(certificación == null ? this.NombreDeDocumento : $@"{this.NombreDeDocumento}{ConfiguraciónDeModelo.InstanciaÚnicaDeConfiguración.SeparadorDeNombreDeFichero}{certificación.Código}")}{Path.GetFileName(this.RutaDeDocumento).Substring(this.NombreDeDocumento.Length)}"), BC3Generado.ToString(), Encoding.GetEncoding(1252));
             }
             catch (Exception ex)
             {
