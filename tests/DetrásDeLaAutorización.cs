@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Threading;
 using BrivaTo.MAMBA.Library.Clases.Modelos;
 using BrivaTo.MAMBA.Shared.Clases.VistasModelo;
@@ -43,13 +44,14 @@ namespace BrivaTo.MAMBA.Tests
         });
 
         /// <summary>
-        /// AbrirDocumento de la vista-modelo, que carga en segundo plano; espera a que el documento abierto pase a ser el activo.
+        /// AbrirDocumento de la vista-modelo, que carga en segundo plano; espera a que el documento abierto pase a ser el activo
+        /// (la carga lo añade a los abiertos y después lo activa).
         /// </summary>
         public static Documento AbrirDocumento(VistaModeloBase vistaModelo, string ruta) => Construir(() =>
         {
             int abiertos = vistaModelo.DocumentosAbiertos.Count;
             vistaModelo.AbrirDocumento.Execute(ruta);
-            Assert.True(SpinWait.SpinUntil(() => vistaModelo.DocumentosAbiertos.Count > abiertos, TimeSpan.FromSeconds(30)), "No se abrió " + ruta);
+            Assert.True(SpinWait.SpinUntil(() => vistaModelo.DocumentosAbiertos.Count > abiertos && vistaModelo.DocumentoActivo == vistaModelo.DocumentosAbiertos.Last(), TimeSpan.FromSeconds(30)), "No se abrió " + ruta);
             return vistaModelo.DocumentoActivo;
         });
 
