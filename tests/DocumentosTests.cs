@@ -1,8 +1,11 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Text;
+using System.Threading;
 using BrivaTo.MAMBA.Library.Clases.Modelos;
 using BrivaTo.MAMBA.Shared.Clases.VistasModelo;
+using BrivaTo.MAMBA.Utilities.Clases.Modelos.Ayudantes;
 using Xunit;
 
 namespace BrivaTo.MAMBA.Tests
@@ -86,6 +89,117 @@ namespace BrivaTo.MAMBA.Tests
 
             Assert.Same(documento, Assert.Single(vistaModelo.DocumentosAbiertos));
             ComprobarObra(documento);
+        }
+
+        [Fact]
+        public void NuevoDocumento_TieneSuCapítuloRaízYSeGuardaEnBc3YEnMba()
+        {
+            var vistaModelo = new VistaModeloBase();
+
+            Documento documento = DetrásDeLaAutorización.NuevoDocumento(vistaModelo, Path.Combine(carpeta, "Nuevo.mba"));
+
+            Assert.Same(documento, vistaModelo.DocumentoActivo);
+            Concepto raíz = Assert.Single(documento.Conceptos.ColecciónObservable);
+            Assert.True(raíz.EsRaiz);
+            Assert.Same(raíz, Assert.Single(documento.DescomposiciónRaiz).ConceptoHijo);
+
+            // Un documento nuevo se escribe en BC3 (su registro ~V y el ~C de su raíz) y en .mba.
+            string bc3 = Path.Combine(carpeta, "Nuevo.bc3"), mba = Path.Combine(carpeta, "Nuevo2.mba");
+            vistaModelo.GuardarDocumentoComo.Execute(bc3);
+            string[] registros = File.ReadAllLines(bc3, Encoding.GetEncoding(1252));
+            Assert.StartsWith("~V|", registros[0]);
+            Assert.Contains(registros, registro => registro.StartsWith("~C|" + raíz.Códigos.First().Valor + "|"));
+            vistaModelo.GuardarDocumentoComo.Execute(mba);
+            Assert.Contains(raíz.Códigos.First().Valor, mba.AbrirMatrizBinariaComoTextoPlano());
+        }
+
+        [Fact]
+        public void GuardarComo_EscribeElBc3YElMbaDelDocumentoAbierto()
+        {
+            var vistaModelo = new VistaModeloBase();
+            Documento documento = DetrásDeLaAutorización.AbrirDocumento(vistaModelo, obra);
+            string bc3 = Path.Combine(carpeta, "Copia.bc3"), mba = Path.Combine(carpeta, "Copia.mba");
+
+            vistaModelo.GuardarDocumentoComo.Execute(bc3);
+
+            Assert.Equal(bc3, documento.RutaDeDocumento);
+            Assert.False(documento.SeHaModificado);
+            string[] registros = File.ReadAllLines(bc3, Encoding.GetEncoding(1252));
+            Assert.Contains("~C|U01|m3|Hormigón de limpieza|25.500000000\\", string.Join("\n", registros));
+            Assert.Contains("~C|C01|?|Cimentación|", string.Join("\n", registros));
+            Assert.Contains("~T|U02|Encofrado de madera para zapatas.|", registros);
+
+            vistaModelo.GuardarDocumentoComo.Execute(mba);
+
+            Assert.True(File.Exists(mba));
+            string json = mba.AbrirMatrizBinariaComoTextoPlano();
+            Assert.Contains("Hormigón de limpieza", json);
+            Assert.Contains("Acero corrugado B500S en barras.", json);
+        }
+
+        [Fact]
+        public void Cerrar_ActivaElÚltimoQueQuedaYElAbiertoEntraEnLosRecientes()
+        {
+            var vistaModelo = new VistaModeloBase();
+            Documento abierto = DetrásDeLaAutorización.AbrirDocumento(vistaModelo, obra);
+            Documento nuevo = DetrásDeLaAutorización.NuevoDocumento(vistaModelo, Path.Combine(carpeta, "Nuevo.mba"));
+            // La carga lo añade a los recientes después de activarlo.
+            Assert.True(SpinWait.SpinUntil(() => ConfiguraciónDeModelo.InstanciaÚnicaDeConfiguración.PresupuestosRecientes.Any(archivo => archivo.Ruta == obra), TimeSpan.FromSeconds(10)));
+            Archivo reciente = Assert.Single(ConfiguraciónDeModelo.InstanciaÚnicaDeConfiguración.PresupuestosRecientes, archivo => archivo.Ruta == obra);
+
+            vistaModelo.CerrarDocumento.Execute(null);
+
+            Assert.Same(abierto, Assert.Single(vistaModelo.DocumentosAbiertos));
+            Assert.Same(abierto, vistaModelo.DocumentoActivo);
+            vistaModelo.CerrarDocumento.Execute(abierto);
+            Assert.Empty(vistaModelo.DocumentosAbiertos);
+            Assert.False(vistaModelo.HayUnDocumentoActivo);
+
+            vistaModelo.EliminarDocumentoDeArchivosRecientes.Execute(reciente);
+            Assert.DoesNotContain(ConfiguraciónDeModelo.InstanciaÚnicaDeConfiguración.PresupuestosRecientes, archivo => archivo.Ruta == obra);
+        }
+
+        [Fact]
+        public void DeshacerYRehacer_UnConceptoAñadidoYUnCambioEnLosDatosGenerales()
+        {
+            var vistaModelo = new VistaModeloBase();
+            Documento documento = DetrásDeLaAutorización.NuevoDocumento(vistaModelo, Path.Combine(carpeta, "Nuevo.mba"));
+            Concepto raíz = documento.DescomposiciónRaiz[0].ConceptoHijo;
+
+            vistaModelo.AñadirConcepto.Execute(null);
+            Concepto añadido = Assert.Single(raíz.Descomposición).ConceptoHijo;
+            Assert.Equal(2, documento.Conceptos.ColecciónObservable.Count);
+
+            vistaModelo.DeshacerOperaciones.Execute(null);
+            Assert.Empty(raíz.Descomposición);
+            Assert.Same(raíz, Assert.Single(documento.Conceptos.ColecciónObservable));
+
+            vistaModelo.RehacerOperaciones.Execute(null);
+            Assert.Same(añadido, Assert.Single(raíz.Descomposición).ConceptoHijo);
+            Assert.Contains(añadido, documento.Conceptos.ColecciónObservable);
+
+            documento.DatosGenerales.Comentario = "Presupuesto de prueba";
+            vistaModelo.DeshacerOperaciones.Execute(null);
+            Assert.Equal(string.Empty, documento.DatosGenerales.Comentario);
+            vistaModelo.RehacerOperaciones.Execute(null);
+            Assert.Equal("Presupuesto de prueba", documento.DatosGenerales.Comentario);
+        }
+
+        [Fact]
+        public void AbrirUnaRutaSinArchivo_EjecutaLaAcciónDeErrorYNoAñadeDocumento()
+        {
+            var vistaModelo = new VistaModeloBase();
+            using var error = new ManualResetEventSlim();
+
+            DetrásDeLaAutorización.Construir(() =>
+            {
+                vistaModelo.CargarDocumentoAsíncronamente(Path.Combine(carpeta, "NoExiste.bc3"), error.Set);
+                return error.Wait(TimeSpan.FromSeconds(30));
+            });
+
+            Assert.True(error.IsSet);
+            Assert.Empty(vistaModelo.DocumentosAbiertos);
+            Assert.Null(vistaModelo.DocumentoActivo);
         }
     }
 }
