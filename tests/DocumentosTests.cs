@@ -89,6 +89,9 @@ namespace BrivaTo.MAMBA.Tests
 
             Assert.Same(documento, Assert.Single(vistaModelo.DocumentosAbiertos));
             ComprobarObra(documento);
+            // ~V|propiedad|versión|programa de emisión|cabecera\rótulos|…
+            Assert.Equal("MAMBA", documento.DatosGenerales.ProgramaDeEmisión);
+            Assert.Equal("1", documento.DatosGenerales.Cabecera);
         }
 
         [Fact]

@@ -52,13 +52,13 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                 this.fecha = DateTime.TryParseExact(campos[2].Split('\\').Last(), new string[] { "yyyyMMdd", "ddMMyy", "MMyy", "yyyy", "yy" }, CultureInfo.InvariantCulture, DateTimeStyles.None, out DateTime fecha) ? fecha : DateTime.Today;
             }
 
-            if (campos.Length > 4) cabecera = campos[3];
+            if (campos.Length > 4) programaDeEmisión = campos[3];
 
             if (campos.Length > 5)
             {
                 // The header is the first '\' subfield. The labels come from the same field and
                 // are added only when a '\' is present.
-                programaDeEmisión = campos[4].Split('\\').First();
+                cabecera = campos[4].Split('\\').First();
 
                 if (campos[4].Contains('\\'))
                 {
