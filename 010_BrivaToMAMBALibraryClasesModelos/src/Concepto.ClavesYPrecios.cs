@@ -41,7 +41,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
             // appears under several parents.
             if (!conceptosIntervinientes.Contains(this))
             {
-                constructorDeCadena.Append(ObtenerLíneaC(versión) + Environment.NewLine);
+                constructorDeCadena.Append(ObtenerLíneaC(versión, añadirIdentificadorDeCapítulo) + Environment.NewLine);
 
                 if (!string.IsNullOrEmpty(Descripción)) constructorDeCadena.Append($"{ObtenerLíneaT(versión, añadirIdentificadorDeCapítulo)}" + Environment.NewLine);
 

@@ -162,8 +162,9 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
         /// su unidad de medida, su resumen, sus precios con sus fechas y su tipo.
         /// </summary>
         /// <param name="versión">Versión de las existentes la cuál actúa como formato de salida del método.</param>
+        /// <param name="añadirIdentificadorDeCapítulo">Indica si el primer código lleva la marca de capítulo ("#") o de capítulo raíz ("##").</param>
         /// <returns>Cadena de texto conteniendo la información de este <see cref="Concepto"/>.</returns>
-        private string ObtenerLíneaC(Versión versión)
+        private string ObtenerLíneaC(Versión versión, bool añadirIdentificadorDeCapítulo = false)
         {
             if (Documento != null)
             {
@@ -178,8 +179,9 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                 StringBuilder s = new StringBuilder();
                 s.Append(@"~C|");
                 // Backslash and pipe are the field separators of the format, so they are written
-                // as '?' to keep the fields aligned.
-                s.Append(string.Join(@"\", Códigos.Select(x => x.Valor.Replace('\\', '?').Replace('|', '?'))) + @"|");
+                // as '?' to keep the fields aligned. The chapter mark goes after the first code, the one
+                // the reader looks the chapter up by.
+                s.Append(string.Join(@"\", Códigos.Select((x, índice) => x.Valor.Replace('\\', '?').Replace('|', '?') + (índice == 0 && añadirIdentificadorDeCapítulo && EsCapítulo ? (Documento.Conceptos.CapítuloRaiz != this ? Constantes.Constantes.CapítuloMarkDecomp : Constantes.Constantes.SuperCapítuloMarkDecomp) : string.Empty))) + @"|");
                 s.Append(Unidad + @"|");
                 s.Append(Resumen.Replace('\\', '?').Replace('|', '?') + @"|");
                 // Si el documento no tiene rótulos de identificación se añade el precio calculado del Concepto.
@@ -197,7 +199,8 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                     // 2.125 becomes 2.12.
                     s.Append((Math.Round(CalcularPrecioDescompuesto(null, true), Documento.DatosGenerales.DecimalesDePrecios < 0 || ConfiguraciónDeModelo.InstanciaÚnicaDeConfiguración.ExportarConMáximaPrecisión ? 9 : Documento.DatosGenerales.DecimalesDePrecios, ConfiguraciónDeModelo.InstanciaÚnicaDeConfiguración.RedondeoDePuntoMedioAPar ? MidpointRounding.ToEven : MidpointRounding.AwayFromZero)).ToString("F" + (Documento.DatosGenerales.DecimalesDePrecios < 0 || ConfiguraciónDeModelo.InstanciaÚnicaDeConfiguración.ExportarConMáximaPrecisión ? 9 : Documento.DatosGenerales.DecimalesDePrecios).ToString(), nfi) + @"\");
                 }
-                s.Append(string.Join(@"\", Precios.Select(x => x.Fecha + @"\")) + @"|");
+                // The dates are a field of their own, after the prices, so the type is the seventh field.
+                s.Append(@"|" + string.Join(@"\", Precios.Select(x => x.Fecha + @"\")) + @"|");
                 // Versions after 2004 always write the type. Earlier versions write it only for
                 // material, labor and equipment, and leave the field empty for any other type.
                 if (versión > Versión.FIEBDC3_2004)
