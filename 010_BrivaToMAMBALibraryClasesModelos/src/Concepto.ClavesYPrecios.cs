@@ -45,7 +45,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
 
                 if (!string.IsNullOrEmpty(Descripción)) constructorDeCadena.Append($"{ObtenerLíneaT(versión, añadirIdentificadorDeCapítulo)}" + Environment.NewLine);
 
-                if (Descomposición.Any(d => d.ConceptoHijo != null)) constructorDeCadena.Append($"{DescomposicionesParaExportar(versión, añadirIdentificadorDeCapítulo)}{Environment.NewLine}");
+                if (Descomposición.Any(d => d.ConceptoHijo != null)) constructorDeCadena.Append($"{ObtenerRegistroDeCertificación(versión, certificación, añadirIdentificadorDeCapítulo)}{Environment.NewLine}");
 
                 if (Claves.Any()) constructorDeCadena.Append($"{ObtenerRegistroDeClaves(versión, añadirIdentificadorDeCapítulo)}" + Environment.NewLine);
 

@@ -264,6 +264,41 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
         }
 
         /// <summary>
+        /// Obtiene la línea "~D" con la descomposición de este <see cref="Concepto"/>: por cada hijo, su código, el factor y el
+        /// rendimiento ("~D|PADRE|HIJO\FACTOR\RENDIMIENTO\…|"), que es el campo que lee <see cref="Documento.ProcesarCadenaBC3"/>; se
+        /// escribe igual en todas las versiones.
+        /// </summary>
+        /// <param name="versión">Versión de las existentes la cuál actúa como formato de salida del método.</param>
+        /// <param name="certificación">Si no es nula, su cuantía certificada a origen ocupa el lugar del rendimiento.</param>
+        /// <param name="añadirIdentificadorDeCapítulo">Indica si los códigos de capítulo llevan su marca, como en la línea "~C".</param>
+        /// <returns>Cadena de texto conteniendo la línea "~D" de este <see cref="Concepto"/>.</returns>
+        private string ObtenerRegistroDeCertificación(Versión versión, Certificación certificación, bool añadirIdentificadorDeCapítulo = false)
+        {
+            NumberFormatInfo nfi = new NumberFormatInfo()
+            {
+                NumberDecimalSeparator = ".",
+                NumberGroupSeparator = string.Empty
+            };
+            // A negative decimal setting, or export at maximum precision, writes 9 decimals.
+            int decimalesDeFactor = Documento.DatosGenerales.DecimalesDeFactorDeRendimiento < 0 || ConfiguraciónDeModelo.InstanciaÚnicaDeConfiguración.ExportarConMáximaPrecisión ? 9 : Documento.DatosGenerales.DecimalesDeFactorDeRendimiento;
+            int decimalesDeRendimiento = Documento.DatosGenerales.DecimalesDeRendimiento < 0 || ConfiguraciónDeModelo.InstanciaÚnicaDeConfiguración.ExportarConMáximaPrecisión ? 9 : Documento.DatosGenerales.DecimalesDeRendimiento;
+            MidpointRounding redondeo = ConfiguraciónDeModelo.InstanciaÚnicaDeConfiguración.RedondeoDePuntoMedioAPar ? MidpointRounding.ToEven : MidpointRounding.AwayFromZero;
+            StringBuilder s = new StringBuilder();
+            s.Append(@"~D|");
+            s.Append(Códigos.First().Valor.Replace('\\', '?').Replace('|', '?') + (añadirIdentificadorDeCapítulo && EsCapítulo ? (Documento.Conceptos.CapítuloRaiz != this ? Constantes.Constantes.CapítuloMarkDecomp : Constantes.Constantes.SuperCapítuloMarkDecomp) : string.Empty) + @"|");
+            foreach (Descomposición descomposición in Descomposición.Where(x => x.ConceptoHijo != null))
+            {
+                s.Append(descomposición.ConceptoHijo.Códigos.First().Valor.Replace('\\', '?').Replace('|', '?') + (añadirIdentificadorDeCapítulo && descomposición.ConceptoHijo.EsCapítulo ? Constantes.Constantes.CapítuloMarkDecomp : string.Empty) + @"\");
+                s.Append(Math.Round(descomposición.FactorDeRendimiento, decimalesDeFactor, redondeo).ToString("F" + decimalesDeFactor, nfi) + @"\");
+                // The certified quantity replaces the yield only for decomposed children, and for simple
+                // children of type "P" under a chapter; the others keep their yield.
+                s.Append(Math.Round(certificación == null || (!descomposición.ConceptoHijo.EsDescompuesto && (!descomposición.ConceptoHijo.EsSimple || descomposición.ConceptoHijo.Tipo != "P" || !EsCapítulo)) ? descomposición.Rendimiento : descomposición.ObtenerCuantíaCertificadaAOrigen(certificación), decimalesDeRendimiento, redondeo).ToString("F" + decimalesDeRendimiento, nfi) + @"\");
+            }
+            s.Append(@"|");
+            return s.ToString();
+        }
+
+        /// <summary>
         /// Lee un registro ~A (claves del concepto): una clave por cada subcampo del tercer campo.
         /// </summary>
         private void ProcesarRegistroTipoA(string contenido)
