@@ -56,7 +56,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                 if (EsParamétrico && LíneasParamétricas.Any()) constructorDeCadena.Append(GenerarLíneasParamétricas(versión, añadirIdentificadorDeCapítulo) + Environment.NewLine);
 
                 // Parent records are left out when writing a certification.
-                if (certificación == null && ConceptosPadre.Any(x => x.ConceptosPadre.Count > 0)) constructorDeCadena.Append(GenerarPartidas(versión, añadirIdentificadorDeCapítulo) + Environment.NewLine);
+                if (certificación == null && ConceptosPadre.Any(x => x.ConceptosPadre.Count > 0)) constructorDeCadena.Append(ObtenerRegistroDePadres(versión, añadirIdentificadorDeCapítulo) + Environment.NewLine);
 
                 if (Descomposición.Any(x => x.ConceptoHijo.EsSimple)) constructorDeCadena.Append(ObtenerRegistroDeRelaciónConMedicionesAuxiliares(versión, añadirIdentificadorDeCapítulo) + Environment.NewLine);
 
@@ -82,10 +82,20 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
             => "~A|" + Códigos.First().Valor.Replace('\\', '?').Replace('|', '?') + "|" + string.Concat(Claves.Select(clave => clave.Valor.Replace('\\', '?').Replace('|', '?') + "\\")) + "|";
 
         /// <summary>
-        /// Obtiene los registros ~M de las líneas de medición de las descomposiciones del concepto.
+        /// Obtiene los registros ~M de este concepto en sus padres: uno por cada descomposición suya con líneas de medición, pues
+        /// cada registro ~M que se lee sustituye las líneas de su descomposición. Es el registro de
+        /// <see cref="Medición.GenerarRegistroTipoM"/> de la primera línea, con los campos de medición de todas ellas.
         /// </summary>
-        private string ObtenerRegistroDeRelaciónConMedicionesAuxiliares(Versión versión, bool añadirIdentificadorDeCapítulo = false)
-            => string.Join(Environment.NewLine, Descomposición.SelectMany(descomposición => descomposición.Mediciones ?? descomposición.MedicionesManuales).Select(medición => medición.GenerarRegistroTipoM(versión, añadirIdentificadorDeCapítulo)));
+        private string ObtenerRegistroDePadres(Versión versión, bool añadirIdentificadorDeCapítulo = false)
+            => string.Join(Environment.NewLine, ConceptosPadre.SelectMany(padre => padre.Descomposición.Where(descomposición => descomposición.ConceptoHijo == this && descomposición.Mediciones.Any()))
+                                                              .Select(descomposición => descomposición.Mediciones.Select(medición => medición.GenerarRegistroTipoM(versión, añadirIdentificadorDeCapítulo).Split('|')).ToList())
+                                                              .Select(registros => string.Join("|", registros[0].Take(4).Append(string.Concat(registros.Select(campos => campos[4]))).Concat(registros[0].Skip(5))).TrimEnd('\r', '\n')));
+
+        /// <summary>
+        /// Ninguna parte tiene el registro que escribía esta llamada: las líneas de medición de las descomposiciones van, una
+        /// sola vez, en los registros ~M de <see cref="ObtenerRegistroDePadres"/> de cada hijo.
+        /// </summary>
+        private string ObtenerRegistroDeRelaciónConMedicionesAuxiliares(Versión versión, bool añadirIdentificadorDeCapítulo = false) => string.Empty;
 
         /// <summary>
         /// Clona -no hace una copia referenciada- al concepto en otro documento.

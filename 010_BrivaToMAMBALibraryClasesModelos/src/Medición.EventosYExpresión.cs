@@ -249,8 +249,8 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
       sb.Append(Medición_GenerarRegistroTipoM_SaltoDeLíneaTipoM);
       // Backslash and pipe delimit fields in the exchange format, so codes containing them are
       // written with '?' instead. When requested, chapter codes get a marker that differs for the
-      // root chapter.
-      sb.Append(this.DescomposiciónAsociada.ConceptoPadre.Códigos.First().Valor.Replace('\\', '?').Replace('|', '?') + (añadirIdentificadorDeCapítulo && this.DescomposiciónAsociada.ConceptoPadre.EsCapítulo ? this.Documento.Conceptos.CapítuloRaiz != this.DescomposiciónAsociada.ConceptoPadre ? Medición_GenerarRegistroTipoM_IdentificadorCapítulo : Medición_GenerarRegistroTipoM_IdentificadorCapítuloRaiz : string.Empty) + Medición_GenerarRegistroTipoM_SeparadorCONPositionYRendimiento);
+      // root chapter. The parent and child codes share the first field, split by a backslash.
+      sb.Append(this.DescomposiciónAsociada.ConceptoPadre.Códigos.First().Valor.Replace('\\', '?').Replace('|', '?') + (añadirIdentificadorDeCapítulo && this.DescomposiciónAsociada.ConceptoPadre.EsCapítulo ? this.Documento.Conceptos.CapítuloRaiz != this.DescomposiciónAsociada.ConceptoPadre ? Medición_GenerarRegistroTipoM_IdentificadorCapítulo : Medición_GenerarRegistroTipoM_IdentificadorCapítuloRaiz : string.Empty) + @"\");
       sb.Append(this.DescomposiciónAsociada.ConceptoHijo.Códigos.First().Valor.Replace('\\', '?').Replace('|', '?') + (añadirIdentificadorDeCapítulo && this.DescomposiciónAsociada.ConceptoHijo.EsCapítulo ? this.DescomposiciónAsociada.Documento.Conceptos.CapítuloRaiz != this.DescomposiciónAsociada.ConceptoHijo ? Medición_GenerarRegistroTipoM_IdentificadorCapítulo : Medición_GenerarRegistroTipoM_IdentificadorCapítuloRaiz : string.Empty) + Medición_GenerarRegistroTipoM_SeparadorCONPositionYRendimiento);
       sb.Append(this.DescomposiciónAsociada.ObtenerPosición() + Medición_GenerarRegistroTipoM_SeparadorPositionYRendimiento);
       // A negative decimals setting means 9 decimals. With DecimalesDeRendimiento = 3, a

@@ -244,8 +244,8 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
         private const string Medición_GenerarRegistroTipoM_SaltoDeLíneaTipoM = "~M|";
         private const string Medición_GenerarRegistroTipoM_IdentificadorCapítulo = "#";
         private const string Medición_GenerarRegistroTipoM_IdentificadorCapítuloRaiz = "##";
-        private const string Medición_GenerarRegistroTipoM_SeparadorCONPositionYRendimiento = "\\";
-        private const string Medición_GenerarRegistroTipoM_SeparadorPositionYRendimiento = "|";
+        private const string Medición_GenerarRegistroTipoM_SeparadorCONPositionYRendimiento = "|";
+        private const string Medición_GenerarRegistroTipoM_SeparadorPositionYRendimiento = "\\|";
         private const string Medición_GenerarRegistroTipoM_Separador4 = "|";
         private const string Medición_GenerarRegistroTipoM_SeparadorRendimientoYExpresión = "\\";
         private const string Medición_GenerarRegistroTipoM_SeparadorEntreIdentificadoresDeElementoBim = "#";
