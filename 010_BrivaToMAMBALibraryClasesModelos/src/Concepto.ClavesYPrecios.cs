@@ -76,10 +76,10 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
         }
 
         /// <summary>
-        /// Obtiene el registro ~A con las claves del concepto.
+        /// Obtiene el registro ~A con las claves del concepto; su código lleva la marca de capítulo, si se pide, como en la línea ~C.
         /// </summary>
         private string ObtenerRegistroDeClaves(Versión versión, bool añadirIdentificadorDeCapítulo = false)
-            => "~A|" + Códigos.First().Valor.Replace('\\', '?').Replace('|', '?') + "|" + string.Concat(Claves.Select(clave => clave.Valor.Replace('\\', '?').Replace('|', '?') + "\\")) + "|";
+            => "~A|" + Códigos.First().Valor.Replace('\\', '?').Replace('|', '?') + (añadirIdentificadorDeCapítulo && EsCapítulo ? (Documento.Conceptos.CapítuloRaiz != this ? Constantes.Constantes.CapítuloMarkDecomp : Constantes.Constantes.SuperCapítuloMarkDecomp) : string.Empty) + "|" + string.Concat(Claves.Select(clave => clave.Valor.Replace('\\', '?').Replace('|', '?') + "\\")) + "|";
 
         /// <summary>
         /// Obtiene los registros ~M de este concepto en sus padres: uno por cada descomposición suya con líneas de medición, pues
