@@ -106,18 +106,18 @@ namespace BrivaTo.MAMBA.Tests
             Assert.True(raíz.EsRaiz);
             Assert.Same(raíz, Assert.Single(documento.DescomposiciónRaiz).ConceptoHijo);
 
-            // Un documento nuevo se escribe en BC3 (su registro ~V y el ~C de su raíz) y en .mba.
+            // Un documento nuevo se escribe en BC3 (su registro ~V y el ~C de su raíz, con la marca "##") y en .mba.
             string bc3 = Path.Combine(carpeta, "Nuevo.bc3"), mba = Path.Combine(carpeta, "Nuevo2.mba");
             vistaModelo.GuardarDocumentoComo.Execute(bc3);
             string[] registros = File.ReadAllLines(bc3, Encoding.GetEncoding(1252));
             Assert.StartsWith("~V|", registros[0]);
-            Assert.Contains(registros, registro => registro.StartsWith("~C|" + raíz.Códigos.First().Valor + "|"));
+            Assert.Contains(registros, registro => registro.StartsWith("~C|" + raíz.Códigos.First().Valor + "##|"));
             vistaModelo.GuardarDocumentoComo.Execute(mba);
             Assert.Contains(raíz.Códigos.First().Valor, mba.AbrirMatrizBinariaComoTextoPlano());
         }
 
         [Fact]
-        public void GuardarComo_EscribeElBc3YElMbaDelDocumentoAbierto()
+        public void GuardarComoBc3YVolverAAbrir_DaLaMismaObra_YGuardarComoMbaEscribeElArchivo()
         {
             var vistaModelo = new VistaModeloBase();
             Documento documento = DetrásDeLaAutorización.AbrirDocumento(vistaModelo, obra);
@@ -127,10 +127,17 @@ namespace BrivaTo.MAMBA.Tests
 
             Assert.Equal(bc3, documento.RutaDeDocumento);
             Assert.False(documento.SeHaModificado);
+            // Los capítulos llevan su marca y cada descomposición medida, un solo registro ~M con todas sus líneas.
             string[] registros = File.ReadAllLines(bc3, Encoding.GetEncoding(1252));
-            Assert.Contains("~C|U01|m3|Hormigón de limpieza|25.500000000\\", string.Join("\n", registros));
-            Assert.Contains("~C|C01|?|Cimentación|", string.Join("\n", registros));
-            Assert.Contains("~T|U02|Encofrado de madera para zapatas.|", registros);
+            Assert.Contains(registros, registro => registro.StartsWith(@"~D|OBRA##|C01#\"));
+            Assert.Single(registros, registro => registro.StartsWith(@"~M|C01#\U01|1\1\|"));
+
+            Documento releído = DetrásDeLaAutorización.AbrirDocumento(new VistaModeloBase(), bc3);
+
+            Assert.NotSame(documento, releído);
+            ComprobarObra(releído);
+            Assert.Equal(documento.Conceptos.ColecciónObservable.Select(c => (c.Códigos.First().Valor, c.Unidad, c.Resumen)).OrderBy(c => c.Valor),
+                         releído.Conceptos.ColecciónObservable.Select(c => (c.Códigos.First().Valor, c.Unidad, c.Resumen)).OrderBy(c => c.Valor));
 
             vistaModelo.GuardarDocumentoComo.Execute(mba);
 
