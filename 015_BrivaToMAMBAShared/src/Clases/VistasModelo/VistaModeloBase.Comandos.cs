@@ -406,9 +406,9 @@ namespace BrivaTo.MAMBA.Shared.Clases.VistasModelo
 
         #region Modelos BIM
 
-        public virtual ICommand AñadirModeloBimLocal => new ComandoDelegado(parámetroDelComando => { if (HayUnDocumentoActivo) foreach (string ruta in (parámetroDelComando as IEnumerable<string> ?? new[] { RutaDelComando(parámetroDelComando) }).Where(File.Exists)) DocumentoActivo.AñadirModeloBim(new Uri(ruta), false); });
+        public virtual ICommand AñadirModeloBimLocal => new ComandoDelegado(parámetroDelComando => { if (HayUnDocumentoActivo) foreach (string ruta in (parámetroDelComando as IEnumerable<string> ?? new[] { RutaDelComando(parámetroDelComando) }).Where(File.Exists)) DocumentoActivo.AñadirModeloBim(new MetadatosDeModeloBim(DocumentoActivo, ruta, false)); });
 
-        public virtual ICommand AñadirModeloBimRemoto => new ComandoDelegado(parámetroDelComando => { if (HayUnDocumentoActivo && Uri.TryCreate(RutaDelComando(parámetroDelComando), UriKind.Absolute, out Uri dirección)) DocumentoActivo.AñadirModeloBim(dirección, false); });
+        public virtual ICommand AñadirModeloBimRemoto => new ComandoDelegado(parámetroDelComando => { if (HayUnDocumentoActivo && Uri.TryCreate(RutaDelComando(parámetroDelComando), UriKind.Absolute, out Uri dirección)) DocumentoActivo.AñadirModeloBim(new MetadatosDeModeloBim(DocumentoActivo, dirección.OriginalString, false)); });
 
         public virtual ICommand RecargarModeloBim => new ComandoDelegado(parámetroDelComando => { foreach (MetadatosDeModeloBim modelo in ObjetosDelComando<MetadatosDeModeloBim>(parámetroDelComando)) DocumentoActivo.RecargarModeloBim(modelo); });
 
