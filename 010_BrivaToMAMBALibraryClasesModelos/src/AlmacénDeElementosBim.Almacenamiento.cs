@@ -67,6 +67,9 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                             return;
                         }
 
+                        // Los parámetros IFC del paquete se leen de una vez de la base de datos del modelo.
+                        var parámetrosDelPaquete = modeloAProcesar.ObtenerModeloNativo().ObtenerParámetrosDeBaseDeDatos(paquete.Select(elemento => elemento.Identificador));
+
                         foreach (ElementoBim elemento in paquete)
                         {
                             if (tareaDondeSeEjecutaElMétodo is not null && tareaDondeSeEjecutaElMétodo.SeHaSolicitadoCancelación)
@@ -75,6 +78,9 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                             }
 
                             //Procesamos parámetro
+                            if (parámetrosDelPaquete.TryGetValue(elemento.Identificador, out var parámetrosDelElemento))
+                                foreach (var parámetro in parámetrosDelElemento)
+                                    elemento.AñadirParámetro(parámetro);
                             elemento.LlamarMétodosPrivados();
                         }
                     }));
