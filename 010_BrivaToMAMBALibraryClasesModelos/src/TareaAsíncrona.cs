@@ -171,9 +171,10 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
       private set => _colecciónDeObjetos = value;
     }
     /// <summary>
-    ///    Indica si ha terminado la tarea asíncrona.
+    ///    Indica si ha terminado la tarea asíncrona. Una tarea sin trabajo que hacer (como la de parámetros de un modelo cuya
+    ///    caché ya está completa) no tiene nada por terminar.
     /// </summary>
-    public bool Finalizada => Tarea.Status == TaskStatus.RanToCompletion ||
+    public bool Finalizada => Tarea is null || Tarea.Status == TaskStatus.RanToCompletion ||
                              Tarea.Status == TaskStatus.Faulted ||
                              Tarea.Status == TaskStatus.Canceled;
     /// <summary>
