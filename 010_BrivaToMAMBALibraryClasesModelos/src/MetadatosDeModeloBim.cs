@@ -1367,12 +1367,14 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
         /// <summary>
         /// Vuelve a abrir el archivo del modelo con el motor IFC y le asigna un modelo nativo nuevo,
         /// listo para procesarse en la posición de memoria abierta. Devuelve null si el archivo no
-        /// es un modelo IFC.
+        /// es un modelo IFC. Un modelo en un servidor web se abre desde su copia en la carpeta temporal, la que lee
+        /// <see cref="BrivaTo.MAMBA.Ifc.Clases.Modelos.Ifc.ModeloIfc"/>, y se descarga allí si aún no está.
         /// </summary>
         public IModeloBim Recargar()
         {
             string rutaAbsoluta = ObtenerRutaAbsoluta();
-            long posiciónDeMemoria = IfcEngine.IfcEngine.OpenModel(rutaAbsoluta);
+            string rutaLocal = rutaAbsoluta.ToLower().StartsWith(Comunes.http) ? OperacionesWeb.DescargarArchivoYCopiarARutaTemporal(new Uri(rutaAbsoluta), 65536, InformaciónDeProgreso.InstanciaÚnicaDeInformaciónDeProgreso.ActualizarProgreso, string.Format(Resources.MAMBAlibrary_BarraDeEstado_MetadatosDeModeloBim_LeyendoArchivo, rutaAbsoluta)).Result : rutaAbsoluta;
+            long posiciónDeMemoria = IfcEngine.IfcEngine.OpenModel(rutaLocal);
 
             if (posiciónDeMemoria == 0)
                 return null;
