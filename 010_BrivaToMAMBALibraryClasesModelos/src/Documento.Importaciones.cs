@@ -106,8 +106,8 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
 
         /// <summary>
         /// Only models not already loaded as reference are processed. Step 1 opens the native IFC
-        /// model and processes it, and only then queues step 2, the parameter task that the
-        /// processing fills.
+        /// model and processes it; the processing itself queues step 2, the parameter task that it
+        /// fills, unless the model's parameters are already cached.
         /// </summary>
         public void ProcesarModeloBim(MetadatosDeModeloBim modeloAProcesar)
         {
@@ -126,9 +126,6 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                     if (modeloAProcesar.Recargar() != null)
                     {
                         ProcesarModeloBim(modeloAProcesar, tareaAsíncronaPaso1, tareaAsíncronaPaso2);
-
-                        InformaciónDeProgreso.InstanciaÚnicaDeInformaciónDeProgreso.AñadirTareaAsíncrona(
-                            tareaAsíncronaPaso2);
                     }
                 });
 
