@@ -432,7 +432,11 @@ namespace BrivaTo.MAMBA.Shared.Clases.VistasModelo
 
         public virtual ICommand CargarIncidencias => new ComandoDelegado(parámetroDelComando => { if (HayUnDocumentoActivo && RutaDelComando(parámetroDelComando) is string ruta && File.Exists(ruta)) DocumentoActivo.Incidencias.Cargar(ruta); });
 
-        public virtual ICommand MedirModelosBim => new ComandoDelegado(parámetroDelComando => DocumentoActivo?.MedirModelosBim());
+        /// <summary>
+        /// Mide de nuevo los modelos del documento activo: limpia las mediciones automáticas no congeladas y las vuelve a generar
+        /// con las reglas (sin tarea que la cancele).
+        /// </summary>
+        public virtual ICommand MedirModelosBim => new ComandoDelegado(parámetroDelComando => DocumentoActivo?.MedirModelosBim((TareaAsíncrona)null));
 
         public virtual ICommand MedirElementosSeleccionados => new ComandoDelegado(parámetroDelComando => DocumentoActivo?.MedirModelosBim(DocumentoActivo.AlmacénDeElementosBim.Selección.ObtenerElementosSeleccionados().ToList()));
 
