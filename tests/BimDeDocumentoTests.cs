@@ -1,0 +1,265 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.IO;
+using System.IO.Compression;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Threading;
+using BrivaTo.MAMBA.Library.Clases.Modelos;
+using BrivaTo.MAMBA.Shared.Clases.VistasModelo;
+using Servidores;
+using Xunit;
+
+namespace BrivaTo.MAMBA.Tests
+{
+    /// <summary>
+    /// Trabajos BIM sobre un documento, tras las comprobaciones de autorización de uso: modelos IFC locales y remotos,
+    /// incidencias BCF, medición automática con reglas, congelación, órdenes del visor, reglas de medición del documento,
+    /// su estructura de capítulos y sus conjuntos de selección. Cada trabajo por los comandos de la vista-modelo.
+    /// </summary>
+    [Collection("Configuración de la aplicación")]
+    public class BimDeDocumentoTests : IDisposable
+    {
+        private readonly string carpeta = Path.Combine(Path.GetTempPath(), "BimDeDocumentoTests_" + Guid.NewGuid().ToString("N"));
+        private readonly VistaModeloBase vistaModelo = new VistaModeloBase();
+        private readonly Documento documento;
+
+        public BimDeDocumentoTests()
+        {
+            Directory.CreateDirectory(carpeta);
+            ConfiguraciónDeModelo.CargarConfiguración();
+            documento = DetrásDeLaAutorización.NuevoDocumento(vistaModelo, Path.Combine(carpeta, "Obra.mba"));
+        }
+
+        public void Dispose()
+        {
+            DetrásDeLaAutorización.Restablecer();
+            Directory.Delete(carpeta, true);
+        }
+
+        private AlmacénDeElementosBim Almacén => documento.AlmacénDeElementosBim;
+
+        private static void Esperar(Func<bool> condición, string qué) => Assert.True(SpinWait.SpinUntil(condición, TimeSpan.FromSeconds(20)), qué);
+
+        /// <summary>
+        /// Copia un IFC de las pruebas en la carpeta de la prueba con otra marca de tiempo en la cabecera: otro archivo, y así
+        /// otra caché de parámetros.
+        /// </summary>
+        private string CopiaDe(string nombre, string carpetaDestino = null)
+        {
+            string ruta = Path.Combine(carpetaDestino ?? carpeta, nombre);
+            File.WriteAllText(ruta, File.ReadAllText(Path.Combine("Datos", "Ifc", nombre)).Replace("2026-01-01T00:00:00", DateTime.UtcNow.ToString("o")));
+            return ruta;
+        }
+
+        /// <summary>
+        /// Ejecuta la acción y espera a que el almacén de elementos termine de rellenar los parámetros de tantos modelos como
+        /// se le digan: lo último que hace es avisar del número de categorías.
+        /// </summary>
+        private void EsperarAlmacén(Action acción, int modelos = 1)
+        {
+            int avisos = 0;
+            PropertyChangedEventHandler manejador = (remitente, argumentos) => { if (argumentos.PropertyName == nameof(AlmacénDeElementosBim.NúmeroDeCategoríasBim)) Interlocked.Increment(ref avisos); };
+            Almacén.PropertyChanged += manejador;
+            try
+            {
+                acción();
+                Esperar(() => avisos >= modelos, "El almacén no terminó de procesar los modelos");
+            }
+            finally
+            {
+                Almacén.PropertyChanged -= manejador;
+            }
+        }
+
+        private IEnumerable<string> NombresDelModelo(MetadatosDeModeloBim modelo) => Almacén.ObtenerElementosDeModelo(modelo, out ICollection<ElementoBim> elementos) ? elementos.Select(elemento => elemento.Nombre).OrderBy(nombre => nombre) : Enumerable.Empty<string>();
+
+        [Fact]
+        public void ModelosBimLocales_AñadirSeleccionarPorGuidRecargarEliminarYVaciar()
+        {
+            string planta = CopiaDe("Planta.ifc"), muro = CopiaDe("Muro.ifc");
+            EsperarAlmacén(() => vistaModelo.AñadirModeloBimLocal.Execute(new List<string> { planta, muro }), 2);
+
+            Assert.Equal(new[] { "Muro.ifc", "Planta.ifc" }, documento.ModelosBim.Select(modelo => modelo.NombreDeArchivo).OrderBy(nombre => nombre));
+            MetadatosDeModeloBim modeloPlanta = documento.ModelosBim.Single(modelo => modelo.NombreDeArchivo == "Planta.ifc"), modeloMuro = documento.ModelosBim.Single(modelo => modelo.NombreDeArchivo == "Muro.ifc");
+            Assert.Equal(new[] { "Edificio", "Fachada norte", "Fachada sur", "Forjado 1", "Parcela", "Planta baja", "Planta primera", "Tabique", "Vivienda" }, NombresDelModelo(modeloPlanta));
+            Assert.True(Almacén.ObtenerNivelesDeModelo(modeloPlanta, out IEnumerable<ElementoBim> niveles));
+            Assert.Equal(new[] { "Planta baja", "Planta primera" }, niveles.Select(nivel => nivel.Nombre).OrderBy(nombre => nombre));
+            Assert.True(Almacén.ObtenerCategoríasDeModelo(modeloPlanta, out var categorías));
+            Assert.Contains("IfcWall", categorías.Select(categoría => categoría.Nombre));
+            ElementoBim fachadaSur = Almacén.ObtenerElementos(new[] { "4WaL8yT0z1$ez7cNQ0qnx2" }).Single();
+            Assert.Equal(("Fachada sur", "Planta primera"), (fachadaSur.Nombre, fachadaSur.Nivel.Nombre));
+            // Los parámetros IFC del elemento, leídos de la base de datos del modelo.
+            Assert.True(fachadaSur.ObtenerParámetro("NetSideArea", out var área, "Qto_WallBaseQuantities"));
+            Assert.Equal(12m, área.ValorComoNúmero);
+
+            vistaModelo.SeleccionarElementosPorGuid.Execute("4WaL8yT0z1$ez7cNQ0qnx1, 4WaL7yT0z1$ez7cNQ0qnxu");
+            Assert.Equal(new[] { "Fachada norte", "Muro 1" }, Almacén.Selección.ObtenerElementosSeleccionados().Select(elemento => elemento.Nombre).OrderBy(nombre => nombre));
+
+            EsperarAlmacén(() => vistaModelo.RecargarModeloBim.Execute(modeloPlanta));
+            Assert.Equal(9, NombresDelModelo(modeloPlanta).Count());
+
+            vistaModelo.EliminarModeloBim.Execute(modeloMuro);
+            Assert.Equal(new[] { modeloPlanta }, documento.ModelosBim);
+            Assert.DoesNotContain("Muro 1", Almacén.ObtenerElementos().Select(elemento => elemento.Nombre));
+            Assert.Contains("Fachada norte", Almacén.ObtenerElementos().Select(elemento => elemento.Nombre));
+
+            vistaModelo.VaciarModelosBim.Execute(null);
+            Assert.Empty(documento.ModelosBim);
+            Assert.Empty(Almacén.ObtenerElementos());
+        }
+
+        [Fact]
+        public void ModeloBimRemoto_SeDescargaDelServidorDeArchivos()
+        {
+            var libre = new TcpListener(IPAddress.Loopback, 0);
+            libre.Start();
+            int puerto = ((IPEndPoint)libre.LocalEndpoint).Port;
+            libre.Stop();
+            string servidas = Directory.CreateDirectory(Path.Combine(carpeta, "Servidas")).FullName;
+            // Un nombre que no esté ya en la carpeta temporal, donde se descarga.
+            string nombre = $"Planta-{Guid.NewGuid():N}.ifc";
+            File.Move(CopiaDe("Planta.ifc", servidas), Path.Combine(servidas, nombre));
+
+            using (var servidor = new ServidorDeArchivos(servidas, puerto).Iniciar())
+                EsperarAlmacén(() => vistaModelo.AñadirModeloBimRemoto.Execute(servidor.Dirección + nombre));
+
+            MetadatosDeModeloBim remoto = documento.ModelosBim.Single();
+            Assert.Equal(nombre, remoto.NombreDeArchivo);
+            Assert.Equal(new[] { "Edificio", "Fachada norte", "Fachada sur", "Forjado 1", "Parcela", "Planta baja", "Planta primera", "Tabique", "Vivienda" }, NombresDelModelo(remoto));
+            File.Delete(Path.Combine(Path.GetTempPath(), nombre));
+        }
+
+        [Fact]
+        public void CargarIncidencias_LosTópicosDelBcfPasanALasIncidenciasDelDocumento()
+        {
+            Guid viga = Guid.NewGuid(), puerta = Guid.NewGuid();
+            string ruta = Path.Combine(carpeta, "Incidencias.bcf");
+            using (var zip = ZipFile.Open(ruta, ZipArchiveMode.Create))
+            {
+                void Añadir(string nombre, string contenido)
+                {
+                    using var escritor = new StreamWriter(zip.CreateEntry(nombre).Open());
+                    escritor.Write(contenido);
+                }
+                Añadir("bcf.version", "<Version VersionId=\"2.1\"><DetailedVersion>2.1</DetailedVersion></Version>");
+                Añadir($"{viga}/markup.bcf", $"<Markup><Topic Guid=\"{viga}\" TopicType=\"Error\" TopicStatus=\"Open\"><Title>Viga cruza el hueco</Title></Topic></Markup>");
+                Añadir($"{puerta}/markup.bcf", $"<Markup><Topic Guid=\"{puerta}\" TopicType=\"Aviso\" TopicStatus=\"Closed\"><Title>Falta una puerta</Title></Topic></Markup>");
+            }
+
+            vistaModelo.CargarIncidencias.Execute(ruta);
+            // Cargar otra vez el mismo archivo no repite sus incidencias.
+            vistaModelo.CargarIncidencias.Execute(ruta);
+
+            Assert.Equal(new[] { (puerta, "Falta una puerta", "Closed"), (viga, "Viga cruza el hueco", "Open") },
+                         documento.Incidencias.Colección.Select(incidencia => (incidencia.Identificador, incidencia.Título, incidencia.Estado)).OrderBy(incidencia => incidencia.Título));
+        }
+
+        /// <summary>
+        /// Un capítulo con una partida, por los comandos, y la regla de medición de los muros exteriores (condición sobre la
+        /// propiedad IFC IsExternal), que mide la superficie lateral neta de cada muro en la partida, dentro del capítulo.
+        /// </summary>
+        private (Descomposición capítulo, Descomposición partida, ReglaDeMedición regla) PrepararMediciónDeMurosExteriores()
+        {
+            vistaModelo.AñadirConcepto.Execute(null);
+            Descomposición capítulo = documento.DescomposiciónRaiz.Single().ConceptoHijo.Descomposición.Last();
+            vistaModelo.AñadirConcepto.Execute(capítulo);
+            Descomposición partida = capítulo.ConceptoHijo.Descomposición.Single();
+            vistaModelo.GenerarMetadatosDeRutaAPartirDeCapítulos.Execute(null);
+
+            vistaModelo.AñadirReglaDeMediciónADocumento.Execute("Muros exteriores");
+            ReglaDeMedición regla = documento.ReglasDeMedición.Single();
+            vistaModelo.AñadirCondición.Execute(regla);
+            CondiciónDeFiltroBim condición = regla.FiltroBim.Condiciones.Single();
+            condición.IdentificadorDeParámetro = "IsExternal";
+            condición.NombreDeGrupoDeParámetro = "Pset_WallCommon";
+            documento.ObjetoSeleccionado = new List<object> { condición };
+            vistaModelo.AñadirValor.Execute("true");
+            documento.ObjetoSeleccionado = new List<object> { regla };
+            vistaModelo.AñadirConceptoVinculado.Execute(partida.ConceptoHijo);
+            ConceptoVinculado vinculado = regla.ConceptosVinculados.Single();
+            vinculado.RutaDeCapítulos = documento.EstructuraDeCapítulos.Raíz.ObtenerMetadatoRecursivamenteHaciaAbajo(capítulo.ConceptoHijo.Códigos.First().Valor);
+            vinculado.MediciónDeConceptoVinculado.Longitud = "NetSideArea";
+            Esperar(() => Almacén.ObtenerElementosPorRegla(regla).Count() == 2, "La regla no llegó a sus dos muros");
+            return (capítulo, partida, regla);
+        }
+
+        /// <summary>
+        /// Ejecuta el comando de medición y espera a que termine: la medición abre un lote de deshacer que cierra al acabar.
+        /// </summary>
+        private void Medir(System.Windows.Input.ICommand comando)
+        {
+            comando.Execute(null);
+            Esperar(() => !documento.DeshacerRehacer.HayUnLoteEnCurso, "La medición no terminó");
+        }
+
+        private static IEnumerable<(string, decimal?)> Líneas(Descomposición descomposición) => descomposición.Mediciones.Select(medición => (medición.IdentificadoresDeElementosBim.Single(), medición.MediciónParcial)).OrderBy(línea => línea.Item1);
+
+        private const string FachadaNorte = "4WaL8yT0z1$ez7cNQ0qnx1", FachadaSur = "4WaL8yT0z1$ez7cNQ0qnx2", Tabique = "4WaL8yT0z1$ez7cNQ0qnx3";
+
+        [Fact]
+        public void MedirModelosBim_LaReglaDaALaPartidaUnaLíneaAutomáticaPorMuroExterior()
+        {
+            EsperarAlmacén(() => vistaModelo.AñadirModeloBimLocal.Execute(CopiaDe("Planta.ifc")));
+            var (capítulo, partida, regla) = PrepararMediciónDeMurosExteriores();
+
+            Medir(vistaModelo.MedirModelosBim);
+            Assert.Equal(new[] { (FachadaNorte, (decimal?)15m), (FachadaSur, 12m) }, Líneas(partida));
+            Assert.All(partida.Mediciones, medición => Assert.Same(documento.ModelosBim.Single(), medición.ModeloBim));
+            Assert.Equal(27m, partida.Rendimiento);
+
+            vistaModelo.LimpiarMedicionesDeModelosBim.Execute(null);
+            Assert.Empty(partida.Mediciones);
+
+            // Solo la selección: el tabique no cumple la condición de la regla.
+            vistaModelo.SeleccionarElementosPorGuid.Execute($"{FachadaSur} {Tabique}");
+            Medir(vistaModelo.MedirElementosSeleccionados);
+            Assert.Equal(new[] { (FachadaSur, (decimal?)12m) }, Líneas(partida));
+        }
+
+        [Fact]
+        public void MedicionesDeModelosBim_CongelarDescongelarYRecuperarLosModelos()
+        {
+            EsperarAlmacén(() => vistaModelo.AñadirModeloBimLocal.Execute(CopiaDe("Planta.ifc")));
+            MetadatosDeModeloBim modelo = documento.ModelosBim.Single();
+            var (capítulo, partida, regla) = PrepararMediciónDeMurosExteriores();
+            Medir(vistaModelo.MedirModelosBim);
+            Medición Línea(string elemento) => partida.Mediciones.Single(medición => medición.IdentificadoresDeElementosBim.Contains(elemento));
+
+            // Una línea congelada sobrevive a una nueva medición; la otra se reemplaza.
+            Medición norte = Línea(FachadaNorte), sur = Línea(FachadaSur);
+            vistaModelo.CongelarMedicionesSeleccionadas.Execute(norte);
+            Medir(vistaModelo.MedirModelosBim);
+            Assert.Same(norte, Línea(FachadaNorte));
+            Assert.NotSame(sur, Línea(FachadaSur));
+            Assert.Equal(new[] { (FachadaNorte, (decimal?)15m), (FachadaSur, 12m) }, Líneas(partida));
+            vistaModelo.LimpiarMedicionesAutomáticasNoCongeladasDeDescomposición.Execute(partida);
+            Assert.Equal(new[] { norte }, partida.Mediciones);
+            vistaModelo.DescongelarMedicionesSeleccionadas.Execute(norte);
+            Assert.False(norte.Congelada);
+
+            Medir(vistaModelo.MedirModelosBim);
+            bool[] Congeladas() => partida.Mediciones.Select(medición => medición.Congelada).ToArray();
+            vistaModelo.CongelarMedicionesDeModelosBim.Execute(null);
+            Assert.Equal(new[] { true, true }, Congeladas());
+            vistaModelo.DescongelarMedicionesDeModelosBim.Execute(null);
+            Assert.Equal(new[] { false, false }, Congeladas());
+            vistaModelo.CongelarMedicionesDeDescomposiciónSeleccionada.Execute(capítulo);
+            Assert.Equal(new[] { true, true }, Congeladas());
+            vistaModelo.DescongelarMedicionesDeDescomposiciónSeleccionada.Execute(capítulo);
+            Assert.Equal(new[] { false, false }, Congeladas());
+            vistaModelo.AlternarEstadoDeCongelación.Execute(partida);
+            Assert.Equal(new[] { true, true }, Congeladas());
+            vistaModelo.AlternarEstadoDeCongelación.Execute(partida);
+            Assert.Equal(new[] { false, false }, Congeladas());
+
+            // Los modelos que quitados del documento siguen en sus líneas de medición se recuperan de ellas.
+            vistaModelo.VaciarModelosBim.Execute(null);
+            Assert.Empty(documento.ModelosBim);
+            vistaModelo.RecuperarModelosBim.Execute(null);
+            Assert.Equal(new[] { modelo }, documento.ModelosBim);
+        }
+    }
+}
