@@ -592,8 +592,8 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
         {
             int Magnitud = 1;
             // Manual measurements are allowed only on unlocked children that are decomposed, or
-            // simple with Tipo "Melodías".
-            if (ConceptoHijo.Desbloqueado && (ConceptoHijo.EsDescompuesto || ConceptoHijo.EsSimple && ConceptoHijo.Tipo == "Melodías"))
+            // simple items measured by units (TipoDeConcepto.Unitario).
+            if (ConceptoHijo.Desbloqueado && (ConceptoHijo.EsDescompuesto || ConceptoHijo.EsSimple && ConceptoHijo.Tipo == TipoDeConcepto.Unitario))
             {
                 // The new measurement has a fresh GUID, quantity 1, three empty dimension slots
                 // and no BIM elements.
