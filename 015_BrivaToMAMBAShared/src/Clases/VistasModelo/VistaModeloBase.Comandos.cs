@@ -376,9 +376,10 @@ namespace BrivaTo.MAMBA.Shared.Clases.VistasModelo
         public virtual ICommand AñadirLíneaDeMediciónManual => new ComandoDelegado(parámetroDelComando => (ObjetoDelComando<Descomposición>(parámetroDelComando) ?? ObjetoDelComando<Medición>(parámetroDelComando)?.DescomposiciónAsociada)?.AñadirMediciónManual());
 
         /// <summary>
-        /// Duplica al final de la descomposición del parámetro las líneas de medición manual seleccionadas.
+        /// Duplica al final de la descomposición del parámetro las líneas de medición manual seleccionadas (insertadas, ya
+        /// que AñadirMediciónManual suma una línea igual a la que ya hay).
         /// </summary>
-        public virtual ICommand DuplicarLíneasDeMediciónManuales => new ComandoDelegado(parámetroDelComando => { if (parámetroDelComando is Descomposición descomposición) foreach (Medición medición in ObjetosDelComando<Medición>(null).Where(medición => medición.DescomposiciónAsociada == descomposición)) descomposición.AñadirMediciónManual(medición.Clonar(descomposición)); });
+        public virtual ICommand DuplicarLíneasDeMediciónManuales => new ComandoDelegado(parámetroDelComando => { if (parámetroDelComando is Descomposición descomposición) descomposición.InsertarMediciónManual(ObjetosDelComando<Medición>(null).Where(medición => medición.DescomposiciónAsociada == descomposición).Select(medición => medición.Clonar(descomposición)).ToList(), descomposición.MedicionesManuales.Count); });
 
         public virtual ICommand VaciarMedicionesManualesDeDescomposición => new ComandoDelegado(parámetroDelComando => { foreach (Descomposición descomposición in ObjetosDelComando<Descomposición>(parámetroDelComando)) descomposición.VaciarMedicionesManuales(); });
 
