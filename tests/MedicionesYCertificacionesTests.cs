@@ -1,0 +1,294 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using BrivaTo.MAMBA.Geoutility.Clases.Modelos;
+using BrivaTo.MAMBA.Geoutility.Clases.Modelos.Ayudantes;
+using BrivaTo.MAMBA.Library.Clases.Modelos;
+using BrivaTo.MAMBA.Library.Clases.Modelos.Constantes;
+using BrivaTo.MAMBA.Library.Interfaces;
+using BrivaTo.MAMBA.Shared.Clases.VistasModelo;
+using Xunit;
+
+namespace BrivaTo.MAMBA.Tests
+{
+    /// <summary>
+    /// Trabajos sobre un documento tras las comprobaciones de autorización de uso (DetrásDeLaAutorización): imágenes,
+    /// documentos adjuntos y ubicaciones de conceptos, líneas de medición, entidades, portapapeles y certificaciones, por
+    /// los comandos de la vista-modelo como los llama el escritorio.
+    /// </summary>
+    [Collection("Configuración de la aplicación")]
+    public class MedicionesYCertificacionesTests : IDisposable
+    {
+        private readonly string carpeta = Path.Combine(Path.GetTempPath(), "MedicionesYCertificacionesTests_" + Guid.NewGuid().ToString("N"));
+
+        public MedicionesYCertificacionesTests()
+        {
+            Directory.CreateDirectory(carpeta);
+            if (ConfiguraciónDeModelo.InstanciaÚnicaDeConfiguración == null)
+                ConfiguraciónDeModelo.CargarConfiguración();
+        }
+
+        public void Dispose()
+        {
+            DetrásDeLaAutorización.Restablecer();
+            Directory.Delete(carpeta, true);
+        }
+
+        private static string CódigoDe(Concepto concepto) => concepto.ValorDeCódigoAsociadoARótuloSeleccionado;
+
+        /// <summary>
+        /// Un documento nuevo con un capítulo bajo la raíz y dos partidas sin clasificar bajo el capítulo, añadidos con
+        /// AñadirConcepto sobre la descomposición seleccionada, como en el escritorio.
+        /// </summary>
+        private (Documento documento, Descomposición capítulo, Descomposición primera, Descomposición segunda) NuevoPresupuesto(VistaModeloBase vistaModelo, string nombre)
+        {
+            Documento documento = DetrásDeLaAutorización.NuevoDocumento(vistaModelo, Path.Combine(carpeta, nombre + ".mba"));
+            vistaModelo.AñadirConcepto.Execute(null);
+            Descomposición capítulo = documento.DescomposiciónRaiz.Single().ConceptoHijo.Descomposición.Single();
+            foreach (int _ in new[] { 1, 2 })
+            {
+                documento.ObjetoSeleccionado = new List<object> { capítulo };
+                vistaModelo.AñadirConcepto.Execute(TiposDeConcepto.SinClasificar);
+            }
+            Assert.Equal(2, capítulo.ConceptoHijo.Descomposición.Count);
+            return (documento, capítulo, capítulo.ConceptoHijo.Descomposición[0], capítulo.ConceptoHijo.Descomposición[1]);
+        }
+
+        [Fact]
+        public void ImágenesAdjuntosYUbicaciones_SeAñadenEliminanYVacíanYLasUbicacionesTraenSuDirección()
+        {
+            var vistaModelo = new VistaModeloBase();
+            var (documento, _, primera, _) = NuevoPresupuesto(vistaModelo, "Imágenes");
+            Concepto partida = primera.ConceptoHijo;
+            string imagenA = Path.Combine(carpeta, "a.png"), imagenB = Path.Combine(carpeta, "b.png"), pliego = Path.Combine(carpeta, "pliego.pdf");
+            File.WriteAllBytes(imagenA, Convert.FromBase64String("iVBORw0KGgoAAAANSUhEUgAAAAEAAAABCAYAAAAfFcSJAAAADUlEQVR42mP8z8DwHwAFBQIAX8jx0gAAAABJRU5ErkJggg=="));
+            File.Copy(imagenA, imagenB);
+            File.WriteAllText(pliego, "%PDF-1.4");
+
+            // Imágenes del concepto seleccionado.
+            documento.ObjetoSeleccionado = new List<object> { partida };
+            vistaModelo.AñadirImagenAConcepto.Execute(imagenA);
+            vistaModelo.AñadirImagenAConcepto.Execute(imagenB);
+            vistaModelo.AñadirImagenAConcepto.Execute(imagenA);
+            Assert.Equal(new[] { imagenA, imagenB }, partida.Imágenes.Select(imagen => imagen.OriginalString));
+            vistaModelo.EliminarImagenDeConcepto.Execute(imagenA);
+            Assert.Equal(imagenB, Assert.Single(partida.Imágenes).OriginalString);
+            vistaModelo.VaciarImágenesDeConcepto.Execute(null);
+            Assert.Empty(partida.Imágenes);
+
+            // Documentos adjuntos: la descripción es el nombre del archivo.
+            vistaModelo.AñadirDocumentoAdjuntoAConcepto.Execute(pliego);
+            vistaModelo.AñadirDocumentoAdjuntoAConcepto.Execute(imagenA);
+            Assert.Equal(new[] { "pliego.pdf", "a.png" }, partida.DocumentosAdjuntos.Select(adjunto => adjunto.Descripción));
+            vistaModelo.EliminarDocumentoAdjuntoDeConcepto.Execute(partida.DocumentosAdjuntos[0]);
+            Assert.Equal(imagenA, Assert.Single(partida.DocumentosAdjuntos).Url.OriginalString);
+            documento.ObjetoSeleccionado = new List<object> { partida };
+            vistaModelo.VaciarDocumentosAdjuntosDeConcepto.Execute(null);
+            Assert.Empty(partida.DocumentosAdjuntos);
+
+            // Ubicaciones: el documento lleva la información técnica de geolocalización. Una se busca por su dirección
+            // (como el buscador del mapa) y la otra se marca por sus coordenadas; las dos se geocodifican en Nominatim.
+            vistaModelo.AñadirInformaciónTécnica.Execute(TiposDeInformaciónTécnica.Geolocalización);
+            Ubicación buscada = Assert.Single(Nominatim.ConsultarDirecciones("Puerta del Sol, Madrid").Result);
+            vistaModelo.AñadirUbicación.Execute(buscada);
+            vistaModelo.AñadirUbicación.Execute(new Ubicación(41.4036, 2.1744));
+            vistaModelo.AñadirUbicación.Execute(new Ubicación(41.4036, 2.1744));
+            Assert.Equal(new[] { (40.4168, -3.7038), (41.4036, 2.1744) }, partida.Ubicaciones.Select(ubicación => (ubicación.Latitud, ubicación.Longitud)));
+            Assert.True(SpinWait.SpinUntil(() => partida.Ubicaciones.All(ubicación => ubicación.NúmeroDePolicía > 0), TimeSpan.FromSeconds(10)));
+            Assert.Equal(new[] { ("Puerta del Sol", "Madrid"), ("Carrer de Mallorca", "Barcelona") }, partida.Ubicaciones.Select(ubicación => (ubicación.Calle, ubicación.Ciudad)));
+            vistaModelo.EliminarUbicación.Execute(partida.Ubicaciones[0]);
+            Assert.Equal("Barcelona", Assert.Single(partida.Ubicaciones).Ciudad);
+            documento.ObjetoSeleccionado = new List<object> { partida };
+            vistaModelo.VaciarUbicaciones.Execute(null);
+            Assert.Empty(partida.Ubicaciones);
+
+            // Todo ello se deshace.
+            vistaModelo.DeshacerOperaciones.Execute(null);
+            Assert.Single(partida.Ubicaciones);
+        }
+
+        [Fact]
+        public void Entidades_SusConceptosFilialesTeléfonosContactosYUbicaciones()
+        {
+            var vistaModelo = new VistaModeloBase();
+            var (documento, _, primera, segunda) = NuevoPresupuesto(vistaModelo, "Entidades");
+            Concepto partidaA = primera.ConceptoHijo, partidaB = segunda.ConceptoHijo;
+
+            vistaModelo.AñadirEntidad.Execute("Constructora");
+            vistaModelo.AñadirEntidad.Execute("Promotora");
+            Assert.Equal(new[] { "Constructora", "Promotora" }, documento.Entidades.Select(entidad => entidad.NombreAbreviado));
+            Entidad constructora = documento.Entidades[0], promotora = documento.Entidades[1];
+            vistaModelo.DuplicarEntidad.Execute(constructora);
+            Entidad copia = documento.Entidades[2];
+            Assert.Equal("Constructora", copia.NombreAbreviado);
+            Assert.NotEqual(constructora.Código, copia.Código);
+            vistaModelo.EliminarEntidad.Execute(copia);
+            Assert.Equal(new[] { constructora, promotora }, documento.Entidades);
+
+            // Conceptos de la entidad.
+            vistaModelo.AsignarConceptosAEntidad.Execute(new List<object> { constructora, partidaA, partidaB });
+            Assert.Equal(new[] { partidaA, partidaB }.OrderBy(CódigoDe), constructora.Conceptos.OrderBy(CódigoDe));
+            Assert.Same(constructora, partidaA.Entidad);
+            documento.ObjetoSeleccionado = new List<object> { constructora };
+            vistaModelo.EliminarConceptoDeEntidad.Execute(partidaA);
+            Assert.Equal(partidaB, Assert.Single(constructora.Conceptos));
+            Assert.Null(partidaA.Entidad);
+            vistaModelo.VaciarConceptosDeEntidad.Execute(constructora);
+            Assert.Empty(constructora.Conceptos);
+            documento.ObjetoSeleccionado = new List<object> { partidaA };
+            vistaModelo.AsociarConceptoAEntidad.Execute(promotora);
+            Assert.Same(promotora, partidaA.Entidad);
+            Assert.Equal(partidaA, Assert.Single(promotora.Conceptos));
+            vistaModelo.DesasociarConceptoDeEntidad.Execute(promotora);
+            Assert.Null(partidaA.Entidad);
+            Assert.Empty(promotora.Conceptos);
+
+            // Filiales, con sus teléfonos, faxes y contactos.
+            documento.ObjetoSeleccionado = new List<object> { constructora };
+            vistaModelo.AñadirFilial.Execute("Sede");
+            vistaModelo.AñadirFilial.Execute("Almacén");
+            Assert.Equal(new[] { "Sede", "Almacén" }, constructora.Filiales.Select(filial => filial.Subnombre));
+            Filial sede = constructora.Filiales[0];
+            Assert.Equal("España", sede.País);
+            vistaModelo.EliminarFilial.Execute(constructora.Filiales[1]);
+            Assert.Equal(sede, Assert.Single(constructora.Filiales));
+
+            documento.ObjetoSeleccionado = new List<object> { sede };
+            vistaModelo.AñadirTeléfono.Execute("968000001");
+            vistaModelo.AñadirTeléfono.Execute("968000002");
+            vistaModelo.AñadirFax.Execute("968000003");
+            vistaModelo.AñadirContacto.Execute("Ana Pérez");
+            vistaModelo.AñadirContacto.Execute("Luis Gómez");
+            Assert.Equal(new[] { "968000001", "968000002" }, sede.Teléfonos.Select(teléfono => teléfono.NúmeroTelefónico));
+            Assert.Equal("968000003", Assert.Single(sede.Faxes).NúmeroTelefónico);
+            Assert.Equal(new[] { "Ana Pérez", "Luis Gómez" }, sede.PersonasDeContacto.Select(persona => persona.NombreYApellidos));
+            vistaModelo.EliminarTeléfonoOFax.Execute(sede.Teléfonos[0]);
+            vistaModelo.EliminarTeléfonoOFax.Execute(sede.Faxes[0]);
+            vistaModelo.EliminarContacto.Execute(sede.PersonasDeContacto[1]);
+            Assert.Equal("968000002", Assert.Single(sede.Teléfonos).NúmeroTelefónico);
+            Assert.Empty(sede.Faxes);
+            Assert.Equal("Ana Pérez", Assert.Single(sede.PersonasDeContacto).NombreYApellidos);
+            vistaModelo.AñadirFax.Execute("968000004");
+            vistaModelo.VaciarTeléfonos.Execute(sede);
+            vistaModelo.VaciarFaxes.Execute(sede);
+            vistaModelo.VaciarContactos.Execute(sede);
+            Assert.Empty(sede.Teléfonos);
+            Assert.Empty(sede.Faxes);
+            Assert.Empty(sede.PersonasDeContacto);
+            vistaModelo.VaciarFiliales.Execute(constructora);
+            Assert.Empty(constructora.Filiales);
+
+            // Ubicaciones de la entidad, y su asignación a los conceptos de la entidad (con la información técnica de
+            // geolocalización en el documento).
+            vistaModelo.AñadirUbicaciónAEntidad.Execute(constructora);
+            documento.ObjetoSeleccionado = new List<object> { constructora };
+            vistaModelo.AñadirUbicaciónAEntidad.Execute(new Ubicación(39.4699, -0.3763));
+            Assert.Equal(new[] { (37.983639, -1.132415), (39.4699, -0.3763) }, constructora.UbicacionesDeEntidad.Select(ubicación => (ubicación.Latitud, ubicación.Longitud)));
+            vistaModelo.EliminarUbicaciónDeEntidad.Execute(constructora.UbicacionesDeEntidad[0]);
+            Assert.Equal(39.4699, Assert.Single(constructora.UbicacionesDeEntidad).Latitud);
+
+            vistaModelo.AñadirInformaciónTécnica.Execute(TiposDeInformaciónTécnica.Geolocalización);
+            vistaModelo.AsignarConceptosAEntidad.Execute(new List<object> { constructora, partidaA, partidaB });
+            vistaModelo.AsignarUbicacionesAConceptos.Execute(constructora);
+            Assert.True(SpinWait.SpinUntil(() => partidaA.Ubicaciones.Count == 1 && partidaB.Ubicaciones.Count == 1, TimeSpan.FromSeconds(10)));
+            Assert.Equal((39.4699, -0.3763), (partidaB.Ubicaciones[0].Latitud, partidaB.Ubicaciones[0].Longitud));
+            vistaModelo.VaciarUbicacionesDeEntidad.Execute(constructora);
+            Assert.Empty(constructora.UbicacionesDeEntidad);
+
+            vistaModelo.VaciarEntidades.Execute(null);
+            Assert.Empty(documento.Entidades);
+        }
+
+        [Fact]
+        public void LíneasDeMedición_ManualesYParamétricas_ConSusEnlacesYEstados()
+        {
+            var vistaModelo = new VistaModeloBase();
+            var (documento, capítulo, primera, segunda) = NuevoPresupuesto(vistaModelo, "Mediciones");
+            primera.ConceptoHijo.Precios.First().ValorDePrecio = 25m;
+            segunda.ConceptoHijo.Precios.First().ValorDePrecio = 12m;
+
+            // Una línea con unidades y dimensiones, y otra con fórmula sobre ellas.
+            vistaModelo.AñadirLíneaDeMediciónManual.Execute(primera);
+            vistaModelo.AñadirLíneaDeMediciónManual.Execute(primera);
+            Medición zapata = primera.MedicionesManuales[0], muro = primera.MedicionesManuales[1];
+            zapata.Unidades = 2;
+            zapata.Longitud = 5;
+            zapata.Latitud = 1;
+            zapata.Altura = 2;
+            muro.Unidades = 2;
+            muro.Longitud = 3;
+            muro.TipoDeMedición = TipoDeMedición.Expresión;
+            muro.Expresión = "x*b+4";
+            Assert.Equal((20m, 10m), (zapata.MediciónParcial, muro.MediciónParcial));
+            Assert.Equal(30m, primera.Rendimiento);
+            Assert.True(SpinWait.SpinUntil(() => capítulo.Importe == 750m, TimeSpan.FromSeconds(10)), "Importe del capítulo: " + capítulo.Importe);
+            Assert.Equal(750m, primera.Importe);
+
+            // Duplicar la línea seleccionada; vaciar las de una descomposición y las de todo el documento.
+            documento.ObjetoSeleccionado = new List<object> { zapata };
+            vistaModelo.DuplicarLíneasDeMediciónManuales.Execute(primera);
+            Assert.Equal(new decimal?[] { 20m, 10m, 20m }, primera.MedicionesManuales.Select(medición => medición.MediciónParcial));
+            Assert.Equal(50m, primera.Rendimiento);
+            Assert.True(SpinWait.SpinUntil(() => capítulo.Importe == 1250m, TimeSpan.FromSeconds(10)), "Importe del capítulo: " + capítulo.Importe);
+
+            vistaModelo.AñadirLíneaDeMediciónManual.Execute(segunda);
+            segunda.MedicionesManuales[0].Unidades = 4;
+            Assert.Equal(4m, segunda.Rendimiento);
+            Assert.True(SpinWait.SpinUntil(() => capítulo.Importe == 1298m, TimeSpan.FromSeconds(10)), "Importe del capítulo: " + capítulo.Importe);
+            vistaModelo.VaciarMedicionesManualesDeDescomposición.Execute(primera);
+            Assert.Empty(primera.MedicionesManuales);
+            Assert.Equal(0m, primera.Rendimiento);
+            Assert.True(SpinWait.SpinUntil(() => capítulo.Importe == 48m, TimeSpan.FromSeconds(10)), "Importe del capítulo: " + capítulo.Importe);
+            Assert.Single(segunda.MedicionesManuales);
+            vistaModelo.VaciarMedicionesManualesDeDocumento.Execute(null);
+            Assert.Empty(segunda.MedicionesManuales);
+            Assert.Equal(0m, segunda.Rendimiento);
+            vistaModelo.DeshacerOperaciones.Execute(null);
+            Assert.Single(segunda.MedicionesManuales);
+            Assert.Equal(4m, segunda.Rendimiento);
+
+            // Líneas paramétricas del concepto seleccionado: un comentario y un parámetro con sus dos valores.
+            Concepto partida = segunda.ConceptoHijo;
+            documento.ObjetoSeleccionado = new List<object> { partida };
+            vistaModelo.AñadirLíneaParamétrica.Execute("# \"Muro de fábrica\"");
+            documento.ObjetoSeleccionado = new List<object> { partida };
+            vistaModelo.AñadirLíneaParamétrica.Execute("{Espesor}{10 cm}{20 cm}");
+            Assert.Equal(new[] { "# \"Muro de fábrica\"", "{Espesor}{10 cm}{20 cm}" }, partida.LíneasParamétricas.Select(línea => línea.Valor));
+            Assert.True(partida.EsParamétrico);
+            Variable espesor = Assert.Single(partida.Parámetros);
+            Assert.Equal(('A', "Espesor"), (espesor.Código, espesor.Definición));
+            Assert.Equal(new[] { "10 cm", "20 cm" }, espesor.ValoresAlfabéticos);
+            documento.ObjetoSeleccionado = new List<object> { partida };
+            vistaModelo.EliminarLíneaParamétrica.Execute(partida.LíneasParamétricas[0]);
+            Assert.Equal("{Espesor}{10 cm}{20 cm}", Assert.Single(partida.LíneasParamétricas).Valor);
+            Assert.Equal("Espesor", Assert.Single(partida.Parámetros).Definición);
+
+            // Enlaces paramétricos de un concepto vinculado a una regla de medición del documento, y sus estados.
+            vistaModelo.AñadirReglaDeMediciónADocumento.Execute(null);
+            ReglaDeMedición regla = Assert.Single(documento.ReglasDeMedición);
+            documento.ObjetoSeleccionado = new List<object> { regla };
+            vistaModelo.AñadirConceptoVinculado.Execute(partida);
+            ConceptoVinculado vinculado = Assert.Single(regla.ConceptosVinculados);
+            // El concepto vinculado trae un enlace por parámetro, con un estado por valor.
+            EnlaceParamétrico enlace = Assert.Single(vinculado.EnlacesParamétricos);
+            Assert.Equal(('A', "Espesor"), (enlace.Código, enlace.Definición));
+            Assert.Equal(new[] { "10 cm", "20 cm" }, enlace.Estados.Select(estado => estado.ValorAlfabético));
+            vistaModelo.AñadirEnlaceParamétrico.Execute(vinculado);
+            vistaModelo.AñadirEnlaceParamétrico.Execute(vinculado);
+            Assert.Equal(new[] { 'A', 'B', 'C' }, vinculado.EnlacesParamétricos.Select(cualquierEnlace => cualquierEnlace.Código));
+            vistaModelo.AñadirEstadoParamétrico.Execute(enlace);
+            Assert.Equal(3, enlace.Estados.Count);
+            vistaModelo.EliminarEstadoParamétrico.Execute(enlace.Estados[0]);
+            Assert.Equal("20 cm", enlace.Estados[0].ValorAlfabético);
+            Assert.Equal(2, enlace.Estados.Count);
+            vistaModelo.VaciarEstadosParamétricos.Execute(enlace);
+            Assert.Empty(enlace.Estados);
+            vistaModelo.EliminarEnlaceParamétrico.Execute(enlace);
+            Assert.Equal(new[] { 'A', 'B' }, vinculado.EnlacesParamétricos.Select(cualquierEnlace => cualquierEnlace.Código));
+            vistaModelo.VaciarEnlacesParamétricos.Execute(vinculado);
+            Assert.Empty(vinculado.EnlacesParamétricos);
+        }
+    }
+}
