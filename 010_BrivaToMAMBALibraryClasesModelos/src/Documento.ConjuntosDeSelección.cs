@@ -409,8 +409,9 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
         public bool DescomposiciónEnRuta(IList<int> posiciones, string códigoDeConceptoDescompuesto, out Descomposición resultado, string codigoDeConceptoPadre = null)
         {
             resultado = null;
-            // While the document is being built (the BC3 reader) the root breakdown is null.
-            if (posiciones == null || posiciones.Count == 0 || string.IsNullOrEmpty(códigoDeConceptoDescompuesto) || DescomposiciónRaiz == null)
+            // While the document is being built (the BC3 reader) the root breakdown is null, and it is empty in a
+            // document with no root chapter (pasted BC3 content).
+            if (posiciones == null || posiciones.Count == 0 || string.IsNullOrEmpty(códigoDeConceptoDescompuesto) || !(DescomposiciónRaiz?.Any() ?? false))
             {
                 return false;
             }
