@@ -78,15 +78,16 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                 // matched by the resource text up to its first apostrophe, so the comparison
                 // ignores the code that is formatted into the description.
                 InformaciónDeProgreso.InstanciaÚnicaDeInformaciónDeProgreso.ColecciónDeTareas.FirstOrDefault(cualquierTarea => cualquierTarea.TipoDeTarea == TipoDeTareaAsíncrona.InterfazDeUsuario && cualquierTarea.Descripción.StartsWith(Resources.MAMBAlibrary_Tareas_Concepto_RefrescoPropiedadesDescomposición.Split('\'').First()))?.CancelarTarea();
-                TareaAsíncrona nuevaTareaDeRefresco = new TareaAsíncrona(documento, TipoDeTareaAsíncrona.InterfazDeUsuario, string.Format(Resources.MAMBAlibrary_Tareas_Concepto_RefrescoPropiedadesDescomposición, documento.Conceptos.CapítuloRaiz.ValorDeCódigoAsociadoARótuloSeleccionado), false, 0L, 0);
+                TareaAsíncrona nuevaTareaDeRefresco = new TareaAsíncrona(documento, TipoDeTareaAsíncrona.InterfazDeUsuario, string.Format(Resources.MAMBAlibrary_Tareas_Concepto_RefrescoPropiedadesDescomposición, documento.Conceptos.CapítuloRaiz?.ValorDeCódigoAsociadoARótuloSeleccionado), false, 0L, 0);
 
                 nuevaTareaDeRefresco.Tarea = new Task(new Action(delegate ()
                 {
                     HashSet<Descomposición> todasLasDescomposiciones = new HashSet<Descomposición>();
                     // The nested decompositions go into a set, so a decomposition reachable by
                     // several paths is cleared only once. While the document is being built (the
-                    // refresh at the end of a BC3 read) the root breakdown is null.
-                    documento.DescomposiciónRaiz?.First().ObtenerDescomposicionesAnidadasRecursivamente(ref todasLasDescomposiciones, true, true);
+                    // refresh at the end of a BC3 read) the root breakdown is null, and a document with no
+                    // root chapter (pasted BC3 content) has none.
+                    documento.DescomposiciónRaiz?.FirstOrDefault()?.ObtenerDescomposicionesAnidadasRecursivamente(ref todasLasDescomposiciones, true, true);
                     nuevaTareaDeRefresco.IteracionesTotales = todasLasDescomposiciones.Count();
 
                     // On machines with fewer cores than the configured minimum, the same clearing
