@@ -111,11 +111,12 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
             if (documentoOrigen.Conceptos.ColecciónObservable.Any())
             {
                 // Prefers the item marked as a budget item; otherwise falls back to the origin
-                // root, and First throws if neither exists.
+                // root: the "##" chapter or, in copied content, which has none, the concept no other
+                // holds. First throws if neither exists.
                 Concepto conceptoOrigen = documentoOrigen.Conceptos.ColecciónObservable
                                               .FirstOrDefault(c => c.EsDescompuesto)
                                           ?? documentoOrigen.Conceptos.ColecciónObservable
-                                              .First(c => c.EsRaiz);
+                                              .First(c => c.EsRaiz || !c.ConceptosPadre.Any());
 
                 // Descendants are gathered before any checks because both rejection rules below
                 // inspect them.
