@@ -76,11 +76,11 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                     if (!Documento.DescomposiciónEnRuta(intRutaPropia, rutaPropia, out Descomposición descomposición, rutaPadre.Equals(rutaPropia) ? null : rutaPadre))
                     {
                         // Fallback when the document lookup fails: the first parent whose ancestor
-                        // path is a prefix of the numeric path, then its first breakdown matching
-                        // the same prefix.
+                        // path is a prefix of the numeric path, then its breakdown of this item (in
+                        // pasted content, which has no root, the paths start a level above its lines).
                         Concepto ancestro = ConceptosPadre.FirstOrDefault(concepto => intRutaPropia.StartsWith(concepto.RutaHaciaAncestro));
 
-                        descomposición = ancestro?.Descomposición.FirstOrDefault(descomp => intRutaPropia.StartsWith(descomp.RutaHaciaAncestro));
+                        descomposición = ancestro?.Descomposición.FirstOrDefault(descomp => descomp.ConceptoHijo == this);
                     }
 
                     if (descomposición != null)
