@@ -290,5 +290,75 @@ namespace BrivaTo.MAMBA.Tests
             vistaModelo.VaciarEnlacesParamétricos.Execute(vinculado);
             Assert.Empty(vinculado.EnlacesParamétricos);
         }
+
+        private static readonly string obra = Path.Combine(AppContext.BaseDirectory, "Datos", "Bc3", "Obra.bc3");
+
+        private static Concepto ConceptoDe(Documento documento, string código)
+        {
+            Assert.True(documento.Conceptos.IntentarObtenerConcepto(código, out Concepto concepto), "Falta " + código);
+            return concepto;
+        }
+
+        /// <summary>
+        /// Pegar lee el contenido BC3 del portapapeles en un documento propio, que se construye como cualquier otro, y lo
+        /// lleva después al activo.
+        /// </summary>
+        private static void Pegar(VistaModeloBase vistaModelo) => DetrásDeLaAutorización.Construir(() =>
+        {
+            vistaModelo.PegarDesdePortapapeles.Execute(null);
+            return true;
+        });
+
+        [Fact]
+        public void Portapapeles_UnCapítuloCopiadoSePegaEnOtroCapítuloYEnOtroDocumentoConSusPreciosYMediciones()
+        {
+            var vistaModelo = new VistaModeloBase();
+            ConfiguraciónDeModelo configuración = ConfiguraciónDeModelo.InstanciaÚnicaDeConfiguración;
+            bool copiarMediciones = configuración.CopiarMedicionesEntreDocumentos;
+            configuración.CopiarMedicionesEntreDocumentos = true;
+            try
+            {
+                Documento documento = DetrásDeLaAutorización.AbrirDocumento(vistaModelo, obra);
+                Concepto raíz = documento.DescomposiciónRaiz.Single().ConceptoHijo;
+                Descomposición cimentación = raíz.Descomposición[0], estructura = raíz.Descomposición[1];
+                documento.ObjetoSeleccionado = new List<object> { cimentación };
+                vistaModelo.CopiarAlPortapapeles.Execute(null);
+
+                // En otro capítulo del mismo documento: los códigos que ya están no se repiten, el capítulo pegado es el
+                // mismo concepto, con sus partidas, y el importe del capítulo destino lo suma.
+                documento.ObjetoSeleccionado = new List<object> { estructura };
+                Pegar(vistaModelo);
+                Assert.True(SpinWait.SpinUntil(() => estructura.ConceptoHijo.Descomposición.Count == 2, TimeSpan.FromSeconds(10)));
+                Assert.Same(cimentación.ConceptoHijo, estructura.ConceptoHijo.Descomposición[1].ConceptoHijo);
+                Assert.Equal(new[] { "C01", "C02", "OBRA", "U01", "U02", "U03" }, documento.Conceptos.ColecciónObservable.Select(CódigoDe).OrderBy(código => código));
+                Assert.True(SpinWait.SpinUntil(() => estructura.Importe == 1520m, TimeSpan.FromSeconds(10)), "Importe del capítulo: " + estructura.Importe);
+
+                // En un documento nuevo: el capítulo llega con sus partidas, sus precios, sus rendimientos y sus líneas de
+                // medición.
+                Documento otro = DetrásDeLaAutorización.NuevoDocumento(vistaModelo, Path.Combine(carpeta, "Otro.mba"));
+                Descomposición raízDelOtro = otro.DescomposiciónRaiz.Single();
+                otro.ObjetoSeleccionado = new List<object> { raízDelOtro };
+                Pegar(vistaModelo);
+                Assert.True(SpinWait.SpinUntil(() => raízDelOtro.ConceptoHijo.Descomposición.Any(), TimeSpan.FromSeconds(10)));
+                Descomposición pegado = Assert.Single(raízDelOtro.ConceptoHijo.Descomposición);
+                Assert.Equal(("C01", "Cimentación"), (CódigoDe(pegado.ConceptoHijo), pegado.ConceptoHijo.Resumen));
+                Assert.Equal(new[] { "U01", "U02" }, pegado.ConceptoHijo.Descomposición.Select(partida => CódigoDe(partida.ConceptoHijo)));
+                Descomposición hormigón = pegado.ConceptoHijo.Descomposición[0], encofrado = pegado.ConceptoHijo.Descomposición[1];
+                Assert.Equal((25.50m, 40m), (hormigón.ConceptoHijo.Precios.Single().ValorDePrecio, hormigón.Rendimiento));
+                Assert.Equal((12m, 10m), (encofrado.ConceptoHijo.Precios.Single().ValorDePrecio, encofrado.Rendimiento));
+                Assert.Equal(new decimal?[] { 20m, 20m }, hormigón.MedicionesManuales.Select(medición => medición.MediciónParcial));
+                Assert.Equal(new decimal?[] { 10m }, encofrado.MedicionesManuales.Select(medición => medición.MediciónParcial));
+
+                // Vaciado el portapapeles, pegar no trae nada.
+                vistaModelo.VaciarPortapapeles.Execute(null);
+                otro.ObjetoSeleccionado = new List<object> { raízDelOtro };
+                Pegar(vistaModelo);
+                Assert.Single(raízDelOtro.ConceptoHijo.Descomposición);
+            }
+            finally
+            {
+                configuración.CopiarMedicionesEntreDocumentos = copiarMediciones;
+            }
+        }
     }
 }
