@@ -128,7 +128,7 @@ namespace BrivaTo.MAMBA.Shared.Clases.VistasModelo
 
         public virtual ICommand CopiarAlPortapapeles => new ComandoDelegado(parámetroDelComando => { if (HayUnDocumentoActivo) EscribirEnPortapapeles(DocumentoActivo.ConvertirObjetoSeleccionadoACadena(true, false, ObjetosSeleccionados(parámetroDelComando))); });
 
-        public virtual ICommand CortarAlPortapapeles => new ComandoDelegado(parámetroDelComando => { if (HayUnDocumentoActivo) { List<object> objetos = ObjetosSeleccionados(parámetroDelComando); EscribirEnPortapapeles(DocumentoActivo.ConvertirObjetoSeleccionadoACadena(true, false, objetos)); DocumentoActivo.EliminarObjetos(objetos); } });
+        public virtual ICommand CortarAlPortapapeles => new ComandoDelegado(parámetroDelComando => { if (HayUnDocumentoActivo) { List<object> objetos = ObjetosSeleccionados(parámetroDelComando); EscribirEnPortapapeles(DocumentoActivo.ConvertirObjetoSeleccionadoACadena(true, false, objetos)); EliminarObjetosDelDocumento(objetos); } });
 
         /// <summary>
         /// Copia la selección junto con la estructura de capítulos que la contiene.
@@ -187,7 +187,19 @@ namespace BrivaTo.MAMBA.Shared.Clases.VistasModelo
 
         public virtual ICommand DuplicarConcepto => new ComandoDelegado(parámetroDelComando => DocumentoActivo?.DuplicarDescomposiciones(ObjetosDelComando<Descomposición>(parámetroDelComando), false));
 
-        public virtual ICommand EliminarObjetos => new ComandoDelegado(parámetroDelComando => { List<object> objetos = ObjetosSeleccionados(parámetroDelComando); if (HayUnDocumentoActivo && objetos.Any()) DocumentoActivo.EliminarObjetos(objetos); });
+        /// <summary>
+        /// Elimina los objetos seleccionados con EliminarElementos del documento (descomposiciones, conceptos, entidades,
+        /// mediciones, reglas y conjuntos, en segundo plano y en un lote); los rótulos de identificación, que no trata, con EliminarObjetos.
+        /// </summary>
+        public virtual ICommand EliminarObjetos => new ComandoDelegado(parámetroDelComando => { List<object> objetos = ObjetosSeleccionados(parámetroDelComando); if (HayUnDocumentoActivo && objetos.Any()) EliminarObjetosDelDocumento(objetos); });
+
+        private void EliminarObjetosDelDocumento(List<object> objetos)
+        {
+            DocumentoActivo.EliminarElementos(objetos, null);
+            List<object> rótulos = objetos.OfType<RótuloDeIdentificación>().Cast<object>().ToList();
+            if (rótulos.Any())
+                DocumentoActivo.EliminarObjetos(rótulos);
+        }
 
         public virtual ICommand PurgarDescomposicionesSinRendimiento => new ComandoDelegado(parámetroDelComando => { if (HayUnDocumentoActivo) { int purgados = DocumentoActivo.Conceptos.PurgarDescompuestosSinRendimiento(); EstadoDeLaAplicación.PublicarMensajeEnBarraDeEstado(purgados > 0 ? string.Format(Resources.MAMBAshared_BarraDeEstado_VistaModeloBase_ConceptosDescompuestosSinRendimientoVaciados, purgados) : Resources.MAMBAshared_BarraDeEstado_VistaModeloBase_SinConceptosDescompuestosSinRendimiento, 3000); } });
 
