@@ -210,15 +210,19 @@ namespace BrivaTo.MAMBA.Shared.Clases.VistasModelo
         public virtual ICommand ConvertirTextoDePropiedadAMinúsculas => new ComandoDelegado(parámetroDelComando => ConvertirTextoDePropiedad(parámetroDelComando, texto => texto.ToLower()));
 
         /// <summary>
-        /// Cambia el texto de la propiedad nombrada en el parámetro (el resumen si no se nombra) de los objetos seleccionados.
+        /// Cambia el texto de la propiedad nombrada en el parámetro (el resumen si no se nombra) de los objetos seleccionados;
+        /// de una descomposición que no la tiene, la de su concepto hijo.
         /// </summary>
         private void ConvertirTextoDePropiedad(object parámetroDelComando, Func<string, string> conversión)
         {
             if (!HayUnDocumentoActivo) return;
             string nombreDePropiedad = parámetroDelComando as string ?? nameof(Concepto.Resumen);
-            foreach (object objeto in DocumentoActivo.ObjetoSeleccionado ?? Enumerable.Empty<object>())
+            foreach (object seleccionado in DocumentoActivo.ObjetoSeleccionado ?? Enumerable.Empty<object>())
+            {
+                object objeto = seleccionado is Descomposición descomposición && typeof(Descomposición).GetProperty(nombreDePropiedad) == null ? descomposición.ConceptoHijo : seleccionado;
                 if (objeto.GetType().GetProperty(nombreDePropiedad)?.GetValue(objeto) is string texto)
                     DocumentoActivo.CambiarPropiedadAObjetos(new List<object> { objeto }, nombreDePropiedad, conversión(texto));
+            }
         }
 
         public virtual ICommand AñadirCódigo => new ComandoDelegado(parámetroDelComando => ConceptoDelComando(parámetroDelComando)?.AñadirCódigo(parámetroDelComando as string));
