@@ -596,8 +596,9 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
         public Código ObtenerCódigo(RótuloDeCódigo rótuloAUtilizar)
         {
             // A null rótulo returns the first code, and First throws when the concept has no
-            // codes. A rótulo with no matching code returns null.
-            return rótuloAUtilizar != null ? Códigos.FirstOrDefault(código => código.RótuloDeCódigo.Equals(rótuloAUtilizar)) : Códigos.First();
+            // codes. A rótulo with no matching code returns null; a code whose rótulo was removed
+            // has none, so the comparison starts from the rótulo asked for.
+            return rótuloAUtilizar != null ? Códigos.FirstOrDefault(código => rótuloAUtilizar.Equals(código.RótuloDeCódigo)) : Códigos.First();
         }
     }
 }
