@@ -162,8 +162,9 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                     // thread, so concepts are changed wherever that context runs its callbacks.
                     // The progress advance on the next line can therefore run ahead of the copies
                     // themselves. Since C# 5 a foreach variable is new on each pass, so each
-                    // posted callback keeps its own concept.
-                    contextoDeSincronización?.Post(_ => concepto.AñadirPrecio(rótuloDeIdentificaciónDestino, concepto.ObtenerPrecio(rótuloADuplicar).ValorDePrecio, DateTime.Today, false), null);
+                    // posted callback keeps its own concept. A concept with no price under the
+                    // source label (a chapter, under any label but the first) copies the zero it shows.
+                    contextoDeSincronización?.Post(_ => concepto.AñadirPrecio(rótuloDeIdentificaciónDestino, concepto.PrecioAsociadoARótulo(rótuloADuplicar), DateTime.Today, false), null);
                     lotePrecios.IncrementarIteraciónActual();
                 }
 
