@@ -269,7 +269,11 @@ namespace BrivaTo.MAMBA.Shared.Clases.VistasModelo
 
         public virtual ICommand VaciarSeccionesDePliego => new ComandoDelegado(parámetroDelComando => ConceptoDelComando(parámetroDelComando)?.VaciarSeccionesDePliego(contextoDeLaIU));
 
-        public virtual ICommand AñadirParDeDatosDeInformaciónTécnica => new ComandoDelegado(parámetroDelComando => { if (ObjetoDelComando<InformaciónTécnica>(parámetroDelComando) is InformaciónTécnica informaciónTécnica) ConceptoDelComando(null)?.AñadirParDeInformaciónTécnica(informaciónTécnica, null); else if (parámetroDelComando is string códigoIT) ConceptoDelComando(null)?.AñadirParDeInformaciónTécnica(códigoIT, null); });
+        /// <summary>
+        /// Añade al concepto seleccionado el dato de la información técnica del parámetro (o de su código), con el valor vacío
+        /// que luego se escribe: la librería no añade pares sin valor.
+        /// </summary>
+        public virtual ICommand AñadirParDeDatosDeInformaciónTécnica => new ComandoDelegado(parámetroDelComando => { if (ObjetoDelComando<InformaciónTécnica>(parámetroDelComando) is InformaciónTécnica informaciónTécnica) ConceptoDelComando(null)?.AñadirParDeInformaciónTécnica(informaciónTécnica, string.Empty); else if (parámetroDelComando is string códigoIT) ConceptoDelComando(null)?.AñadirParDeInformaciónTécnica(códigoIT, string.Empty); });
 
         public virtual ICommand EliminarParDeDatosDeInformaciónTécnica => new ComandoDelegado(parámetroDelComando => { foreach (ParDeInformaciónTécnica par in ObjetosDelComando<ParDeInformaciónTécnica>(parámetroDelComando)) par.Concepto.EliminarParDeInformaciónTécnica(par); });
 
@@ -325,9 +329,9 @@ namespace BrivaTo.MAMBA.Shared.Clases.VistasModelo
         public virtual ICommand EliminarInformaciónTécnica => new ComandoDelegado(parámetroDelComando => { foreach (InformaciónTécnica informaciónTécnica in ObjetosDelComando<InformaciónTécnica>(parámetroDelComando)) DocumentoActivo.DatosGenerales.EliminarInformaciónTécnica(informaciónTécnica, out _); });
 
         /// <summary>
-        /// Añade o quita en los conceptos seleccionados el dato de la información técnica cuyo código es el parámetro.
+        /// Añade (con el valor vacío) o quita en los conceptos seleccionados el dato de la información técnica cuyo código es el parámetro.
         /// </summary>
-        public virtual ICommand AlternarAñadirEliminarInformaciónTécnica => new ComandoDelegado(parámetroDelComando => { string códigoIT = parámetroDelComando as string ?? (parámetroDelComando as InformaciónTécnica)?.CódigoIT; if (códigoIT != null) foreach (Concepto concepto in ConceptosDelComando(null)) concepto.AlternarAñadirOEliminarParDeInformaciónTécnica(códigoIT, null); });
+        public virtual ICommand AlternarAñadirEliminarInformaciónTécnica => new ComandoDelegado(parámetroDelComando => { string códigoIT = parámetroDelComando as string ?? (parámetroDelComando as InformaciónTécnica)?.CódigoIT; if (códigoIT != null) foreach (Concepto concepto in ConceptosDelComando(null)) concepto.AlternarAñadirOEliminarParDeInformaciónTécnica(códigoIT, string.Empty); });
 
         public virtual ICommand VaciarInformacionesTécnicas => new ComandoDelegado(parámetroDelComando => DocumentoActivo?.DatosGenerales.VaciarInformacionesTécnicas(contextoDeLaIU));
 
