@@ -100,7 +100,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
         /// </summary>
         [Browsable(false)]
         [JsonIgnore]
-        private static readonly ConcurrentBag<DescriptorDePropiedadPersonalizado> _DescriptoresDePropiedades;
+        private static readonly ConcurrentBag<DescriptorDePropiedadPersonalizado> _DescriptoresDePropiedades = new ConcurrentBag<DescriptorDePropiedadPersonalizado>(typeof(Concepto).GetProperties().Select(cualquierInformaciónDePropiedad => new DescriptorDePropiedadPersonalizado(null, cualquierInformaciónDePropiedad.Name, (cualquierInformaciónDePropiedad.GetCustomAttribute(typeof(DisplayNameAttribute)) as DisplayNameAttribute)?.DisplayName, (cualquierInformaciónDePropiedad.GetCustomAttribute(typeof(DescriptionAttribute)) as DescriptionAttribute)?.Description, (cualquierInformaciónDePropiedad.GetCustomAttribute(typeof(CategoryAttribute)) as CategoryAttribute)?.Category, (cualquierInformaciónDePropiedad.GetCustomAttribute(typeof(BrowsableAttribute)) as BrowsableAttribute)?.Browsable ?? false, cualquierInformaciónDePropiedad.CanWrite && !(cualquierInformaciónDePropiedad.GetSetMethod() is null), (cualquierInformaciónDePropiedad.GetCustomAttribute(typeof(System.ComponentModel.DataAnnotations.DisplayAttribute)) as System.ComponentModel.DataAnnotations.DisplayAttribute)?.Order ?? int.MaxValue, cualquierInformaciónDePropiedad.PropertyType, (cualquierInformaciónDePropiedad.GetCustomAttribute(typeof(AlturaVariableAttribute)) as AlturaVariableAttribute)?.RequiereAlturaVariable ?? false, cualquierInformaciónDePropiedad.GetCustomAttribute(typeof(DisponibilidadEnExportaciónAttribute)) as DisponibilidadEnExportaciónAttribute, null)));
 
         /// <summary>
         /// Codes of the concept.
