@@ -722,6 +722,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
 
             var resultado = new MemoryStream();
             operaciónDeGuardadoCorrecta = false;
+            Documento documentoDePropiedadesAnterior = PropiedadesDeDocumento.InstanciaÚnica.Documento;
             try
             {
                 // The identifier maps are cleared on every call because parts belong to the new
@@ -733,6 +734,10 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                 IdentificadoresDePieDePáginaPorDefecto.Clear();
                 IdentificadoresDePiePáginasImpares.Clear();
                 IdentificadoresDePiePrimeraPágina.Clear();
+
+                // The document properties that the text blocks and the printed amounts' decimals
+                // read are those of the document being exported, while it is exported.
+                PropiedadesDeDocumento.InstanciaÚnica.RecalcularPropiedades(documentoMambaActivo);
 
                 using (Stream documento = new MemoryStream())
                 {
@@ -901,6 +906,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
             {
                 // Permitir editar el árbol de conceptos independientemente del estado actual del formulario
                 ConfiguraciónDeModelo.InstanciaÚnicaDeConfiguración.SePermiteEdiciónEnÁrbolDeConceptos = true;
+                PropiedadesDeDocumento.InstanciaÚnica.RecalcularPropiedades(documentoDePropiedadesAnterior);
             }
 
             // On failure the stream may be empty or partial, and its position is left at its end
