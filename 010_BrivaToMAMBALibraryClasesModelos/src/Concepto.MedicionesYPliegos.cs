@@ -27,9 +27,11 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
             // type field and the path, factor and measurement list start at index 1.
             string[] registroTipoMoNDividido = Regex.Replace(registroTipoMoN, @"^\d+\|", string.Empty).ObtenerCampos('|').ToArray();
 
+            // A simple concept with measurement lines is an item measured by units, as the measurement and
+            // certification checks ask.
             if (EsSimple)
             {
-                Tipo = "M";
+                Tipo = TipoDeConcepto.Unitario;
             }
 
             if (registroTipoMoNDividido.Length >= 5)
