@@ -291,8 +291,8 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                 s.Append(descomposición.ConceptoHijo.Códigos.First().Valor.Replace('\\', '?').Replace('|', '?') + (añadirIdentificadorDeCapítulo && descomposición.ConceptoHijo.EsCapítulo ? Constantes.Constantes.CapítuloMarkDecomp : string.Empty) + @"\");
                 s.Append(Math.Round(descomposición.FactorDeRendimiento, decimalesDeFactor, redondeo).ToString("F" + decimalesDeFactor, nfi) + @"\");
                 // The certified quantity replaces the yield only for decomposed children, and for simple
-                // children of type "P" under a chapter; the others keep their yield.
-                s.Append(Math.Round(certificación == null || (!descomposición.ConceptoHijo.EsDescompuesto && (!descomposición.ConceptoHijo.EsSimple || descomposición.ConceptoHijo.Tipo != "P" || !EsCapítulo)) ? descomposición.Rendimiento : descomposición.ObtenerCuantíaCertificadaAOrigen(certificación), decimalesDeRendimiento, redondeo).ToString("F" + decimalesDeRendimiento, nfi) + @"\");
+                // items measured by units under a chapter; the others keep their yield.
+                s.Append(Math.Round(certificación == null || (!descomposición.ConceptoHijo.EsDescompuesto && (!descomposición.ConceptoHijo.EsSimple || descomposición.ConceptoHijo.Tipo != TipoDeConcepto.Unitario || !EsCapítulo)) ? descomposición.Rendimiento : descomposición.ObtenerCuantíaCertificadaAOrigen(certificación), decimalesDeRendimiento, redondeo).ToString("F" + decimalesDeRendimiento, nfi) + @"\");
             }
             s.Append(@"|");
             return s.ToString();

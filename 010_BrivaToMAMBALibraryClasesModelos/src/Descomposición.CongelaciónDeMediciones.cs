@@ -310,10 +310,10 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
 			//Notificamos a las hijas.
 			foreach (var descomposiciónHija in ConceptoHijo.Descomposición)
 			{
-				// Only non-simple, non-auxiliary children and simple children of type "P" are
+				// Only non-simple, non-auxiliary children and simple items measured by units are
 				// recalculated recursively. The measurements of every child are refreshed
 				// regardless.
-				if ((!descomposiciónHija.ConceptoHijo.EsSimple && !descomposiciónHija.ConceptoHijo.EsAuxiliar) || (descomposiciónHija.ConceptoHijo.EsSimple && descomposiciónHija.ConceptoHijo.Tipo.Equals("P")))
+				if ((!descomposiciónHija.ConceptoHijo.EsSimple && !descomposiciónHija.ConceptoHijo.EsAuxiliar) || (descomposiciónHija.ConceptoHijo.EsSimple && descomposiciónHija.ConceptoHijo.Tipo.Equals(TipoDeConcepto.Unitario)))
 					descomposiciónHija.RecalcularPorcentajesYCuantíasCertificadas(tareaQueLlamaAlMétodo);
 				if(descomposiciónHija.Mediciones.Any())
 				{
@@ -325,7 +325,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
 
 		public decimal ObtenerPorcentajeCertificadoParcial(Certificación certificaciónAsociada)
 		{
-			if (ConceptoHijo.EsDescompuesto || (ConceptoHijo.EsSimple && ConceptoHijo.Tipo == "P"))
+			if (ConceptoHijo.EsDescompuesto || (ConceptoHijo.EsSimple && ConceptoHijo.Tipo == TipoDeConcepto.Unitario))
 			{
 				var cuantíaTeórica = (FactorDeRendimiento.Redondear(Documento.DatosGenerales.DecimalesDeFactorDeRendimiento < 0 ? 9 : Documento.DatosGenerales.DecimalesDeFactorDeRendimiento,ConfiguraciónDeModelo.InstanciaÚnicaDeConfiguración.RedondeoDePuntoMedioAPar) * Rendimiento.Redondear(Documento.DatosGenerales.DecimalesDeRendimiento < 0 ? 9 : Documento.DatosGenerales.DecimalesDeRendimiento,ConfiguraciónDeModelo.InstanciaÚnicaDeConfiguración.RedondeoDePuntoMedioAPar)).Redondear(Documento.DatosGenerales.DecimalesDeRendimiento < 0 ? 9 : Documento.DatosGenerales.DecimalesDeRendimiento,ConfiguraciónDeModelo.InstanciaÚnicaDeConfiguración.RedondeoDePuntoMedioAPar);
 
@@ -345,7 +345,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
 
 		public decimal ObtenerPorcentajeCertificadoAOrigen(Certificación certificaciónAsociada)
 		{
-			if (ConceptoHijo.EsDescompuesto || (ConceptoHijo.EsSimple && ConceptoHijo.Tipo == "P"))
+			if (ConceptoHijo.EsDescompuesto || (ConceptoHijo.EsSimple && ConceptoHijo.Tipo == TipoDeConcepto.Unitario))
 			{
 				var cuantíaTeórica = (FactorDeRendimiento.Redondear(Documento.DatosGenerales.DecimalesDeFactorDeRendimiento < 0 ? 9 : Documento.DatosGenerales.DecimalesDeFactorDeRendimiento,ConfiguraciónDeModelo.InstanciaÚnicaDeConfiguración.RedondeoDePuntoMedioAPar) * Rendimiento.Redondear(Documento.DatosGenerales.DecimalesDeRendimiento < 0 ? 9 : Documento.DatosGenerales.DecimalesDeRendimiento,ConfiguraciónDeModelo.InstanciaÚnicaDeConfiguración.RedondeoDePuntoMedioAPar)).Redondear(Documento.DatosGenerales.DecimalesDeRendimiento < 0 ? 9 : Documento.DatosGenerales.DecimalesDeRendimiento,ConfiguraciónDeModelo.InstanciaÚnicaDeConfiguración.RedondeoDePuntoMedioAPar);
 
@@ -370,7 +370,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
 		{
 			decimal resultado = 0;
 
-			if (ConceptoHijo.EsDescompuesto || (ConceptoHijo.EsSimple && ConceptoHijo.Tipo == "P"))
+			if (ConceptoHijo.EsDescompuesto || (ConceptoHijo.EsSimple && ConceptoHijo.Tipo == TipoDeConcepto.Unitario))
 			{
 				//Si la descomposición tiene mediciones, la cuantía total será la suma de las mediciones de la descomposición.
 				if (Mediciones.Any())
