@@ -390,8 +390,9 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
 			}
 			else if (ConceptoHijo.EsCapítulo)
 			{
-				// A chapter sums all its children, whatever their kind.
-				resultado = ConceptoHijo.Descomposición.Sum(f => f.ObtenerCuantíaCertificadaAOrigen(certificaciónAsociada));
+				// A chapter sums the amounts of its children: a chapter's own, and an item's quantity at
+				// its price, as a chapter's amount is shared out to its items by their prices.
+				resultado = ConceptoHijo.Descomposición.Sum(f => f.ConceptoHijo.EsCapítulo ? f.ObtenerCuantíaCertificadaAOrigen(certificaciónAsociada) : f.ObtenerCuantíaCertificadaAOrigen(certificaciónAsociada) * f.Precio);
 			}
 
 			return resultado;
