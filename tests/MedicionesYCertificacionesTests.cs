@@ -6,6 +6,7 @@ using System.Threading;
 using BrivaTo.MAMBA.Geoutility.Clases.Modelos;
 using BrivaTo.MAMBA.Geoutility.Clases.Modelos.Ayudantes;
 using BrivaTo.MAMBA.Library.Clases.Modelos;
+using BrivaTo.MAMBA.Library.Clases.Modelos.Certificaciones;
 using BrivaTo.MAMBA.Library.Clases.Modelos.Constantes;
 using BrivaTo.MAMBA.Library.Interfaces;
 using BrivaTo.MAMBA.Shared.Clases.VistasModelo;
@@ -359,6 +360,92 @@ namespace BrivaTo.MAMBA.Tests
             {
                 configuración.CopiarMedicionesEntreDocumentos = copiarMediciones;
             }
+        }
+
+        [Fact]
+        public void Certificaciones_SusPersonasEImágenesYLasCuantíasCertificadasDeUnaPartidaMedida()
+        {
+            var vistaModelo = new VistaModeloBase();
+            Documento documento = DetrásDeLaAutorización.AbrirDocumento(vistaModelo, obra);
+            AlmacénDeCertificaciones certificaciones = documento.Certificaciones;
+
+            vistaModelo.AñadirCertificación.Execute(null);
+            vistaModelo.AñadirCertificación.Execute(null);
+            vistaModelo.DuplicarÚltimaCertificación.Execute(null);
+            Assert.Equal(new[] { "1", "2", "3" }, certificaciones.ColecciónDeCertificaciones.Select(certificación => certificación.Código));
+            vistaModelo.EliminarÚltimaCertificación.Execute(null);
+            Assert.True(SpinWait.SpinUntil(() => certificaciones.ColecciónDeCertificaciones.Count == 2, TimeSpan.FromSeconds(10)));
+            Certificación primera = certificaciones.ColecciónDeCertificaciones[0], segunda = certificaciones.ColecciónDeCertificaciones[1];
+            Assert.Same(segunda, certificaciones.CertificaciónActiva);
+
+            // Autores y agentes de la última (las anteriores están cerradas), y su copia a la que se añade después.
+            vistaModelo.AñadirAutor.Execute("Ana Pérez");
+            vistaModelo.AñadirAutor.Execute("Luis Gómez");
+            vistaModelo.AñadirAgente.Execute("Dirección facultativa");
+            vistaModelo.EliminarAutorOAgente.Execute(segunda.Autores[1]);
+            Assert.Equal("Ana Pérez", Assert.Single(segunda.Autores).NombreYApellidos);
+            Assert.Equal("Dirección facultativa", Assert.Single(segunda.OtrosAgentes).NombreYApellidos);
+            vistaModelo.AñadirCertificación.Execute(null);
+            Certificación tercera = certificaciones.ÚltimaCertificación;
+            vistaModelo.CopiarAutoresOAgentesAÚltimaCertificación.Execute(segunda.Autores.ToList());
+            vistaModelo.CopiarAutoresOAgentesAÚltimaCertificación.Execute(segunda.OtrosAgentes.ToList());
+            Assert.Equal("Ana Pérez", Assert.Single(tercera.Autores).NombreYApellidos);
+            Assert.Equal("Dirección facultativa", Assert.Single(tercera.OtrosAgentes).NombreYApellidos);
+            Assert.False(segunda.AñadirPersona("Otra persona", true));
+            vistaModelo.VaciarAutores.Execute(tercera);
+            vistaModelo.VaciarAgentes.Execute(tercera);
+            Assert.Empty(tercera.Autores);
+            Assert.Empty(tercera.OtrosAgentes);
+
+            // Imágenes de obra e icono de la certificación activa.
+            string fotoA = Path.Combine(carpeta, "obraA.jpg"), fotoB = Path.Combine(carpeta, "obraB.jpg");
+            vistaModelo.AñadirImagenDeObra.Execute(fotoA);
+            vistaModelo.AñadirImagenDeObra.Execute(fotoB);
+            Assert.Equal(2, tercera.Imágenes.Count);
+            vistaModelo.EliminarImagenDeObra.Execute(fotoA);
+            Assert.Equal(fotoB, Assert.Single(tercera.Imágenes).OriginalString);
+            vistaModelo.VaciarImágenesDeObra.Execute(null);
+            Assert.Empty(tercera.Imágenes);
+            vistaModelo.AsignarIconoDeCertificación.Execute(fotoA);
+            Assert.Equal(fotoA, tercera.Imagen.OriginalString);
+            vistaModelo.EliminarÚltimaCertificación.Execute(null);
+            Assert.True(SpinWait.SpinUntil(() => certificaciones.ColecciónDeCertificaciones.Count == 2, TimeSpan.FromSeconds(10)));
+
+            // Cuantías de las líneas de U01 (Zapata A y B, de 20 cada una, a 25.50): 5 y 5 parciales en la primera;
+            // en la segunda, 12 a origen en una y 3 parciales en la otra.
+            Descomposición hormigón = ConceptoDe(documento, "C01").Descomposición.First(línea => CódigoDe(línea.ConceptoHijo) == "U01");
+            Medición zapataA = hormigón.MedicionesManuales[0], zapataB = hormigón.MedicionesManuales[1];
+            certificaciones.CertificaciónActiva = primera;
+            documento.ObjetoSeleccionado = new List<object> { zapataA, zapataB };
+            vistaModelo.CertificarCuantíaParcial.Execute(5m);
+            Assert.Equal((5m, 5m), (zapataA.ObtenerCuantíaCertificadaAOrigen(primera), zapataB.ObtenerCuantíaCertificadaAOrigen(primera)));
+            Assert.Equal((10m, 255m), (hormigón.CuantíaCertificadaAOrigen, hormigón.ImporteCertificadoAOrigen));
+            Assert.Equal(255m, primera.ImporteCertificadoAOrigen);
+
+            certificaciones.CertificaciónActiva = segunda;
+            documento.ObjetoSeleccionado = new List<object> { zapataA };
+            vistaModelo.CertificarCuantíaAOrigen.Execute(12m);
+            documento.ObjetoSeleccionado = new List<object> { zapataB };
+            vistaModelo.CertificarCuantíaParcial.Execute(3m);
+            Assert.Equal((12m, 7m), (zapataA.ObtenerCuantíaCertificadaAOrigen(segunda), zapataA.ObtenerCuantíaCertificadaParcial(segunda)));
+            Assert.Equal((8m, 3m), (zapataB.ObtenerCuantíaCertificadaAOrigen(segunda), zapataB.ObtenerCuantíaCertificadaParcial(segunda)));
+            Assert.Equal((20m, 10m), (hormigón.CuantíaCertificadaAOrigen, hormigón.CuantíaCertificadaParcial));
+            Assert.Equal((510m, 255m), (hormigón.ImporteCertificadoAOrigen, hormigón.ImporteCertificadoParcial));
+            Assert.Equal((510m, 255m), (segunda.ImporteCertificadoAOrigen, segunda.ImporteCertificadoParcial));
+
+            // Sin su valor en la segunda, la línea hereda el de la primera.
+            vistaModelo.EliminarValorCertificado.Execute(zapataB);
+            Assert.Equal(5m, zapataB.ObtenerCuantíaCertificadaAOrigen(segunda));
+            Assert.Equal(17m, hormigón.ObtenerCuantíaCertificadaAOrigen(segunda));
+
+            // La certificación exportada a BC3 lleva en cada partida la cuantía certificada a origen. Su nombre es el del
+            // documento (oculto, lee vacío), el separador y el código, y el resto del nombre del archivo.
+            string ruta = Path.Combine(carpeta, "Certificación.bc3");
+            vistaModelo.ExportarCertificaciónABc3.Execute(ruta);
+            string exportada = Path.Combine(carpeta, ConfiguraciónDeModelo.InstanciaÚnicaDeConfiguración.SeparadorDeNombreDeFichero + "2Certificación.bc3");
+            Assert.True(File.Exists(exportada), string.Join(", ", Directory.GetFiles(carpeta)));
+            string[] registros = File.ReadAllText(exportada, System.Text.Encoding.Latin1).Split(new[] { "\r\n", "\n" }, StringSplitOptions.RemoveEmptyEntries);
+            Assert.Equal("~D|C01#|U01\\1.000000000\\17.000000000\\U02\\1.000000000\\0.000000000\\|", registros.Single(registro => registro.StartsWith("~D|C01#")));
         }
     }
 }
