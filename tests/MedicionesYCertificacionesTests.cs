@@ -311,7 +311,7 @@ namespace BrivaTo.MAMBA.Tests
         });
 
         [Fact]
-        public void Portapapeles_UnCapítuloCopiadoSePegaEnOtroCapítuloYEnOtroDocumentoConSusPreciosYMediciones()
+        public void Portapapeles_UnCapítuloCopiadoSePegaEnOtroCapítuloYEnOtroDocumentoYLoCortadoSeQuita()
         {
             var vistaModelo = new VistaModeloBase();
             ConfiguraciónDeModelo configuración = ConfiguraciónDeModelo.InstanciaÚnicaDeConfiguración;
@@ -350,11 +350,22 @@ namespace BrivaTo.MAMBA.Tests
                 Assert.Equal(new decimal?[] { 20m, 20m }, hormigón.MedicionesManuales.Select(medición => medición.MediciónParcial));
                 Assert.Equal(new decimal?[] { 10m }, encofrado.MedicionesManuales.Select(medición => medición.MediciónParcial));
 
+                // Cortar U03 quita su línea (y el concepto, que queda sin usar); pegado en el primer capítulo, llega con su
+                // precio.
+                vistaModelo.DocumentoActivo = documento;
+                documento.ObjetoSeleccionado = new List<object> { estructura.ConceptoHijo.Descomposición[0] };
+                vistaModelo.CortarAlPortapapeles.Execute(null);
+                Assert.True(SpinWait.SpinUntil(() => estructura.ConceptoHijo.Descomposición.Count == 1 && !documento.Conceptos.IntentarObtenerConcepto("U03", out _), TimeSpan.FromSeconds(10)));
+                documento.ObjetoSeleccionado = new List<object> { cimentación };
+                Pegar(vistaModelo);
+                Assert.True(SpinWait.SpinUntil(() => cimentación.ConceptoHijo.Descomposición.Count == 3, TimeSpan.FromSeconds(10)));
+                Assert.Equal(new[] { "U01", "U02", "U03" }, cimentación.ConceptoHijo.Descomposición.Select(partida => CódigoDe(partida.ConceptoHijo)));
+                Assert.Equal(0.76m, ConceptoDe(documento, "U03").Precios.Single().ValorDePrecio);
+
                 // Vaciado el portapapeles, pegar no trae nada.
                 vistaModelo.VaciarPortapapeles.Execute(null);
-                otro.ObjetoSeleccionado = new List<object> { raízDelOtro };
                 Pegar(vistaModelo);
-                Assert.Single(raízDelOtro.ConceptoHijo.Descomposición);
+                Assert.Equal(3, cimentación.ConceptoHijo.Descomposición.Count);
             }
             finally
             {
