@@ -261,5 +261,48 @@ namespace BrivaTo.MAMBA.Tests
             vistaModelo.RecuperarModelosBim.Execute(null);
             Assert.Equal(new[] { modelo }, documento.ModelosBim);
         }
+
+        [Fact]
+        public void ÓrdenesDelVisor_AislarNoIncluidosEnReglasOcultarAislarYRestablecerLlevanSusElementos()
+        {
+            EsperarAlmacén(() => vistaModelo.AñadirModeloBimLocal.Execute(CopiaDe("Planta.ifc")));
+            PrepararMediciónDeMurosExteriores();
+            SelecciónDeElementosBim selección = Almacén.Selección;
+
+            // Lo que el visor (VisualizadorIfc) pasa al renderizador cada vez que cambia el estado de los elementos: tras
+            // restablecer la visibilidad, los aislados y los ocultos.
+            var órdenes = new List<(string aislados, string ocultos)>();
+            selección.EventoDeEstadoDeElementosBimCambiado += (remitente, argumentos) =>
+            {
+                var modelos = documento.ModelosBim.Select(modelo => modelo.ObtenerModeloNativo()).ToList();
+                var alterados = selección.ObtenerElementosConEstadoAlterado().Distinct().ToList();
+                lock (órdenes)
+                    órdenes.Add((string.Join(" ", alterados.Where(identificador => modelos.Any(modelo => selección.EstáAislado(modelo, identificador))).OrderBy(identificador => identificador, StringComparer.Ordinal)),
+                                 string.Join(" ", alterados.Where(identificador => modelos.Any(modelo => selección.EstáOculto(modelo, identificador))).OrderBy(identificador => identificador, StringComparer.Ordinal))));
+            };
+            (string aislados, string ocultos) Orden(Action acción)
+            {
+                lock (órdenes) órdenes.Clear();
+                acción();
+                lock (órdenes) return órdenes.Last();
+            }
+
+            var (aislados, ocultos) = Orden(() => vistaModelo.AislarElementosNoIncluidosEnReglas.Execute(null));
+            Assert.Contains(Tabique, aislados);
+            Assert.Contains("5SlA8yT0z1$ez7cNQ0qnxu", aislados);
+            Assert.DoesNotContain(FachadaNorte, aislados);
+            Assert.DoesNotContain(FachadaSur, aislados);
+            Assert.Equal("", ocultos);
+
+            // Las órdenes del escritorio (MAMBAdesktopVM) sobre la selección: restablecer, ocultar y aislar.
+            Assert.Equal(("", ""), Orden(() => selección.RestablecerVisibilidad()));
+            vistaModelo.SeleccionarElementosPorGuid.Execute(Tabique);
+            Assert.Equal(new[] { Tabique }, selección.ObtenerIdentificadoresDeElementosSeleccionados());
+            Assert.Equal(("", Tabique), Orden(() => selección.OcultarElemento(selección.ObtenerElementosNativosSeleccionados())));
+            Assert.Empty(selección.ObtenerElementosSeleccionados());
+            vistaModelo.SeleccionarElementosPorGuid.Execute(FachadaNorte);
+            Assert.Equal((FachadaNorte, Tabique), Orden(() => selección.AislarElemento(selección.ObtenerElementosNativosSeleccionados())));
+            Assert.Equal(("", ""), Orden(() => selección.RestablecerVisibilidad()));
+        }
     }
 }
