@@ -13,7 +13,8 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
         /// <summary>Imágenes del documento.</summary>
         public ColecciónObservableConcurrente<ImagenConcepto> Imágenes { get; } = new ColecciónObservableConcurrente<ImagenConcepto>();
 
-        /// <summary>Archivos de las imágenes.</summary>
+        /// <summary>Archivos de las imágenes: se calculan de las imágenes, no se guardan.</summary>
+        [Newtonsoft.Json.JsonIgnore]
         public IEnumerable<ImagenDocumento> ImágenesDocumento => Imágenes.Select(imagen => imagen.ImagenDeDocumento).Where(archivo => archivo != null);
 
         /// <summary>

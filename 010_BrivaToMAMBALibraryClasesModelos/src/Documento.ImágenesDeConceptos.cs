@@ -12,7 +12,9 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
         /// <summary>Imágenes de los conceptos del documento, por ruta.</summary>
         public AlmacénDeImágenesDeConceptos ImagenDict => ImágenesDeConceptos;
 
-        /// <summary>Archivos de las imágenes del documento.</summary>
+        /// <summary>Archivos de las imágenes del documento: se calculan de las imágenes, no se guardan (su tipo, un iterador, no
+        /// pasa la comprobación de tipos al importar las reglas, que llevan su documento).</summary>
+        [Newtonsoft.Json.JsonIgnore]
         public IEnumerable<ImagenDocumento> ImágenesDocumento => ImágenesDeConceptos.ImágenesDocumento;
 
         /// <summary>Vínculos de los conceptos con sus imágenes.</summary>
