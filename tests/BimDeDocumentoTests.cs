@@ -7,6 +7,7 @@ using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Threading;
+using BrivaTo.MAMBA.Library.Clases.Modelos.Constantes;
 using BrivaTo.MAMBA.Library.Clases.Modelos;
 using BrivaTo.MAMBA.Shared.Clases.VistasModelo;
 using Servidores;
@@ -303,6 +304,120 @@ namespace BrivaTo.MAMBA.Tests
             vistaModelo.SeleccionarElementosPorGuid.Execute(FachadaNorte);
             Assert.Equal((FachadaNorte, Tabique), Orden(() => selección.AislarElemento(selección.ObtenerElementosNativosSeleccionados())));
             Assert.Equal(("", ""), Orden(() => selección.RestablecerVisibilidad()));
+        }
+
+        /// <summary>
+        /// Espera a que un archivo que se escribe en segundo plano esté escrito y cerrado.
+        /// </summary>
+        private static void EsperarArchivo(string ruta) => Esperar(() =>
+        {
+            try
+            {
+                using var flujo = File.Open(ruta, FileMode.Open, FileAccess.Read, FileShare.None);
+                return flujo.Length > 0;
+            }
+            catch (IOException)
+            {
+                return false;
+            }
+        }, "No se escribió " + ruta);
+
+        [Fact]
+        public void ReglasDeMediciónDelDocumento_AñadirDuplicarEliminarVaciarExportarEImportarEnOtroDocumento()
+        {
+            vistaModelo.AñadirReglaDeMediciónADocumento.Execute("Muros exteriores");
+            ReglaDeMedición muros = documento.ReglasDeMedición.Single();
+            Assert.Equal(("Muros exteriores", documento), (muros.Nombre, muros.Documento));
+            muros.FiltroBim.AñadirCondición("IsExternal", "Pset_WallCommon", new[] { "true" }, Comparador.IgualA);
+            muros.InsertarConceptoVinculado(new ConceptoVinculado(muros, "E01", "Fábrica de ladrillo"), 0);
+
+            // Una regla de la aplicación se copia al documento.
+            var forjados = new ReglaDeMedición(null, "R-FORJADOS", "Forjados");
+            vistaModelo.AñadirReglaDeMediciónADocumento.Execute(new List<ReglaDeMedición> { forjados });
+            ReglaDeMedición forjadosDelDocumento = documento.ReglasDeMedición.Single(regla => regla.Código == "R-FORJADOS");
+            Assert.NotSame(forjados, forjadosDelDocumento);
+            Assert.Same(documento, forjadosDelDocumento.Documento);
+
+            vistaModelo.DuplicarReglaDeMediciónDeDocumento.Execute(muros);
+            ReglaDeMedición copia = documento.ReglasDeMedición.Last();
+            Assert.Equal(3, documento.ReglasDeMedición.Count);
+            Assert.NotEqual(muros.Código, copia.Código);
+            Assert.Equal(("IsExternal", "E01"), (copia.FiltroBim.Condiciones.Single().IdentificadorDeParámetro, copia.ConceptosVinculados.Single().Código));
+
+            vistaModelo.EliminarReglaDeMediciónDeDocumento.Execute(copia);
+            Assert.Equal(new[] { muros.Código, "R-FORJADOS" }, documento.ReglasDeMedición.Select(regla => regla.Código));
+
+            string ruta = Path.Combine(carpeta, "Reglas.mbr");
+            vistaModelo.ExportarReglasDeMediciónDeDocumento.Execute(ruta);
+            EsperarArchivo(ruta);
+            vistaModelo.VaciarReglasDeMediciónDeDocumento.Execute(null);
+            Assert.Empty(documento.ReglasDeMedición);
+
+            // En otro documento, que pasa a ser el activo.
+            Documento otro = DetrásDeLaAutorización.NuevoDocumento(vistaModelo, Path.Combine(carpeta, "Otra.mba"));
+            // Las reglas llevan su documento, que la importación construye al leerlas: se importan como se abre un documento.
+            DetrásDeLaAutorización.Construir(() =>
+            {
+                vistaModelo.ImportarReglasDeMediciónEnDocumento.Execute(ruta);
+                Esperar(() => otro.ReglasDeMedición.Count == 2, "No se importaron las reglas");
+                return otro;
+            });
+            ReglaDeMedición importada = otro.ReglasDeMedición.Single(regla => regla.Código == muros.Código);
+            CondiciónDeFiltroBim condición = importada.FiltroBim.Condiciones.Single();
+            Assert.Equal(("Muros exteriores", otro, "IsExternal", "Pset_WallCommon", "true"), (importada.Nombre, importada.Documento, condición.IdentificadorDeParámetro, condición.NombreDeGrupoDeParámetro, condición.ValoresPosibles.Single().Valor));
+            Assert.Equal("E01", importada.ConceptosVinculados.Single().Código);
+            Assert.Empty(documento.ReglasDeMedición);
+        }
+
+        [Fact]
+        public void ReglaDelDocumento_CondicionesValoresYConceptosVinculadosPorLosComandos()
+        {
+            EsperarAlmacén(() => vistaModelo.AñadirModeloBimLocal.Execute(CopiaDe("Planta.ifc")));
+            vistaModelo.AñadirConcepto.Execute(null);
+            Concepto capítulo = documento.DescomposiciónRaiz.Single().ConceptoHijo.Descomposición.Single().ConceptoHijo;
+            vistaModelo.AñadirReglaDeMediciónADocumento.Execute("Fachadas");
+            ReglaDeMedición regla = documento.ReglasDeMedición.Single();
+
+            // Las condiciones comunes a los elementos seleccionados: las dos fachadas son exteriores, sus superficies difieren.
+            vistaModelo.SeleccionarElementosPorGuid.Execute($"{FachadaNorte} {FachadaSur}");
+            vistaModelo.CrearCondicionesAPartirDeElementosBim.Execute(regla);
+            CondiciónDeFiltroBim exterior = regla.FiltroBim.Condiciones.Single(condición => condición.IdentificadorDeParámetro == "IsExternal");
+            Assert.Equal("True", exterior.ValoresPosibles.Single().Valor);
+            Assert.DoesNotContain("NetSideArea", regla.FiltroBim.Condiciones.Select(condición => condición.IdentificadorDeParámetro));
+            Esperar(() => Almacén.ObtenerElementosPorRegla(regla).Select(elemento => elemento.Identificador).OrderBy(identificador => identificador).SequenceEqual(new[] { FachadaNorte, FachadaSur }), "La regla no llegó a las fachadas");
+
+            vistaModelo.AñadirCondición.Execute(regla);
+            CondiciónDeFiltroBim nueva = regla.FiltroBim.Condiciones.Last();
+            nueva.IdentificadorDeParámetro = "FireRating";
+            documento.ObjetoSeleccionado = new List<object> { nueva };
+            vistaModelo.AñadirValor.Execute("EI 60");
+            vistaModelo.AñadirValor.Execute("EI 90");
+            Assert.Equal(new[] { "EI 60", "EI 90" }, nueva.ValoresPosibles.Select(valor => valor.Valor));
+            vistaModelo.EliminarValor.Execute(new List<ValorDeParámetro> { nueva.ValoresPosibles[0] });
+            Assert.Equal("EI 90", nueva.ValoresPosibles.Single().Valor);
+            vistaModelo.VaciarValores.Execute(nueva);
+            Assert.Empty(nueva.ValoresPosibles);
+            documento.ObjetoSeleccionado = new List<object> { regla };
+            vistaModelo.EliminarCondiciones.Execute(new List<CondiciónDeFiltroBim> { nueva });
+            Assert.Equal(new[] { exterior }, regla.FiltroBim.Condiciones.Where(condición => condición.IdentificadorDeParámetro is "IsExternal" or "FireRating"));
+            vistaModelo.VaciarCondiciones.Execute(regla);
+            Assert.Empty(regla.FiltroBim.Condiciones);
+
+            // Conceptos vinculados: uno nuevo y uno del documento; duplicar, eliminar y vaciar.
+            vistaModelo.AñadirConceptoVinculado.Execute(null);
+            vistaModelo.AñadirConceptoVinculado.Execute(capítulo);
+            ConceptoVinculado delCapítulo = regla.ConceptosVinculados.Last();
+            Assert.Equal((2, capítulo.Códigos.First().Valor), (regla.ConceptosVinculados.Count, delCapítulo.Código));
+            vistaModelo.DuplicarConceptoVinculado.Execute(delCapítulo);
+            Assert.Equal(3, regla.ConceptosVinculados.Count);
+            Assert.NotSame(delCapítulo, regla.ConceptosVinculados.Last());
+            ConceptoVinculado primero = regla.ConceptosVinculados.First();
+            vistaModelo.EliminarConceptoVinculado.Execute(primero);
+            Assert.Equal(2, regla.ConceptosVinculados.Count);
+            Assert.DoesNotContain(primero, regla.ConceptosVinculados);
+            Assert.Contains(delCapítulo, regla.ConceptosVinculados);
+            vistaModelo.VaciarConceptosVinculados.Execute(regla);
+            Assert.Empty(regla.ConceptosVinculados);
         }
     }
 }
