@@ -419,5 +419,42 @@ namespace BrivaTo.MAMBA.Tests
             vistaModelo.VaciarConceptosVinculados.Execute(regla);
             Assert.Empty(regla.ConceptosVinculados);
         }
+
+        [Fact]
+        public void EstructuraDeCapítulosDelDocumento_GenerarDeLosCapítulosAñadirEliminarYVaciar()
+        {
+            vistaModelo.AñadirConcepto.Execute(null);
+            vistaModelo.AñadirConcepto.Execute(null);
+            Descomposición[] capítulos = documento.DescomposiciónRaiz.Single().ConceptoHijo.Descomposición.ToArray();
+            vistaModelo.AñadirConcepto.Execute(capítulos[0]);
+            string[] códigos = capítulos.Select(capítulo => capítulo.ConceptoHijo.Códigos.First().Valor).ToArray();
+
+            // Un capítulo de la estructura por cada capítulo del documento, no por sus partidas.
+            vistaModelo.GenerarMetadatosDeRutaAPartirDeCapítulos.Execute(null);
+            MetadatosDeRuta raíz = documento.EstructuraDeCapítulos.Raíz;
+            Assert.Equal(códigos, raíz.MetadatosAnidados.Select(metadato => metadato.Código));
+
+            // Un concepto vinculado de una regla sigue la estructura: si se elimina su capítulo, pasa al de encima.
+            vistaModelo.AñadirReglaDeMediciónADocumento.Execute("Fachadas");
+            ReglaDeMedición regla = documento.ReglasDeMedición.Single();
+            documento.ObjetoSeleccionado = new List<object> { regla };
+            vistaModelo.AñadirConceptoVinculado.Execute(capítulos[0].ConceptoHijo.Descomposición.Single().ConceptoHijo);
+            ConceptoVinculado vinculado = regla.ConceptosVinculados.Single();
+
+            MetadatosDeRuta primero = raíz.MetadatosAnidados[0];
+            vistaModelo.AñadirCapítuloAEstructuraDeDocumentoActivo.Execute("Cubiertas");
+            vistaModelo.AñadirCapítuloAEstructuraDeDocumentoActivo.Execute(primero);
+            Assert.Equal("Cubiertas", raíz.MetadatosAnidados.Last().Resumen);
+            MetadatosDeRuta anidado = primero.MetadatosAnidados.Single();
+            Assert.Same(primero, anidado.Ancestro);
+            vinculado.RutaDeCapítulos = anidado;
+
+            vistaModelo.EliminarCapítuloDeEstructuraDeDocumentoActivo.Execute(anidado);
+            Assert.Empty(primero.MetadatosAnidados);
+            Assert.Same(primero, vinculado.RutaDeCapítulos);
+            vistaModelo.VaciarCapítulosDeEstructuraDeDocumentoActivo.Execute(null);
+            Assert.Empty(raíz.MetadatosAnidados);
+            Assert.Same(raíz, vinculado.RutaDeCapítulos);
+        }
     }
 }
