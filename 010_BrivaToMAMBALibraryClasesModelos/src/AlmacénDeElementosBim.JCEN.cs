@@ -165,7 +165,8 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
         public void SuscripciónAEventosDeRefrescoDeElementosBim()
         {
             // Each handler is unsubscribed before it is subscribed, so repeated calls leave one
-            // subscription per filter. Rules without a filter are skipped.
+            // subscription per filter. Rules and sets without a filter (yet: a set whose exported
+            // document is being read back) are skipped.
             foreach (var regla in _ancestro.ReglasDeMedición)
             {
                 if (regla.FiltroBim == null)
@@ -179,6 +180,9 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
 
             foreach (var conjunto in _ancestro.ConjuntosDeSelección)
             {
+                if (conjunto.FiltroBim == null)
+                    continue;
+
                 conjunto.FiltroBim.EventoDeRefrescoDeElementosBIM -=
                     AlRefrescarElementosDeConjuntoDeSelección;
                 conjunto.FiltroBim.EventoDeRefrescoDeElementosBIM +=
