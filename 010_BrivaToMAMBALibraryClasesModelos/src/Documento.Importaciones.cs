@@ -48,10 +48,14 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
 
                     System.Collections.Generic.IEnumerable<ConjuntoDeSelección> nuevosConjuntos = null;
 
-                    // The loader has already decompressed the file into its JSON text.
+                    // The loader has already decompressed the file into its JSON text. It is read with
+                    // the export's settings, after the same type check as the rule import, and the sets,
+                    // which carry the document they were exported from, are cloned into this one.
+                    ComprobarTiposDelDocumento(matrizDeJson);
                     nuevosConjuntos =
                         Newtonsoft.Json.JsonConvert
-                        .DeserializeObject<System.Collections.Generic.List<ConjuntoDeSelección>>(matrizDeJson);
+                        .DeserializeObject<System.Collections.Generic.List<ConjuntoDeSelección>>(matrizDeJson, new Newtonsoft.Json.JsonSerializerSettings { MaxDepth = null, ObjectCreationHandling = Newtonsoft.Json.ObjectCreationHandling.Auto, PreserveReferencesHandling = Newtonsoft.Json.PreserveReferencesHandling.All, ReferenceLoopHandling = Newtonsoft.Json.ReferenceLoopHandling.Serialize, TypeNameHandling = Newtonsoft.Json.TypeNameHandling.Auto })
+                        .Select(conjunto => conjunto.Ancestro == this ? conjunto : conjunto.Clonar(this, true)).ToList();
 
                     // The undo batch is opened after deserializing, so malformed JSON throws
                     // before any batch is started.
