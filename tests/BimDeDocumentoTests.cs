@@ -45,6 +45,12 @@ namespace BrivaTo.MAMBA.Tests
         private static void Esperar(Func<bool> condición, string qué) => Assert.True(SpinWait.SpinUntil(condición, TimeSpan.FromSeconds(20)), qué);
 
         /// <summary>
+        /// Espera a que terminen las tareas en cola del documento: el almacén de elementos atiende en ellas las reglas y los
+        /// conjuntos añadidos (se suscribe a sus filtros), como haría antes de que el usuario les pusiera condiciones.
+        /// </summary>
+        private void EsperarTareas() => Esperar(() => !InformaciónDeProgreso.InstanciaÚnicaDeInformaciónDeProgreso.ColecciónDeTareas.Any(tarea => tarea.Documento == documento), "Las tareas del documento no terminaron");
+
+        /// <summary>
         /// Copia un IFC de las pruebas en la carpeta de la prueba con otra marca de tiempo en la cabecera: otro archivo, y así
         /// otra caché de parámetros.
         /// </summary>
@@ -172,6 +178,7 @@ namespace BrivaTo.MAMBA.Tests
 
             vistaModelo.AñadirReglaDeMediciónADocumento.Execute("Muros exteriores");
             ReglaDeMedición regla = documento.ReglasDeMedición.Single();
+            EsperarTareas();
             vistaModelo.AñadirCondición.Execute(regla);
             CondiciónDeFiltroBim condición = regla.FiltroBim.Condiciones.Single();
             condición.IdentificadorDeParámetro = "IsExternal";
@@ -377,6 +384,7 @@ namespace BrivaTo.MAMBA.Tests
             Concepto capítulo = documento.DescomposiciónRaiz.Single().ConceptoHijo.Descomposición.Single().ConceptoHijo;
             vistaModelo.AñadirReglaDeMediciónADocumento.Execute("Fachadas");
             ReglaDeMedición regla = documento.ReglasDeMedición.Single();
+            EsperarTareas();
 
             // Las condiciones comunes a los elementos seleccionados: las dos fachadas son exteriores, sus superficies difieren.
             vistaModelo.SeleccionarElementosPorGuid.Execute($"{FachadaNorte} {FachadaSur}");
@@ -455,6 +463,43 @@ namespace BrivaTo.MAMBA.Tests
             vistaModelo.VaciarCapítulosDeEstructuraDeDocumentoActivo.Execute(null);
             Assert.Empty(raíz.MetadatosAnidados);
             Assert.Same(raíz, vinculado.RutaDeCapítulos);
+        }
+
+        [Fact]
+        public void ConjuntosDeSelecciónDelDocumento_AñadirDuplicarEliminarVaciarExportarEImportarEnOtroDocumento()
+        {
+            EsperarAlmacén(() => vistaModelo.AñadirModeloBimLocal.Execute(CopiaDe("Planta.ifc")));
+            vistaModelo.AñadirConjuntoDeSelecciónADocumento.Execute("Exteriores");
+            ConjuntoDeSelección exteriores = documento.ConjuntosDeSelección.Single();
+            Assert.Equal(("Exteriores", documento), (exteriores.Nombre, exteriores.Documento));
+            EsperarTareas();
+            exteriores.FiltroBim.AñadirCondición("IsExternal", "Pset_WallCommon", new[] { "true" }, Comparador.IgualA);
+            Esperar(() => Almacén.ObtenerElementosPorConjunto(exteriores).Select(elemento => elemento.Identificador).OrderBy(identificador => identificador).SequenceEqual(new[] { FachadaNorte, FachadaSur }), "El conjunto no llegó a las fachadas");
+
+            vistaModelo.DuplicarConjuntoDeSelecciónDeDocumento.Execute(exteriores);
+            ConjuntoDeSelección copia = documento.ConjuntosDeSelección.Last();
+            Assert.Equal(2, documento.ConjuntosDeSelección.Count);
+            Assert.NotSame(exteriores, copia);
+            Assert.Equal("IsExternal", copia.FiltroBim.Condiciones.Single().IdentificadorDeParámetro);
+            vistaModelo.EliminarConjuntoDeSelecciónDeDocumento.Execute(copia);
+            Assert.Equal(new[] { exteriores }, documento.ConjuntosDeSelección);
+
+            string ruta = Path.Combine(carpeta, "Conjuntos.mbs");
+            vistaModelo.ExportarConjuntosDeSelecciónDeDocumento.Execute(ruta);
+            EsperarArchivo(ruta);
+            vistaModelo.VaciarConjuntosDeSelecciónDeDocumento.Execute(null);
+            Assert.Empty(documento.ConjuntosDeSelección);
+
+            Documento otro = DetrásDeLaAutorización.NuevoDocumento(vistaModelo, Path.Combine(carpeta, "Otra.mba"));
+            DetrásDeLaAutorización.Construir(() =>
+            {
+                vistaModelo.ImportarConjuntosDeSelecciónEnDocumento.Execute(ruta);
+                Esperar(() => otro.ConjuntosDeSelección.Count == 1, "No se importaron los conjuntos");
+                return otro;
+            });
+            ConjuntoDeSelección importado = otro.ConjuntosDeSelección.Single();
+            Assert.Equal(("Exteriores", exteriores.Código, otro, "IsExternal", "true"), (importado.Nombre, importado.Código, importado.Documento, importado.FiltroBim.Condiciones.Single().IdentificadorDeParámetro, importado.FiltroBim.Condiciones.Single().ValoresPosibles.Single().Valor));
+            Assert.Empty(documento.ConjuntosDeSelección);
         }
     }
 }
