@@ -206,71 +206,12 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
 
             #endregion //Clasificación de registros
 
-            #region Conceptos
-
-            //Agrupamos los registros de conceptos para evitar que un concepto pise a otro con el mismo código, dentro de la misma cadena BC3
-
-            ConcurrentBag<IGrouping<string, string>> registrosDeConceptosAgrupadosPorCódigo =
-                    new(from registroDeConcepto in registrosDeConceptos.AsParallel()
-                        group registroDeConcepto by registroDeConcepto.Split('|')[1] into registrosAgrupados
-                        where procesarConceptosParamétricos || !registrosAgrupados.Key.EndsWith("$")
-                        select registrosAgrupados);
-
-            // Concept records were grouped by their code field so that several records with the
-            // same code in one string are processed together instead of overwriting each other.
-            // Codes ending in '$' (parametric) are left out when parametric processing is off.
-            if (tareaQueLlamaAlMétodo != null)
-            {
-                tareaQueLlamaAlMétodo.IteraciónActual = 0;
-                tareaQueLlamaAlMétodo.IteracionesTotales = registrosDeConceptosAgrupadosPorCódigo.Count();
-            }
-
-            if (Environment.ProcessorCount >= ConfiguraciónDeModelo.InstanciaÚnicaDeConfiguración.NúmeroMínimoDeCoresParalelismo)
-            {
-                // Concept processing also fills the root-chapter records and the decomposition and
-                // measurement groups, including the ones deferred until their parent exists. That
-                // is why this phase must run before chapters, decompositions and the pending
-                // loops.
-                Parallel.ForEach(registrosDeConceptosAgrupadosPorCódigo,
-                                    (registroDeConceptoAgrupadoPorCódigo, estadoDelBucle) =>
-                                    {
-                                        if (tareaQueLlamaAlMétodo?.SeHaSolicitadoCancelación == true)
-                                        {
-                                            estadoDelBucle.Stop();
-                                        }
-                                        else
-                                        {
-                                            ProcesarConceptoAgrupadoPorCódigo(seEstáGenerandoNuevamenteElContenidoDeUnDocumento, tareaQueLlamaAlMétodo, registroDeConceptoAgrupadoPorCódigo, ref registrosDelCapítuloRaíz, ref registrosDeMediciones_procesadasPreviamente, ref registrosDeDescomposicionesAdicionalesAgrupadosPorCódigo, ref registrosDeDescomposicionesAgrupadosPorCódigo, ref registrosDeDescomposiciónDeConceptos_procesadasPreviamente);
-                                        }
-                                    });
-            }
-            else
-            {
-                foreach (IGrouping<string, string> registroDeConceptoAgrupadoPorCódigo in registrosDeConceptosAgrupadosPorCódigo)
-                {
-                    if (tareaQueLlamaAlMétodo?.SeHaSolicitadoCancelación == true)
-                    {
-                        break;
-                    }
-
-                    ProcesarConceptoAgrupadoPorCódigo(seEstáGenerandoNuevamenteElContenidoDeUnDocumento, tareaQueLlamaAlMétodo, registroDeConceptoAgrupadoPorCódigo, ref registrosDelCapítuloRaíz, ref registrosDeMediciones_procesadasPreviamente, ref registrosDeDescomposicionesAdicionalesAgrupadosPorCódigo, ref registrosDeDescomposicionesAgrupadosPorCódigo, ref registrosDeDescomposiciónDeConceptos_procesadasPreviamente);
-                }
-            }
-
-            if (tareaQueLlamaAlMétodo?.SeHaSolicitadoCancelación == true)
-            {
-                Logger.Info(Resources.MAMBAlibrary_BarraDeEstado_CualquierClase_OperaciónCanceladaPorUsuario);
-                InformaciónDeProgreso.InstanciaÚnicaDeInformaciónDeProgreso.PublicarMensajeEnBarraDeEstado(Resources.MAMBAlibrary_BarraDeEstado_CualquierClase_OperaciónCanceladaPorUsuario, 3000);
-                ConfiguraciónDeModelo.InstanciaÚnicaDeConfiguración.SePermiteEdiciónEnÁrbolDeConceptos = configuraciónAccesiblePreviamente;
-                return false;
-            }
-
-            #endregion //Conceptos
-
             #region Datos generales
 
             //Evaluar los datos generales leídos
 
+            // They are read before the concepts, whose readers look up what they declare: the identification
+            // labels that take the ~C prices, the program that issued the file and the technical information of the ~X pairs.
             if (registrosDeDatosGenerales.Any())
             {
                 StringBuilder lecturaDeIdentificadoresDeRótulo = new(@"~");
@@ -354,6 +295,67 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
             }
 
             #endregion //Datos generales
+
+            #region Conceptos
+
+            //Agrupamos los registros de conceptos para evitar que un concepto pise a otro con el mismo código, dentro de la misma cadena BC3
+
+            ConcurrentBag<IGrouping<string, string>> registrosDeConceptosAgrupadosPorCódigo =
+                    new(from registroDeConcepto in registrosDeConceptos.AsParallel()
+                        group registroDeConcepto by registroDeConcepto.Split('|')[1] into registrosAgrupados
+                        where procesarConceptosParamétricos || !registrosAgrupados.Key.EndsWith("$")
+                        select registrosAgrupados);
+
+            // Concept records were grouped by their code field so that several records with the
+            // same code in one string are processed together instead of overwriting each other.
+            // Codes ending in '$' (parametric) are left out when parametric processing is off.
+            if (tareaQueLlamaAlMétodo != null)
+            {
+                tareaQueLlamaAlMétodo.IteraciónActual = 0;
+                tareaQueLlamaAlMétodo.IteracionesTotales = registrosDeConceptosAgrupadosPorCódigo.Count();
+            }
+
+            if (Environment.ProcessorCount >= ConfiguraciónDeModelo.InstanciaÚnicaDeConfiguración.NúmeroMínimoDeCoresParalelismo)
+            {
+                // Concept processing also fills the root-chapter records and the decomposition and
+                // measurement groups, including the ones deferred until their parent exists. That
+                // is why this phase must run before chapters, decompositions and the pending
+                // loops.
+                Parallel.ForEach(registrosDeConceptosAgrupadosPorCódigo,
+                                    (registroDeConceptoAgrupadoPorCódigo, estadoDelBucle) =>
+                                    {
+                                        if (tareaQueLlamaAlMétodo?.SeHaSolicitadoCancelación == true)
+                                        {
+                                            estadoDelBucle.Stop();
+                                        }
+                                        else
+                                        {
+                                            ProcesarConceptoAgrupadoPorCódigo(seEstáGenerandoNuevamenteElContenidoDeUnDocumento, tareaQueLlamaAlMétodo, registroDeConceptoAgrupadoPorCódigo, ref registrosDelCapítuloRaíz, ref registrosDeMediciones_procesadasPreviamente, ref registrosDeDescomposicionesAdicionalesAgrupadosPorCódigo, ref registrosDeDescomposicionesAgrupadosPorCódigo, ref registrosDeDescomposiciónDeConceptos_procesadasPreviamente);
+                                        }
+                                    });
+            }
+            else
+            {
+                foreach (IGrouping<string, string> registroDeConceptoAgrupadoPorCódigo in registrosDeConceptosAgrupadosPorCódigo)
+                {
+                    if (tareaQueLlamaAlMétodo?.SeHaSolicitadoCancelación == true)
+                    {
+                        break;
+                    }
+
+                    ProcesarConceptoAgrupadoPorCódigo(seEstáGenerandoNuevamenteElContenidoDeUnDocumento, tareaQueLlamaAlMétodo, registroDeConceptoAgrupadoPorCódigo, ref registrosDelCapítuloRaíz, ref registrosDeMediciones_procesadasPreviamente, ref registrosDeDescomposicionesAdicionalesAgrupadosPorCódigo, ref registrosDeDescomposicionesAgrupadosPorCódigo, ref registrosDeDescomposiciónDeConceptos_procesadasPreviamente);
+                }
+            }
+
+            if (tareaQueLlamaAlMétodo?.SeHaSolicitadoCancelación == true)
+            {
+                Logger.Info(Resources.MAMBAlibrary_BarraDeEstado_CualquierClase_OperaciónCanceladaPorUsuario);
+                InformaciónDeProgreso.InstanciaÚnicaDeInformaciónDeProgreso.PublicarMensajeEnBarraDeEstado(Resources.MAMBAlibrary_BarraDeEstado_CualquierClase_OperaciónCanceladaPorUsuario, 3000);
+                ConfiguraciónDeModelo.InstanciaÚnicaDeConfiguración.SePermiteEdiciónEnÁrbolDeConceptos = configuraciónAccesiblePreviamente;
+                return false;
+            }
+
+            #endregion //Conceptos
 
             #region Capítulos
 
