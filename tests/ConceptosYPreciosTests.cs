@@ -314,18 +314,24 @@ namespace BrivaTo.MAMBA.Tests
             vistaModelo.VaciarClaves.Execute(null);
             Assert.Empty(partida2.Claves);
 
-            // Las informaciones técnicas y las claves vuelven a estar tras guardar como BC3 y abrir de nuevo (los códigos
-            // se leen limpios de caracteres no permitidos). Los pares de datos no: el registro ~X se escribe como "{…}]".
+            // Las informaciones técnicas, los pares de datos con su valor y las claves vuelven a estar tras guardar como BC3 y
+            // abrir de nuevo (los códigos se leen limpios de caracteres no permitidos; los valores, como texto).
             vistaModelo.AñadirParDeDatosDeInformaciónTécnica.Execute(peso);
             partida2.ParesDeDatosDeInformaciónTécnica.Single().Valor = 7.25m;
             vistaModelo.AñadirClave.Execute("Hormigón");
             vistaModelo.AñadirClave.Execute("Zapata");
+            documento.ObjetoSeleccionado = new List<object> { capítulo };
+            vistaModelo.AñadirParDeDatosDeInformaciónTécnica.Execute(peso);
+            capítulo.ConceptoHijo.ParesDeDatosDeInformaciónTécnica.Single().Valor = 3;
             string bc3 = Path.Combine(carpeta, "Guardado.bc3");
             vistaModelo.GuardarDocumentoComo.Execute(bc3);
             Documento reabierto = DetrásDeLaAutorización.AbrirDocumento(new VistaModeloBase(), bc3);
             Assert.Equal(datosGenerales.InformacionesTécnicas.Select(it => it.CódigoIT), reabierto.DatosGenerales.InformacionesTécnicas.Select(it => it.CódigoIT));
             Assert.True(reabierto.Conceptos.IntentarObtenerConcepto(Código.ReemplazarCaracteresInválidos(CódigoDe(partida2)), out Concepto partidaReabierta));
             Assert.Equal(new[] { "Hormigón", "Zapata" }, partidaReabierta.Claves.Select(clave => clave.Valor));
+            Assert.Equal(new[] { "PESO=7.25" }, Pares(partidaReabierta));
+            Assert.True(reabierto.Conceptos.IntentarObtenerConcepto(Código.ReemplazarCaracteresInválidos(CódigoDe(capítulo.ConceptoHijo)), out Concepto capítuloReabierto));
+            Assert.Equal(new[] { "PESO=3" }, Pares(capítuloReabierto));
         }
 
         [Fact]

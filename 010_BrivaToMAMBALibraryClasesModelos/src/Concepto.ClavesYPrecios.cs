@@ -49,7 +49,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
 
                 if (Claves.Any()) constructorDeCadena.Append($"{ObtenerRegistroDeClaves(versión, añadirIdentificadorDeCapítulo)}" + Environment.NewLine);
 
-                if (ParesDeDatosDeInformaciónTécnica.Any()) constructorDeCadena.Append($"{DatosGeneralesTécnicosParaExportar(versión, añadirIdentificadorDeCapítulo)}{Environment.NewLine}");
+                if (ParesDeDatosDeInformaciónTécnica.Any()) constructorDeCadena.Append($"{ObtenerRegistroDeDatosTécnicos(versión, añadirIdentificadorDeCapítulo)}{Environment.NewLine}");
 
                 if (SeccionesDePliego.Any()) constructorDeCadena.Append(ObtenerCopiaResumida(versión, añadirIdentificadorDeCapítulo, usarArchivosExternos) + Environment.NewLine);
 

@@ -299,6 +299,28 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
         }
 
         /// <summary>
+        /// Obtiene la línea "~X" con los pares de información técnica de este <see cref="Concepto"/>: por cada par, el código de su
+        /// información técnica y su valor ("~X|CÓDIGO|CÓDIGO_IT\VALOR\…|"), que es el registro que lee <see cref="ProcesarRegistroTipoX"/>.
+        /// </summary>
+        /// <param name="versión">Versión de las existentes la cuál actúa como formato de salida del método.</param>
+        /// <param name="añadirIdentificadorDeCapítulo">Indica si el código de un capítulo lleva su marca, como en la línea "~C".</param>
+        /// <returns>Cadena de texto conteniendo la línea "~X" de este <see cref="Concepto"/>.</returns>
+        private string ObtenerRegistroDeDatosTécnicos(Versión versión, bool añadirIdentificadorDeCapítulo = false)
+        {
+            StringBuilder s = new StringBuilder();
+            s.Append(@"~X|");
+            s.Append(Códigos.First().Valor.Replace('\\', '?').Replace('|', '?') + (añadirIdentificadorDeCapítulo && EsCapítulo ? (Documento.Conceptos.CapítuloRaiz != this ? Constantes.Constantes.CapítuloMarkDecomp : Constantes.Constantes.SuperCapítuloMarkDecomp) : string.Empty) + @"|");
+            foreach (ParDeInformaciónTécnica par in ParesDeDatosDeInformaciónTécnica)
+            {
+                s.Append(par.InformaciónTécnica.CódigoIT.Replace('\\', '?').Replace('|', '?') + @"\");
+                // Numbers are written with the invariant culture, so 7.25 is "7.25" whatever the machine's separator.
+                s.Append(Convert.ToString(par.Valor, CultureInfo.InvariantCulture).Replace('\\', '?').Replace('|', '?') + @"\");
+            }
+            s.Append(@"|");
+            return s.ToString();
+        }
+
+        /// <summary>
         /// Lee un registro ~A (claves del concepto): una clave por cada subcampo del tercer campo.
         /// </summary>
         private void ProcesarRegistroTipoA(string contenido)
