@@ -4,6 +4,7 @@ using System.Linq;
 using System.Text;
 using System.Threading;
 using BrivaTo.MAMBA.Library.Clases.Modelos;
+using BrivaTo.MAMBA.Library.Clases.Modelos.Constantes;
 using BrivaTo.MAMBA.Shared.Clases.VistasModelo;
 using BrivaTo.MAMBA.Utilities.Clases.Modelos.Ayudantes;
 using Xunit;
@@ -55,6 +56,8 @@ namespace BrivaTo.MAMBA.Tests
             Assert.Equal("Obra de prueba", raíz.ConceptoHijo.Resumen);
             Assert.Equal(new[] { "C01", "C02" }, raíz.ConceptoHijo.Descomposición.Select(d => d.ConceptoHijo.Códigos.First().Valor));
             Assert.Equal(1520.00m, raíz.Importe);
+            // La raíz es del tipo que da su ~C: sus descomposiciones (de tres campos) no traen código de porcentaje.
+            Assert.Equal(TiposDeConcepto.SinClasificar, raíz.ConceptoHijo.Tipo);
 
             Descomposición c01 = raíz.ConceptoHijo.Descomposición[0], c02 = raíz.ConceptoHijo.Descomposición[1];
             Assert.True(c01.ConceptoHijo.EsCapítulo);

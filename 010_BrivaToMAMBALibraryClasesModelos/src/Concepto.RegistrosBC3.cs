@@ -453,9 +453,9 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                             {
                                 Documento.Conceptos.Añadir(conceptoAñadidoADescomposición);
                             }
-                            // Pieces +1, +2 and +3 are the factor, the yield and the order number
-                            // of the same record.
-                            this.Descomposición.Add(new Descomposición(this, conceptoAñadidoADescomposición, códigosHastaPrimerPunto[índiceDeAñadidoADescomposición + 1], códigosHastaPrimerPunto[índiceDeAñadidoADescomposición + 2], códigosHastaPrimerPunto[índiceDeAñadidoADescomposición + 3], false));
+                            // Pieces +1 and +2 are the factor and the yield of the same record; +3 is its
+                            // percentage code only in four-field records (in three-field ones it is the next child's code).
+                            this.Descomposición.Add(new Descomposición(this, conceptoAñadidoADescomposición, códigosHastaPrimerPunto[índiceDeAñadidoADescomposición + 1], códigosHastaPrimerPunto[índiceDeAñadidoADescomposición + 2], índiceDeÚltimoCampo == 4 ? códigosHastaPrimerPunto[índiceDeAñadidoADescomposición + 3] : string.Empty, false));
                             conceptoAñadidoADescomposición.ConceptosPadre.Add(this);
                         }
                         else
