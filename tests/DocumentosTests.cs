@@ -70,6 +70,7 @@ namespace BrivaTo.MAMBA.Tests
             Assert.Equal(new[] { "m3", "m2", "kg" }, partidas.Select(d => d.ConceptoHijo.Unidad));
             Assert.Equal(new[] { "Hormigón de limpieza", "Encofrado de zapatas", "Acero B500S" }, partidas.Select(d => d.ConceptoHijo.Resumen));
             Assert.Equal(new[] { 25.50m, 12.00m, 0.76m }, partidas.Select(d => d.ConceptoHijo.Precios.Single().ValorDePrecio));
+            Assert.All(partidas, d => Assert.Equal(new DateTime(2025, 1, 1), d.ConceptoHijo.Precios.Single().Fecha));
             Assert.Equal(new[] { 40m, 10m, 500m }, partidas.Select(d => d.Rendimiento));
             Assert.Equal(new[] { 1020.00m, 120.00m, 380.00m }, partidas.Select(d => d.Importe));
             Assert.Equal("Encofrado de madera para zapatas.", partidas[1].ConceptoHijo.Descripción);

@@ -199,8 +199,9 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                     // 2.125 becomes 2.12.
                     s.Append((Math.Round(CalcularPrecioDescompuesto(null, true), Documento.DatosGenerales.DecimalesDePrecios < 0 || ConfiguraciónDeModelo.InstanciaÚnicaDeConfiguración.ExportarConMáximaPrecisión ? 9 : Documento.DatosGenerales.DecimalesDePrecios, ConfiguraciónDeModelo.InstanciaÚnicaDeConfiguración.RedondeoDePuntoMedioAPar ? MidpointRounding.ToEven : MidpointRounding.AwayFromZero)).ToString("F" + (Documento.DatosGenerales.DecimalesDePrecios < 0 || ConfiguraciónDeModelo.InstanciaÚnicaDeConfiguración.ExportarConMáximaPrecisión ? 9 : Documento.DatosGenerales.DecimalesDePrecios).ToString(), nfi) + @"\");
                 }
-                // The dates are a field of their own, after the prices, so the type is the seventh field.
-                s.Append(@"|" + string.Join(@"\", Precios.Select(x => x.Fecha + @"\")) + @"|");
+                // The dates are a field of their own, after the prices, so the type is the seventh field; they are
+                // written as FIEBDC-3 has them (ddMMyyyy), not in the machine's date format, which the reader does not parse.
+                s.Append(@"|" + string.Join(@"\", Precios.Select(x => x.Fecha.ToString("ddMMyyyy", CultureInfo.InvariantCulture) + @"\")) + @"|");
                 // Versions after 2004 always write the type. Earlier versions write it only for
                 // material, labor and equipment, and leave the field empty for any other type.
                 if (versión > Versión.FIEBDC3_2004)

@@ -47,8 +47,9 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
 			// Unparsable text falls back to a value of 0. NumberStyles.Any accepts signs,
 			// thousands separators and currency symbols in invariant form.
 			_decValorDePrecio = decimal.TryParse(valor, NumberStyles.Any, CultureInfo.InvariantCulture, out decimal decTemporal) ? decTemporal : 0;
-			// Only day-first patterns are accepted. Unparsable text falls back to today's date.
-			_dtmFechaDePrecio = (DateTime.TryParseExact(fecha, new[] { "dd/MM/yyyy", "dd-M-yyyy", "dd/M/yyyy", "d-M-yyyy", "d/M/yyyy" }, CultureInfo.InvariantCulture, DateTimeStyles.None, out DateTime dtmTemporal)) ? dtmTemporal : DateTime.Today;
+			// Only day-first patterns are accepted, among them FIEBDC-3's (ddMMyyyy, ddMMyy), which the BC3 ~C reader
+			// passes. Unparsable text falls back to today's date.
+			_dtmFechaDePrecio = (DateTime.TryParseExact(fecha, new[] { "dd/MM/yyyy", "dd-M-yyyy", "dd/M/yyyy", "d-M-yyyy", "d/M/yyyy", "ddMMyyyy", "ddMMyy" }, CultureInfo.InvariantCulture, DateTimeStyles.None, out DateTime dtmTemporal)) ? dtmTemporal : DateTime.Today;
 
 			__VincularEventosDeDocumentoAPrecio();
 		}
