@@ -224,8 +224,8 @@ namespace BrivaTo.MAMBA.Tests
             muro.Expresión = "x*b+4";
             Assert.Equal((20m, 10m), (zapata.MediciónParcial, muro.MediciónParcial));
             Assert.Equal(30m, primera.Rendimiento);
-            Assert.True(SpinWait.SpinUntil(() => capítulo.Importe == 750m, TimeSpan.FromSeconds(10)), "Importe del capítulo: " + capítulo.Importe);
-            Assert.Equal(750m, primera.Importe);
+            // Los importes se recalculan en segundo plano, tras el retraso de refresco.
+            Assert.True(SpinWait.SpinUntil(() => capítulo.Importe == 750m && primera.Importe == 750m, TimeSpan.FromSeconds(10)), "Importes del capítulo y de la partida: " + capítulo.Importe + ", " + primera.Importe);
 
             // Duplicar la línea seleccionada; vaciar las de una descomposición y las de todo el documento.
             documento.ObjetoSeleccionado = new List<object> { zapata };
@@ -385,9 +385,9 @@ namespace BrivaTo.MAMBA.Tests
             vistaModelo.DuplicarÚltimaCertificación.Execute(null);
             Assert.Equal(new[] { "1", "2", "3" }, certificaciones.ColecciónDeCertificaciones.Select(certificación => certificación.Código));
             vistaModelo.EliminarÚltimaCertificación.Execute(null);
-            Assert.True(SpinWait.SpinUntil(() => certificaciones.ColecciónDeCertificaciones.Count == 2, TimeSpan.FromSeconds(10)));
+            // La eliminación corre en segundo plano y activa la última que queda después de quitarla.
+            Assert.True(SpinWait.SpinUntil(() => certificaciones.ColecciónDeCertificaciones.Count == 2 && certificaciones.CertificaciónActiva == certificaciones.ColecciónDeCertificaciones[1], TimeSpan.FromSeconds(10)));
             Certificación primera = certificaciones.ColecciónDeCertificaciones[0], segunda = certificaciones.ColecciónDeCertificaciones[1];
-            Assert.Same(segunda, certificaciones.CertificaciónActiva);
 
             // Autores y agentes de la última (las anteriores están cerradas), y su copia a la que se añade después.
             vistaModelo.AñadirAutor.Execute("Ana Pérez");
@@ -420,7 +420,7 @@ namespace BrivaTo.MAMBA.Tests
             vistaModelo.AsignarIconoDeCertificación.Execute(fotoA);
             Assert.Equal(fotoA, tercera.Imagen.OriginalString);
             vistaModelo.EliminarÚltimaCertificación.Execute(null);
-            Assert.True(SpinWait.SpinUntil(() => certificaciones.ColecciónDeCertificaciones.Count == 2, TimeSpan.FromSeconds(10)));
+            Assert.True(SpinWait.SpinUntil(() => certificaciones.ColecciónDeCertificaciones.Count == 2 && certificaciones.CertificaciónActiva == segunda, TimeSpan.FromSeconds(10)));
 
             // Cuantías de las líneas de U01 (Zapata A y B, de 20 cada una, a 25.50): 5 y 5 parciales en la primera;
             // en la segunda, 12 a origen en una y 3 parciales en la otra.
