@@ -7,8 +7,9 @@ using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Threading;
-using BrivaTo.MAMBA.Library.Clases.Modelos.Constantes;
+using BrivaTo.MAMBA.Ifc.Clases.Modelos.Ifc;
 using BrivaTo.MAMBA.Library.Clases.Modelos;
+using BrivaTo.MAMBA.Library.Clases.Modelos.Constantes;
 using BrivaTo.MAMBA.Shared.Clases.VistasModelo;
 using Servidores;
 using Xunit;
@@ -37,8 +38,13 @@ namespace BrivaTo.MAMBA.Tests
         public void Dispose()
         {
             DetrásDeLaAutorización.Restablecer();
+            // La caché de parámetros de cada IFC copiado (una base de datos por contenido, en el almacén del usuario).
+            foreach (string copia in copias.Where(File.Exists))
+                new ModeloIfc(new Uri(copia), null).EliminarBaseDeDatos();
             Directory.Delete(carpeta, true);
         }
+
+        private readonly List<string> copias = new List<string>();
 
         private AlmacénDeElementosBim Almacén => documento.AlmacénDeElementosBim;
 
@@ -58,6 +64,7 @@ namespace BrivaTo.MAMBA.Tests
         {
             string ruta = Path.Combine(carpetaDestino ?? carpeta, nombre);
             File.WriteAllText(ruta, File.ReadAllText(Path.Combine("Datos", "Ifc", nombre)).Replace("2026-01-01T00:00:00", DateTime.UtcNow.ToString("o")));
+            copias.Add(ruta);
             return ruta;
         }
 
@@ -96,13 +103,13 @@ namespace BrivaTo.MAMBA.Tests
             Assert.Equal(new[] { "Planta baja", "Planta primera" }, niveles.Select(nivel => nivel.Nombre).OrderBy(nombre => nombre));
             Assert.True(Almacén.ObtenerCategoríasDeModelo(modeloPlanta, out var categorías));
             Assert.Contains("IfcWall", categorías.Select(categoría => categoría.Nombre));
-            ElementoBim fachadaSur = Almacén.ObtenerElementos(new[] { "4WaL8yT0z1$ez7cNQ0qnx2" }).Single();
+            ElementoBim fachadaSur = Almacén.ObtenerElementos(new[] { FachadaSur }).Single();
             Assert.Equal(("Fachada sur", "Planta primera"), (fachadaSur.Nombre, fachadaSur.Nivel.Nombre));
             // Los parámetros IFC del elemento, leídos de la base de datos del modelo.
             Assert.True(fachadaSur.ObtenerParámetro("NetSideArea", out var área, "Qto_WallBaseQuantities"));
             Assert.Equal(12m, área.ValorComoNúmero);
 
-            vistaModelo.SeleccionarElementosPorGuid.Execute("4WaL8yT0z1$ez7cNQ0qnx1, 4WaL7yT0z1$ez7cNQ0qnxu");
+            vistaModelo.SeleccionarElementosPorGuid.Execute($"{FachadaNorte}, 4WaL7yT0z1$ez7cNQ0qnxu");
             Assert.Equal(new[] { "Fachada norte", "Muro 1" }, Almacén.Selección.ObtenerElementosSeleccionados().Select(elemento => elemento.Nombre).OrderBy(nombre => nombre));
 
             EsperarAlmacén(() => vistaModelo.RecargarModeloBim.Execute(modeloPlanta));
@@ -129,6 +136,7 @@ namespace BrivaTo.MAMBA.Tests
             // Un nombre que no esté ya en la carpeta temporal, donde se descarga.
             string nombre = $"Planta-{Guid.NewGuid():N}.ifc";
             File.Move(CopiaDe("Planta.ifc", servidas), Path.Combine(servidas, nombre));
+            copias.Add(Path.Combine(servidas, nombre));
 
             using (var servidor = new ServidorDeArchivos(servidas, puerto).Iniciar())
                 EsperarAlmacén(() => vistaModelo.AñadirModeloBimRemoto.Execute(servidor.Dirección + nombre));
