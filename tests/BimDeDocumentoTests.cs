@@ -37,6 +37,9 @@ namespace BrivaTo.MAMBA.Tests
 
         public void Dispose()
         {
+            // Las tareas del documento que sigan en curso (el refresco tras una medición, ...) terminan antes de quitar la
+            // autorización y borrar las cachés y la carpeta que usan.
+            SpinWait.SpinUntil(() => !TareasDe(documento), TimeSpan.FromSeconds(20));
             DetrásDeLaAutorización.Restablecer();
             // La caché de parámetros de cada IFC copiado (una base de datos por contenido, en el almacén del usuario).
             foreach (string copia in copias.Where(File.Exists))
@@ -50,11 +53,14 @@ namespace BrivaTo.MAMBA.Tests
 
         private static void Esperar(Func<bool> condición, string qué) => Assert.True(SpinWait.SpinUntil(condición, TimeSpan.FromSeconds(20)), qué);
 
+        private static bool TareasDe(Documento deDocumento) => InformaciónDeProgreso.InstanciaÚnicaDeInformaciónDeProgreso.ColecciónDeTareas.Any(tarea => tarea.Documento == deDocumento);
+
         /// <summary>
-        /// Espera a que terminen las tareas en cola del documento: el almacén de elementos atiende en ellas las reglas y los
-        /// conjuntos añadidos (se suscribe a sus filtros), como haría antes de que el usuario les pusiera condiciones.
+        /// Espera a que terminen las tareas en cola del documento (o del documento dado): el almacén de elementos atiende en
+        /// ellas las reglas y los conjuntos añadidos (se suscribe a sus filtros) y cada cambio de sus condiciones (vuelve a
+        /// buscar sus elementos, y mientras tanto la regla no tiene todos), como haría antes de que el usuario siguiera.
         /// </summary>
-        private void EsperarTareas() => Esperar(() => !InformaciónDeProgreso.InstanciaÚnicaDeInformaciónDeProgreso.ColecciónDeTareas.Any(tarea => tarea.Documento == documento), "Las tareas del documento no terminaron");
+        private void EsperarTareas(Documento deDocumento = null) => Esperar(() => !TareasDe(deDocumento ?? documento), "Las tareas del documento no terminaron");
 
         /// <summary>
         /// Copia un IFC de las pruebas en la carpeta de la prueba con otra marca de tiempo en la cabecera: otro archivo, y así
@@ -70,7 +76,8 @@ namespace BrivaTo.MAMBA.Tests
 
         /// <summary>
         /// Ejecuta la acción y espera a que el almacén de elementos termine de rellenar los parámetros de tantos modelos como
-        /// se le digan: lo último que hace es avisar del número de categorías.
+        /// se le digan: lo último que hace es avisar del número de categorías (lo hace tras una espera asíncrona, cuando la
+        /// tarea que lo llamó ya ha terminado), y después a que terminen las tareas del documento.
         /// </summary>
         private void EsperarAlmacén(Action acción, int modelos = 1)
         {
@@ -81,6 +88,7 @@ namespace BrivaTo.MAMBA.Tests
             {
                 acción();
                 Esperar(() => avisos >= modelos, "El almacén no terminó de procesar los modelos");
+                EsperarTareas();
             }
             finally
             {
@@ -199,16 +207,23 @@ namespace BrivaTo.MAMBA.Tests
             vinculado.RutaDeCapítulos = documento.EstructuraDeCapítulos.Raíz.ObtenerMetadatoRecursivamenteHaciaAbajo(capítulo.ConceptoHijo.Códigos.First().Valor);
             vinculado.MediciónDeConceptoVinculado.Longitud = "NetSideArea";
             Esperar(() => Almacén.ObtenerElementosPorRegla(regla).Count() == 2, "La regla no llegó a sus dos muros");
+            EsperarTareas();
             return (capítulo, partida, regla);
         }
 
         /// <summary>
-        /// Ejecuta el comando de medición y espera a que termine: la medición abre un lote de deshacer que cierra al acabar.
+        /// Ejecuta el comando de medición y espera a que termine. Antes espera a las tareas del documento (midiendo mientras el
+        /// almacén vuelve a buscar los elementos de una regla, la regla no llega a todos) y a que no haya un lote de deshacer
+        /// abierto; así el comando abre el suyo al ejecutarse, antes de volver, y la medición lo cierra al acabar, tras añadir
+        /// sus líneas (la de la selección, en la continuación de su tarea). Después, las tareas que deja (el refresco).
         /// </summary>
         private void Medir(System.Windows.Input.ICommand comando)
         {
+            EsperarTareas();
+            Esperar(() => !documento.DeshacerRehacer.HayUnLoteEnCurso, "Había un lote abierto antes de medir");
             comando.Execute(null);
             Esperar(() => !documento.DeshacerRehacer.HayUnLoteEnCurso, "La medición no terminó");
+            EsperarTareas();
         }
 
         private static IEnumerable<(string, decimal?)> Líneas(Descomposición descomposición) => descomposición.Mediciones.Select(medición => (medición.IdentificadoresDeElementosBim.Single(), medición.MediciónParcial)).OrderBy(línea => línea.Item1);
@@ -374,7 +389,9 @@ namespace BrivaTo.MAMBA.Tests
             DetrásDeLaAutorización.Construir(() =>
             {
                 vistaModelo.ImportarReglasDeMediciónEnDocumento.Execute(ruta);
-                Esperar(() => otro.ReglasDeMedición.Count == 2, "No se importaron las reglas");
+                // La importación abre su lote antes de añadir las reglas y lo cierra al acabar.
+                Esperar(() => otro.ReglasDeMedición.Count == 2 && !otro.DeshacerRehacer.HayUnLoteEnCurso, "No se importaron las reglas");
+                EsperarTareas(otro);
                 return otro;
             });
             ReglaDeMedición importada = otro.ReglasDeMedición.Single(regla => regla.Código == muros.Código);
@@ -401,6 +418,7 @@ namespace BrivaTo.MAMBA.Tests
             Assert.Equal("True", exterior.ValoresPosibles.Single().Valor);
             Assert.DoesNotContain("NetSideArea", regla.FiltroBim.Condiciones.Select(condición => condición.IdentificadorDeParámetro));
             Esperar(() => Almacén.ObtenerElementosPorRegla(regla).Select(elemento => elemento.Identificador).OrderBy(identificador => identificador).SequenceEqual(new[] { FachadaNorte, FachadaSur }), "La regla no llegó a las fachadas");
+            EsperarTareas();
 
             vistaModelo.AñadirCondición.Execute(regla);
             CondiciónDeFiltroBim nueva = regla.FiltroBim.Condiciones.Last();
@@ -483,6 +501,7 @@ namespace BrivaTo.MAMBA.Tests
             EsperarTareas();
             exteriores.FiltroBim.AñadirCondición("IsExternal", "Pset_WallCommon", new[] { "true" }, Comparador.IgualA);
             Esperar(() => Almacén.ObtenerElementosPorConjunto(exteriores).Select(elemento => elemento.Identificador).OrderBy(identificador => identificador).SequenceEqual(new[] { FachadaNorte, FachadaSur }), "El conjunto no llegó a las fachadas");
+            EsperarTareas();
 
             vistaModelo.DuplicarConjuntoDeSelecciónDeDocumento.Execute(exteriores);
             ConjuntoDeSelección copia = documento.ConjuntosDeSelección.Last();
@@ -503,6 +522,7 @@ namespace BrivaTo.MAMBA.Tests
             {
                 vistaModelo.ImportarConjuntosDeSelecciónEnDocumento.Execute(ruta);
                 Esperar(() => otro.ConjuntosDeSelección.Count == 1, "No se importaron los conjuntos");
+                EsperarTareas(otro);
                 return otro;
             });
             ConjuntoDeSelección importado = otro.ConjuntosDeSelección.Single();
