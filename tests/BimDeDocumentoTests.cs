@@ -248,6 +248,8 @@ namespace BrivaTo.MAMBA.Tests
             vistaModelo.SeleccionarElementosPorGuid.Execute($"{FachadaSur} {Tabique}");
             Medir(vistaModelo.MedirElementosSeleccionados);
             Assert.Equal(new[] { (FachadaSur, (decimal?)12m) }, Líneas(partida));
+            // Al acabar, el almacén deja de estar en proceso (lo que vuelve a habilitar el botón de medir).
+            Esperar(() => !Almacén.ProcesandoAlmacénDeElementosBim, "El almacén siguió en proceso tras medir la selección");
         }
 
         [Fact]

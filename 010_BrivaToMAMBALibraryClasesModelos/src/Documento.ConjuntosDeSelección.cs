@@ -329,10 +329,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                         tareaAsíncrona.IncrementarIteraciónActual();
                     });
 
-                // Closes the batch from inside the task, without checking loteExistente. Callback
-                // closes it again when loteExistente is true, so when this method opened the
-                // batch, FinalizarLote is reached twice per run.
-                DeshacerRehacer.FinalizarLote();
+                // The batch is closed by Callback, and only when this method opened it.
                 ControladorDeRefresco?.RefrescarControlesVisuales(false);
             }
 
