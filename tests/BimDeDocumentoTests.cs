@@ -7,6 +7,7 @@ using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Threading;
+using System.Threading.Tasks;
 using BrivaTo.MAMBA.Ifc.Clases.Modelos.Ifc;
 using BrivaTo.MAMBA.Library.Clases.Modelos;
 using BrivaTo.MAMBA.Library.Clases.Modelos.Constantes;
@@ -293,6 +294,33 @@ namespace BrivaTo.MAMBA.Tests
             Assert.Empty(documento.ModelosBim);
             vistaModelo.RecuperarModelosBim.Execute(null);
             Assert.Equal(new[] { modelo }, documento.ModelosBim);
+        }
+
+        [Fact]
+        public void TareasEncadenadas_LaQueEsperaAUnaTareaQueEsperabaAUnaCanceladaTermina()
+        {
+            // Como los recálculos de la certificación activa: cada tarea nueva espera a la anterior, que se cancela. La segunda
+            // espera a la primera, cancelada mientras trabaja; la tercera, a la segunda, que al ver cancelada la primera cambia
+            // su tarea por una vacía.
+            using var liberar = new ManualResetEventSlim();
+            var primera = new TareaAsíncrona(documento, TipoDeTareaAsíncrona.Certificación, "Primera") { Tarea = new Task(() => liberar.Wait(TimeSpan.FromSeconds(20))) };
+            var segunda = new TareaAsíncrona(documento, TipoDeTareaAsíncrona.Certificación, "Segunda") { Tarea = new Task(() => { }), TareasQueDebenHaberTerminadoParaIniciarse = new[] { primera } };
+            var tercera = new TareaAsíncrona(documento, TipoDeTareaAsíncrona.Certificación, "Tercera") { Tarea = new Task(() => { }), TareasQueDebenHaberTerminadoParaIniciarse = new[] { segunda } };
+            // Se ponen en cola fuera del contexto de la prueba, como las pone el trabajo en segundo plano: una tarea que no acaba
+            // es una espera que falla aquí, no una prueba que no termina.
+            Task.Run(() =>
+            {
+                primera.ColocarEnColaDeTareas();
+                segunda.ColocarEnColaDeTareas();
+                primera.CancelarTarea();
+                tercera.ColocarEnColaDeTareas();
+            }).Wait();
+            // La tercera empieza a esperar a la segunda antes de que la primera acabe.
+            Thread.Sleep(200);
+            liberar.Set();
+
+            EsperarTareas();
+            Assert.All(new[] { primera, segunda, tercera }, tarea => Assert.True(tarea.Finalizada && tarea.SeHaSolicitadoCancelación));
         }
 
         [Fact]

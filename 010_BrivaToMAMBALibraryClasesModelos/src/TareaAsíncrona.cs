@@ -322,7 +322,11 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
       {
         try
         {
-          Task.WaitAll(_tareasQueDebenHaberTerminadoParaIniciarse.Where(cualquierTarea => cualquierTarea?.Tarea != null).Select(cualquierTarea => cualquierTarea.Tarea).ToArray());
+          // The prerequisites' tasks are read again on every pass: a prerequisite that is itself still waiting gets an
+          // empty task in place of its own (below) when one of its prerequisites was cancelled, and its own task never starts.
+          while (!Task.WaitAll(_tareasQueDebenHaberTerminadoParaIniciarse.Where(cualquierTarea => cualquierTarea?.Tarea != null).Select(cualquierTarea => cualquierTarea.Tarea).ToArray(), 100))
+          {
+          }
         }
         catch (AggregateException)
         {
