@@ -399,7 +399,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
             // caller's batch.
             bool loteIniciado = Documento!.DeshacerRehacer.ComenzarLote(String.Format(Resources.MAMBAlibrary_Mementor_Descomposición_CuantíaAOrigenCertificada, cuantía.ToString($"N{(Documento.DatosGenerales.DecimalesDeMagnitudes < 0 ? 9 : Documento.DatosGenerales.DecimalesDeMagnitudes)}"), ConceptoHijo.Unidad, ConceptoHijo.ValorDeCódigoAsociadoARótuloSeleccionado, certificación.Código));
             // Determina si la operación se hará sobre descomposición simple o compuesta.
-            if (ConceptoHijo.EsDescompuesto || (ConceptoHijo.EsSimple && ConceptoHijo.Tipo == "Partida"))
+            if (ConceptoHijo.EsDescompuesto || (ConceptoHijo.EsSimple && ConceptoHijo.Tipo == TipoDeConcepto.Unitario))
             {
                 if (Mediciones.Any())
                 {
@@ -451,7 +451,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                     // Composite and item-type children take the amount converted to quantity by
                     // dividing by their price; a price of zero or less gives zero. Other children
                     // take the amount directly.
-                    if (descomposición.ConceptoHijo.EsDescompuesto || (descomposición.ConceptoHijo.EsSimple && descomposición.ConceptoHijo.Tipo == "Partida"))
+                    if (descomposición.ConceptoHijo.EsDescompuesto || (descomposición.ConceptoHijo.EsSimple && descomposición.ConceptoHijo.Tipo == TipoDeConcepto.Unitario))
                         descomposición.CertificarCuantíaDeDescomposición(certificación, (descomposición.Precio > 0 ? (cuantía * proporción / descomposición.Precio) : 0), tareaAsíncrona);
                     else
                         descomposición.CertificarCuantíaDeDescomposición(certificación, cuantía * proporción, tareaAsíncrona);

@@ -436,7 +436,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
 			// For measured lines the percentage applies to factor × yield. Otherwise it applies to
 			// the amount. For example, 0.5 of an amount of 200 certifies 100. Unlike in the
 			// percentage getters, nothing is rounded here.
-			return CertificarCuantíaParcial(certificaciónAsociada, (ConceptoHijo.EsDescompuesto || (ConceptoHijo.EsSimple && ConceptoHijo.Tipo == "P")) ? FactorDeRendimiento * Rendimiento * (porcentaje) : Importe * (porcentaje));
+			return CertificarCuantíaParcial(certificaciónAsociada, (ConceptoHijo.EsDescompuesto || (ConceptoHijo.EsSimple && ConceptoHijo.Tipo == TipoDeConcepto.Unitario)) ? FactorDeRendimiento * Rendimiento * (porcentaje) : Importe * (porcentaje));
 		}
 
 		public TareaAsíncrona CertificarCuantíaParcial(Certificación certificaciónAsociada, decimal cuantía)
@@ -448,25 +448,26 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
 
 		public TareaAsíncrona CertificarPorcentajeAOrigen(Certificación certificaciónAsociada, decimal porcentaje)
 		{
-			return CertificarCuantíaAOrigen(certificaciónAsociada, (ConceptoHijo.EsDescompuesto || (ConceptoHijo.EsSimple && ConceptoHijo.Tipo == "P")) ? FactorDeRendimiento * Rendimiento * (porcentaje) : Importe * (porcentaje));
+			return CertificarCuantíaAOrigen(certificaciónAsociada, (ConceptoHijo.EsDescompuesto || (ConceptoHijo.EsSimple && ConceptoHijo.Tipo == TipoDeConcepto.Unitario)) ? FactorDeRendimiento * Rendimiento * (porcentaje) : Importe * (porcentaje));
 		}
 		
 		/// <summary>
 		/// Certifies this line up to an accumulated quantity across every nested, non-chapter,
 		/// non-auxiliary line, as one background task. The theoretical quantity here is factor
-		/// times yield, without rounding the product, for decomposed items and simple items of type
-		/// "P", and the rounded amount for the rest. The task is registered but not started here;
-		/// the caller receives it.
+		/// times yield, without rounding the product, for decomposed items and simple items measured
+		/// by units, and the rounded amount for the rest. Each nested line is certified to its share
+		/// at origin by CertificarCuantíaDeDescomposición. The task is registered and the caller
+		/// receives it.
 		/// </summary>
 		public TareaAsíncrona CertificarCuantíaAOrigen(Certificación certificaciónAsociada, decimal cuantía)
 		{
-			var cuantíaTeórica = (ConceptoHijo.EsDescompuesto || (ConceptoHijo.EsSimple && ConceptoHijo.Tipo == "P")) ? FactorDeRendimiento.Redondear(Documento.DatosGenerales.DecimalesDeFactorDeRendimiento < 0 ? 9 : Documento.DatosGenerales.DecimalesDeFactorDeRendimiento,ConfiguraciónDeModelo.InstanciaÚnicaDeConfiguración.RedondeoDePuntoMedioAPar) * Rendimiento.Redondear(Documento.DatosGenerales.DecimalesDeRendimiento < 0 ? 9 : Documento.DatosGenerales.DecimalesDeRendimiento,ConfiguraciónDeModelo.InstanciaÚnicaDeConfiguración.RedondeoDePuntoMedioAPar) : Importe.Redondear(Documento.DatosGenerales.DecimalesDePrecios < 0 ? 9 : Documento.DatosGenerales.DecimalesDePrecios,ConfiguraciónDeModelo.InstanciaÚnicaDeConfiguración.RedondeoDePuntoMedioAPar);
+			var cuantíaTeórica = (ConceptoHijo.EsDescompuesto || (ConceptoHijo.EsSimple && ConceptoHijo.Tipo == TipoDeConcepto.Unitario)) ? FactorDeRendimiento.Redondear(Documento.DatosGenerales.DecimalesDeFactorDeRendimiento < 0 ? 9 : Documento.DatosGenerales.DecimalesDeFactorDeRendimiento,ConfiguraciónDeModelo.InstanciaÚnicaDeConfiguración.RedondeoDePuntoMedioAPar) * Rendimiento.Redondear(Documento.DatosGenerales.DecimalesDeRendimiento < 0 ? 9 : Documento.DatosGenerales.DecimalesDeRendimiento,ConfiguraciónDeModelo.InstanciaÚnicaDeConfiguración.RedondeoDePuntoMedioAPar) : Importe.Redondear(Documento.DatosGenerales.DecimalesDePrecios < 0 ? 9 : Documento.DatosGenerales.DecimalesDePrecios,ConfiguraciónDeModelo.InstanciaÚnicaDeConfiguración.RedondeoDePuntoMedioAPar);
 
 			//Obtenemos la lista de valores certificación recursivamente
 			ConcurrentCollections.ConcurrentHashSet<Descomposición> descomposicionesParaCertificacion = new ConcurrentCollections.ConcurrentHashSet<Descomposición>();
-			// Collects the nested lines that take part in certification. Type "P" is passed to the
-			// collector together with the flags it expects.
-			ObtenerDescomposicionesAnidadasRecursivamente(ref descomposicionesParaCertificacion, new List<string>() { "P" }, true, false, true);
+			// Collects the nested lines that take part in certification: items measured by units,
+			// passed to the collector together with the flags it expects.
+			ObtenerDescomposicionesAnidadasRecursivamente(ref descomposicionesParaCertificacion, new List<string>() { TipoDeConcepto.Unitario }, true, false, true);
 
 			//Eliminamos las descomposiciones de capítulo y las auxiliares
 			for (int i = descomposicionesParaCertificacion.Count - 1; i >= 0; i-- )
@@ -497,7 +498,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
 					// A zero quantity removes any certification, so the share arithmetic is not
 					// needed.
 					if (cuantía == 0)//Nos ahorramos las funciones si la cuantía a certificar va a ser 0 (quitar cuantía certificada)
-						descomposición.CertificarCuantíaAOrigen(certificaciónAsociada, 0);
+						descomposición.CertificarCuantíaDeDescomposición(certificaciónAsociada, 0, tareaAsíncrona);
 					else
 					{
 						decimal cuantíaCertificadaParcialActual = descomposición.ObtenerCuantíaCertificadaParcial(certificaciónAsociada);
@@ -523,13 +524,13 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
 							// nothing is left over, or when the request is zero.
 							if (importeTeóricoParaCertificarLasDescomposicionesHijas >= cuantíaCertificadaParcialDeLasHijasSiExisten || importeTeóricoParaCertificarLasDescomposicionesHijas == 0 || cuantía == 0)
 							{
-								//Certificamos el importe parcial solicitado.
-								descomposición.CertificarCuantíaParcial(certificaciónAsociada, importeTeóricoAlPorcentajeIndicado - cuantíaCertificadaParcialActual);
+								//Certificamos la cuantía a origen que le corresponde.
+								descomposición.CertificarCuantíaDeDescomposición(certificaciónAsociada, importeTeóricoAlPorcentajeIndicado, tareaAsíncrona);
 							}
 							else//Cuando la cuantía heredada certificada no se puede mínimamente alcanzar con la nueva cuantía a certificar
 							{
 								//Descertificamos primero recursivamente para luego poder certificar correctamente
-								descomposición.CertificarCuantíaParcial(certificaciónAsociada, importeTeóricoAlPorcentajeIndicado - importeteórico);
+								descomposición.CertificarCuantíaDeDescomposición(certificaciónAsociada, importeTeóricoAlPorcentajeIndicado - importeteórico, tareaAsíncrona);
 							}
 						}
 					}
