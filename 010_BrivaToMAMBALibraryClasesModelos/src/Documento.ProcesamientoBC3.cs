@@ -787,10 +787,10 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
             // a certification.
             if (DatosGenerales.TipoDeInformación == TipoDeInformaciónDeDocumento.Certificación)
             {
-                // Takes the K general-data record, splits it on '|' and drops the last field,
+                // Takes the V general-data record, splits it on '|' and drops the last field,
                 // which is the text after the final '|'. Fields 8 and 9 are then read as the
                 // certification name and date.
-                string[] registroDeCertificación = registrosDeDatosGenerales.FirstOrDefault(registroName => { string nombreRegistroDeCertificación = RegistroBc3.InicioDeDatosGenerales + @"K|"; return registroName is not null && registroName[0..nombreRegistroDeCertificación.Length].Equals(nombreRegistroDeCertificación); }).Split('|').Reverse().Skip(1).Reverse().ToArray();
+                string[] registroDeCertificación = registrosDeDatosGenerales.FirstOrDefault(registroName => { string nombreRegistroDeCertificación = RegistroBc3.InicioDeDatosGenerales + @"V|"; return registroName is not null && registroName[0..nombreRegistroDeCertificación.Length].Equals(nombreRegistroDeCertificación); }).Split('|').Reverse().Skip(1).Reverse().ToArray();
                 DateTime fechaRegistroDate;
                 // The formats are tried in the order listed. If none matches, TryParseExact leaves
                 // the date as DateTime.MinValue and the certification is still created with it.
@@ -803,10 +803,11 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                 Certificación certificación = new(this, registroDeCertificación[8], string.Empty, TipoDeCertificación.Ordinaria, string.Empty, fechaRegistroDate, fechaRegistroDate, null, null);
                 Certificaciones.ColecciónDeCertificaciones.Add(certificación);
 
-                // The root decomposition is certified at 100% (1m) to origin.
+                // The root decomposition is certified at 100% (1m) to origin, where it is exposed
+                // (not while a document is being built).
                 lock (registrosPendientesDeVincular)
                 {
-                    DescomposiciónRaiz.First().CertificarPorcentajeAOrigen(certificación, 1m);
+                    DescomposiciónRaiz?.First().CertificarPorcentajeAOrigen(certificación, 1m);
                 }
             }
 
