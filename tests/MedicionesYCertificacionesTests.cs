@@ -457,6 +457,27 @@ namespace BrivaTo.MAMBA.Tests
             Assert.True(File.Exists(exportada), string.Join(", ", Directory.GetFiles(carpeta)));
             string[] registros = File.ReadAllText(exportada, System.Text.Encoding.Latin1).Split(new[] { "\r\n", "\n" }, StringSplitOptions.RemoveEmptyEntries);
             Assert.Equal("~D|C01#|U01\\1.000000000\\17.000000000\\U02\\1.000000000\\0.000000000\\|", registros.Single(registro => registro.StartsWith("~D|C01#")));
+
+            // Certificar la propia partida U01, y no sus líneas, reparte la cuantía entre ellas (en segundo plano): 8 parciales
+            // en la primera (4 y 4); en la segunda, 30 a origen (15 y 15), 22 parciales.
+            certificaciones.CertificaciónActiva = primera;
+            documento.ObjetoSeleccionado = new List<object> { hormigón };
+            vistaModelo.CertificarCuantíaParcial.Execute(8m);
+            Assert.True(SpinWait.SpinUntil(() => zapataB.ObtenerCuantíaCertificadaAOrigen(primera) == 4m && hormigón.CuantíaCertificadaAOrigen == 8m && primera.ImporteCertificadoAOrigen == 204m, TimeSpan.FromSeconds(10)), "Cuantía e importe de U01: " + hormigón.CuantíaCertificadaAOrigen + ", " + primera.ImporteCertificadoAOrigen);
+            Assert.Equal((4m, 204m), (zapataA.ObtenerCuantíaCertificadaAOrigen(primera), hormigón.ImporteCertificadoAOrigen));
+            certificaciones.CertificaciónActiva = segunda;
+            documento.ObjetoSeleccionado = new List<object> { hormigón };
+            vistaModelo.CertificarCuantíaAOrigen.Execute(30m);
+            Assert.True(SpinWait.SpinUntil(() => zapataB.ObtenerCuantíaCertificadaAOrigen(segunda) == 15m && hormigón.CuantíaCertificadaParcial == 22m && segunda.ImporteCertificadoParcial == 561m, TimeSpan.FromSeconds(10)), "Cuantía parcial e importe de U01: " + hormigón.CuantíaCertificadaParcial + ", " + segunda.ImporteCertificadoParcial);
+            Assert.Equal((15m, 30m, 765m), (zapataA.ObtenerCuantíaCertificadaAOrigen(segunda), hormigón.CuantíaCertificadaAOrigen, hormigón.ImporteCertificadoAOrigen));
+            Assert.Equal((765m, hormigón.ObtenerCuantíaCertificadaParcial(primera) + hormigón.ObtenerCuantíaCertificadaParcial(segunda)), (segunda.ImporteCertificadoAOrigen, 30m));
+
+            // El archivo exportado, leído como lo lee la importación (su ~V da el código y la fecha de la certificación), es
+            // un documento de certificación con la certificada a origen de U01 como su rendimiento.
+            Documento leída = DetrásDeLaAutorización.AbrirDocumento(new VistaModeloBase(), exportada);
+            Assert.Equal(TipoDeInformaciónDeDocumento.Certificación, leída.DatosGenerales.TipoDeInformación);
+            Assert.Equal(("2", segunda.FechaDeEmisión.Date), (leída.Certificaciones.CertificaciónActiva.Código, leída.Certificaciones.CertificaciónActiva.FechaDeEmisión));
+            Assert.Equal(17m, ConceptoDe(leída, "C01").Descomposición.First(línea => CódigoDe(línea.ConceptoHijo) == "U01").Rendimiento);
         }
     }
 }
