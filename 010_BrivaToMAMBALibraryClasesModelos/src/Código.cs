@@ -173,7 +173,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                             }
                             Concepto.Documento.NotificarAVistaCambioEnLaPropiedad("División", "PuedeEditarse");
                         }
-                        if (Concepto.Tipo == "Partida")
+                        if (Concepto.Tipo == Constantes.TipoDeConcepto.Unitario)
                         {
                             Concepto.Documento.ControladorDeRefresco.RefrescarControlesVisuales(false);
                         }

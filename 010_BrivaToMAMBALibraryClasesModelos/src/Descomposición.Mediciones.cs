@@ -278,9 +278,9 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
             {
                 bool código_de_deshacer_rehacer_propio = Documento.DeshacerRehacer.ComenzarLote(string.Format(Resources.MAMBAlibrary_Mementor_Descomposición_MedicionesManualesVaciadas, ConceptoHijo.ValorDeCódigoAsociadoARótuloSeleccionado));
 
-                // The yield is reset only for decomposed concepts and for simple concepts of the
-                // line-item type. Other types keep their yield when emptied.
-                if (ConceptoHijo.EsDescompuesto || (ConceptoHijo.EsSimple && ConceptoHijo.Tipo == "Partida"))
+                // The yield is reset only for decomposed concepts and for simple concepts measured
+                // by units (TipoDeConcepto.Unitario). Other types keep their yield when emptied.
+                if (ConceptoHijo.EsDescompuesto || (ConceptoHijo.EsSimple && ConceptoHijo.Tipo == TipoDeConcepto.Unitario))
                 {
                     Rendimiento = 0;
                 }
@@ -507,7 +507,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                 {
                     // Limpiamos los factores y los rendimientos de las partidas para que cambie
                     // el precio unitario de la partida (sin importar que no tenga mediciones manuales)
-                    if (ConceptoHijo.EsDescompuesto || (ConceptoHijo.EsSimple && ConceptoHijo.Tipo == "Partida"))
+                    if (ConceptoHijo.EsDescompuesto || (ConceptoHijo.EsSimple && ConceptoHijo.Tipo == TipoDeConcepto.Unitario))
                     {
                         // Factor and yield are reset only when the parent is a chapter.
                         if (ConceptoPadre.EsCapítulo)
