@@ -223,32 +223,27 @@ namespace BrivaTo.MAMBA.Tests
             muro.TipoDeMedición = TipoDeMedición.Expresión;
             muro.Expresión = "x*b+4";
             Assert.Equal((20m, 10m), (zapata.MediciónParcial, muro.MediciónParcial));
-            Assert.Equal(30m, primera.Rendimiento);
-            // Los importes se recalculan en segundo plano, tras el retraso de refresco.
-            Assert.True(SpinWait.SpinUntil(() => capítulo.Importe == 750m && primera.Importe == 750m, TimeSpan.FromSeconds(10)), "Importes del capítulo y de la partida: " + capítulo.Importe + ", " + primera.Importe);
+            // Los importes se recalculan en segundo plano, tras el retraso de refresco, que vacía las cantidades guardadas.
+            Esperar(() => primera.Rendimiento == 30m && capítulo.Importe == 750m && primera.Importe == 750m, () => $"{primera.Rendimiento} {capítulo.Importe} {primera.Importe}");
 
             // Duplicar la línea seleccionada; vaciar las de una descomposición y las de todo el documento.
             documento.ObjetoSeleccionado = new List<object> { zapata };
             vistaModelo.DuplicarLíneasDeMediciónManuales.Execute(primera);
-            Assert.Equal(new decimal?[] { 20m, 10m, 20m }, primera.MedicionesManuales.Select(medición => medición.MediciónParcial));
-            Assert.Equal(50m, primera.Rendimiento);
-            Assert.True(SpinWait.SpinUntil(() => capítulo.Importe == 1250m, TimeSpan.FromSeconds(10)), "Importe del capítulo: " + capítulo.Importe);
+            Esperar(() => primera.MedicionesManuales.Select(medición => medición.MediciónParcial).SequenceEqual(new decimal?[] { 20m, 10m, 20m }) && primera.Rendimiento == 50m && capítulo.Importe == 1250m, () => $"{string.Join(" ", primera.MedicionesManuales.Select(medición => medición.MediciónParcial))} {primera.Rendimiento} {capítulo.Importe}");
 
             vistaModelo.AñadirLíneaDeMediciónManual.Execute(segunda);
             segunda.MedicionesManuales[0].Unidades = 4;
-            Assert.Equal(4m, segunda.Rendimiento);
-            Assert.True(SpinWait.SpinUntil(() => capítulo.Importe == 1298m, TimeSpan.FromSeconds(10)), "Importe del capítulo: " + capítulo.Importe);
+            Esperar(() => segunda.Rendimiento == 4m && capítulo.Importe == 1298m, () => $"{segunda.Rendimiento} {capítulo.Importe}");
             vistaModelo.VaciarMedicionesManualesDeDescomposición.Execute(primera);
             Assert.Empty(primera.MedicionesManuales);
-            Assert.Equal(0m, primera.Rendimiento);
-            Assert.True(SpinWait.SpinUntil(() => capítulo.Importe == 48m, TimeSpan.FromSeconds(10)), "Importe del capítulo: " + capítulo.Importe);
+            Esperar(() => primera.Rendimiento == 0m && capítulo.Importe == 48m, () => $"{primera.Rendimiento} {capítulo.Importe}");
             Assert.Single(segunda.MedicionesManuales);
             vistaModelo.VaciarMedicionesManualesDeDocumento.Execute(null);
             Assert.Empty(segunda.MedicionesManuales);
-            Assert.Equal(0m, segunda.Rendimiento);
+            Esperar(() => segunda.Rendimiento == 0m, () => $"{segunda.Rendimiento}");
             vistaModelo.DeshacerOperaciones.Execute(null);
             Assert.Single(segunda.MedicionesManuales);
-            Assert.Equal(4m, segunda.Rendimiento);
+            Esperar(() => segunda.Rendimiento == 4m, () => $"{segunda.Rendimiento}");
 
             // Líneas paramétricas del concepto seleccionado: un comentario y un parámetro con sus dos valores.
             Concepto partida = segunda.ConceptoHijo;
@@ -291,6 +286,8 @@ namespace BrivaTo.MAMBA.Tests
             vistaModelo.VaciarEnlacesParamétricos.Execute(vinculado);
             Assert.Empty(vinculado.EnlacesParamétricos);
         }
+
+        private static void Esperar(Func<bool> condición, Func<string> valores) => Assert.True(SpinWait.SpinUntil(condición, TimeSpan.FromSeconds(10)), valores());
 
         private static readonly string obra = Path.Combine(AppContext.BaseDirectory, "Datos", "Bc3", "Obra.bc3");
 
