@@ -395,6 +395,24 @@ namespace BrivaTo.MAMBA.Tests
         }
 
         [Fact]
+        public void PartidaDescompuestaConPrecioPropio_SuPrecioEsElDeSusComponentesAunqueNoSeHayaLeídoNingúnImporte()
+        {
+            // S02 trae su propio precio (145.00) y se descompone en MT02 (45.00) y 5 h de MO01 (20.00): no se suman los dos.
+            string bc3 = Path.Combine(carpeta, "Descompuesta.bc3");
+            File.WriteAllLines(bc3, new[]
+            {
+                @"~V|MAMBA|FIEBDC-3/2020|MAMBA|1|ANSI||2||||", @"~K|\2\2\3\2\2\2\2\EUR\|0|",
+                @"~C|OBRA##||Obra|435.00|010125|0|", @"~C|CAP2#||Capitulo 2|435.00|010125|0|", @"~C|S02|ud|Partida|145.00|010125|0|",
+                @"~C|MT02|ud|Material|45.00|010125|3|", @"~C|MO01|h|Oficial|20.00|010125|1|",
+                @"~D|OBRA##|CAP2#\1\1\|", @"~D|CAP2#|S02\1\3\|", @"~D|S02|MT02\1\1\MO01\1\5\|",
+            });
+            Documento documento = DetrásDeLaAutorización.AbrirDocumento(new VistaModeloBase(), bc3);
+            Descomposición capítulo = documento.DescomposiciónRaiz.Single().ConceptoHijo.Descomposición.Single();
+            Assert.Equal(145m, capítulo.ConceptoHijo.Descomposición.Single().Precio);
+            Assert.Equal(435m, capítulo.Importe);
+        }
+
+        [Fact]
         public void ExportarAWordYAPdf_EscribenLosCapítulosYPartidasDelDocumento()
         {
             var vistaModelo = new VistaModeloBase();

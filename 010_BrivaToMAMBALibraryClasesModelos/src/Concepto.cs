@@ -267,7 +267,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
         [NombreAMostrar(nameof(Resources.MAMBAlibrary_Atributos_Concepto_EsSimpleTexto))]
         [JsonIgnore]
         [DisponibilidadEnExportación(TipoDeValorMamba.Booleano, new[] { TiposDeObjetoDeOrdenDeIteración.Todos })]
-        public bool EsSimple => !EsCapítulo && (!(EsParamétrico || this.Descomposición.Any(_ => _.Cantidad > 0)) || this.SentenciasParamétricas.Any(_ => string.IsNullOrEmpty(_.Valor)));
+        public bool EsSimple => !EsCapítulo && (!(EsParamétrico || this.Descomposición.Any(_ => _.Importe > 0)) || this.SentenciasParamétricas.Any(_ => string.IsNullOrEmpty(_.Valor)));
 
         /// <summary>
         /// Indica si este concepto es auxliar.
