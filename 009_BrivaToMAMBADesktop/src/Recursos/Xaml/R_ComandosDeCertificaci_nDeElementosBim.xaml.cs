@@ -92,7 +92,7 @@ namespace BrivaTo.MAMBA.Desktop.Recursos.Xaml
                             // The button stays disabled while the task runs and is re-enabled when
                             // it ends.
                             botónCertificarElementosBim.IsEnabled = false;
-                            TareaAsíncrona tarea = descomposiciónFocalizada.CertificarPorcentajeAOrigen(DocumentoActivo.Certificaciones.CertificaciónActiva!, (decimal)caja.PercentValue.Value, DocumentoActivo.AlmacénDeElementosBim.Selección.ObtenerIdentificadoresDeElementosSeleccionados().ToList());
+                            TareaAsíncrona tarea = descomposiciónFocalizada.CertificarPorcentajeAOrigen(DocumentoActivo.Certificaciones.CertificaciónActiva!, (decimal)caja.PercentValue.Value / 100, DocumentoActivo.AlmacénDeElementosBim.Selección.ObtenerIdentificadoresDeElementosSeleccionados().ToList());
                             // The completion event may be raised on another thread, so the button
                             // is updated through Dispatcher.Invoke.
                             tarea.EventoDeFinalizaciónDeTarea += (_,_) => { Dispatcher.Invoke(() => botónCertificarElementosBim.IsEnabled = colecciónDeDescomposicionesDeElementosBimSeleccionados.HasItems && DocumentoActivo.Certificaciones.CertificaciónActiva is not null); };
@@ -121,7 +121,7 @@ namespace BrivaTo.MAMBA.Desktop.Recursos.Xaml
                 {
                     if (DocumentoActivo.Certificaciones.CertificaciónActiva is not null)
                     {
-                        DocumentoActivo.Certificaciones.CertificaciónActiva.CertificarPorcentajeAOrigen((decimal)caja.PercentValue.Value, DocumentoActivo.AlmacénDeElementosBim.Selección.ObtenerIdentificadoresDeElementosSeleccionados().ToList());
+                        DocumentoActivo.Certificaciones.CertificaciónActiva.CertificarPorcentajeAOrigen((decimal)caja.PercentValue.Value / 100, DocumentoActivo.AlmacénDeElementosBim.Selección.ObtenerIdentificadoresDeElementosSeleccionados().ToList());
                         caja.PercentValue = null;
                         caja.Clear();
                     }
