@@ -134,26 +134,46 @@ namespace BrivaTo.MAMBA.Tests
             Assert.Empty(Almacén.ObtenerElementos());
         }
 
-        [Fact]
-        public void ModeloBimRemoto_SeDescargaDelServidorDeArchivos()
+        /// <summary>
+        /// El servidor de archivos (stand-in) en un puerto libre, sirviendo la carpeta dada.
+        /// </summary>
+        private static ServidorLocal ServidorDeArchivosEn(string servidas)
         {
             var libre = new TcpListener(IPAddress.Loopback, 0);
             libre.Start();
             int puerto = ((IPEndPoint)libre.LocalEndpoint).Port;
             libre.Stop();
+            return new ServidorDeArchivos(servidas, puerto).Iniciar();
+        }
+
+        [Fact]
+        public void ModeloBimRemoto_SeDescargaDelServidorDeArchivos()
+        {
             string servidas = Directory.CreateDirectory(Path.Combine(carpeta, "Servidas")).FullName;
             // Un nombre que no esté ya en la carpeta temporal, donde se descarga.
             string nombre = $"Planta-{Guid.NewGuid():N}.ifc";
             File.Move(CopiaDe("Planta.ifc", servidas), Path.Combine(servidas, nombre));
             copias.Add(Path.Combine(servidas, nombre));
 
-            using (var servidor = new ServidorDeArchivos(servidas, puerto).Iniciar())
+            using (var servidor = ServidorDeArchivosEn(servidas))
                 EsperarAlmacén(() => vistaModelo.AñadirModeloBimRemoto.Execute(servidor.Dirección + nombre));
 
             MetadatosDeModeloBim remoto = documento.ModelosBim.Single();
             Assert.Equal(nombre, remoto.NombreDeArchivo);
             Assert.Equal(new[] { "Edificio", "Fachada norte", "Fachada sur", "Forjado 1", "Parcela", "Planta baja", "Planta primera", "Tabique", "Vivienda" }, NombresDelModelo(remoto));
             File.Delete(Path.Combine(Path.GetTempPath(), nombre));
+        }
+
+        [Fact]
+        public void ModeloBimRemoto_QueElServidorNoTieneNoQuedaEnElDocumento()
+        {
+            // El servidor responde 404: la descarga falla y el modelo, que no se puede abrir, sale del documento.
+            using (var servidor = ServidorDeArchivosEn(carpeta))
+            {
+                vistaModelo.AñadirModeloBimRemoto.Execute(servidor.Dirección + $"Falta-{Guid.NewGuid():N}.ifc");
+                EsperarTareas();
+            }
+            Assert.Empty(documento.ModelosBim);
         }
 
         [Fact]

@@ -126,10 +126,18 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                 tareaAsíncronaPaso1.Tarea = new System.Threading.Tasks.Task(() =>
                 {
                     // The native model is opened before its processing, which needs its memory
-                    // position; a file that is not an IFC model is not processed.
+                    // position; a file that is not an IFC model (or could not be downloaded) is not
+                    // processed and leaves the document, as a model whose processing fails does.
                     if (modeloAProcesar.Recargar() != null)
                     {
                         ProcesarModeloBim(modeloAProcesar, tareaAsíncronaPaso1, tareaAsíncronaPaso2);
+                    }
+                    else
+                    {
+                        lock (this.ModelosBim)
+                        {
+                            this.EliminarModeloBim(modeloAProcesar);
+                        }
                     }
                 });
 

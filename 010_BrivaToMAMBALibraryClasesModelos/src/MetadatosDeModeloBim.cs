@@ -1373,7 +1373,17 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
         public IModeloBim Recargar()
         {
             string rutaAbsoluta = ObtenerRutaAbsoluta();
-            string rutaLocal = rutaAbsoluta.ToLower().StartsWith(Comunes.http) ? OperacionesWeb.DescargarArchivoYCopiarARutaTemporal(new Uri(rutaAbsoluta), 65536, InformaciónDeProgreso.InstanciaÚnicaDeInformaciónDeProgreso.ActualizarProgreso, string.Format(Resources.MAMBAlibrary_BarraDeEstado_MetadatosDeModeloBim_LeyendoArchivo, rutaAbsoluta)).Result : rutaAbsoluta;
+            string rutaLocal;
+            try
+            {
+                rutaLocal = rutaAbsoluta.ToLower().StartsWith(Comunes.http) ? OperacionesWeb.DescargarArchivoYCopiarARutaTemporal(new Uri(rutaAbsoluta), 65536, InformaciónDeProgreso.InstanciaÚnicaDeInformaciónDeProgreso.ActualizarProgreso, string.Format(Resources.MAMBAlibrary_BarraDeEstado_MetadatosDeModeloBim_LeyendoArchivo, rutaAbsoluta)).Result : rutaAbsoluta;
+            }
+            catch (AggregateException)
+            {
+                // A download that fails (the server does not have the file) leaves no model to
+                // open, as a file the engine cannot open.
+                return null;
+            }
             long posiciónDeMemoria = IfcEngine.IfcEngine.OpenModel(rutaLocal);
 
             if (posiciónDeMemoria == 0)
