@@ -317,6 +317,31 @@ namespace BrivaTo.MAMBA.Tests
         }
 
         [Fact]
+        public void RecuperarYRecargarModeloBim_EnParalelo_LaReglaVuelveATenerSusMuros()
+        {
+            EsperarAlmacén(() => vistaModelo.AñadirModeloBimLocal.Execute(CopiaDe("Planta.ifc")));
+            MetadatosDeModeloBim modelo = documento.ModelosBim.Single();
+            var (_, _, regla) = PrepararMediciónDeMurosExteriores();
+            Medir(vistaModelo.MedirModelosBim);
+            vistaModelo.VaciarModelosBim.Execute(null);
+            Assert.Empty(Almacén.ObtenerElementosPorRegla(regla));
+            vistaModelo.RecuperarModelosBim.Execute(null);
+            // Con un mínimo de un núcleo, el almacén busca en paralelo los elementos de reglas y conjuntos, tenga la máquina
+            // los núcleos que tenga.
+            int mínimo = ConfiguraciónDeModelo.InstanciaÚnicaDeConfiguración.NúmeroMínimoDeCoresParalelismo;
+            ConfiguraciónDeModelo.InstanciaÚnicaDeConfiguración.NúmeroMínimoDeCoresParalelismo = 1;
+            try
+            {
+                EsperarAlmacén(() => vistaModelo.RecargarModeloBim.Execute(modelo));
+            }
+            finally
+            {
+                ConfiguraciónDeModelo.InstanciaÚnicaDeConfiguración.NúmeroMínimoDeCoresParalelismo = mínimo;
+            }
+            Assert.Equal(new[] { FachadaNorte, FachadaSur }, Almacén.ObtenerElementosPorRegla(regla).Select(elemento => elemento.Identificador).OrderBy(identificador => identificador));
+        }
+
+        [Fact]
         public void TareasEncadenadas_LaQueEsperaAUnaTareaQueEsperabaAUnaCanceladaTermina()
         {
             // Como los recálculos de la certificación activa: cada tarea nueva espera a la anterior, que se cancela. La segunda

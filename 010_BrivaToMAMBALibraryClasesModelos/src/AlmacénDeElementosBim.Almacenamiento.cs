@@ -154,7 +154,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                             return;
                         }
 
-                        Procesar(cualquierElemento.ObtenerElementoOriginal(), modeloAProcesar, tareaDondeSeEjecutaElMétodo);
+                        Procesar(cualquierElemento, modeloAProcesar, tareaDondeSeEjecutaElMétodo);
                     }
                     );
 
@@ -213,6 +213,49 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
 
                 // Progress is cleared even when cancellation stopped matching partway through.
                 InformaciónDeProgreso.InstanciaÚnicaDeInformaciónDeProgreso.Limpiar();
+            }
+        }
+
+        /// <summary>
+        /// Añade un elemento ya almacenado a las reglas de medición cuyas condiciones cumple, a los
+        /// conceptos vinculados de esas reglas cuyas condiciones también cumple y a los conjuntos
+        /// de selección cuyas condiciones cumple, como hace el bucle secuencial de
+        /// AlmacenarElementosBim con cada elemento.
+        /// </summary>
+        private void Procesar(ElementoBim elemento, MetadatosDeModeloBim modeloBim, TareaAsíncrona tareaDondeSeEjecutaElMétodo)
+        {
+            foreach (ReglaDeMedición regla in modeloBim.Documento.ReglasDeMedición)
+            {
+                if (tareaDondeSeEjecutaElMétodo is not null && tareaDondeSeEjecutaElMétodo.SeHaSolicitadoCancelación)
+                {
+                    break;
+                }
+
+                if (elemento.CumpleCondiciones(regla.FiltroBim.Condiciones, false))
+                {
+                    AñadirElementoAReglas(regla, elemento);
+
+                    foreach (ConceptoVinculado conceptoVinculado in regla.ConceptosVinculados)
+                    {
+                        if (elemento.CumpleCondiciones(conceptoVinculado.FiltroBim.Condiciones, false))
+                        {
+                            AñadirElementoAConceptosVinculados(conceptoVinculado, elemento);
+                        }
+                    }
+                }
+            }
+
+            foreach (ConjuntoDeSelección conjunto in modeloBim.Documento.ConjuntosDeSelección)
+            {
+                if (tareaDondeSeEjecutaElMétodo is not null && tareaDondeSeEjecutaElMétodo.SeHaSolicitadoCancelación)
+                {
+                    break;
+                }
+
+                if (elemento.CumpleCondiciones(conjunto.FiltroBim.Condiciones, false))
+                {
+                    AñadirElementoAConjuntos(conjunto, elemento);
+                }
             }
         }
         #endregion
