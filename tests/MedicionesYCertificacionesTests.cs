@@ -289,6 +289,8 @@ namespace BrivaTo.MAMBA.Tests
 
         private static void Esperar(Func<bool> condición, Func<string> valores) => Assert.True(SpinWait.SpinUntil(condición, TimeSpan.FromSeconds(10)), valores());
 
+        private static void EsperarTareas(Documento documento) => Esperar(() => !InformaciónDeProgreso.InstanciaÚnicaDeInformaciónDeProgreso.ColecciónDeTareas.Any(tarea => tarea.Documento == documento), () => "Las tareas del documento no terminaron");
+
         private static readonly string obra = Path.Combine(AppContext.BaseDirectory, "Datos", "Bc3", "Obra.bc3");
 
         private static Concepto ConceptoDe(Documento documento, string código)
@@ -475,6 +477,28 @@ namespace BrivaTo.MAMBA.Tests
             Assert.Equal(TipoDeInformaciónDeDocumento.Certificación, leída.DatosGenerales.TipoDeInformación);
             Assert.Equal(("2", segunda.FechaDeEmisión.Date), (leída.Certificaciones.CertificaciónActiva.Código, leída.Certificaciones.CertificaciónActiva.FechaDeEmisión));
             Assert.Equal(17m, ConceptoDe(leída, "C01").Descomposición.First(línea => CódigoDe(línea.ConceptoHijo) == "U01").Rendimiento);
+        }
+
+        [Fact]
+        public void EliminarValorCertificado_RecalculaLasCuantíasEImportesCertificados()
+        {
+            var vistaModelo = new VistaModeloBase();
+            Documento documento = DetrásDeLaAutorización.AbrirDocumento(vistaModelo, obra);
+            Descomposición hormigón = ConceptoDe(documento, "C01").Descomposición.First(línea => CódigoDe(línea.ConceptoHijo) == "U01");
+            // Las dos líneas de U01 (a 25.50): 5 parciales en la primera certificación y 2 más en la segunda.
+            foreach (decimal parcial in new[] { 5m, 2m })
+            {
+                vistaModelo.AñadirCertificación.Execute(null);
+                documento.ObjetoSeleccionado = hormigón.MedicionesManuales.Cast<object>().ToList();
+                vistaModelo.CertificarCuantíaParcial.Execute(parcial);
+            }
+            Certificación segunda = documento.Certificaciones.ÚltimaCertificación;
+            EsperarTareas(documento);
+            Assert.Equal((14m, 357m, 357m), (hormigón.CuantíaCertificadaAOrigen, hormigón.ImporteCertificadoAOrigen, segunda.ImporteCertificadoAOrigen));
+
+            // Sin el valor de la segunda en una línea, la línea vuelve al de la primera, y la partida y la certificación lo muestran.
+            vistaModelo.EliminarValorCertificado.Execute(hormigón.MedicionesManuales[1]);
+            Assert.Equal((12m, 306m, 306m), (hormigón.CuantíaCertificadaAOrigen, hormigón.ImporteCertificadoAOrigen, segunda.ImporteCertificadoAOrigen));
         }
     }
 }

@@ -101,6 +101,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                     foreach (Medición medición in Mediciones)
                         operaciónCorrecta |= medición.EliminarValorCertificado(certificaciónAsociada);
 
+                    RecalcularCertificación();
                     if (ComenzadoPorEsteMétodo)
                         Documento.DeshacerRehacer.FinalizarLote();
 
@@ -117,6 +118,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                         Documento.DeshacerRehacer.EliminarElemento(ValoresCertificados, valorCertificado, string.Format(Resources.MAMBAlibrary_Mementor_Descomposición_ValorCertificadoEliminado, valorCertificado.Valor, ConceptoHijo.ValorDeCódigoAsociadoARótuloSeleccionado, certificaciónAsociada.Código), Constantes.NomenclaturasDeMemento.EliminaciónDeValorCertificado);
                         ValoresCertificados.Remove(valorCertificado);
                         Documento.SeHaModificado = true;
+                        RecalcularCertificación();
 
                         if (ComenzadoPorEsteMétodo)
                             Documento.DeshacerRehacer.FinalizarLote();
@@ -132,10 +134,22 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                     operaciónCorrecta |= descomposición.EliminarValorCertificado(certificaciónAsociada);
             }
 
+            RecalcularCertificación();
             if (ComenzadoPorEsteMétodo)
                 Documento.DeshacerRehacer.FinalizarLote();
 
             return operaciónCorrecta;
+
+            // As the certifying methods do, when tree editing is on: only the call that opened the
+            // batch, once, and not the removals of its measurements or child lines inside it.
+            void RecalcularCertificación()
+            {
+                if (ComenzadoPorEsteMétodo && ConfiguraciónDeModelo.InstanciaÚnicaDeConfiguración.SePermiteEdiciónEnÁrbolDeConceptos)
+                {
+                    Documento.DescomposiciónRaiz.FirstOrDefault().RecalcularPorcentajesYCuantíasCertificadas();
+                    certificaciónAsociada.RefrescarIndicadoresEconómicos();
+                }
+            }
         }
 
         /// <summary>
