@@ -3,6 +3,8 @@ using System.Linq;
 using System.Threading;
 using BrivaTo.MAMBA.Library.Clases.Modelos;
 using BrivaTo.MAMBA.Shared.Clases.VistasModelo;
+using BrivaTo.MAMBA.Utilities.Clases.Modelos.Eventos;
+using BrivaTo.MAMBA.Utilities.Recursos;
 using Xunit;
 
 namespace BrivaTo.MAMBA.Tests
@@ -54,6 +56,32 @@ namespace BrivaTo.MAMBA.Tests
             Assert.True(SpinWait.SpinUntil(() => vistaModelo.DocumentosAbiertos.Count > abiertos && vistaModelo.DocumentoActivo == vistaModelo.DocumentosAbiertos.Last(), TimeSpan.FromSeconds(30)), "No se abrió " + ruta);
             return vistaModelo.DocumentoActivo;
         });
+
+        /// <summary>
+        /// ImportarCertificaciónBc3 de la vista-modelo, que en una tarea construye el documento del archivo (con la autorización
+        /// de los constructores) y después lee su descomposición raíz. Entre las dos, al acabar de leer el BC3, se publica
+        /// GenerandoContenidoMultimedia: el manejador de la prueba, puesto solo durante la importación, pone entonces "App".
+        /// Espera a que acaben las tareas del documento activo.
+        /// </summary>
+        public static void ImportarCertificación(VistaModeloBase vistaModelo, string ruta)
+        {
+            EventoDeObjetoModificado alAcabarDeLeer = (remitente, argumentos) =>
+            {
+                if (Equals(argumentos.NuevoValor, Resources.MAMBAlibrary_BarraDeEstado_Documento_GenerandoContenidoMultimedia))
+                    Configuración.AutorizaciónDeUso = "App";
+            };
+            InformaciónDeProgreso.InstanciaÚnicaDeInformaciónDeProgreso.EventoDeInformaciónDeProgresoActualizada += alAcabarDeLeer;
+            try
+            {
+                Configuración.AutorizaciónDeUso = "<autorización de uso>";
+                vistaModelo.ImportarCertificaciónBc3.Execute(ruta);
+                Assert.True(SpinWait.SpinUntil(() => !InformaciónDeProgreso.InstanciaÚnicaDeInformaciónDeProgreso.ColecciónDeTareas.Any(tarea => tarea.Documento == vistaModelo.DocumentoActivo), TimeSpan.FromSeconds(30)), "No acabó la importación de " + ruta);
+            }
+            finally
+            {
+                InformaciónDeProgreso.InstanciaÚnicaDeInformaciónDeProgreso.EventoDeInformaciónDeProgresoActualizada -= alAcabarDeLeer;
+            }
+        }
 
         /// <summary>
         /// Deja el GUID cero que pone el arranque.

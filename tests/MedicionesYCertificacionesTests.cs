@@ -500,5 +500,33 @@ namespace BrivaTo.MAMBA.Tests
             vistaModelo.EliminarValorCertificado.Execute(hormigón.MedicionesManuales[1]);
             Assert.Equal((12m, 306m, 306m), (hormigón.CuantíaCertificadaAOrigen, hormigón.ImporteCertificadoAOrigen, segunda.ImporteCertificadoAOrigen));
         }
+
+        [Fact]
+        public void ImportarCertificaciónBc3_LaExportadaYEliminadaVuelveElMismoDíaConSusCuantíasEImportes()
+        {
+            var vistaModelo = new VistaModeloBase();
+            Documento documento = DetrásDeLaAutorización.AbrirDocumento(vistaModelo, obra);
+            AlmacénDeCertificaciones certificaciones = documento.Certificaciones;
+            Descomposición hormigón = ConceptoDe(documento, "C01").Descomposición[0], encofrado = ConceptoDe(documento, "C01").Descomposición[1];
+            // Las líneas de U01 (a 25.50) y U02 (a 12): 5 parciales en la primera y 2 más en la segunda (U01 14, U02 7).
+            foreach (decimal parcial in new[] { 5m, 2m })
+            {
+                vistaModelo.AñadirCertificación.Execute(null);
+                documento.ObjetoSeleccionado = hormigón.MedicionesManuales.Concat(encofrado.MedicionesManuales).Cast<object>().ToList();
+                vistaModelo.CertificarCuantíaParcial.Execute(parcial);
+            }
+            EsperarTareas(documento);
+            vistaModelo.ExportarCertificaciónABc3.Execute(Path.Combine(carpeta, "Certificación.bc3"));
+            vistaModelo.EliminarÚltimaCertificación.Execute(null);
+            Esperar(() => certificaciones.ColecciónDeCertificaciones.Count == 1 && certificaciones.CertificaciónActiva == certificaciones.ÚltimaCertificación, () => "No se eliminó la segunda");
+            EsperarTareas(documento);
+
+            // Su archivo, fechado el mismo día que la primera (a medianoche), la trae de nuevo con las cuantías a origen de
+            // cada partida y sus importes.
+            DetrásDeLaAutorización.ImportarCertificación(vistaModelo, Path.Combine(carpeta, ConfiguraciónDeModelo.InstanciaÚnicaDeConfiguración.SeparadorDeNombreDeFichero + "2Certificación.bc3"));
+            Assert.Equal(new[] { "1", "2" }, certificaciones.ColecciónDeCertificaciones.Select(certificación => certificación.Código));
+            Assert.Equal((14m, 357m, 7m, 84m), (hormigón.CuantíaCertificadaAOrigen, hormigón.ImporteCertificadoAOrigen, encofrado.CuantíaCertificadaAOrigen, encofrado.ImporteCertificadoAOrigen));
+            Assert.Equal(441m, certificaciones.ÚltimaCertificación.ImporteCertificadoAOrigen);
+        }
     }
 }

@@ -285,16 +285,16 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos.Certificaciones
         }
 
         /// <summary>
-        /// Certifications must be added in order of emission date. One dated earlier than the
-        /// current last one, one that belongs to another document, or one already in the list is
-        /// rejected and false is returned. An equal date is accepted. With an empty list, any date
-        /// passes.
+        /// Certifications must be added in order of emission date. One dated on a day before the
+        /// current last one's, one that belongs to another document, or one already in the list is
+        /// rejected and false is returned. The same day is accepted, whatever the time. With an
+        /// empty list, any date passes.
         /// </summary>
         public bool AñadirCertificación(Certificación certificaciónAAñadir)
         {
             if (!Existe(certificaciónAAñadir))
             {
-                if ((ÚltimaCertificación?.FechaDeEmisión ?? DateTime.MinValue) <= certificaciónAAñadir.FechaDeEmisión && Documento == certificaciónAAñadir.Documento)
+                if ((ÚltimaCertificación?.FechaDeEmisión ?? DateTime.MinValue).Date <= certificaciónAAñadir.FechaDeEmisión.Date && Documento == certificaciónAAñadir.Documento)
                 {
                     // The item is added to the list before it is recorded for undo, and the active
                     // certification changes only after both, which queues a recalculation.
@@ -500,7 +500,8 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos.Certificaciones
         /// The import runs as a queued task and the task handle is returned. Each check below stops
         /// the import with a status message and a warning in the log. In order, the checks are: the
         /// file exists, it has a BC3 extension (in any letter case), it loads, it is a
-        /// certification, its code is new, and it is not dated before the last certification.
+        /// certification, its code is new, and it is not dated on a day before the last
+        /// certification's (a BC3 date is a day, read as midnight).
         /// </summary>
         public TareaAsíncrona ImportarCertificación(string rutaDeArchivoBc3)
         {
@@ -604,8 +605,8 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos.Certificaciones
                                     }
                                 });
                             }
-                            else if (documentoCargado.Certificaciones.CertificaciónActiva.FechaDeEmisión <
-                                     Documento.Certificaciones.ÚltimaCertificación?.FechaDeEmisión)
+                            else if (documentoCargado.Certificaciones.CertificaciónActiva.FechaDeEmisión.Date <
+                                     Documento.Certificaciones.ÚltimaCertificación?.FechaDeEmisión.Date)
                             {
                                 InformaciónDeProgreso.InstanciaÚnicaDeInformaciónDeProgreso.PublicarMensajeEnBarraDeEstado(
                                     string.Format(
@@ -700,6 +701,14 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos.Certificaciones
                                     .ColecciónDeTareas
                                     .Where(cualquierTarea => cualquierTarea.TipoDeTarea != identificador.TipoDeTarea || cualquierTarea.Descripción != identificador.Descripción)
                                     .Select(cualquierTarea => cualquierTarea.Tarea)).Wait();
+
+                                // Tree editing is off, so no line certified above recalculated, and the
+                                // recalculation queued by the change of active certification may have run
+                                // before the quantities were certified: once the certifying tasks have
+                                // ended, the tree's certified quantities and the new certification's
+                                // indicators are recalculated once.
+                                Documento.DescomposiciónRaiz.First().RecalcularPorcentajesYCuantíasCertificadas();
+                                certificaciónNueva.RefrescarIndicadoresEconómicos();
 
                                 if (loteMemento)
                                 {
