@@ -289,6 +289,8 @@ namespace BrivaTo.MAMBA.Tests
 
         private static void Esperar(Func<bool> condición, Func<string> valores) => Assert.True(SpinWait.SpinUntil(condición, TimeSpan.FromSeconds(10)), valores());
 
+        private static void EsperarTareas(Documento documento) => Esperar(() => !InformaciónDeProgreso.InstanciaÚnicaDeInformaciónDeProgreso.ColecciónDeTareas.Any(tarea => tarea.Documento == documento), () => "Las tareas del documento no terminaron");
+
         private static readonly string obra = Path.Combine(AppContext.BaseDirectory, "Datos", "Bc3", "Obra.bc3");
 
         private static Concepto ConceptoDe(Documento documento, string código)
@@ -475,6 +477,56 @@ namespace BrivaTo.MAMBA.Tests
             Assert.Equal(TipoDeInformaciónDeDocumento.Certificación, leída.DatosGenerales.TipoDeInformación);
             Assert.Equal(("2", segunda.FechaDeEmisión.Date), (leída.Certificaciones.CertificaciónActiva.Código, leída.Certificaciones.CertificaciónActiva.FechaDeEmisión));
             Assert.Equal(17m, ConceptoDe(leída, "C01").Descomposición.First(línea => CódigoDe(línea.ConceptoHijo) == "U01").Rendimiento);
+        }
+
+        [Fact]
+        public void EliminarValorCertificado_RecalculaLasCuantíasEImportesCertificados()
+        {
+            var vistaModelo = new VistaModeloBase();
+            Documento documento = DetrásDeLaAutorización.AbrirDocumento(vistaModelo, obra);
+            Descomposición hormigón = ConceptoDe(documento, "C01").Descomposición.First(línea => CódigoDe(línea.ConceptoHijo) == "U01");
+            // Las dos líneas de U01 (a 25.50): 5 parciales en la primera certificación y 2 más en la segunda.
+            foreach (decimal parcial in new[] { 5m, 2m })
+            {
+                vistaModelo.AñadirCertificación.Execute(null);
+                documento.ObjetoSeleccionado = hormigón.MedicionesManuales.Cast<object>().ToList();
+                vistaModelo.CertificarCuantíaParcial.Execute(parcial);
+            }
+            Certificación segunda = documento.Certificaciones.ÚltimaCertificación;
+            EsperarTareas(documento);
+            Assert.Equal((14m, 357m, 357m), (hormigón.CuantíaCertificadaAOrigen, hormigón.ImporteCertificadoAOrigen, segunda.ImporteCertificadoAOrigen));
+
+            // Sin el valor de la segunda en una línea, la línea vuelve al de la primera, y la partida y la certificación lo muestran.
+            vistaModelo.EliminarValorCertificado.Execute(hormigón.MedicionesManuales[1]);
+            Assert.Equal((12m, 306m, 306m), (hormigón.CuantíaCertificadaAOrigen, hormigón.ImporteCertificadoAOrigen, segunda.ImporteCertificadoAOrigen));
+        }
+
+        [Fact]
+        public void ImportarCertificaciónBc3_LaExportadaYEliminadaVuelveElMismoDíaConSusCuantíasEImportes()
+        {
+            var vistaModelo = new VistaModeloBase();
+            Documento documento = DetrásDeLaAutorización.AbrirDocumento(vistaModelo, obra);
+            AlmacénDeCertificaciones certificaciones = documento.Certificaciones;
+            Descomposición hormigón = ConceptoDe(documento, "C01").Descomposición[0], encofrado = ConceptoDe(documento, "C01").Descomposición[1];
+            // Las líneas de U01 (a 25.50) y U02 (a 12): 5 parciales en la primera y 2 más en la segunda (U01 14, U02 7).
+            foreach (decimal parcial in new[] { 5m, 2m })
+            {
+                vistaModelo.AñadirCertificación.Execute(null);
+                documento.ObjetoSeleccionado = hormigón.MedicionesManuales.Concat(encofrado.MedicionesManuales).Cast<object>().ToList();
+                vistaModelo.CertificarCuantíaParcial.Execute(parcial);
+            }
+            EsperarTareas(documento);
+            vistaModelo.ExportarCertificaciónABc3.Execute(Path.Combine(carpeta, "Certificación.bc3"));
+            vistaModelo.EliminarÚltimaCertificación.Execute(null);
+            Esperar(() => certificaciones.ColecciónDeCertificaciones.Count == 1 && certificaciones.CertificaciónActiva == certificaciones.ÚltimaCertificación, () => "No se eliminó la segunda");
+            EsperarTareas(documento);
+
+            // Su archivo, fechado el mismo día que la primera (a medianoche), la trae de nuevo con las cuantías a origen de
+            // cada partida y sus importes.
+            DetrásDeLaAutorización.ImportarCertificación(vistaModelo, Path.Combine(carpeta, ConfiguraciónDeModelo.InstanciaÚnicaDeConfiguración.SeparadorDeNombreDeFichero + "2Certificación.bc3"));
+            Assert.Equal(new[] { "1", "2" }, certificaciones.ColecciónDeCertificaciones.Select(certificación => certificación.Código));
+            Assert.Equal((14m, 357m, 7m, 84m), (hormigón.CuantíaCertificadaAOrigen, hormigón.ImporteCertificadoAOrigen, encofrado.CuantíaCertificadaAOrigen, encofrado.ImporteCertificadoAOrigen));
+            Assert.Equal(441m, certificaciones.ÚltimaCertificación.ImporteCertificadoAOrigen);
         }
     }
 }
