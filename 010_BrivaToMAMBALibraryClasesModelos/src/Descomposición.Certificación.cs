@@ -101,7 +101,6 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                     foreach (Medición medición in Mediciones)
                         operaciónCorrecta |= medición.EliminarValorCertificado(certificaciónAsociada);
 
-                    RecalcularCertificación();
                     if (ComenzadoPorEsteMétodo)
                         Documento.DeshacerRehacer.FinalizarLote();
 
@@ -118,7 +117,6 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                         Documento.DeshacerRehacer.EliminarElemento(ValoresCertificados, valorCertificado, string.Format(Resources.MAMBAlibrary_Mementor_Descomposición_ValorCertificadoEliminado, valorCertificado.Valor, ConceptoHijo.ValorDeCódigoAsociadoARótuloSeleccionado, certificaciónAsociada.Código), Constantes.NomenclaturasDeMemento.EliminaciónDeValorCertificado);
                         ValoresCertificados.Remove(valorCertificado);
                         Documento.SeHaModificado = true;
-                        RecalcularCertificación();
 
                         if (ComenzadoPorEsteMétodo)
                             Documento.DeshacerRehacer.FinalizarLote();
@@ -134,22 +132,10 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                     operaciónCorrecta |= descomposición.EliminarValorCertificado(certificaciónAsociada);
             }
 
-            RecalcularCertificación();
             if (ComenzadoPorEsteMétodo)
                 Documento.DeshacerRehacer.FinalizarLote();
 
             return operaciónCorrecta;
-
-            // As the certifying methods do, when tree editing is on: only the call that opened the
-            // batch, once, and not the removals of its measurements or child lines inside it.
-            void RecalcularCertificación()
-            {
-                if (ComenzadoPorEsteMétodo && ConfiguraciónDeModelo.InstanciaÚnicaDeConfiguración.SePermiteEdiciónEnÁrbolDeConceptos)
-                {
-                    Documento.DescomposiciónRaiz.FirstOrDefault().RecalcularPorcentajesYCuantíasCertificadas();
-                    certificaciónAsociada.RefrescarIndicadoresEconómicos();
-                }
-            }
         }
 
         /// <summary>

@@ -694,14 +694,6 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                     certificaciónAsociada.Código), Resources.MAMBAlibrary_Mementor_TareaMementor_Descripción);
                 this.ValoresCertificados.Remove(valorCertificado);
                 this.Documento.SeHaModificado = true;
-
-                // As the certifying methods do, once: a breakdown's removal, whose undo batch is
-                // open here, recalculates after all its measurements.
-                if (ConfiguraciónDeModelo.InstanciaÚnicaDeConfiguración.SePermiteEdiciónEnÁrbolDeConceptos && !this.Documento.DeshacerRehacer.HayUnLoteEnCurso)
-                {
-                    this.Documento.DescomposiciónRaiz.FirstOrDefault().RecalcularPorcentajesYCuantíasCertificadas();
-                    certificaciónAsociada.RefrescarIndicadoresEconómicos();
-                }
                 return true;
             }
             return false;

@@ -108,7 +108,11 @@ namespace BrivaTo.MAMBA.Shared.Clases.VistasModelo
 
         public virtual ICommand CertificarCuantíaAOrigen => new ComandoDelegado(parámetroDelComando => { if (CertificaciónDelComando(null) is Certificación certificación && CuantíaDelComando(parámetroDelComando) is decimal cuantía) { foreach (Medición medición in ObjetosDelComando<Medición>(null)) medición.CertificarCuantíaAOrigen(certificación, cuantía); foreach (Descomposición descomposición in ObjetosDelComando<Descomposición>(null)) descomposición.CertificarCuantíaAOrigen(certificación, cuantía); } });
 
-        public virtual ICommand EliminarValorCertificado => new ComandoDelegado(parámetroDelComando => { if (CertificaciónDelComando(null) is Certificación certificación) { foreach (Medición medición in ObjetosDelComando<Medición>(parámetroDelComando)) medición.EliminarValorCertificado(certificación); foreach (Descomposición descomposición in ObjetosDelComando<Descomposición>(parámetroDelComando)) descomposición.EliminarValorCertificado(certificación); } });
+        /// <summary>
+        /// Elimina el valor de la certificación activa de las mediciones y descomposiciones seleccionadas; después, como al
+        /// certificar y si se permite la edición en el árbol, recalcula una vez las cuantías certificadas y los indicadores.
+        /// </summary>
+        public virtual ICommand EliminarValorCertificado => new ComandoDelegado(parámetroDelComando => { if (CertificaciónDelComando(null) is Certificación certificación) { foreach (Medición medición in ObjetosDelComando<Medición>(parámetroDelComando)) medición.EliminarValorCertificado(certificación); foreach (Descomposición descomposición in ObjetosDelComando<Descomposición>(parámetroDelComando)) descomposición.EliminarValorCertificado(certificación); if (ConfiguraciónDeModelo.InstanciaÚnicaDeConfiguración.SePermiteEdiciónEnÁrbolDeConceptos) { DocumentoActivo.DescomposiciónRaiz.FirstOrDefault()?.RecalcularPorcentajesYCuantíasCertificadas(); certificación.RefrescarIndicadoresEconómicos(); } } });
 
         public virtual ICommand ExportarCertificaciónABc3 => new ComandoDelegado(parámetroDelComando => { if (HayUnDocumentoActivo && RutaDelComando(parámetroDelComando) is string ruta) DocumentoActivo.GuardarEnFormatoBC3(DocumentoActivo.Certificaciones.CertificaciónActiva, rutaDeArchivo: ruta); });
 
