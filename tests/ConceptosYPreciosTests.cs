@@ -109,14 +109,14 @@ namespace BrivaTo.MAMBA.Tests
             vistaModelo.AlternarEstadoDeBloqueo.Execute(null);
             Assert.True(c1.ConceptoHijo.Desbloqueado && material.Desbloqueado);
 
-            // Mayúsculas y minúsculas del resumen del concepto de la descomposición seleccionada.
-            c1.ConceptoHijo.Resumen = "Cimentación de Zapatas";
+            // Mayúsculas y minúsculas del resumen del concepto de cada descomposición seleccionada (capítulos, una partida y un material), cada uno el suyo.
+            Descomposición[] seleccionadas = { c1, c2, conRendimiento, c1.ConceptoHijo.Descomposición[0] };
+            foreach (Descomposición seleccionada in seleccionadas) seleccionada.ConceptoHijo.Resumen = "Resumen de " + CódigoDe(seleccionada.ConceptoHijo);
+            documento.ObjetoSeleccionado = seleccionadas.ToList<object>();
             vistaModelo.ConvertirTextoDePropiedadAMayúsculas.Execute(null);
-            EsperarTareas();
-            Assert.Equal("CIMENTACIÓN DE ZAPATAS", c1.ConceptoHijo.Resumen);
+            Assert.True(SpinWait.SpinUntil(() => seleccionadas.All(s => s.ConceptoHijo.Resumen == ("Resumen de " + CódigoDe(s.ConceptoHijo)).ToUpper()), TimeSpan.FromSeconds(10)));
             vistaModelo.ConvertirTextoDePropiedadAMinúsculas.Execute(null);
-            EsperarTareas();
-            Assert.Equal("cimentación de zapatas", c1.ConceptoHijo.Resumen);
+            Assert.True(SpinWait.SpinUntil(() => seleccionadas.All(s => s.ConceptoHijo.Resumen == ("Resumen de " + CódigoDe(s.ConceptoHijo)).ToLower()), TimeSpan.FromSeconds(10)));
         }
 
         [Fact]

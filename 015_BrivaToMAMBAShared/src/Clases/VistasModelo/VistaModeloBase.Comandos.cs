@@ -211,9 +211,10 @@ namespace BrivaTo.MAMBA.Shared.Clases.VistasModelo
 
         /// <summary>
         /// Cambia el texto de la propiedad nombrada en el parámetro (el resumen si no se nombra) de los objetos seleccionados;
-        /// de una descomposición que no la tiene, la de su concepto hijo.
+        /// de una descomposición que no la tiene, la de su concepto hijo. Un cambio tras otro: la tarea de cada cambio guarda sus
+        /// objetos y su propiedad en campos del documento, así que se espera (sin bloquear el hilo de la interfaz) a que acabe antes del siguiente.
         /// </summary>
-        private void ConvertirTextoDePropiedad(object parámetroDelComando, Func<string, string> conversión)
+        private async void ConvertirTextoDePropiedad(object parámetroDelComando, Func<string, string> conversión)
         {
             if (!HayUnDocumentoActivo) return;
             string nombreDePropiedad = parámetroDelComando as string ?? nameof(Concepto.Resumen);
@@ -221,7 +222,7 @@ namespace BrivaTo.MAMBA.Shared.Clases.VistasModelo
             {
                 object objeto = seleccionado is Descomposición descomposición && typeof(Descomposición).GetProperty(nombreDePropiedad) == null ? descomposición.ConceptoHijo : seleccionado;
                 if (objeto.GetType().GetProperty(nombreDePropiedad)?.GetValue(objeto) is string texto)
-                    DocumentoActivo.CambiarPropiedadAObjetos(new List<object> { objeto }, nombreDePropiedad, conversión(texto));
+                    await DocumentoActivo.CambiarPropiedadAObjetos(new List<object> { objeto }, nombreDePropiedad, conversión(texto)).Tarea;
             }
         }
 
