@@ -133,6 +133,18 @@ namespace BrivaTo.MAMBA.Tests
         }
 
         [Fact]
+        public void PlantillasDeInforme_ElConversorDeTipoEscribeLosObjetosDeIteraciónComoLosLee()
+        {
+            // Los objetos de iteración son de tipos concretos: cada uno se escribe como el texto con su "$type" que lee el conversor.
+            var conversor = new ConversorJsonDeTipo<Library.Interfaces.IObjetoDeOrdenDeIteración>();
+            var objetos = new List<Library.Interfaces.IObjetoDeOrdenDeIteración> { CapítuloDeOrdenDeIteración.InstanciaÚnica, ConceptoDeOrdenDeIteración.InstanciaÚnica, DescomposiciónDeOrdenDeIteración.InstanciaÚnica };
+
+            string json = Newtonsoft.Json.JsonConvert.SerializeObject(objetos, conversor);
+
+            Assert.Equal(objetos.Select(objeto => objeto.GetType()), Newtonsoft.Json.JsonConvert.DeserializeObject<List<Library.Interfaces.IObjetoDeOrdenDeIteración>>(json, conversor).Select(objeto => objeto.GetType()));
+        }
+
+        [Fact]
         public void ExportarAWordYAPdf_EscribenElBloqueDeTextoDeLaPlantillaActiva()
         {
             // Iterar sobre los capítulos pide un documento construido: con la autorización en vigor solo se exporta el texto.

@@ -2301,6 +2301,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                     PreserveReferencesHandling = PreserveReferencesHandling.All,
                     ReferenceLoopHandling = ReferenceLoopHandling.Serialize,
                     TypeNameHandling = TypeNameHandling.Auto,
+                    SerializationBinder = Ayudantes.VinculadorDeTiposDeMamba.Instancia,
                 });
 
                 tareaDeImportaciónDeReglasEnAplicación.IteracionesTotales = reglasImportadas.Count;
@@ -2625,6 +2626,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                         PreserveReferencesHandling = PreserveReferencesHandling.All,
                         ReferenceLoopHandling = ReferenceLoopHandling.Serialize,
                         TypeNameHandling = TypeNameHandling.Auto,
+                        SerializationBinder = Ayudantes.VinculadorDeTiposDeMamba.Instancia,
                     });
                 }
                 catch
@@ -2669,6 +2671,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                     PreserveReferencesHandling = PreserveReferencesHandling.All,
                     ReferenceLoopHandling = ReferenceLoopHandling.Serialize,
                     TypeNameHandling = TypeNameHandling.Auto,
+                    SerializationBinder = Ayudantes.VinculadorDeTiposDeMamba.Instancia,
                 });
 
                 if (plantillasImportadas.Any(cualquierPlantilla => cualquierPlantilla.Versión == null))
@@ -2971,6 +2974,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                     PreserveReferencesHandling = PreserveReferencesHandling.All,
                     ReferenceLoopHandling = ReferenceLoopHandling.Serialize,
                     TypeNameHandling = TypeNameHandling.Auto,
+                    SerializationBinder = Ayudantes.VinculadorDeTiposDeMamba.Instancia,
                 });
 
                 foreach (ConfiguraciónParaMediciónDeCategoríasIfc configuraciónImportada in configuracionesImportadas)

@@ -19,11 +19,12 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
         public override bool CanRead => true;
 
         /// <summary>
-        /// Only the exact type T matches. Derived or implementing types are not taken by this
-        /// converter, which is why the typed overload is passed explicitly at each call.
+        /// T and the types derived from it or implementing it match: on writing, Json.NET asks with
+        /// the value's runtime type (a concrete iteration item), and on reading with the declared
+        /// type (the interface).
         /// </summary>
         public override bool CanConvert(Type tipoDeObjetoAConvertir) =>
-            typeof(T) == tipoDeObjetoAConvertir;
+            typeof(T).IsAssignableFrom(tipoDeObjetoAConvertir);
 
         /// <summary>
         /// Expects the reader to sit on a string token whose text is a JSON object. When Value is
@@ -115,7 +116,8 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
         /// runtime type's "$type" name that ReadJson later splits at the first comma and compares
         /// with Type.FullName. Renaming or moving a concrete type therefore stops stored text from
         /// matching its branch. The nested converter for IObjetoDeOrdenDeIteración makes iteration
-        /// items inside an order be written as strings too.
+        /// items inside an order be written as strings too; an item itself is written without it,
+        /// which would otherwise take the item again.
         /// </summary>
         public override void WriteJson(JsonWriter escritorJson, Object objetoASerializar, JsonSerializer serializadorJson)
         {
@@ -129,7 +131,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                                                           ReferenceLoopHandling = ReferenceLoopHandling.Serialize,
                                                           ObjectCreationHandling = ObjectCreationHandling.Auto,
                                                           TypeNameHandling = TypeNameHandling.All,
-                                                          Converters = new List<JsonConverter> { new ConversorJsonDeTipo<Interfaces.IObjetoDeOrdenDeIteración>() }
+                                                          Converters = typeof(T) == typeof(Interfaces.IObjetoDeOrdenDeIteración) ? new List<JsonConverter>() : new List<JsonConverter> { new ConversorJsonDeTipo<Interfaces.IObjetoDeOrdenDeIteración>() }
                                                       });
 
             /* ... y escribimos la cadena JSON generada */

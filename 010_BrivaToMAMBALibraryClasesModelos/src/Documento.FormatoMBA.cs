@@ -310,7 +310,8 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                 ObjectCreationHandling=ObjectCreationHandling.Auto,
                 PreserveReferencesHandling=PreserveReferencesHandling.All,
                 ReferenceLoopHandling=ReferenceLoopHandling.Serialize,
-                TypeNameHandling=TypeNameHandling.Auto
+                TypeNameHandling=TypeNameHandling.Auto,
+                SerializationBinder=VinculadorDeTiposDeMamba.Instancia
             };
             int versiónMayor=int.Parse(Regex.Match(contenidoDelArchivo, TbfvuIFvgEW598kyhCRI.Dx5LnoFvbQWwqL4qPwpQ.u4eFv3Fm2Y2(24104)).Value);
             int versiónMenor=int.Parse(Regex.Match(contenidoDelArchivo, TbfvuIFvgEW598kyhCRI.Dx5LnoFvbQWwqL4qPwpQ.u4eFv3Fm2Y2(24160)).Value);

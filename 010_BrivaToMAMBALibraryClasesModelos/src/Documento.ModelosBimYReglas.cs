@@ -44,7 +44,8 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                         ObjectCreationHandling = ObjectCreationHandling.Auto,
                         PreserveReferencesHandling = PreserveReferencesHandling.All,
                         ReferenceLoopHandling = ReferenceLoopHandling.Serialize,
-                        TypeNameHandling = TypeNameHandling.Auto
+                        TypeNameHandling = TypeNameHandling.Auto,
+                        SerializationBinder = Ayudantes.VinculadorDeTiposDeMamba.Instancia
                     };
 
                     portapapelesJson = JsonConvert.DeserializeObject<List<object>>(contenidoDelPortapapeles, portapapelesDeserializadoConfig);

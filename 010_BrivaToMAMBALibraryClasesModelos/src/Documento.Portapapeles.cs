@@ -279,6 +279,7 @@ public sealed partial class Documento
                     PreserveReferencesHandling = PreserveReferencesHandling.All,
                     ReferenceLoopHandling = ReferenceLoopHandling.Serialize,
                     TypeNameHandling = TypeNameHandling.Auto,
+                    SerializationBinder = Ayudantes.VinculadorDeTiposDeMamba.Instancia,
                 });
             }
             catch
