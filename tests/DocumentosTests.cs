@@ -99,6 +99,20 @@ namespace BrivaTo.MAMBA.Tests
         }
 
         [Fact]
+        public void AbrirBc3_UnConceptoCuyaLíneaAcabaTrasElPrecioTraeSuPrecio()
+        {
+            string bc3 = Path.Combine(carpeta, "SinFecha.bc3");
+            // U02 acaba en su precio; U03, en el separador que lo cierra.
+            File.WriteAllText(bc3, File.ReadAllText(obra, Encoding.Latin1).Replace("12.00|010125|0|", "12.00").Replace("0.76|010125|0|", "0.76|"), Encoding.Latin1);
+
+            Documento documento = DetrásDeLaAutorización.AbrirDocumento(new VistaModeloBase(), bc3);
+
+            Assert.Equal(new[] { (12.00m, DateTime.Today), (0.76m, DateTime.Today) },
+                         new[] { "U02", "U03" }.Select(código => ConceptoDe(documento, código).Precios.Single()).Select(precio => (precio.ValorDePrecio, precio.Fecha)));
+            Assert.Equal(new[] { 1140.00m, 380.00m }, Assert.Single(documento.DescomposiciónRaiz).ConceptoHijo.Descomposición.Select(capítulo => capítulo.Importe));
+        }
+
+        [Fact]
         public void NuevoDocumento_TieneSuCapítuloRaízYSeGuardaEnBc3YEnMba()
         {
             var vistaModelo = new VistaModeloBase();
@@ -149,6 +163,26 @@ namespace BrivaTo.MAMBA.Tests
             string json = mba.AbrirMatrizBinariaComoTextoPlano();
             Assert.Contains("Hormigón de limpieza", json);
             Assert.Contains("Acero corrugado B500S en barras.", json);
+        }
+
+        [Fact]
+        public void RegistroV_DeclaraLaVersiónPedidaYSusCamposSeLeenDondeSeEscriben()
+        {
+            var vistaModelo = new VistaModeloBase();
+            Documento documento = DetrásDeLaAutorización.NuevoDocumento(vistaModelo, Path.Combine(carpeta, "Nuevo.mba"));
+            Documento otro = DetrásDeLaAutorización.NuevoDocumento(vistaModelo, Path.Combine(carpeta, "Otro.mba"));
+            documento.DatosGenerales.Versión = Versión.FIEBDC3_98;
+            documento.DatosGenerales.Comentario = "Presupuesto de prueba";
+            documento.DatosGenerales.UrlBase = new Uri("https://anexos.obra.example/");
+
+            // Leídos como los lee la apertura de un BC3, los registros ~V escritos para otra versión que la del documento.
+            foreach (Versión versión in new[] { Versión.FIEBDC3_2004, Versión.FIEBDC3_2012 })
+            {
+                otro.DatosGenerales.LeerFormatoBC3(documento.DatosGenerales.GenerarRegistrosBC3(versión).Split(Environment.NewLine)[0], null, null, null, null, null, null, null);
+                Assert.Equal((versión, "Presupuesto de prueba"), (otro.DatosGenerales.Versión, otro.DatosGenerales.Comentario));
+                otro.DatosGenerales.Comentario = string.Empty;
+            }
+            Assert.Equal(new Uri("https://anexos.obra.example/"), otro.DatosGenerales.UrlBase);
         }
 
         [Fact]

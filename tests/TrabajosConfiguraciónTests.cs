@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Net;
@@ -314,6 +315,45 @@ namespace BrivaTo.MAMBA.Tests
             using DocumentoExcel documento = DocumentoExcel.Abrir(ruta);
             Assert.True(documento.Hojas.First().LeerFila(1, out List<string> fila));
             Assert.Equal(new[] { "true", "1500", "500", "2000" }, fila);
+        }
+
+        [Fact]
+        public void ImportaciónDeExcel_ConComaDecimalEscribeNúmerosYBooleanosYLeeFechasComoLosTomaElFormato()
+        {
+            string ruta = Path.Combine(carpeta, "Cultura.xlsx");
+            using (var libro = SpreadsheetDocument.Create(ruta, SpreadsheetDocumentType.Workbook))
+            {
+                WorksheetPart parte = libro.AddWorkbookPart().AddNewPart<WorksheetPart>();
+                libro.WorkbookPart.AddNewPart<WorkbookStylesPart>().Stylesheet = new Hoja.Stylesheet(new Hoja.CellFormats(new Hoja.CellFormat { NumberFormatId = 22 }));
+                parte.Worksheet = new Hoja.Worksheet(new Hoja.SheetData(new Hoja.Row(new Hoja.Cell { CellReference = "A1", StyleIndex = 0, CellValue = new Hoja.CellValue("45000.5") }) { RowIndex = 1 }));
+                libro.WorkbookPart.Workbook = new Hoja.Workbook(new Hoja.Sheets(new Hoja.Sheet { Name = "Hoja1", SheetId = 1, Id = libro.WorkbookPart.GetIdOfPart(parte) }));
+            }
+
+            CultureInfo cultura = CultureInfo.CurrentCulture;
+            CultureInfo.CurrentCulture = new CultureInfo("es-ES");
+            try
+            {
+                using DocumentoExcel documento = DocumentoExcel.Abrir(ruta);
+                HojaDeExcel hoja = documento.Hojas.First();
+                hoja.EscribirFila(new List<object> { 2.5, true }, "B1");
+                Assert.Equal(new[] { "15/03/2023", "2.5", "true" }, new[] { "A1", "B1", "C1" }.Select(hoja.LeerCelda));
+            }
+            finally
+            {
+                CultureInfo.CurrentCulture = cultura;
+            }
+        }
+
+        [Fact]
+        public void RecursosEnLínea_UnaEntradaDeUnCanalAtomNoTieneTipoMultimedia()
+        {
+            var canal = CodeHollow.FeedReader.FeedReader.ReadFromString(
+                "<feed xmlns=\"http://www.w3.org/2005/Atom\"><title>Noticias</title><entry><id>1</id><title>Nueva versión</title>" +
+                "<link href=\"http://127.0.0.1/medios/noticias/nueva-version.html\"/></entry></feed>");
+            var recurso = new Recurso(null, canal.Items.Single(), false);
+
+            Assert.Equal("http://127.0.0.1/medios/noticias/nueva-version.html", recurso.UrlMultimedia);
+            Assert.Null(recurso.TipoMultimedia);
         }
 
         [Fact]

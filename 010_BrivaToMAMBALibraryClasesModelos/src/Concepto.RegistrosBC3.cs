@@ -121,7 +121,8 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
             if (c.Length >= 5)
             {
                 string[] precioActual = c[4].Split(new char[] { '\\' });
-                string[] fechaActual = c[5].Split(new char[] { '\\' });
+                // A line that ends after the prices has no dates: its prices take today's, as an unreadable date does.
+                string[] fechaActual = (c.Length >= 6 ? c[5] : string.Empty).Split(new char[] { '\\' });
                 // The loop runs once per price, capped at the number of labels, or at 1 when there
                 // are no labels. For example, 3 prices with 2 labels add 2 prices, and the third
                 // price is ignored.
@@ -148,7 +149,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
             }
 
             // Se determina los valores de tipo permitidos descritos en "Tipos".
-            if (c.Length >= 6)
+            if (c.Length >= 7)
             {
                 // A NUL character in the code field marks the concept as a global heading,
                 // whatever the type field says. Any other type not found in the known list becomes

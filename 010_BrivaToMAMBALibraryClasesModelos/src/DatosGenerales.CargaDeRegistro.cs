@@ -32,12 +32,11 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
             // an earlier load. They are cleared even when the record carries no labels.
             RótulosDeIdentificación.Clear();
 
-            // Every field check asks for one more element than the index it reads. Since the
-            // trailing '|' element has already been dropped, this also requires a later field to
-            // exist.
-            if (campos.Length > 2) propiedad = campos[1];
+            // Each field is read when the record reaches it (its length exceeds the field's index),
+            // so the last field of a record that ends early, as earlier versions write it, is read.
+            if (campos.Length > 1) propiedad = campos[1];
 
-            if (campos.Length > 3)
+            if (campos.Length > 2)
             {
                 // The version subfield is turned into an enum member name: "FIEBDC-3/2020" becomes
                 // "FIEBDC3_2020". Enum.Parse throws when no member has that name, so an unknown
@@ -52,9 +51,9 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                 this.fecha = DateTime.TryParseExact(campos[2].Split('\\').Last(), new string[] { "yyyyMMdd", "ddMMyy", "MMyy", "yyyy", "yy" }, CultureInfo.InvariantCulture, DateTimeStyles.None, out DateTime fecha) ? fecha : DateTime.Today;
             }
 
-            if (campos.Length > 4) programaDeEmisión = campos[3];
+            if (campos.Length > 3) programaDeEmisión = campos[3];
 
-            if (campos.Length > 5)
+            if (campos.Length > 4)
             {
                 // The header is the first '\' subfield. The labels come from the same field and
                 // are added only when a '\' is present.
@@ -72,12 +71,12 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
             // Optional fields are read only when the version already parsed from this record is
             // high enough. The version step must therefore run first. An unrecognised character
             // set name leaves the previous value unchanged.
-            if (versión >= Versión.FIEBDC3_98 && campos.Length > 6 && Caracteres.Juegos.Any(juego => juego.Value == campos[5]))
+            if (versión >= Versión.FIEBDC3_98 && campos.Length > 5 && Caracteres.Juegos.Any(juego => juego.Value == campos[5]))
             {
                 juegoDeCaracteres = Caracteres.Juegos.First(juego => juego.Value == campos[5]).Key;
             }
 
-            if (versión >= Versión.FIEBDC3_2004 && campos.Length > 7) comentario = campos[6];
+            if (versión >= Versión.FIEBDC3_2004 && campos.Length > 6) comentario = campos[6];
 
             if (versión >= Versión.FIEBDC3_2007)
             {
@@ -239,7 +238,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
             c.Append(Propiedad.Replace('\\', '?').Replace('|', '?') + "|");
 
             //c) Un campo
-            c.Append("FIEBDC-3/" + Versión.ToString().Split(new char[] { '_' }).Last() + "\\" + Fecha.ToString("yyyyMMdd") + "|");
+            c.Append("FIEBDC-3/" + versión.ToString().Split(new char[] { '_' }).Last() + "\\" + Fecha.ToString("yyyyMMdd") + "|");
 
             //d) Un campo
             c.Append(ProgramaDeEmisión.Replace('\\', '?').Replace('|', '?') + "|");
@@ -264,7 +263,9 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
             {
                 if (certificación == null)
                 {
-                    c.Append((int)TipoDeInformación + "|");
+                    // Without a certification its code and issue date are written empty, so the base
+                    // URL stays in the field where the reader takes it.
+                    c.Append((int)TipoDeInformación + "|||");
                 }
                 else
                 {

@@ -4,6 +4,7 @@ using DocumentFormat.OpenXml.Spreadsheet;
 using Newtonsoft.Json.Linq;
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using System.Text;
 using System.Text.RegularExpressions;
@@ -267,15 +268,15 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
             }
             else if (contenido is double || contenido is int)
             {
-                // int and double both end up typed as Number. Any other numeric type falls through
-                // to the last branch.
-                celdaAManipular.CellValue = new CellValue(contenido.ToString());
+                // int and double both end up typed as Number, written with the invariant '.' that the
+                // format takes whatever the culture. Any other numeric type falls through to the last branch.
+                celdaAManipular.CellValue = new CellValue(Convert.ToString(contenido, CultureInfo.InvariantCulture));
                 celdaAManipular.DataType = new EnumValue<CellValues>(CellValues.Number);
             }
             else if (contenido is bool)
             {
-                // bool.ToString gives "True" or "False".
-                celdaAManipular.CellValue = new CellValue(contenido.ToString());
+                // The format stores a boolean as 1 or 0, which is what LeerCelda reads as "true" or "false".
+                celdaAManipular.CellValue = new CellValue((bool)contenido ? "1" : "0");
                 celdaAManipular.DataType = new EnumValue<CellValues>(CellValues.Boolean);
             }
             else
@@ -330,12 +331,12 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
             }
             else if (contenido is double || contenido is int)
             {
-                celdaAManipular.CellValue = new CellValue(contenido.ToString());
+                celdaAManipular.CellValue = new CellValue(Convert.ToString(contenido, CultureInfo.InvariantCulture));
                 celdaAManipular.DataType = new EnumValue<CellValues>(CellValues.Number);
             }
             else if (contenido is bool)
             {
-                celdaAManipular.CellValue = new CellValue(contenido.ToString());
+                celdaAManipular.CellValue = new CellValue((bool)contenido ? "1" : "0");
                 celdaAManipular.DataType = new EnumValue<CellValues>(CellValues.Boolean);
             }
             else
@@ -474,7 +475,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                     uint formatParaNumeros = ((CellFormat)documentoActual.WorkbookPart.WorkbookStylesPart.Stylesheet.CellFormats.ChildElements[(int)celdaALeer.StyleIndex.Value]).NumberFormatId;
                     // Built-in number formats 14 to 22 are date and time formats. The value is an
                     // OLE Automation date, so 45000 becomes a day in 2023, written as dd/MM/yyyy.
-                    if (formatParaNumeros >= 14 && formatParaNumeros <= 22) leido = DateTime.FromOADate(double.Parse(leido)).ToString("dd/MM/yyyy");
+                    if (formatParaNumeros >= 14 && formatParaNumeros <= 22) leido = DateTime.FromOADate(double.Parse(leido, CultureInfo.InvariantCulture)).ToString("dd/MM/yyyy", CultureInfo.InvariantCulture);
                 }
             }
 

@@ -59,7 +59,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
 
         /// <summary>Obtiene el tipo multimedia del elemento.</summary>
         /// <example>image/png</example>
-        public string TipoMultimedia => string.IsNullOrEmpty(this.UrlMultimedia) ? null : ((dynamic)this.item.SpecificItem).Enclosure.MediaType;
+        public string TipoMultimedia => string.IsNullOrEmpty(this.UrlMultimedia) || !this.esRss20 ? null : ((Rss20FeedItem)this.item.SpecificItem).Enclosure.MediaType;
 
         /// <summary>Obtiene la URL de una imagen.</summary>
         public string UrlImagen => (this.esRss20 ? ((Rss20FeedItem)this.item.SpecificItem).Comments : null)?.EndsWith("png") == true
