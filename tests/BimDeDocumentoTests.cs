@@ -317,6 +317,32 @@ namespace BrivaTo.MAMBA.Tests
         }
 
         [Fact]
+        public void CertificaciónSeleccionada_SeleccionaLosMurosCertificadosEnElla_TambiénElQueLaAnteriorNoTenía()
+        {
+            EsperarAlmacén(() => vistaModelo.AñadirModeloBimLocal.Execute(CopiaDe("Planta.ifc")));
+            var (_, partida, _) = PrepararMediciónDeMurosExteriores();
+            Medir(vistaModelo.MedirModelosBim);
+            Medición norte = partida.Mediciones.Single(medición => medición.IdentificadoresDeElementosBim.Contains(FachadaNorte));
+
+            // 5 a origen de la línea de la fachada norte en la primera certificación; después la línea suma también la
+            // fachada sur (como cuando se le suma una línea igual) y en la segunda se certifican 12 a origen, 6 por muro.
+            foreach (decimal aOrigen in new[] { 5m, 12m })
+            {
+                if (aOrigen == 12m)
+                    norte.AñadirElementoOHuecoBim(new[] { FachadaSur }, false);
+                vistaModelo.AñadirCertificación.Execute(null);
+                documento.ObjetoSeleccionado = new List<object> { norte };
+                vistaModelo.CertificarCuantíaAOrigen.Execute(aOrigen);
+                EsperarTareas();
+            }
+
+            // Seleccionar la segunda selecciona los muros cuya cuantía cambió en ella: la fachada sur, que la primera no
+            // tenía, cuenta desde cero.
+            documento.ObjetoSeleccionado = new List<object> { documento.Certificaciones.ÚltimaCertificación };
+            Assert.Equal(new[] { FachadaNorte, FachadaSur }, Almacén.Selección.ObtenerIdentificadoresDeElementosSeleccionados().OrderBy(identificador => identificador));
+        }
+
+        [Fact]
         public void RecuperarYRecargarModeloBim_EnParalelo_LaReglaVuelveATenerSusMuros()
         {
             EsperarAlmacén(() => vistaModelo.AñadirModeloBimLocal.Execute(CopiaDe("Planta.ifc")));

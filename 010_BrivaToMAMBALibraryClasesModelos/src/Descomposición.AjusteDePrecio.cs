@@ -234,13 +234,14 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                 /// ¡Evalúa el precio si se trata de un concepto simple o auxiliar si está deshabilitada la iteración!
                 if (ConceptoHijo.EsSimple || (ConceptoHijo.EsAuxiliar && !publicarProgreso))
                 {
-                    // A simple child whose type is not admitted does not return here and continues
-                    // into the iterative branch below.
-                    if (ConfiguraciónDeModelo.InstanciaÚnicaDeConfiguración.TiposDeConceptoAdmitidosEnAjusteDePrecios.Contains(ConceptoHijo.Tipo))
+                    // A simple child whose type is not admitted, or whose current price is zero
+                    // (no ratio scales it), does not return here and continues into the iterative
+                    // branch below; at zero that leaves it unchanged, and reports the error when
+                    // the target is not zero.
+                    if (ConfiguraciónDeModelo.InstanciaÚnicaDeConfiguración.TiposDeConceptoAdmitidosEnAjusteDePrecios.Contains(ConceptoHijo.Tipo) && Precio != 0)
                     {
                         // This scales the factor or the yield by target over current price.
-                        // Example: a price of 10 with a target of 12 multiplies it by 1.2. A
-                        // current price of zero makes this division throw.
+                        // Example: a price of 10 with a target of 12 multiplies it by 1.2.
                         if (ConfiguraciónDeModelo.InstanciaÚnicaDeConfiguración.TipoDeAjusteDePrecios == TipoDeAjusteDePrecios.SobreFactor)
                             FactorDeRendimiento *= (precioObjetivo / Precio);
                         else if (ConfiguraciónDeModelo.InstanciaÚnicaDeConfiguración.TipoDeAjusteDePrecios == TipoDeAjusteDePrecios.SobreRendimiento)
@@ -405,9 +406,10 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                 {
                     // The amount is spread over the measurements in proportion to each partial
                     // measurement. Example: an amount of 50 with a yield of 100 gives a factor of
-                    // 0.5, so a partial of 40 is certified as 20. A yield of zero makes this
-                    // division throw.
-                    decimal factorDeCuantía = cuantía / Rendimiento;
+                    // 0.5, so a partial of 40 is certified as 20. A yield of zero gives no
+                    // proportion, so each measurement gets zero, as a chapter's child with no
+                    // price does below.
+                    decimal factorDeCuantía = Rendimiento != 0 ? cuantía / Rendimiento : 0;
                     // Se descompone la partida compuesta.
                     foreach (Medición medición in Mediciones)
                     {

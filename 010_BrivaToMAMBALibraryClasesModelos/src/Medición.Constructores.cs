@@ -41,9 +41,8 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                 
                 if (valorCertificado_Anterior != null) {
 
-                // Only keys of the current certification are walked; the previous one is indexed
-                // with the same key, so a key missing from the previous dictionary throws instead
-                // of counting as changed.
+                // Only keys of the current certification are walked; a key missing from the
+                // previous dictionary reads as zero there, as with no previous certification.
                 foreach (var identificador in valorCertificadoActual.ValoresCertificadosPorElementoOHuecoBim.Keys) {
                         
                         // Both amounts are rounded to the document's magnitude decimals before
@@ -53,7 +52,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                         // decimals gives 2.34 with ToEven and 2.35 with AwayFromZero.
                         if (
                             
-                            Math.Round(valorCertificadoActual.ValoresCertificadosPorElementoOHuecoBim[identificador], Documento.DatosGenerales.DecimalesDeMagnitudes < default(int) ? 9 : Documento.DatosGenerales.DecimalesDeMagnitudes, ConfiguraciónDeModelo.InstanciaÚnicaDeConfiguración.RedondeoDePuntoMedioAPar ? MidpointRounding.ToEven : MidpointRounding.AwayFromZero) != Math.Round (valorCertificado_Anterior.ValoresCertificadosPorElementoOHuecoBim[identificador], (Documento.DatosGenerales.DecimalesDeMagnitudes < default (int)) ? (9) : (Documento.DatosGenerales.DecimalesDeMagnitudes), (ConfiguraciónDeModelo.InstanciaÚnicaDeConfiguración.RedondeoDePuntoMedioAPar) ? (MidpointRounding.ToEven) : (MidpointRounding.AwayFromZero))
+                            Math.Round(valorCertificadoActual.ValoresCertificadosPorElementoOHuecoBim[identificador], Documento.DatosGenerales.DecimalesDeMagnitudes < default(int) ? 9 : Documento.DatosGenerales.DecimalesDeMagnitudes, ConfiguraciónDeModelo.InstanciaÚnicaDeConfiguración.RedondeoDePuntoMedioAPar ? MidpointRounding.ToEven : MidpointRounding.AwayFromZero) != Math.Round (valorCertificado_Anterior.ValoresCertificadosPorElementoOHuecoBim.GetValueOrDefault(identificador), (Documento.DatosGenerales.DecimalesDeMagnitudes < default (int)) ? (9) : (Documento.DatosGenerales.DecimalesDeMagnitudes), (ConfiguraciónDeModelo.InstanciaÚnicaDeConfiguración.RedondeoDePuntoMedioAPar) ? (MidpointRounding.ToEven) : (MidpointRounding.AwayFromZero))
                         
                             )
                         
@@ -309,12 +308,14 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
         }
 
         /// <summary>
-        /// Crea vacía la colección de valores certificados si no la tiene.
+        /// Crea vacía la colección de valores certificados si no la tiene y, como AlDeserializar en una línea leída, se
+        /// suscribe a sus cambios, para que cada valor certificado registre la línea en su certificación.
         /// </summary>
         private void AñadirValoresCertificadosSiFalta(StreamingContext contexto)
         {
             if (ValoresCertificados is null)
                 ValoresCertificados = new ColecciónObservableConcurrente<ValorCertificado>(new ValorCertificado[0]);
+            ValoresCertificados.CollectionChanged += ColecciónDeCertificables_CollectionChanged;
         }
 
         #endregion
