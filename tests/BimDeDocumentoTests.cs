@@ -12,6 +12,7 @@ using BrivaTo.MAMBA.Ifc.Clases.Modelos.Ifc;
 using BrivaTo.MAMBA.Library.Clases.Modelos;
 using BrivaTo.MAMBA.Library.Clases.Modelos.Constantes;
 using BrivaTo.MAMBA.Shared.Clases.VistasModelo;
+using Newtonsoft.Json;
 using Servidores;
 using Xunit;
 
@@ -271,6 +272,21 @@ namespace BrivaTo.MAMBA.Tests
             Assert.Equal(new[] { (FachadaSur, (decimal?)12m) }, Líneas(partida));
             // Al acabar, el almacén deja de estar en proceso (lo que vuelve a habilitar el botón de medir).
             Esperar(() => !Almacén.ProcesandoAlmacénDeElementosBim, "El almacén siguió en proceso tras medir la selección");
+        }
+
+        [Fact]
+        public void CuantíaMínimaADeducir_CambiadaConElConceptoVinculadoMedido_LoDejaDesactualizado()
+        {
+            vistaModelo.AñadirReglaDeMediciónADocumento.Execute("Muros exteriores");
+            ReglaDeMedición regla = documento.ReglasDeMedición.Single();
+            regla.InsertarConceptoVinculado(new ConceptoVinculado(regla, "E01", "Fábrica de ladrillo"), 0);
+            ConceptoVinculado vinculado = regla.ConceptosVinculados.Single();
+            EsperarTareas();
+            // Medido, como lo lee el archivo de un documento guardado tras medir.
+            JsonConvert.PopulateObject($"{{\"resultadoDeMedición\": \"{EstadoDeMedición.MedidoSinErrores}\"}}", vinculado.FiltroBim);
+
+            vinculado.MediciónDeConceptoVinculado.DeducciónDeHuecos.CuantíaMínimaADeducir = 2m;
+            Assert.Equal(EstadoDeMedición.Desactualizado, vinculado.FiltroBim.ResultadoDeMedición);
         }
 
         [Fact]

@@ -76,9 +76,9 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                                                          string.Format(_Resources.MAMBAlibrary_Mementor_DeducciónDeHuecos_CuantíaMínimaADeducirCambiada, Código, value), "Cuantía");
           _cuantíaMínimaADeducir = value;
 
-          // Any change of the minimum amount makes a pending result of the linked item's filter
-          // Desactualizado. A result that is already Medido is left as it is.
-          if (this.MediciónDeConceptoVinculado.ConceptoVinculado.FiltroBim.ResultadoDeMedición != EstadoDeMedición.MedidoSinErrores)
+          // Any change of the minimum amount makes a measured result of the linked item's filter
+          // Desactualizado. A result that was never measured stays NoMedido.
+          if (this.MediciónDeConceptoVinculado.ConceptoVinculado.FiltroBim.ResultadoDeMedición != EstadoDeMedición.NoMedido)
             this.MediciónDeConceptoVinculado.ConceptoVinculado.FiltroBim.ResultadoDeMedición = EstadoDeMedición.Desactualizado;
 
           if (Documento is object)
