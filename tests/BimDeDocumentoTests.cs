@@ -358,6 +358,19 @@ namespace BrivaTo.MAMBA.Tests
         }
 
         [Fact]
+        public void EliminarLaÚnicaReglaDelDocumento_TodosLosElementosVuelvenASerNoReglados()
+        {
+            EsperarAlmacén(() => vistaModelo.AñadirModeloBimLocal.Execute(CopiaDe("Planta.ifc")));
+            var (_, _, regla) = PrepararMediciónDeMurosExteriores();
+            IEnumerable<string> NoReglados() => Almacén.ObtenerElementosNoReglados().Select(elemento => elemento.Identificador).OrderBy(identificador => identificador, StringComparer.Ordinal);
+            Assert.DoesNotContain(FachadaNorte, NoReglados());
+
+            vistaModelo.EliminarReglaDeMediciónDeDocumento.Execute(regla);
+            EsperarTareas();
+            Assert.Equal(Almacén.ObtenerElementos().Select(elemento => elemento.Identificador).OrderBy(identificador => identificador, StringComparer.Ordinal), NoReglados());
+        }
+
+        [Fact]
         public void TareasEncadenadas_LaQueEsperaAUnaTareaQueEsperabaAUnaCanceladaTermina()
         {
             // Como los recálculos de la certificación activa: cada tarea nueva espera a la anterior, que se cancela. La segunda

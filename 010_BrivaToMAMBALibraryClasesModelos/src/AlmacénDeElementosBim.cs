@@ -448,9 +448,11 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
 
         internal void DesvincularReglaDelAlmacén(ReglaDeMedición regla)
         {
-            // TryRemove makes element removal happen once: a second call, or a rule never added,
-            // finds no entry. The handlers are detached either way, which is harmless if absent.
-            if (_ElementosPorReglaDeMedición.TryRemove(key: regla, value: out var elementosPorId))
+            // The entry stays for EliminarElementoDeReglas, which needs it to put each element back
+            // among the unruled ones and drops it once empty; its TryRemove of each element makes the
+            // removal happen once, and a later call, or a rule never added, finds no entry. The
+            // handlers are detached either way, which is harmless if absent.
+            if (_ElementosPorReglaDeMedición.TryGetValue(key: regla, value: out var elementosPorId))
             {
                 if (Environment.ProcessorCount >= ConfiguraciónDeModelo.InstanciaÚnicaDeConfiguración.NúmeroMínimoDeCoresParalelismo)
                 {
