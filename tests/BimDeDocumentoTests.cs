@@ -12,6 +12,7 @@ using BrivaTo.MAMBA.Ifc.Clases.Modelos.Ifc;
 using BrivaTo.MAMBA.Library.Clases.Modelos;
 using BrivaTo.MAMBA.Library.Clases.Modelos.Constantes;
 using BrivaTo.MAMBA.Shared.Clases.VistasModelo;
+using Newtonsoft.Json;
 using Servidores;
 using Xunit;
 
@@ -274,6 +275,21 @@ namespace BrivaTo.MAMBA.Tests
         }
 
         [Fact]
+        public void CuantíaMínimaADeducir_CambiadaConElConceptoVinculadoMedido_LoDejaDesactualizado()
+        {
+            vistaModelo.AñadirReglaDeMediciónADocumento.Execute("Muros exteriores");
+            ReglaDeMedición regla = documento.ReglasDeMedición.Single();
+            regla.InsertarConceptoVinculado(new ConceptoVinculado(regla, "E01", "Fábrica de ladrillo"), 0);
+            ConceptoVinculado vinculado = regla.ConceptosVinculados.Single();
+            EsperarTareas();
+            // Medido, como lo lee el archivo de un documento guardado tras medir.
+            JsonConvert.PopulateObject($"{{\"resultadoDeMedición\": \"{EstadoDeMedición.MedidoSinErrores}\"}}", vinculado.FiltroBim);
+
+            vinculado.MediciónDeConceptoVinculado.DeducciónDeHuecos.CuantíaMínimaADeducir = 2m;
+            Assert.Equal(EstadoDeMedición.Desactualizado, vinculado.FiltroBim.ResultadoDeMedición);
+        }
+
+        [Fact]
         public void MedicionesDeModelosBim_CongelarDescongelarYRecuperarLosModelos()
         {
             EsperarAlmacén(() => vistaModelo.AñadirModeloBimLocal.Execute(CopiaDe("Planta.ifc")));
@@ -365,6 +381,19 @@ namespace BrivaTo.MAMBA.Tests
                 ConfiguraciónDeModelo.InstanciaÚnicaDeConfiguración.NúmeroMínimoDeCoresParalelismo = mínimo;
             }
             Assert.Equal(new[] { FachadaNorte, FachadaSur }, Almacén.ObtenerElementosPorRegla(regla).Select(elemento => elemento.Identificador).OrderBy(identificador => identificador));
+        }
+
+        [Fact]
+        public void EliminarLaÚnicaReglaDelDocumento_TodosLosElementosVuelvenASerNoReglados()
+        {
+            EsperarAlmacén(() => vistaModelo.AñadirModeloBimLocal.Execute(CopiaDe("Planta.ifc")));
+            var (_, _, regla) = PrepararMediciónDeMurosExteriores();
+            IEnumerable<string> NoReglados() => Almacén.ObtenerElementosNoReglados().Select(elemento => elemento.Identificador).OrderBy(identificador => identificador, StringComparer.Ordinal);
+            Assert.DoesNotContain(FachadaNorte, NoReglados());
+
+            vistaModelo.EliminarReglaDeMediciónDeDocumento.Execute(regla);
+            EsperarTareas();
+            Assert.Equal(Almacén.ObtenerElementos().Select(elemento => elemento.Identificador).OrderBy(identificador => identificador, StringComparer.Ordinal), NoReglados());
         }
 
         [Fact]
