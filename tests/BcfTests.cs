@@ -70,6 +70,24 @@ namespace BrivaTo.MAMBA.Tests
         }
 
         [Fact]
+        public void Serialize_UnBcfCargadoGuardaElTópicoEnSuCarpeta()
+        {
+            Guid tópico = Guid.NewGuid();
+            string ruta = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".bcf");
+            using (var zip = ZipFile.Open(ruta, ZipArchiveMode.Create))
+            {
+                Añadir(zip, $"{tópico}/markup.bcf", Encoding.UTF8.GetBytes($@"<Markup><Topic Guid=""{tópico}"" TopicType=""Error"" TopicStatus=""Open""><Title>Pilar fuera de eje</Title></Topic></Markup>"));
+                Añadir(zip, $"{tópico}/snapshot.png", new byte[] { 137, 80, 78, 71, 4, 5, 6 });
+            }
+            Assert.True(BCF.Cargar(ruta, out BCF bcf));
+            File.Delete(ruta);
+
+            // Guardado, el tópico lleva sus anotaciones y su instantánea en su carpeta, con los nombres que lee Deserialize.
+            using var guardado = new ZipArchive(bcf.Serialize());
+            Assert.Equal(new[] { $"{tópico}/markup.bcf", $"{tópico}/viewpoint.bcfv", $"{tópico}/snapshot.png" }, guardado.Entries.Select(entrada => entrada.FullName).Where(nombre => nombre.StartsWith(tópico.ToString())));
+        }
+
+        [Fact]
         public void Cargar_ArchivoQueNoEsBcf_DevuelveFalso()
         {
             string ruta = Path.GetTempFileName();

@@ -168,6 +168,13 @@ namespace BrivaTo.MAMBA.Tests
             vistaModelo.CerrarDocumento.Execute(abierto);
             Assert.Empty(vistaModelo.DocumentosAbiertos);
             Assert.False(vistaModelo.HayUnDocumentoActivo);
+            // Cerrado, un cambio de la configuración ya no lo refresca.
+            int refrescos = 0;
+            abierto.IniciarRefrescoDeControles += (remitente, argumentos) => refrescos++;
+            bool edición = ConfiguraciónDeModelo.InstanciaÚnicaDeConfiguración.SePermiteEdiciónEnÁrbolDeConceptos;
+            ConfiguraciónDeModelo.InstanciaÚnicaDeConfiguración.SePermiteEdiciónEnÁrbolDeConceptos = !edición;
+            ConfiguraciónDeModelo.InstanciaÚnicaDeConfiguración.SePermiteEdiciónEnÁrbolDeConceptos = edición;
+            Assert.Equal(0, refrescos);
 
             vistaModelo.EliminarDocumentoDeArchivosRecientes.Execute(reciente);
             Assert.DoesNotContain(ConfiguraciónDeModelo.InstanciaÚnicaDeConfiguración.PresupuestosRecientes, archivo => archivo.Ruta == obra);

@@ -12,6 +12,8 @@ using Xunit;
 
 namespace BrivaTo.MAMBA.Tests
 {
+    // Serial with the tests that geocode through the application, since one of them points Nominatim elsewhere for a while.
+    [Collection("Configuración de la aplicación")]
     public class GeoutilityTests
     {
         /// <summary>
@@ -81,6 +83,23 @@ namespace BrivaTo.MAMBA.Tests
             await EsperarDirección(altaMar, -1);
             Assert.Equal(Resources.MAMBAgeoutility_General_Ubicación_NoEncontrado, altaMar.Calle);
             Assert.Equal(Resources.MAMBAgeoutility_General_Ubicación_NoEncontrado, altaMar.País);
+
+            // With no server at the address the lookup fails, and the address is not found either.
+            string dirección = Nominatim.DirecciónBase;
+            var libre = new TcpListener(IPAddress.Loopback, 0);
+            libre.Start();
+            Nominatim.DirecciónBase = $"http://127.0.0.1:{((IPEndPoint)libre.LocalEndpoint).Port}/";
+            libre.Stop();
+            try
+            {
+                var sinRed = new Ubicación(40.4168, -3.7038);
+                await EsperarDirección(sinRed, -1);
+                Assert.Equal(Resources.MAMBAgeoutility_General_Ubicación_NoEncontrado, sinRed.Calle);
+            }
+            finally
+            {
+                Nominatim.DirecciónBase = dirección;
+            }
         }
     }
 }

@@ -144,6 +144,11 @@ namespace BrivaTo.MAMBA.Tests
             vistaModelo.ExportarAWord.Execute(ruta);
             using (WordprocessingDocument word = WordprocessingDocument.Open(ruta, false))
                 Assert.Contains("Memoria descriptiva de la obra", word.MainDocumentPart.Document.Body.InnerText);
+            // El flujo que devuelve la plantilla, copiado por quien lo pide, es el mismo documento.
+            var copia = new MemoryStream();
+            plantilla.ObtenerFlujoDeDocumento(vistaModelo.DocumentoActivo, out _, null).CopyTo(copia);
+            using (WordprocessingDocument word = WordprocessingDocument.Open(copia, false))
+                Assert.Contains("Memoria descriptiva de la obra", word.MainDocumentPart.Document.Body.InnerText);
 
             // Sin conversor a PDF se escribe el documento de Word junto a la ruta pedida.
             vistaModelo.ExportarAPdf.Execute(Path.Combine(carpeta, "Informe2.pdf"));

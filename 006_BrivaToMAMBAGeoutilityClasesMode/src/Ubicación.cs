@@ -4,6 +4,7 @@ using BrivaTo.MAMBA.Utilities.Clases.Modelos.Base;
 using BrivaTo.MAMBA.Utilities.Clases.Modelos.Eventos;
 using BrivaTo.MAMBA.Utilities.Recursos;
 using Newtonsoft.Json;
+using Newtonsoft.Json.Linq;
 using System;
 using System.ComponentModel;
 using System.ComponentModel.DataAnnotations;
@@ -746,17 +747,16 @@ namespace BrivaTo.MAMBA.Geoutility.Clases.Modelos
             NotificarAVistaCambioEnLaPropiedad(nameof(Latitud), nameof(Longitud));
         }
         /// <summary>
-        /// This is async void, so callers cannot await it and any exception thrown in the
-        /// continuation is not returned to them. Results arrive through the property setters,
-        /// possibly on a thread-pool thread.
+        /// This is async void, so callers cannot await it. Results arrive through the property
+        /// setters, possibly on a thread-pool thread.
         /// </summary>
         private async void CalcularDirección()
         {
             await Nominatim.GeocodificaciónInversa(this).ContinueWith(tarea =>
             {
-                // tarea.Result throws if the lookup task faulted. Fields are then left with their
-                // previous address values.
-                dynamic resultado = tarea.Result;
+                // A failed lookup (network unavailable, for example) reads as an empty answer, so
+                // every field is reported as not found, as for a place the geocoder does not find.
+                dynamic resultado = tarea.Exception == null ? tarea.Result : new JObject();
                 // Every missing key falls back to the localized "not found" text, so these string
                 // properties are never left null by a lookup that succeeds.
                 NombreCompleto = resultado["display_name"]?.ToObject<string>() ?? Resources.MAMBAgeoutility_General_Ubicación_NoEncontrado;
@@ -768,9 +768,9 @@ namespace BrivaTo.MAMBA.Geoutility.Clases.Modelos
                 Distrito = resultado["address"]?["city_district"]?.ToObject<string>() ?? Resources.MAMBAgeoutility_General_Ubicación_NoEncontrado;
                 Barrio = resultado["address"]?["suburb"]?.ToObject<string>() ?? Resources.MAMBAgeoutility_General_Ubicación_NoEncontrado;
                 Calle = resultado["address"]?["road"]?.ToObject<string>() ?? Resources.MAMBAgeoutility_General_Ubicación_NoEncontrado;
-                // A missing house number is stored as -1. "Not found" text cannot be used here
-                // because the property is an int.
-                NúmeroDePolicía = resultado["address"]?["house_number"]?.ToObject<int>() ?? -1;
+                // A missing or non-numeric house number (such as "3B") is stored as -1. "Not found"
+                // text cannot be used here because the property is an int.
+                NúmeroDePolicía = int.TryParse((string)resultado["address"]?["house_number"], out int número) ? número : -1;
                 Empresa = resultado["address"]?["office"]?.ToObject<string>() ?? Resources.MAMBAgeoutility_General_Ubicación_NoEncontrado;
             });
         }

@@ -19,11 +19,21 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
         private readonly Documento documento;
         private readonly System.Timers.Timer relojRetrasoRefrescoVisualización;
         private bool solicidudDeRefrescoAgregada;
+        private readonly EventoDeObjetoModificado alCambiarLaConfiguración;
 
 
         public void SuspenderRefrescos()
         {
             relojRetrasoRefrescoVisualización.Stop();
+        }
+        /// <summary>
+        /// Called when the document is closed: stops a pending refresh and unsubscribes from the
+        /// process-wide configuration, so the closed document is no longer refreshed.
+        /// </summary>
+        public void Liberar()
+        {
+            SuspenderRefrescos();
+            ConfiguraciónDeModelo.InstanciaÚnicaDeConfiguración.EventoDePropiedadCambiada -= alCambiarLaConfiguración;
         }
         public void ReanudarRefrescos()
         {
@@ -283,9 +293,9 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
             this.relojRetrasoRefrescoVisualización = new Timer(ConfiguraciónDeModelo.InstanciaÚnicaDeConfiguración.RetrasoRefresco) { AutoReset = false };
             solicidudDeRefrescoAgregada = false;
             this.relojRetrasoRefrescoVisualización.Elapsed += temporizadorRelojRetrasoRefrescoVisualización_Elapsed;
-            // The controller subscribes to the process-wide configuration and never unsubscribes,
-            // so the configuration keeps every controller alive.
-            ConfiguraciónDeModelo.InstanciaÚnicaDeConfiguración.EventoDePropiedadCambiada += delegate (object sender, ArgumentosDelEventoDeObjetoModificado e)
+            // The controller subscribes to the process-wide configuration until Liberar, when its
+            // document is closed.
+            alCambiarLaConfiguración = delegate (object sender, ArgumentosDelEventoDeObjetoModificado e)
             {
                 if (e.NombreDeLaPropiedadModificada.Equals(nameof(ConfiguraciónDeModelo.SePermiteEdiciónEnÁrbolDeConceptos)))
                 {
@@ -300,6 +310,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                     relojRetrasoRefrescoVisualización.Interval = Math.Max(ConfiguraciónDeModelo.InstanciaÚnicaDeConfiguración.RetrasoRefresco, 100);
                 }
             };
+            ConfiguraciónDeModelo.InstanciaÚnicaDeConfiguración.EventoDePropiedadCambiada += alCambiarLaConfiguración;
         }
     }
 }

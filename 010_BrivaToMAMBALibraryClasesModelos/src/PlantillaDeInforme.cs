@@ -909,8 +909,9 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                 PropiedadesDeDocumento.InstanciaÚnica.RecalcularPropiedades(documentoDePropiedadesAnterior);
             }
 
-            // On failure the stream may be empty or partial, and its position is left at its end
-            // after CopyTo.
+            // The stream is rewound so the caller reads it from the start; on failure it may be
+            // empty or partial.
+            resultado.Position = 0;
             return resultado;
         }
 

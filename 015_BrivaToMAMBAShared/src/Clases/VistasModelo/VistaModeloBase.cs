@@ -110,7 +110,7 @@ namespace BrivaTo.MAMBA.Shared.Clases.VistasModelo
         public virtual ICommand GuardarDocumentoComo => new ComandoDelegado(parámetroDelComando => { if (HayUnDocumentoActivo && parámetroDelComando is string rutaDeArchivo && !string.IsNullOrEmpty(rutaDeArchivo)) GuardarDocumentoEnRuta(DocumentoActivo, rutaDeArchivo); });
 
         /// <summary>
-        /// Cierra el documento del parámetro (o el activo): cancela sus tareas y activa el último de los que quedan.
+        /// Cierra el documento del parámetro (o el activo): cancela sus tareas, libera su refresco y activa el último de los que quedan.
         /// </summary>
         public virtual ICommand CerrarDocumento => new ComandoDelegado(parámetroDelComando =>
         {
@@ -119,6 +119,7 @@ namespace BrivaTo.MAMBA.Shared.Clases.VistasModelo
             {
                 InformaciónDeProgreso.InstanciaÚnicaDeInformaciónDeProgreso.CancelarTareasEnEjecución(documento);
                 DocumentosAbiertos.Remove(documento);
+                documento.ControladorDeRefresco?.Liberar();
                 if (documento == DocumentoActivo)
                     DocumentoActivo = DocumentosAbiertos.LastOrDefault();
             }

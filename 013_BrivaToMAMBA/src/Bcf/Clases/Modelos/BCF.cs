@@ -193,7 +193,7 @@ namespace BrivaTo.MAMBA.Bcf.Clases.Modelos
                 foreach (Topic topicData in Topics)
                 {
                     // Markup
-                    string entryName = $"{topicData.Markup.Topic.Guid.ToString()}/markup.xml";
+                    string entryName = $"{topicData.Markup.Topic.Guid.ToString()}/markup.bcf";
                     // Every topic needs Markup with a Topic set, because its GUID names the
                     // folder. A null there throws and aborts serialization.
                     using (Stream str = archive.CreateEntry(entryName).Open())
@@ -221,11 +221,9 @@ namespace BrivaTo.MAMBA.Bcf.Clases.Modelos
                     // Snapshots
                     foreach (KeyValuePair<string, byte[]> snapshotData in topicData.Snapshots)
                     {
-                        // The folder is prefixed to the key here. A key read back by Deserialize
-                        // already holds the folder, so a load-then-save round trip nests it twice
-                        // (for example "g/g/snapshot.png"). Keys built in Crear have the same
-                        // form.
-                        string fullPath = string.Format("{0}/{1}", topicData.Markup.Topic.Guid, snapshotData.Key);
+                        // The key is the entry path with the topic folder, as Deserialize reads it
+                        // and Crear builds it (for example "g/snapshot.png").
+                        string fullPath = snapshotData.Key;
 
                         using (Stream str = archive.CreateEntry(fullPath).Open())
                         {
