@@ -202,9 +202,10 @@ namespace BrivaTo.MAMBA.Tests
             vistaModelo.CerrarDocumento.Execute(abierto);
             Assert.Empty(vistaModelo.DocumentosAbiertos);
             Assert.False(vistaModelo.HayUnDocumentoActivo);
-            // Cerrado, un cambio de la configuración ya no lo refresca.
-            int refrescos = 0;
-            abierto.IniciarRefrescoDeControles += (remitente, argumentos) => refrescos++;
+            // Cerrado, un cambio de la configuración ya no lo refresca (ese refresco es inmediato, en este hilo; otro
+            // retrasado de la carga puede llegar aún en otro hilo).
+            int refrescos = 0, hilo = Environment.CurrentManagedThreadId;
+            abierto.IniciarRefrescoDeControles += (remitente, argumentos) => { if (Environment.CurrentManagedThreadId == hilo) refrescos++; };
             bool edición = ConfiguraciónDeModelo.InstanciaÚnicaDeConfiguración.SePermiteEdiciónEnÁrbolDeConceptos;
             ConfiguraciónDeModelo.InstanciaÚnicaDeConfiguración.SePermiteEdiciónEnÁrbolDeConceptos = !edición;
             ConfiguraciónDeModelo.InstanciaÚnicaDeConfiguración.SePermiteEdiciónEnÁrbolDeConceptos = edición;
