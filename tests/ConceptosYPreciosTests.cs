@@ -532,7 +532,9 @@ namespace BrivaTo.MAMBA.Tests
             vistaModelo.AñadirValor.Execute("true");
             documento.ObjetoSeleccionado = new List<object> { regla };
             vistaModelo.AñadirConceptoVinculado.Execute(null);
-            Assert.True(SpinWait.SpinUntil(() => documento.AlmacénDeElementosBim.ObtenerElementosPorRegla(regla).Count() == 2, TimeSpan.FromSeconds(20)));
+            // Cada cambio del filtro encola un refresco de la regla, que vacía sus elementos (y la quita de las reglas del almacén)
+            // antes de volver a añadirlos: el primero que acaba ya da 2, pero el banco se pide cuando no queda ninguno por hacer.
+            Assert.True(SpinWait.SpinUntil(() => !InformaciónDeProgreso.InstanciaÚnicaDeInformaciónDeProgreso.ColecciónDeTareas.Any(tarea => tarea.Documento == documento && tarea.TipoDeTarea == TipoDeTareaAsíncrona.ModelosBim) && documento.AlmacénDeElementosBim.ObtenerElementosPorRegla(regla).Count() == 2, TimeSpan.FromSeconds(20)));
 
             // El comando carga (construye) el banco en segundo plano: la autorización de construir documentos dura hasta que está.
             Documento bancoCargado = DetrásDeLaAutorización.Construir(() =>
