@@ -12,8 +12,6 @@ using Xunit;
 
 namespace BrivaTo.MAMBA.Tests
 {
-    // Serial with the tests that geocode through the application, since one of them points Nominatim elsewhere for a while.
-    [Collection("Configuración de la aplicación")]
     public class GeoutilityTests
     {
         /// <summary>
