@@ -17,6 +17,7 @@ namespace BrivaTo.MAMBA.Tests
         [InlineData("8-3-2", 3)]
         [InlineData("2*-3+1", -5)]
         [InlineData("1.5*2/4", 0.75)]
+        [InlineData("1.5e3+2e-2", 1500.02)]
         [InlineData("2*3^2", 18)]
         [InlineData("@(0)+#(0)+'(0)", 1)]
         [InlineData("$(0)", 1)]

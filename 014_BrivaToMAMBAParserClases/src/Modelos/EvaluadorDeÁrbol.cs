@@ -235,7 +235,7 @@ namespace BrivaTo.MAMBA.Parser.Clases.Modelos
         }
 
         /// <summary>
-        /// Pre-procesa la cadena en busca de la letra "e" utilizada en notación científica como un reemplazo del valor 2.71828.
+        /// Pre-procesa la cadena en busca de la letra "e" utilizada en notación científica, que se reemplaza por una potencia de 10 ("1.5e3" pasa a ser "1.5*10^3").
         /// </summary>
         /// <param name="expresión">Cadena con la expresión que se desea interpretar.</param>
         /// <returns>Cadena con la misma expresión, con la letra "e" de la notación científica reemplazada.</returns>
@@ -253,7 +253,7 @@ namespace BrivaTo.MAMBA.Parser.Clases.Modelos
 							|| (i + 2 < longitud && (expresión[i + 1] == '-' || expresión[i + 1] == '+') && char.IsDigit(expresión[i + 2])))
 						{
 							nuevaExpresión[i + contadorCorrimientos] = '*';
-							nuevaExpresión.Insert(i + contadorCorrimientos + 1, "2.718281828459045235360");
+							nuevaExpresión.Insert(i + contadorCorrimientos + 1, "10^");
 							contadorCorrimientos += 3;
 						}
 					}
