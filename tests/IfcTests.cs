@@ -4,6 +4,7 @@ using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
 using BrivaTo.MAMBA.Ifc.Clases.Modelos.Ifc;
+using BrivaTo.MAMBA.Interfaces.Clases.Modelos.Constantes;
 using BrivaTo.MAMBA.Utilities.Interfaces;
 using Xunit;
 
@@ -74,6 +75,22 @@ namespace BrivaTo.MAMBA.Tests
             var reabierto = new ModeloIfc(new Uri(ruta), null);
             Assert.True(reabierto.SeHanProcesadoLosParámetrosBim);
             reabierto.EliminarBaseDeDatos();
+        }
+
+        [Fact]
+        public void LaSuperficieEsUnÁreaAunqueElPerímetroVayaAntes()
+        {
+            string ruta = Path.Combine(Path.GetTempPath(), $"Muro-{Guid.NewGuid():N}.ifc");
+            File.WriteAllText(ruta, File.ReadAllText(Path.Combine("Datos", "Ifc", "Muro.ifc")).Replace("2026-01-01T00:00:00", DateTime.UtcNow.ToString("o")));
+            var modelo = new ModeloIfc(new Uri(ruta), null);
+            modelo.Procesar(new TareaDePrueba(), new TareaDePrueba(), IfcEngine.IfcEngine.OpenModel(ruta));
+            SpinWait.SpinUntil(() => modelo.SeHanProcesadoLosParámetrosBim, TimeSpan.FromSeconds(20));
+
+            var muro = modelo.ObtenerElementos().Single(e => e.Categoría.Nombre == "IfcWall");
+            muro.Parámetros.Add(new ParámetroIfc(null, "Perimeter", TipoDeValorDeParámetro.Longitud, "10"));
+            muro.Parámetros.Add(new ParámetroIfc(null, "NetSideArea", TipoDeValorDeParámetro.Área, "15"));
+            Assert.Equal(15m, muro.Superficie);
+            modelo.EliminarBaseDeDatos();
         }
 
         [Fact]

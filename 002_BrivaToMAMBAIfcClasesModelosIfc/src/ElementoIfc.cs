@@ -160,9 +160,7 @@ namespace BrivaTo.MAMBA.Ifc.Clases.Modelos.Ifc
             get
             {
                 decimal? superficie = Parámetros.FirstOrDefault(cualquierParámetro => cualquierParámetro.Definición.Nombre == ConstantesComunes.PARÁMETRO_AREA_IFC ||
-                                                                cualquierParámetro.Definición.Nombre == ConstantesComunes.PARÁMETRO_AREA_IFC_2 ||
-                                                                cualquierParámetro.Definición.Nombre == ConstantesComunes.PARÁMETRO_PERIMETRO_IFC ||
-                                                                cualquierParámetro.Definición.Nombre == ConstantesComunes.PARÁMETRO_PERIMETRO_IFC_2)?.ValorComoNúmero;
+                                                                cualquierParámetro.Definición.Nombre == ConstantesComunes.PARÁMETRO_AREA_IFC_2)?.ValorComoNúmero;
 
                 // When no area-type parameter exists, the surface is width × height, provided both
                 // are present. For example, width 2 and height 3 give 6. The first matching
