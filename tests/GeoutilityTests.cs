@@ -70,6 +70,19 @@ namespace BrivaTo.MAMBA.Tests
         }
 
         [Fact]
+        public void SinBuscarLaDirección_LasCoordenadasSeGuardanYSeConvierten()
+        {
+            var sol = new Ubicación(40.4168, -3.7038, calcularDirección: false);
+            Assert.Equal((40.4168, -3.7038, 30), (sol.Latitud, sol.Longitud, sol.Huso));
+            Assert.Equal(440290.458, sol.CoordenadaX, 0.01);
+
+            var desdeUTM = new Ubicación(440290.458, 4474257.382, 0, 30, calcularDirección: false);
+            Assert.Equal(40.4168, desdeUTM.Latitud, 1e-7);
+            Assert.Equal(-3.7038, desdeUTM.Longitud, 1e-7);
+            Assert.Null(desdeUTM.NombreCompleto);
+        }
+
+        [Fact]
         public async Task Geocodificación_BuscaDireccionesYSinResultadoNoEncuentraNada()
         {
             var sol = Assert.Single(await Nominatim.ConsultarDirecciones("Puerta del Sol, Madrid"));

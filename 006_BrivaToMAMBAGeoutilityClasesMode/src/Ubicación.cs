@@ -30,12 +30,19 @@ namespace BrivaTo.MAMBA.Geoutility.Clases.Modelos
         public Ubicación(double latitud, double longitud, NombresDeDatum NombreDatum = NombresDeDatum.ETRS89, bool calcularDirección = true)
         {
             AsignarElipsoide(NombreDatum);
-            // Both the UTM conversion and the address lookup run only when this flag is true.
+            // The coordinates are always stored and converted to UTM; the address lookup runs
+            // only when this flag is true.
             if (calcularDirección)
             {
                 // The event argument is false so that subscribers are not notified of a location
                 // that is still being built.
                 AsignarNuevaUbicación(latitud, longitud, false);
+            }
+            else
+            {
+                _latitud = latitud;
+                _longitud = longitud;
+                CalcularUTMyMGRS(false);
             }
         }
         public Ubicación(double coordenadaX, double coordenadaY, double coordenadaZ, int huso, NombresDeDatum NombreDatum = NombresDeDatum.ETRS89, bool calcularDirección = true)
@@ -48,10 +55,8 @@ namespace BrivaTo.MAMBA.Geoutility.Clases.Modelos
             _coordenadaZ = coordenadaZ;
             _huso = huso;
             AsignarElipsoide(NombreDatum);
-            if (calcularDirección)
-            {
-                CalcularUbicación();
-            }
+            // The geographic coordinates are always computed; the flag only decides the address lookup.
+            CalcularUbicación(calcularDirección);
         }
 
         [JsonProperty("lat")]
@@ -598,7 +603,7 @@ namespace BrivaTo.MAMBA.Geoutility.Clases.Modelos
                     break;
             }
         }
-        private void CalcularUTMyMGRS()//Convert Geographic coordinates (Latitude, Longitude, Datum) to Universal Transverse Mercator coordinates (Zone, Easting, Northing).
+        private void CalcularUTMyMGRS(bool calcularDirección = true)//Convert Geographic coordinates (Latitude, Longitude, Datum) to Universal Transverse Mercator coordinates (Zone, Easting, Northing).
         {
             int husoCalculado;
             var longitudGrados = _longitud;
@@ -698,12 +703,12 @@ namespace BrivaTo.MAMBA.Geoutility.Clases.Modelos
             // This call is not awaited. The address fields are filled later, when the lookup
             // completes, and each one raises its own view notification and subscriber event at
             // that time.
-            CalcularDirección();//Calcular dirección - asíncrono.
+            if (calcularDirección) CalcularDirección();//Calcular dirección - asíncrono.
             // This notifies only the derived UTM properties. The Latitud and Longitud setters have
             // already notified their own change.
             NotificarAVistaCambioEnLaPropiedad(nameof(Huso), nameof(Banda), nameof(CoordenadaX), nameof(CoordenadaY));
         }
-        private void CalcularUbicación()//Convert UTM coordinates (Zone, Easting, Northing) to Geographic coordinates (Latitude, Longitude, Datum).
+        private void CalcularUbicación(bool calcularDirección = true)//Convert UTM coordinates (Zone, Easting, Northing) to Geographic coordinates (Latitude, Longitude, Datum).
         {
             // e1 = (1 - √(1 - e²)) / (1 + √(1 - e²)) is the coefficient of the footpoint latitude
             // series. For GRS1980 it is about 0.00168.
@@ -743,7 +748,7 @@ namespace BrivaTo.MAMBA.Geoutility.Clases.Modelos
             _longitud = longitudCalculada;
             // This starts the same asynchronous address lookup as the forward conversion. Address
             // fields update when it completes.
-            CalcularDirección();
+            if (calcularDirección) CalcularDirección();
             NotificarAVistaCambioEnLaPropiedad(nameof(Latitud), nameof(Longitud));
         }
         /// <summary>
