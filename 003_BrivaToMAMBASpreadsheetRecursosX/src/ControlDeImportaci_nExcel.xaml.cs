@@ -987,7 +987,7 @@ namespace BrivaTo.MAMBA.Spreadsheet.Recursos.Xaml
                                                        códigoAsociado,
                                                        valorPorDefectoDeTipoDeResiduo,
                                                        String.Empty);
-                    var metadatoDeInformaciónTécnica = documentoActivo.DatosGenerales.InformacionesTécnicas.FirstOrDefault(predicate: cualquierIT => cualquierIT.CódigoIT == CódigosDocumentales.InformaciónTécnica.Masa);
+                    var metadatoDeInformaciónTécnica = documentoActivo.DatosGenerales.InformacionesTécnicas.FirstOrDefault(predicate: cualquierIT => cualquierIT.CódigoIT == ConstantesGlobales.IT_CódigosLERPorDefecto);
                     if (metadatoDeInformaciónTécnica is not null) conceptoCreado.AsignarInformaciónTécnica(iT: metadatoDeInformaciónTécnica, valor: códigoLER);
 
                     var metadatoPrecio = conceptoCreado.Precios.FirstOrDefault();
@@ -1033,7 +1033,7 @@ namespace BrivaTo.MAMBA.Spreadsheet.Recursos.Xaml
                                                                                               valor: restoDeObra);
                     if (masa != Decimal.Zero) conceptoCreado.AsignarInformaciónTécnica(iT: conceptoCreado.Documento.DatosGenerales.InformacionesTécnicas.FirstOrDefault(predicate: cualquierIT => cualquierIT.CódigoIT == CódigosDocumentales.InformaciónTécnica.Gramaje),
                                                                                        valor: masa);
-                    if (metrosCúbicosCompactados != Decimal.Zero) conceptoCreado.AsignarInformaciónTécnica(iT: conceptoCreado.Documento.DatosGenerales.InformacionesTécnicas.FirstOrDefault(predicate: cualquierIT => cualquierIT.CódigoIT == CódigosDocumentales.InformaciónTécnica.Gramaje),
+                    if (metrosCúbicosCompactados != Decimal.Zero) conceptoCreado.AsignarInformaciónTécnica(iT: conceptoCreado.Documento.DatosGenerales.InformacionesTécnicas.FirstOrDefault(predicate: cualquierIT => cualquierIT.CódigoIT == CódigosDocumentales.InformaciónTécnica.Volumen),
                                                                                                            valor: metrosCúbicosCompactados);
                     if (factorDeResiduo != Decimal.Zero) conceptoCreado.AsignarInformaciónTécnica(iT: conceptoCreado.Documento.DatosGenerales.InformacionesTécnicas.FirstOrDefault(predicate: cualquierIT => cualquierIT.CódigoIT == CódigosDocumentales.InformaciónTécnica.Sección),
                                                                                                   valor: factorDeResiduo);
