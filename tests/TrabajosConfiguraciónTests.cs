@@ -170,6 +170,43 @@ namespace BrivaTo.MAMBA.Tests
         }
 
         [Fact]
+        public void ExportarAWord_LaPrimeraPáginaYLasImparesLlevanSusEncabezados()
+        {
+            PlantillaDeInforme plantilla = CrearPlantilla("Encabezados", "Memoria", false);
+            SecciónDeDocumento sección = plantilla.SeccionesDelDocumento.Single();
+            sección.EncabezadoPorDefecto = new Word.Document(new Word.Body(new Word.Paragraph(new Word.Run(new Word.Text("Encabezado")))));
+            sección.EncabezadoPrimeraPágina = new Word.Document(new Word.Body(new Word.Paragraph(new Word.Run(new Word.Text("Portada")))));
+            sección.PiePáginasImpares = new Word.Document(new Word.Body(new Word.Paragraph(new Word.Run(new Word.Text("Pie impar")))));
+            vistaModelo.NuevoDocumento.Execute(Path.Combine(carpeta, "Obra.mba"));
+
+            using (WordprocessingDocument word = WordprocessingDocument.Open(plantilla.ObtenerFlujoDeDocumento(vistaModelo.DocumentoActivo, out _, null), false))
+            {
+                Word.SectionProperties propiedades = word.MainDocumentPart.Document.Body.GetFirstChild<Word.SectionProperties>();
+                // La primera página muestra su encabezado propio y, sin pie propio, el pie por defecto.
+                Assert.True(propiedades.GetFirstChild<Word.TitlePage>().Val.Value);
+                Assert.Single(propiedades.Elements<Word.FooterReference>(), referencia => referencia.Type.Value == Word.HeaderFooterValues.First);
+                // Sin encabezado de páginas impares propio, las impares (Default, al invertir) llevan el encabezado por defecto.
+                Word.HeaderReference impares = propiedades.Elements<Word.HeaderReference>().Single(referencia => referencia.Type.Value == Word.HeaderFooterValues.Default);
+                Assert.Equal("Encabezado", ((HeaderPart)word.MainDocumentPart.GetPartById(impares.Id)).Header.InnerText);
+            }
+            vistaModelo.EliminarPlantillaDeExportación.Execute(plantilla);
+        }
+
+        [Fact]
+        public void ExportarAWord_DosVecesConLaMismaPlantillaDejaUnSoloAjusteDePáginasParesEImpares()
+        {
+            PlantillaDeInforme plantilla = CrearPlantilla("Dos veces", "Memoria", false);
+            vistaModelo.NuevoDocumento.Execute(Path.Combine(carpeta, "Obra.mba"));
+
+            plantilla.ObtenerFlujoDeDocumento(vistaModelo.DocumentoActivo, out _, null).Dispose();
+            using (WordprocessingDocument word = WordprocessingDocument.Open(plantilla.ObtenerFlujoDeDocumento(vistaModelo.DocumentoActivo, out _, null), false))
+                Assert.Single(word.MainDocumentPart.DocumentSettingsPart.Settings.Elements<Word.EvenAndOddHeaders>());
+            // Las opciones que la plantilla guarda tampoco lo repiten.
+            Assert.Single(plantilla.OpcionesDelDocumento.Elements<Word.EvenAndOddHeaders>());
+            vistaModelo.EliminarPlantillaDeExportación.Execute(plantilla);
+        }
+
+        [Fact]
         public void RestaurarValoresPorDefecto_DeshaceLosAlternadoresYBorraLaConfiguraciónGuardada()
         {
             Assert.True(Configuración.CrearPartidaAlzadaCuandoLaMediciónAutomáticaNoPuedaEncontrarElConcepto);
@@ -359,6 +396,20 @@ namespace BrivaTo.MAMBA.Tests
             {
                 CultureInfo.CurrentCulture = cultura;
             }
+        }
+
+        [Fact]
+        public void ImportaciónDeExcel_UnaCeldaNuevaDeUnaLetraVaAntesDeLasDeDosLetrasDeSuFila()
+        {
+            string ruta = Path.Combine(carpeta, "Columnas.xlsx");
+            using (DocumentoExcel documento = DocumentoExcel.Crear(ruta))
+            {
+                documento.Hojas.First().EscribirCelda("AA1", "Total");
+                documento.Hojas.First().EscribirCelda("B1", "Partida");
+            }
+
+            using SpreadsheetDocument libro = SpreadsheetDocument.Open(ruta, false);
+            Assert.Equal(new[] { "B1", "AA1" }, libro.WorkbookPart.WorksheetParts.Single().Worksheet.Descendants<Hoja.Cell>().Select(celda => celda.CellReference.Value));
         }
 
         [Fact]

@@ -720,10 +720,10 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                 Cell previa = null;
                 foreach (Cell celdaActual in fila.Elements<Cell>())
                 {
-                    // A cell is only compared with existing cells whose references have the same
-                    // length, case-insensitively. "C5" goes before "D5". When no such cell sorts
-                    // after it, the new cell is appended, because previa stays null.
-                    if (celdaActual.CellReference.Value.Length == incluido.Length && string.Compare(celdaActual.CellReference.Value, incluido, true) > 0)
+                    // In one row a longer reference is a later column, and references of the same
+                    // length compare case-insensitively. "C5" goes before "D5" and "AA5". When no
+                    // cell sorts after it, the new cell is appended, because previa stays null.
+                    if (celdaActual.CellReference.Value.Length > incluido.Length || celdaActual.CellReference.Value.Length == incluido.Length && string.Compare(celdaActual.CellReference.Value, incluido, true) > 0)
                     {
                         previa = celdaActual;
                         break;

@@ -328,16 +328,17 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
             bool esSeccionConPáginaIniciadaEnImpar = InvertirEncabezadosYPiesPáginasImpares && (IdentificadoresDeEncabezadoPáginasImpares.ContainsKey(seccionDocumentoAProcesar) || IdentificadoresDePiePáginasImpares.ContainsKey(seccionDocumentoAProcesar));
 
             // Crear la referencia al encabezado que se utilizará cuando se utilice ese encabezado
-            if ((!esSeccionConPáginaIniciadaEnImpar && IdentificadoresDeCuerpo.ContainsKey(seccionDocumentoAProcesar)) || (esSeccionConPáginaIniciadaEnImpar && IdentificadoresDeEncabezadoPáginasImpares.ContainsKey(seccionDocumentoAProcesar)))
+            if (IdentificadoresDeCuerpo.ContainsKey(seccionDocumentoAProcesar) || (esSeccionConPáginaIniciadaEnImpar && IdentificadoresDeEncabezadoPáginasImpares.ContainsKey(seccionDocumentoAProcesar)))
             {
                 // When inverting, a section that defines odd-page parts gets its odd-page header
                 // as the Default reference and its default header as the Even reference, so the
-                // swap applies only to sections that have odd-page content.
+                // swap applies only to sections that have odd-page content. Without an odd-page
+                // header of its own, the Default reference keeps the default header.
                 propiedadesDeSección.Append(new OpenXmlElement[]
                 {
                     new HeaderReference
                     {
-                        Id = esSeccionConPáginaIniciadaEnImpar
+                        Id = esSeccionConPáginaIniciadaEnImpar && IdentificadoresDeEncabezadoPáginasImpares.ContainsKey(seccionDocumentoAProcesar)
                             ? IdentificadoresDeEncabezadoPáginasImpares[seccionDocumentoAProcesar]
                             : IdentificadoresDeCuerpo[seccionDocumentoAProcesar],
 
@@ -347,13 +348,14 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
             }
 
             // Crear la referencia al encabezado de la primera página que se utilizará cuando se utilice esa información de cabecera
-            if (IdentificadoresDeEncabezadoPrimeraPágina.ContainsKey(seccionDocumentoAProcesar))
+            // (with only a first-page footer, the first page keeps the default header)
+            if (IdentificadoresDeEncabezadoPrimeraPágina.ContainsKey(seccionDocumentoAProcesar) || IdentificadoresDePiePrimeraPágina.ContainsKey(seccionDocumentoAProcesar))
             {
                 propiedadesDeSección.Append(new OpenXmlElement[]
                 {
                     new HeaderReference
                     {
-                        Id = IdentificadoresDeEncabezadoPrimeraPágina[seccionDocumentoAProcesar],
+                        Id = IdentificadoresDeEncabezadoPrimeraPágina.ContainsKey(seccionDocumentoAProcesar) ? IdentificadoresDeEncabezadoPrimeraPágina[seccionDocumentoAProcesar] : IdentificadoresDeCuerpo[seccionDocumentoAProcesar],
                         Type = HeaderFooterValues.First
                     }
                 });
@@ -376,13 +378,13 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
             }
 
             // Crear la referencia al pie por defecto que se utilizará cuando se utilice ese pie
-            if ((!esSeccionConPáginaIniciadaEnImpar && IdentificadoresDePieDePáginaPorDefecto.ContainsKey(seccionDocumentoAProcesar)) || (esSeccionConPáginaIniciadaEnImpar && IdentificadoresDePiePáginasImpares.ContainsKey(seccionDocumentoAProcesar)))
+            if (IdentificadoresDePieDePáginaPorDefecto.ContainsKey(seccionDocumentoAProcesar) || (esSeccionConPáginaIniciadaEnImpar && IdentificadoresDePiePáginasImpares.ContainsKey(seccionDocumentoAProcesar)))
             {
                 propiedadesDeSección.Append(new OpenXmlElement[]
                 {
                     new FooterReference()
                     {
-                        Id = esSeccionConPáginaIniciadaEnImpar
+                        Id = esSeccionConPáginaIniciadaEnImpar && IdentificadoresDePiePáginasImpares.ContainsKey(seccionDocumentoAProcesar)
                             ? IdentificadoresDePiePáginasImpares[seccionDocumentoAProcesar]
                             : IdentificadoresDePieDePáginaPorDefecto[seccionDocumentoAProcesar],
 
@@ -392,13 +394,14 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
             }
 
             // Crear la referencia al pie de la primera página que se utilizará cuando se utilice esa información de pie
-            if (IdentificadoresDePiePrimeraPágina.ContainsKey(seccionDocumentoAProcesar))
+            // (with only a first-page header, the first page keeps the default footer)
+            if (IdentificadoresDePiePrimeraPágina.ContainsKey(seccionDocumentoAProcesar) || IdentificadoresDeEncabezadoPrimeraPágina.ContainsKey(seccionDocumentoAProcesar))
             {
                 propiedadesDeSección.Append(new OpenXmlElement[]
                 {
                     new FooterReference()
                     {
-                        Id = IdentificadoresDePiePrimeraPágina[seccionDocumentoAProcesar],
+                        Id = IdentificadoresDePiePrimeraPágina.ContainsKey(seccionDocumentoAProcesar) ? IdentificadoresDePiePrimeraPágina[seccionDocumentoAProcesar] : IdentificadoresDePieDePáginaPorDefecto[seccionDocumentoAProcesar],
                         Type = HeaderFooterValues.First
                     }
                 });
@@ -766,6 +769,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                         documentoPartePrincipal.Save(PartePrincipalDeDocumento);
 
                         // Preparar las opciones del documento que puedan tener más de una opción aparte de la por defecto
+                        OpcionesDelDocumento.RemoveAllChildren<EvenAndOddHeaders>();
                         OpcionesDelDocumento.Append(new OpenXmlElement[]
                         {
                             new EvenAndOddHeaders
@@ -777,9 +781,8 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                             }
                         });
 
-                        // Each call appends another EvenAndOddHeaders to the cached settings, so
-                        // repeated generation from the same template adds one more element per
-                        // call.
+                        // The cached settings' EvenAndOddHeaders is replaced on each call, so
+                        // repeated generation from the same template keeps a single one.
                         OpcionesDelDocumento.Save(documentoConfiguraciones);
 
                         // Procesar todas las secciones
@@ -818,10 +821,8 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                                 new TitlePage
                                 {
                                     // TitlePage turns on the First-page header and footer; it is
-                                    // set only when not inverting and the section has odd-page
-                                    // content, so first-page references alone do not activate a
-                                    // distinct first page.
-                                    Val = new OnOffValue(!InvertirEncabezadosYPiesPáginasImpares && (cualquierSección.TieneDefinidoEncabezadoDePáginaImpar || cualquierSección.TieneDefinidoPieDePáginaImpar))
+                                    // set when the section defines a first-page header or footer.
+                                    Val = new OnOffValue(cualquierSección.TieneDefinidoEncabezadoDePrimeraPágina || cualquierSección.TieneDefinidoPieDePrimeraPágina)
                                 }
                             });
 
