@@ -211,6 +211,14 @@ namespace BrivaTo.MAMBA.Tests
         }
 
         [Fact]
+        public void InformacionesTécnicas_UnMiembroDinámicoANuloSeLeeNulo()
+        {
+            dynamic informaciones = new ObjetoExpansible();
+            informaciones.Peso = null;
+            Assert.Null((object)informaciones.Peso);
+        }
+
+        [Fact]
         public void Certificaciones_NacenConLaImagenPorDefecto()
         {
             Assert.Equal("default", new Certificación().Imagen.OriginalString);

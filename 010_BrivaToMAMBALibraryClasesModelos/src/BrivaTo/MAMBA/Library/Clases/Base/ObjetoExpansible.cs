@@ -229,9 +229,9 @@ namespace BrivaTo.MAMBA.Library.Clases.Base
         /// <returns>Si la operación se ha producido exitosamente o no</returns>
         public override bool TryGetMember(GetMemberBinder miembro, out object resultado)
         {
-            // Because TryGetValue returns false for null values, reading a dynamic member whose
-            // value is null fails at run time just as an unknown member does.
-            return TryGetValue(miembro.Name, out resultado);
+            // TryGetValue returns false for null values, so an existing key holding null is found
+            // through ContainsKey: reading it gives null, and only an unknown member fails.
+            return TryGetValue(miembro.Name, out resultado) || propiedades.ContainsKey(miembro.Name);
         }
 
         /// <summary>
