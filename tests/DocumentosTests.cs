@@ -113,6 +113,16 @@ namespace BrivaTo.MAMBA.Tests
         }
 
         [Fact]
+        public void AbrirBc3_SinRegistroVYConUnaInformaciónTécnicaEnUsoSeAbre()
+        {
+            string bc3 = Path.Combine(carpeta, "SinV.bc3");
+            // Sin ~V, con una información técnica general (~X sin código) que U01 usa (su ~X).
+            File.WriteAllLines(bc3, File.ReadAllLines(obra, Encoding.Latin1).Skip(1).Append(@"~X||RES\Resistencia\N/mm2\|").Append(@"~X|U01|RES\25\|"), Encoding.Latin1);
+
+            ComprobarObra(DetrásDeLaAutorización.AbrirDocumento(new VistaModeloBase(), bc3));
+        }
+
+        [Fact]
         public void NuevoDocumento_TieneSuCapítuloRaízYSeGuardaEnBc3YEnMba()
         {
             var vistaModelo = new VistaModeloBase();
@@ -186,6 +196,24 @@ namespace BrivaTo.MAMBA.Tests
         }
 
         [Fact]
+        public void RegistroV_LaCabeceraSeLeeConYSinRótulosDeIdentificaciónYNoPasaASerUnRótulo()
+        {
+            var vistaModelo = new VistaModeloBase();
+            Documento documento = DetrásDeLaAutorización.NuevoDocumento(vistaModelo, Path.Combine(carpeta, "Nuevo.mba"));
+            Documento otro = DetrásDeLaAutorización.NuevoDocumento(vistaModelo, Path.Combine(carpeta, "Otro.mba"));
+            documento.DatosGenerales.Cabecera = "Precios";
+
+            // ~V|…|cabecera\rótulo\…\|: la cabecera es el primer subcampo, y los rótulos, los que la siguen.
+            foreach (string[] rótulos in new[] { new string[0], new[] { "2024" } })
+            {
+                Array.ForEach(rótulos, rótulo => documento.DatosGenerales.AñadirRótuloDeIdentificación(rótulo, out _));
+                otro.DatosGenerales.LeerFormatoBC3(documento.DatosGenerales.GenerarRegistrosBC3(Versión.FIEBDC3_2012).Split(Environment.NewLine)[0], null, null, null, null, null, null, null);
+                Assert.Equal("Precios", otro.DatosGenerales.Cabecera);
+                Assert.Equal(rótulos, otro.DatosGenerales.RótulosDeIdentificación.Select(rótulo => rótulo.Valor));
+            }
+        }
+
+        [Fact]
         public void Cerrar_ActivaElÚltimoQueQuedaYElAbiertoEntraEnLosRecientes()
         {
             var vistaModelo = new VistaModeloBase();
@@ -239,6 +267,18 @@ namespace BrivaTo.MAMBA.Tests
             Assert.Equal(string.Empty, documento.DatosGenerales.Comentario);
             vistaModelo.RehacerOperaciones.Execute(null);
             Assert.Equal("Presupuesto de prueba", documento.DatosGenerales.Comentario);
+        }
+
+        [Fact]
+        public void ProcesarCadenaBC3_UnTextoSinRegistrosNoDejaElDocumentoSinDeshacer()
+        {
+            var vistaModelo = new VistaModeloBase();
+            Documento documento = DetrásDeLaAutorización.NuevoDocumento(vistaModelo, Path.Combine(carpeta, "Nuevo.mba"));
+
+            Assert.False(documento.ProcesarCadenaBC3("Texto sin registros"));
+            documento.DatosGenerales.Comentario = "Presupuesto de prueba";
+            vistaModelo.DeshacerOperaciones.Execute(null);
+            Assert.Equal(string.Empty, documento.DatosGenerales.Comentario);
         }
 
         [Fact]

@@ -502,6 +502,32 @@ namespace BrivaTo.MAMBA.Tests
         }
 
         [Fact]
+        public void CertificarPorcentajeAOrigen_UnaLíneaSinMedicionesDeUnModeloTomaEsePorcentajeDeSuRendimiento()
+        {
+            var vistaModelo = new VistaModeloBase();
+            var (documento, capítulo, línea, _) = NuevoPresupuesto(vistaModelo, "Porcentaje");
+            vistaModelo.AñadirCertificación.Execute(null);
+            Certificación certificación = documento.Certificaciones.CertificaciónActiva;
+            TareaAsíncrona Certificar(decimal porcentaje)
+            {
+                TareaAsíncrona tarea = línea.CertificarPorcentajeAOrigen(certificación, porcentaje, new List<string> { "Casa.ifc" });
+                Esperar(() => tarea.Finalizada, () => "No acabó la certificación del " + porcentaje);
+                return tarea;
+            }
+
+            línea.Rendimiento = 4m;
+
+            // Sin modelo, la línea no es ningún elemento y no se certifica; con el de su capítulo, un 50 % y después un 0 %.
+            Assert.Equal(System.Threading.Tasks.TaskStatus.RanToCompletion, Certificar(0.5m).Tarea.Status);
+            Assert.Null(línea.ObtenerValorCertificado(certificación));
+            capítulo.ConceptoHijo.ModeloBim = new MetadatosDeModeloBim(documento, Path.Combine(carpeta, "Casa.ifc"), false);
+            Certificar(0.5m);
+            Assert.Equal(2m, línea.ObtenerValorCertificado(certificación).Valor);
+            Assert.Equal(System.Threading.Tasks.TaskStatus.RanToCompletion, Certificar(0m).Tarea.Status);
+            Assert.Equal(0m, línea.ObtenerValorCertificado(certificación).Valor);
+        }
+
+        [Fact]
         public void ImportarCertificaciónBc3_LaExportadaYEliminadaVuelveElMismoDíaConSusCuantíasEImportes()
         {
             var vistaModelo = new VistaModeloBase();

@@ -55,13 +55,13 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
 
             if (campos.Length > 4)
             {
-                // The header is the first '\' subfield. The labels come from the same field and
+                // The header is the first '\' subfield. The labels are the subfields after it, and
                 // are added only when a '\' is present.
                 cabecera = campos[4].Split('\\').First();
 
                 if (campos[4].Contains('\\'))
                 {
-                    foreach (string rótulo in MétodosDeExtensión.ObtenerCampos(campos[4], '\\', true, true))
+                    foreach (string rótulo in MétodosDeExtensión.ObtenerCampos(campos[4].Substring(campos[4].IndexOf('\\') + 1), '\\', true, true))
                     {
                         RótulosDeIdentificación.Add(new RótuloDeIdentificación(Documento, rótulo));
                     }
@@ -244,7 +244,9 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
             c.Append(ProgramaDeEmisión.Replace('\\', '?').Replace('|', '?') + "|");
 
             //e) Subcampos (en el caso de tener campos con más de un subcampo, el separador de subcampo será el carácter “\”):
-            if (RótulosDeIdentificación.Any()) c.Append(Cabecera.Replace('\\', '?').Replace('|', '?') + "\\" + string.Join("\\", RótulosDeIdentificación.Select(RótuloDeIdentificación => RótuloDeIdentificación.Valor.Replace('\\', '?').Replace('|', '?'))) + "\\");
+            c.Append(Cabecera.Replace('\\', '?').Replace('|', '?'));
+
+            if (RótulosDeIdentificación.Any()) c.Append("\\" + string.Join("\\", RótulosDeIdentificación.Select(RótuloDeIdentificación => RótuloDeIdentificación.Valor.Replace('\\', '?').Replace('|', '?'))) + "\\");
 
             c.Append("|");
 

@@ -55,17 +55,18 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                             else
                                 tareaAsíncrona.IteraciónActual += 1;
                         }
-                else if (identificadoresDeElementosBim.Contains(Documento.IncluirModeloBimEnCertificaciones ? string.Format("{0}__{1}", Descomposiciones.First().ConceptoHijo.ModeloBim.Nombre, Descomposiciones.First().ConceptoHijo.ModeloBim.Código) : Descomposiciones.First().ConceptoPadre.ModeloBim.Código))
+                else if (identificadoresDeElementosBim.Contains(Documento.IncluirModeloBimEnCertificaciones ? string.Format("{0}__{1}", Descomposiciones.First().ConceptoHijo.ModeloBim?.Nombre, Descomposiciones.First().ConceptoHijo.ModeloBim?.Código) : Descomposiciones.First().ConceptoPadre.ModeloBim?.Código))
                 {
                     // This branch is reached only without measurements. The whole line is
                     // certified as one element, keyed by "name__code" of the model when the
                     // document includes the model in certifications, for example "Casa__M01",
-                    // otherwise by the model code alone.
+                    // otherwise by the model code alone. A line whose concept represents no
+                    // model is no element, and is not certified.
                     ValorCertificado valorCertificado = CertificarCantidad(certificaciónAsociada, Décimas.Diez);
                     valorCertificado.FactorK = porcentaje;
-                    // FactorSinK is scaled by the inverse of the percentage. With porcentaje 0.5 a
-                    // FactorSinK of 3 becomes 6, and Valor is then set to that same figure.
-                    valorCertificado.FactorSinK *= decimal.One / porcentaje;
+                    // FactorSinK is scaled by the percentage. With porcentaje 0.5 a FactorSinK of
+                    // 3 becomes 1.5, and Valor is then set to that same figure.
+                    valorCertificado.FactorSinK *= porcentaje;
                     valorCertificado.Valor = valorCertificado.FactorSinK;
                     // Views are notified explicitly because the values above were set directly on
                     // the certified value.

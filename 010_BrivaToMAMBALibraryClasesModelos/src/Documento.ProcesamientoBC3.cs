@@ -45,7 +45,8 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
             if (seEstáGenerandoNuevamenteElContenidoDeUnDocumento)
             {
                 // Changes made while regenerating the document are not recorded for undo.
-                // Recording is switched back on in the finalization block.
+                // Recording is switched back on in the finalization block, or before an early
+                // return.
                 DeshacerRehacer.SeEstánRegistrandoLosCambios = false;
             }
 
@@ -107,6 +108,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                 });
                 InformaciónDeProgreso.InstanciaÚnicaDeInformaciónDeProgreso.PublicarMensajeEnBarraDeEstado(Resources.MAMBAlibrary_Logger_Documento_ErrorSinRegistrosBc3, 3000);
                 ConfiguraciónDeModelo.InstanciaÚnicaDeConfiguración.SePermiteEdiciónEnÁrbolDeConceptos = configuraciónAccesiblePreviamente;
+                if (seEstáGenerandoNuevamenteElContenidoDeUnDocumento) DeshacerRehacer.SeEstánRegistrandoLosCambios = true;
                 return false;
             }
 
@@ -128,6 +130,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                 });
                 InformaciónDeProgreso.InstanciaÚnicaDeInformaciónDeProgreso.PublicarMensajeEnBarraDeEstado(Resources.MAMBAlibrary_Logger_Documento_ErrorContenidoNoEsBc3, 3000);
                 ConfiguraciónDeModelo.InstanciaÚnicaDeConfiguración.SePermiteEdiciónEnÁrbolDeConceptos = configuraciónAccesiblePreviamente;
+                if (seEstáGenerandoNuevamenteElContenidoDeUnDocumento) DeshacerRehacer.SeEstánRegistrandoLosCambios = true;
                 return false;
             }
 
@@ -201,6 +204,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                 Logger.Info(Resources.MAMBAlibrary_BarraDeEstado_CualquierClase_OperaciónCanceladaPorUsuario);
                 InformaciónDeProgreso.InstanciaÚnicaDeInformaciónDeProgreso.PublicarMensajeEnBarraDeEstado(Resources.MAMBAlibrary_BarraDeEstado_CualquierClase_OperaciónCanceladaPorUsuario, 3000);
                 ConfiguraciónDeModelo.InstanciaÚnicaDeConfiguración.SePermiteEdiciónEnÁrbolDeConceptos = configuraciónAccesiblePreviamente;
+                if (seEstáGenerandoNuevamenteElContenidoDeUnDocumento) DeshacerRehacer.SeEstánRegistrandoLosCambios = true;
                 return false;
             }
 
@@ -248,7 +252,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                                     // Without the "_mambadelegada" marker in the ~V record, every
                                     // used code is kept. With it, only the codes listed here are
                                     // rebuilt as label records.
-                                    if (!rótulosIDDatosGenerales.ToLower().Contains(@"_mambadelegada") ||
+                                    if (rótulosIDDatosGenerales?.ToLower().Contains(@"_mambadelegada") != true ||
                                         códigoDeInformaciónTécnica == @"_ETSIINAPI" ||
                                         códigoDeInformaciónTécnica == @"_ETSIINUGR" ||
                                         códigoDeInformaciónTécnica == @"_SETENA_CUMPLIMIENTO" ||
@@ -352,6 +356,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                 Logger.Info(Resources.MAMBAlibrary_BarraDeEstado_CualquierClase_OperaciónCanceladaPorUsuario);
                 InformaciónDeProgreso.InstanciaÚnicaDeInformaciónDeProgreso.PublicarMensajeEnBarraDeEstado(Resources.MAMBAlibrary_BarraDeEstado_CualquierClase_OperaciónCanceladaPorUsuario, 3000);
                 ConfiguraciónDeModelo.InstanciaÚnicaDeConfiguración.SePermiteEdiciónEnÁrbolDeConceptos = configuraciónAccesiblePreviamente;
+                if (seEstáGenerandoNuevamenteElContenidoDeUnDocumento) DeshacerRehacer.SeEstánRegistrandoLosCambios = true;
                 return false;
             }
 
@@ -402,6 +407,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                 Logger.Info(Resources.MAMBAlibrary_BarraDeEstado_CualquierClase_OperaciónCanceladaPorUsuario);
                 InformaciónDeProgreso.InstanciaÚnicaDeInformaciónDeProgreso.PublicarMensajeEnBarraDeEstado(Resources.MAMBAlibrary_BarraDeEstado_CualquierClase_OperaciónCanceladaPorUsuario, 3000);
                 ConfiguraciónDeModelo.InstanciaÚnicaDeConfiguración.SePermiteEdiciónEnÁrbolDeConceptos = configuraciónAccesiblePreviamente;
+                if (seEstáGenerandoNuevamenteElContenidoDeUnDocumento) DeshacerRehacer.SeEstánRegistrandoLosCambios = true;
                 return false;
             }
 
@@ -479,6 +485,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                 Logger.Info(Resources.MAMBAlibrary_BarraDeEstado_CualquierClase_OperaciónCanceladaPorUsuario);
                 InformaciónDeProgreso.InstanciaÚnicaDeInformaciónDeProgreso.PublicarMensajeEnBarraDeEstado(Resources.MAMBAlibrary_BarraDeEstado_CualquierClase_OperaciónCanceladaPorUsuario, 3000);
                 ConfiguraciónDeModelo.InstanciaÚnicaDeConfiguración.SePermiteEdiciónEnÁrbolDeConceptos = configuraciónAccesiblePreviamente;
+                if (seEstáGenerandoNuevamenteElContenidoDeUnDocumento) DeshacerRehacer.SeEstánRegistrandoLosCambios = true;
                 return false;
             }
 
@@ -506,6 +513,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                     Logger.Info(Resources.MAMBAlibrary_BarraDeEstado_CualquierClase_OperaciónCanceladaPorUsuario);
                     InformaciónDeProgreso.InstanciaÚnicaDeInformaciónDeProgreso.PublicarMensajeEnBarraDeEstado(Resources.MAMBAlibrary_BarraDeEstado_CualquierClase_OperaciónCanceladaPorUsuario, 3000);
                     ConfiguraciónDeModelo.InstanciaÚnicaDeConfiguración.SePermiteEdiciónEnÁrbolDeConceptos = configuraciónAccesiblePreviamente;
+                    if (seEstáGenerandoNuevamenteElContenidoDeUnDocumento) DeshacerRehacer.SeEstánRegistrandoLosCambios = true;
                     return false;
                 }
 
@@ -543,6 +551,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                 Logger.Info(Resources.MAMBAlibrary_BarraDeEstado_CualquierClase_OperaciónCanceladaPorUsuario);
                 InformaciónDeProgreso.InstanciaÚnicaDeInformaciónDeProgreso.PublicarMensajeEnBarraDeEstado(Resources.MAMBAlibrary_BarraDeEstado_CualquierClase_OperaciónCanceladaPorUsuario, 3000);
                 ConfiguraciónDeModelo.InstanciaÚnicaDeConfiguración.SePermiteEdiciónEnÁrbolDeConceptos = configuraciónAccesiblePreviamente;
+                if (seEstáGenerandoNuevamenteElContenidoDeUnDocumento) DeshacerRehacer.SeEstánRegistrandoLosCambios = true;
                 return false;
             }
 
@@ -581,6 +590,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                     Logger.Info(Resources.MAMBAlibrary_BarraDeEstado_CualquierClase_OperaciónCanceladaPorUsuario);
                     InformaciónDeProgreso.InstanciaÚnicaDeInformaciónDeProgreso.PublicarMensajeEnBarraDeEstado(Resources.MAMBAlibrary_BarraDeEstado_CualquierClase_OperaciónCanceladaPorUsuario, 3000);
                     ConfiguraciónDeModelo.InstanciaÚnicaDeConfiguración.SePermiteEdiciónEnÁrbolDeConceptos = configuraciónAccesiblePreviamente;
+                    if (seEstáGenerandoNuevamenteElContenidoDeUnDocumento) DeshacerRehacer.SeEstánRegistrandoLosCambios = true;
                     return false;
                 }
 
@@ -618,6 +628,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                 Logger.Info(Resources.MAMBAlibrary_BarraDeEstado_CualquierClase_OperaciónCanceladaPorUsuario);
                 InformaciónDeProgreso.InstanciaÚnicaDeInformaciónDeProgreso.PublicarMensajeEnBarraDeEstado(Resources.MAMBAlibrary_BarraDeEstado_CualquierClase_OperaciónCanceladaPorUsuario, 3000);
                 ConfiguraciónDeModelo.InstanciaÚnicaDeConfiguración.SePermiteEdiciónEnÁrbolDeConceptos = configuraciónAccesiblePreviamente;
+                if (seEstáGenerandoNuevamenteElContenidoDeUnDocumento) DeshacerRehacer.SeEstánRegistrandoLosCambios = true;
                 return false;
             }
 
@@ -726,6 +737,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                     Logger.Info(Resources.MAMBAlibrary_BarraDeEstado_CualquierClase_OperaciónCanceladaPorUsuario);
                     InformaciónDeProgreso.InstanciaÚnicaDeInformaciónDeProgreso.PublicarMensajeEnBarraDeEstado(Resources.MAMBAlibrary_BarraDeEstado_CualquierClase_OperaciónCanceladaPorUsuario, 3000);
                     ConfiguraciónDeModelo.InstanciaÚnicaDeConfiguración.SePermiteEdiciónEnÁrbolDeConceptos = configuraciónAccesiblePreviamente;
+                    if (seEstáGenerandoNuevamenteElContenidoDeUnDocumento) DeshacerRehacer.SeEstánRegistrandoLosCambios = true;
                     return false;
                 }
             }
