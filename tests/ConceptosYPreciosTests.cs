@@ -395,6 +395,26 @@ namespace BrivaTo.MAMBA.Tests
         }
 
         [Fact]
+        public void DefiniciónParamétrica_LasLíneasInsertadasDeUnaVezSeProcesanAlEditarlasYSusRendimientosAñadenSusConceptos()
+        {
+            var vistaModelo = new VistaModeloBase();
+            Documento documento = DetrásDeLaAutorización.NuevoDocumento(vistaModelo, Path.Combine(carpeta, "Paramétrica.mba"));
+            Descomposición raíz = Assert.Single(documento.DescomposiciónRaiz);
+            vistaModelo.AñadirConcepto.Execute(raíz);
+            Descomposición capítulo = raíz.ConceptoHijo.Descomposición.Single();
+            foreach (int _ in new[] { 1, 2, 3, 4 }) vistaModelo.AñadirConcepto.Execute(capítulo);
+            Concepto[] partidas = capítulo.ConceptoHijo.Descomposición.Select(d => d.ConceptoHijo).ToArray();
+
+            // Una opción, un rendimiento sin campos (uno por uno), uno con sus dos cantidades y un comentario, insertados de
+            // una vez; el comentario se cambia después por un rendimiento cuyo código solo se encuentra sin su "#".
+            partidas[0].InsertarLíneasParamétricas(new[] { @"A=\x\;{""a""}", $"R=RENDIMIENTO({CódigoDe(partidas[1])}).X", $"T=RENDIMIENTO({CódigoDe(partidas[3])}:2:3).X", @"# ""c""" }, 0);
+            partidas[0].LíneasParamétricas[3].Valor = $"S=RENDIMIENTO({CódigoDe(partidas[2])}#).X";
+
+            Assert.Equal(new[] { (partidas[1], 1m, 1m), (partidas[3], 2m, 3m), (partidas[2], 1m, 1m) },
+                         partidas[0].ConceptoDerivado.Descomposición.Select(d => (d.ConceptoHijo, d.FactorDeRendimiento, d.Rendimiento)));
+        }
+
+        [Fact]
         public void PartidaDescompuestaConPrecioPropio_SuPrecioEsElDeSusComponentesAunqueNoSeHayaLeídoNingúnImporte()
         {
             // S02 trae su propio precio (145.00) y se descompone en MT02 (45.00) y 5 h de MO01 (20.00): no se suman los dos.

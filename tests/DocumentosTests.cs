@@ -113,6 +113,28 @@ namespace BrivaTo.MAMBA.Tests
         }
 
         [Fact]
+        public void AbrirBc3_LasUnidadesConSuperíndiceSonLasDeVolumenYSuperficie()
+        {
+            string bc3 = Path.Combine(carpeta, "Superíndices.bc3");
+            File.WriteAllText(bc3, File.ReadAllText(obra, Encoding.Latin1).Replace("|U01|m3|", "|U01|m³|").Replace("|U02|m2|", "|U02|m²|").Replace("|U03|kg|", "|U03|kW/mes|"), Encoding.Latin1);
+
+            Documento documento = DetrásDeLaAutorización.AbrirDocumento(new VistaModeloBase(), bc3);
+
+            Assert.Equal(new[] { "m3", "m2", "ud" }, new[] { "U01", "U02", "U03" }.Select(código => ConceptoDe(documento, código).Unidad));
+        }
+
+        [Fact]
+        public void AbrirBc3_UnaRaízCuyaLíneaDeDescomposiciónNoTraeHijosSeAbreSinDescomposición()
+        {
+            string bc3 = Path.Combine(carpeta, "RaízSinHijos.bc3");
+            File.WriteAllText(bc3, File.ReadAllText(obra, Encoding.Latin1).Replace(@"~D|OBRA##|C01#\1\1\C02#\1\1\|", "~D|OBRA##"), Encoding.Latin1);
+
+            Documento documento = DetrásDeLaAutorización.AbrirDocumento(new VistaModeloBase(), bc3);
+
+            Assert.Empty(ConceptoDe(documento, "OBRA").Descomposición);
+        }
+
+        [Fact]
         public void NuevoDocumento_TieneSuCapítuloRaízYSeGuardaEnBc3YEnMba()
         {
             var vistaModelo = new VistaModeloBase();

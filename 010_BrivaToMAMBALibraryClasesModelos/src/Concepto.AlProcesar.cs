@@ -279,8 +279,8 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                                     // ":"-separated fields after it give the parent quantity, the
                                     // child quantity, the waste type and the loss percentage, in
                                     // that order.
-                                    string codigo = Regex.Match(sentenciaParamétrica.Valor, @"(?<=RENDIMIENTO\()(.*)(?=\)[.](.*))|(?<=MEDIOAUXILIAR\()(.*)(?=\)[.](.*))").Value.Trim();
-                                    string[] camposParaConceptoAdicional = Regex.Match(sentenciaParamétrica.Valor.Trim(), @"(?<=RENDIMIENTO\(.*:)(.*)(?=\)[.](.*))|(?<=MEDIOAUXILIAR\(.*:)(.*)(?=\)[.](.*))").Value.Split(':');
+                                    string codigo = Regex.Match(sentenciaParamétrica.Valor, @"(?<=RENDIMIENTO\()(.*)(?=\)[.](.*))|(?<=MEDIOAUXILIAR\()(.*)(?=\)[.](.*))").Value.Split(':')[0].Trim();
+                                    string[] camposParaConceptoAdicional = Regex.Match(sentenciaParamétrica.Valor.Trim(), @"(?<=RENDIMIENTO\(.*:)(.*)(?=\)[.](.*))|(?<=MEDIOAUXILIAR\(.*:)(.*)(?=\)[.](.*))").Value is string campos && campos.Length > 0 ? campos.Split(':') : new string[0];
 
                                     if (!string.IsNullOrEmpty(codigo))
                                     {
@@ -355,7 +355,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                                         // example, "ABC123ba" processes "ABC123#" with options b
                                         // and a. Its sentences are generated first if needed, so
                                         // the recursive call has something to evaluate.
-                                        if (!(this.Documento.Conceptos.IntentarObtenerConcepto(codigo, out conceptoAdicional)) && !(this.Documento.Conceptos.IntentarObtenerConcepto(codigo.Replace("##", string.Empty), out conceptoAdicional)) && codigo.Length >= 6 && this.Documento.Conceptos.IntentarObtenerConcepto(string.Concat(codigo.Substring(0, 6), "#"), out Concepto conceptoAlternativo))
+                                        if (conceptoAdicional == null && !(this.Documento.Conceptos.IntentarObtenerConcepto(codigo, out conceptoAdicional)) && !(this.Documento.Conceptos.IntentarObtenerConcepto(codigo.Replace("##", string.Empty), out conceptoAdicional)) && codigo.Length >= 6 && this.Documento.Conceptos.IntentarObtenerConcepto(string.Concat(codigo.Substring(0, 6), "#"), out Concepto conceptoAlternativo))
                                         {
                                             IList<char> combinaciónDelConceptoAlternativo = codigo.Skip(6).ToList();
                                             if (!(conceptoAlternativo.SentenciasParamétricas.Any()))

@@ -138,7 +138,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                             {
                                 // When several saved entries share a definition, the first one
                                 // wins.
-                                if ( valor.ToString().Equals(datosParáetrosActuales.First(d => d.Item1 == parámetro.Definición ).Item2) )
+                                if ( string.Equals( valor, datosParáetrosActuales.First(d => d.Item1 == parámetro.Definición ).Item2 ) )
                                 {
                                     parámetro.ValorSeleccionado = valor;
                                     break;
@@ -213,6 +213,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                     // The post-increment keeps the inserted lines in input order. For example,
                     // three lines at position 2 land at 2, 3 and 4.
                     LíneasParamétricas.Insert( posición++, líneaParamétricaAñadida );
+                    líneaParamétricaAñadida.EventoDeCambioDeValor += LíneaParamétrica_EventoDeCambioDeValor;
                     // The position in the message is posición-1 because posición has already been
                     // incremented by the insert.
                     this.Documento.DeshacerRehacer.AñadirElemento( LíneasParamétricas, líneaParamétricaAñadida, string.Format( Utilities.Recursos.Resources.MAMBAlibrary_Mementor_Concepto_LíneasParamétricasAñadidas,

@@ -86,11 +86,11 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                 }
                 else if (c[2].ToLower().Equals("m²"))
                 {
-                    _Unidad = "M2";
+                    _Unidad = "m2";
                 }
                 else if (c[2].ToLower().Equals("m³"))
                 {
-                    _Unidad = "m";
+                    _Unidad = "m3";
                 }
                 else if (c[2].ToLower().Equals("h1"))
                 {
@@ -104,7 +104,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                 {
                     _Unidad = "kg";
                 }
-                else if (c[2].ToLower().Equals("kW/mes"))
+                else if (c[2].ToLower().Equals("kw/mes"))
                 {
                     _Unidad = "ud";
                 }
@@ -472,7 +472,8 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
             else
             {
                 // Se descomponen los registros de la descomposición en grupos de tres campos: código, factor y rendimiento.
-                string[] códigosHastaPrimerPunto = c[2].Split(new char[] { '\\' });
+                // A line with fewer than three fields has no breakdown field; it is read as empty and adds no children.
+                string[] códigosHastaPrimerPunto = (c.ElementAtOrDefault(2) ?? string.Empty).Split(new char[] { '\\' });
 
                 double cantidadDeConceptosEnDescomposición = Math.Truncate((double)códigosHastaPrimerPunto.Length / 3) * 3;
                 for (int i = 0; i < cantidadDeConceptosEnDescomposición; i = i + 3)
