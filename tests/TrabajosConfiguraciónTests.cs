@@ -436,5 +436,48 @@ namespace BrivaTo.MAMBA.Tests
             Assert.Equal(new[] { "Hoja1", "Hoja1-1" }, hojas.Select(hoja => hoja.Name.Value));
             Assert.Single(((WorksheetPart)libro.WorkbookPart.GetPartById(hojas[1].Id)).Worksheet.Descendants<Hoja.Row>());
         }
+
+        [Fact]
+        public void ImportaciónDeExcel_EliminarHojaQuitaSusNombresDefinidosYNoLosDeOtraHojaCuyoNombreLoContiene()
+        {
+            string ruta = Path.Combine(carpeta, "Nombres.xlsx");
+            using (var libro = new XLWorkbook())
+            {
+                foreach (string nombre in new[] { "Datos", "MisDatos", "Datos d'Obra" })
+                    libro.AddWorksheet(nombre).Cell(1, 1).Value = 1;
+                libro.DefinedNames.Add("Suyo", "MisDatos!$A$1");
+                libro.DefinedNames.Add("Otro", "'Datos d''Obra'!$A$1");
+                libro.SaveAs(ruta);
+            }
+
+            using (DocumentoExcel documento = DocumentoExcel.Abrir(ruta))
+            {
+                documento.EliminarHoja("Datos");
+                documento.EliminarHoja("Datos d'Obra");
+            }
+
+            using SpreadsheetDocument leído = SpreadsheetDocument.Open(ruta, false);
+            Assert.Equal(new[] { "Suyo" }, leído.WorkbookPart.Workbook.Descendants<Hoja.DefinedName>().Select(nombre => nombre.Name.Value));
+        }
+
+        [Fact]
+        public void ImportaciónDeExcel_EliminarLaHojaOrigenDeUnaTablaDinámicaQuitaSuCachéDelLibro()
+        {
+            string ruta = Path.Combine(carpeta, "Dinámica.xlsx");
+            using (var libro = new XLWorkbook())
+            {
+                IXLWorksheet datos = libro.AddWorksheet("Datos");
+                datos.Cell(1, 1).InsertData(new[] { new object[] { "Partida", "Importe" }, new object[] { "E02", 10 } });
+                datos.PivotTables.Add("Resumen", datos.Cell(1, 4), datos.Range("A1:B2")).RowLabels.Add("Partida");
+                libro.AddWorksheet("Otra");
+                libro.SaveAs(ruta);
+            }
+
+            using (DocumentoExcel documento = DocumentoExcel.Abrir(ruta))
+                documento.EliminarHoja("Datos");
+
+            using SpreadsheetDocument leído = SpreadsheetDocument.Open(ruta, false);
+            Assert.Empty(new DocumentFormat.OpenXml.Validation.OpenXmlValidator().Validate(leído));
+        }
     }
 }

@@ -61,13 +61,20 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                     .Where(lalala => (string)lalala.WorksheetSource.Sheet == Nombre)
                     .Count() > 0)
                 {
-                    diccionariosARemover.Add(tablaDinamicaActual, tablaDinamicaActual.ToString());
+                    diccionariosARemover.Add(tablaDinamicaActual, documentoActual.WorkbookPart.GetIdOfPart(tablaDinamicaActual));
                 }
             }
 
-            // Runs only after enumeration has finished; only the key (the part) is used.
+            // Runs only after enumeration has finished. The value is the part's relationship id, so
+            // the workbook's PivotCache entry for it goes with the part.
             foreach (KeyValuePair<PivotTableCacheDefinitionPart, string> entradaDeDiccionario in diccionariosARemover)
             {
+                documentoActual.WorkbookPart.Workbook.PivotCaches?.Elements<PivotCache>().FirstOrDefault(cache => (string)cache.Id == entradaDeDiccionario.Value)?.Remove();
+                // A PivotCaches list must hold at least one entry, so it goes with its last one.
+                if (documentoActual.WorkbookPart.Workbook.PivotCaches?.HasChildren == false)
+                {
+                    documentoActual.WorkbookPart.Workbook.PivotCaches.Remove();
+                }
                 documentoActual.WorkbookPart.DeletePart(entradaDeDiccionario.Key);
             }
 
@@ -92,9 +99,10 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                 var nombresARemover = new List<DefinedName>();
                 foreach (DefinedName nombreDefinido in refencias)
                 {
-                    // A name matches when its formula text contains the sheet name followed by
-                    // "!". For a sheet named Datos, "Datos!$A$1" matches.
-                    if (nombreDefinido.Text.Contains(Nombre + "!"))
+                    // A name matches when its formula text refers to this sheet, bare or quoted
+                    // with inner quotes doubled: for Datos, "Datos!$A$1" and "'Datos'!$A$1" match,
+                    // "MisDatos!$A$1" does not.
+                    if (Regex.IsMatch(nombreDefinido.Text, $"(?<![\\w.'\\]])({Regex.Escape(Nombre)}|'{Regex.Escape(Nombre.Replace("'", "''"))}')!"))
                     {
                         nombresARemover.Add(nombreDefinido);
                     }
