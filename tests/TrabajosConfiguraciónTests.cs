@@ -413,6 +413,45 @@ namespace BrivaTo.MAMBA.Tests
         }
 
         [Fact]
+        public void ImportaciónDeExcel_UnaHojaSinDimensiónSeLeePorLasCeldasQueTiene()
+        {
+            // DocumentoExcel.Crear no escribe el elemento de dimensión, que es opcional.
+            using DocumentoExcel documento = DocumentoExcel.Crear(Path.Combine(carpeta, "SinDimensión.xlsx"));
+            HojaDeExcel hoja = documento.Hojas.First();
+            hoja.EscribirCelda("B2", "Partida");
+            hoja.EscribirCelda("C3", "m2");
+            Assert.True(hoja.LeerFila(2, out List<string> fila));
+            Assert.Equal(new[] { "Partida", "" }, fila);
+            Assert.Equal(new[] { "", "m2" }, hoja.LeerColumna(3));
+            Assert.False(hoja.LeerFila(4, out _));
+        }
+
+        [Fact]
+        public void ImportaciónDeExcel_LasLetrasDeColumnaEnMinúsculasSonLasMismasColumnas()
+        {
+            using DocumentoExcel documento = DocumentoExcel.Crear(Path.Combine(carpeta, "Minúsculas.xlsx"));
+            HojaDeExcel hoja = documento.Hojas.First();
+            hoja.EscribirColumna(new List<string> { "Código", "01" }, "b1");
+            Assert.Equal(new[] { "Código", "01" }, new[] { "B1", "B2" }.Select(hoja.LeerCelda));
+            Assert.Equal(new[] { "Código", "01" }, hoja.LeerColumna("b"));
+        }
+
+        [Fact]
+        public void ImportaciónDeExcel_DecimalesEnterosLargosYFlotantesSeGuardanComoNúmeros()
+        {
+            string ruta = Path.Combine(carpeta, "Números.xlsx");
+            using (DocumentoExcel documento = DocumentoExcel.Crear(ruta))
+            {
+                documento.Hojas.First().EscribirFila(new List<object> { 120.5m, 7L }, "A1");
+                documento.Hojas.First().EscribirCelda("C1", 1.25f);
+            }
+
+            using SpreadsheetDocument libro = SpreadsheetDocument.Open(ruta, false);
+            Assert.Equal(new[] { ("120.5", true), ("7", true), ("1.25", true) }, libro.WorkbookPart.WorksheetParts.Single().Worksheet
+                .Descendants<Hoja.Cell>().Select(celda => (celda.CellValue.Text, celda.DataType.Value == Hoja.CellValues.Number)));
+        }
+
+        [Fact]
         public void RecursosEnLínea_UnaEntradaDeUnCanalAtomNoTieneTipoMultimedia()
         {
             var canal = CodeHollow.FeedReader.FeedReader.ReadFromString(

@@ -266,9 +266,9 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                 celdaAManipular.CellValue = new CellValue(fechaASetear);
                 celdaAManipular.DataType = new EnumValue<CellValues>(CellValues.Date);
             }
-            else if (contenido is double || contenido is int)
+            else if (contenido is double or int or long or float or decimal)
             {
-                // int and double both end up typed as Number, written with the invariant '.' that the
+                // These numeric types end up typed as Number, written with the invariant '.' that the
                 // format takes whatever the culture. Any other numeric type falls through to the last branch.
                 celdaAManipular.CellValue = new CellValue(Convert.ToString(contenido, CultureInfo.InvariantCulture));
                 celdaAManipular.DataType = new EnumValue<CellValues>(CellValues.Number);
@@ -329,7 +329,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                 celdaAManipular.CellValue = new CellValue(fechaASetear);
                 celdaAManipular.DataType = new EnumValue<CellValues>(CellValues.Date);
             }
-            else if (contenido is double || contenido is int)
+            else if (contenido is double or int or long or float or decimal)
             {
                 celdaAManipular.CellValue = new CellValue(Convert.ToString(contenido, CultureInfo.InvariantCulture));
                 celdaAManipular.DataType = new EnumValue<CellValues>(CellValues.Number);
@@ -488,8 +488,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
         /// <returns>Las celdas como registros de texto, independientemente del tipo de dato detectado en la revisión</returns>
         public List<string> LeerColumna(string referenciaDeColumna)
         {
-            // Only letters are accepted. The index conversion works on uppercase letters, so "aa"
-            // gives a different index than "AA".
+            // Only letters are accepted, in either case. "aa" gives the same index as "AA".
             if (!Regex.IsMatch(referenciaDeColumna, @"^[A-Za-z]+$"))
             {
                 throw new Exception("Se recibio una referencia invalida de columna: " + referenciaDeColumna + ". . . Se requiere una referencia de columna que solo contenga letras");
@@ -507,9 +506,9 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
         public List<string> LeerColumna(int numeroDeColumna)
         {
             var leido = new List<string>();
-            // The bounds come from the worksheet's dimension element, as [first column letters,
-            // first row, last column letters, last row].
-            string[] celdas = ObtenerPrimeraYUltimaCeldaDeUnaReferenciaDeHoja(workSheetPartActual.Worksheet.SheetDimension.Reference);
+            // The bounds come from the worksheet's dimension element, or from its cells when it has
+            // none, as [first column letters, first row, last column letters, last row].
+            string[] celdas = ObtenerPrimeraYUltimaCeldaDeUnaReferenciaDeHoja((string)workSheetPartActual.Worksheet.SheetDimension?.Reference ?? ObtenerReferenciaDeLasCeldasPresentes());
             // Min and Max make the check work even if the dimension names its corners in reverse
             // order.
             if(numeroDeColumna < Math.Min(ConvertirNombreDeColumnaAIndice(celdas[0]), ConvertirNombreDeColumnaAIndice(celdas[2]))|| numeroDeColumna > Math.Max(ConvertirNombreDeColumnaAIndice(celdas[0]), ConvertirNombreDeColumnaAIndice(celdas[2])))
@@ -536,9 +535,9 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
         /// <returns>.T. si pudo Leer la fila, .F. en caso contrario</returns>
         public bool LeerFila(int numeroDeFila, out List<string> filaLeída)
         {
-            // The dimension decides how far the sheet extends. Rows below its last row report
-            // false.
-            string[] primeraYultimaCeldaDeReferenciaDeHoja = ObtenerPrimeraYUltimaCeldaDeUnaReferenciaDeHoja(workSheetPartActual.Worksheet.SheetDimension.Reference);
+            // The dimension (or, without one, the cells present) decides how far the sheet
+            // extends. Rows below its last row report false.
+            string[] primeraYultimaCeldaDeReferenciaDeHoja = ObtenerPrimeraYUltimaCeldaDeUnaReferenciaDeHoja((string)workSheetPartActual.Worksheet.SheetDimension?.Reference ?? ObtenerReferenciaDeLasCeldasPresentes());
             // Only the upper bound is checked. A row above the first dimension row is still read,
             // cell by cell.
             if(numeroDeFila > int.Parse(primeraYultimaCeldaDeReferenciaDeHoja[3]))
@@ -779,6 +778,16 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
             return workSheetPartActual.Worksheet.Descendants<Cell>().Where(c => c.CellReference.Equals(referenciaACelda.ToUpper())).FirstOrDefault();
         }
 
+        /// <summary>
+        /// For a worksheet without a dimension element, the extent of its cells as "B2:D5". An empty
+        /// sheet gives "A1", as Excel writes for one.
+        /// </summary>
+        private string ObtenerReferenciaDeLasCeldasPresentes()
+        {
+            int[][] indices = workSheetPartActual.Worksheet.Descendants<Cell>().Select(celda => ObtenerIndicesDeColumnaYFilaAPartirDeUnaReferenciaACelda(celda.CellReference.Value)).DefaultIfEmpty(new[] { 1, 1 }).ToArray();
+            return ObtenerNombreDeColumna(indices.Min(indice => indice[0])) + indices.Min(indice => indice[1]) + ":" + ObtenerNombreDeColumna(indices.Max(indice => indice[0])) + indices.Max(indice => indice[1]);
+        }
+
         private static string[] ObtenerPrimeraYUltimaCeldaDeUnaReferenciaDeHoja(string referenciaDelRangoDeHoja)
         {
             string[] retorno = new string[4];
@@ -893,8 +902,8 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
             for (int indiceDeSalida = 0; indiceDeSalida < (int)nombreColumna.Length; indiceDeSalida++)
             {
                 // Each letter's ASCII code minus 64 makes 'A' = 1. "AB" gives 1 * 26 + 2 = 28.
-                // Only uppercase letters map to 1 to 26.
-                retorno = retorno * 26 + Encoding.ASCII.GetBytes(nombreColumna)[indiceDeSalida] - 64;
+                // Lowercase letters are uppercased first, so "ab" gives 28 too.
+                retorno = retorno * 26 + Encoding.ASCII.GetBytes(nombreColumna.ToUpperInvariant())[indiceDeSalida] - 64;
             }
             return retorno;
         }
