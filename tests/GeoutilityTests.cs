@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Net;
 using System.Net.Sockets;
 using System.Runtime.CompilerServices;
@@ -80,6 +81,21 @@ namespace BrivaTo.MAMBA.Tests
             Assert.Equal(40.4168, desdeUTM.Latitud, 1e-7);
             Assert.Equal(-3.7038, desdeUTM.Longitud, 1e-7);
             Assert.Null(desdeUTM.NombreCompleto);
+        }
+
+        [Fact]
+        public void CopiaYRespaldo_ConservanLaCoordenadaZ()
+        {
+            var ubicación = new Ubicación(440290.458, 4474257.382, 0, 30, calcularDirección: false) { CoordenadaZ = 667 };
+            Assert.Equal(667, ubicación.Clonar().CoordenadaZ);
+
+            Ubicación respaldo = ubicación.RespaldoDeUbicación;
+            ubicación.CoordenadaZ = 0;
+            var notificadas = new List<string>();
+            ubicación.PropertyChanged += (_, e) => notificadas.Add(e.PropertyName);
+            ubicación.RespaldoDeUbicación = respaldo;
+            Assert.Equal(667, ubicación.CoordenadaZ);
+            Assert.Contains(nameof(Ubicación.CoordenadaZ), notificadas);
         }
 
         [Fact]

@@ -511,6 +511,7 @@ namespace BrivaTo.MAMBA.Geoutility.Clases.Modelos
                 _banda = value.Banda;
                 _coordenadaX = value.CoordenadaX;
                 _coordenadaY = value.CoordenadaY;
+                _coordenadaZ = value.CoordenadaZ;
                 _nombreCompleto = value.NombreCompleto;
                 _empresa = value.Empresa;
                 _calle = value.Calle;
@@ -522,7 +523,7 @@ namespace BrivaTo.MAMBA.Geoutility.Clases.Modelos
                 _provincia = value.Provincia;
                 _comunidadAutónoma = value.ComunidadAutónoma;
                 _país = value.País;
-                NotificarAVistaCambioEnLaPropiedad(nameof(Latitud), nameof(Longitud), nameof(Huso), nameof(Banda), nameof(CoordenadaX), nameof(CoordenadaY), nameof(NombreCompleto), nameof(Empresa), nameof(Calle), nameof(NúmeroDePolicía), nameof(Barrio), nameof(Distrito), nameof(CódigoPostal), nameof(Ciudad), nameof(Provincia), nameof(ComunidadAutónoma), nameof(País));
+                NotificarAVistaCambioEnLaPropiedad(nameof(Latitud), nameof(Longitud), nameof(Huso), nameof(Banda), nameof(CoordenadaX), nameof(CoordenadaY), nameof(CoordenadaZ), nameof(NombreCompleto), nameof(Empresa), nameof(Calle), nameof(NúmeroDePolicía), nameof(Barrio), nameof(Distrito), nameof(CódigoPostal), nameof(Ciudad), nameof(Provincia), nameof(ComunidadAutónoma), nameof(País));
             }
         }
         #endregion
@@ -806,6 +807,7 @@ namespace BrivaTo.MAMBA.Geoutility.Clases.Modelos
                 _banda = Banda,
                 _coordenadaX = CoordenadaX,
                 _coordenadaY = CoordenadaY,
+                _coordenadaZ = CoordenadaZ,
                 _nombreCompleto = NombreCompleto,
                 _empresa = Empresa,
                 _calle = Calle,
