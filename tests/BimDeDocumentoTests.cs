@@ -659,5 +659,18 @@ namespace BrivaTo.MAMBA.Tests
             Assert.Equal(("Exteriores", exteriores.Código, otro, "IsExternal", "true"), (importado.Nombre, importado.Código, importado.Documento, importado.FiltroBim.Condiciones.Single().IdentificadorDeParámetro, importado.FiltroBim.Condiciones.Single().ValoresPosibles.Single().Valor));
             Assert.Empty(documento.ConjuntosDeSelección);
         }
+
+        [Fact]
+        public void ConjuntoDeSelección_ConParámetroNoExiste_LlegaAlForjadoSinÁreaDeMuro()
+        {
+            EsperarAlmacén(() => vistaModelo.AñadirModeloBimLocal.Execute(CopiaDe("Planta.ifc")));
+            vistaModelo.AñadirConjuntoDeSelecciónADocumento.Execute("Sin área de muro");
+            ConjuntoDeSelección conjunto = documento.ConjuntosDeSelección.Single();
+            EsperarTareas();
+            conjunto.FiltroBim.AñadirCondición("NetSideArea", "Qto_WallBaseQuantities", new[] { "" }, Comparador.ParámetroNoExiste);
+            Esperar(() => Almacén.ObtenerElementosPorConjunto(conjunto).Any(elemento => elemento.Nombre == "Forjado 1"), "El conjunto no llegó al forjado");
+            EsperarTareas();
+            Assert.Equal(new[] { "Edificio", "Forjado 1", "Parcela", "Planta baja", "Planta primera", "Vivienda" }, Almacén.ObtenerElementosPorConjunto(conjunto).Select(elemento => elemento.Nombre).OrderBy(nombre => nombre));
+        }
     }
 }

@@ -1129,12 +1129,11 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
 				{
 
 
-					// For openings, a missing parameter counts as satisfying a "parameter does not
-					// exist" condition, and the condition is skipped.
-					if (Jerarquía == TipoDeJerarquíaBim.Hueco)
-						if (condición.ValoresPosibles.Any(cualquierValor =>
-							cualquierValor.Comparador == Comparador.ParámetroNoExiste))
-							continue;
+					// A missing parameter counts as satisfying a "parameter does not exist"
+					// condition, and the condition is skipped.
+					if (condición.ValoresPosibles.Any(cualquierValor =>
+						cualquierValor.Comparador == Comparador.ParámetroNoExiste))
+						continue;
 
 					// Only openings with the flag set fall back to the host generator's parameter.
 					// If it is still missing, the condition fails.
