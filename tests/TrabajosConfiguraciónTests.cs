@@ -434,6 +434,8 @@ namespace BrivaTo.MAMBA.Tests
             hoja.EscribirColumna(new List<string> { "Código", "01" }, "b1");
             Assert.Equal(new[] { "Código", "01" }, new[] { "B1", "B2" }.Select(hoja.LeerCelda));
             Assert.Equal(new[] { "Código", "01" }, hoja.LeerColumna("b"));
+            hoja.EscribirCelda("c1", "Ud");
+            Assert.Equal("Ud", hoja.LeerCelda("C1"));
         }
 
         [Fact]

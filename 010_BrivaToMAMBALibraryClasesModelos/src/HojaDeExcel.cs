@@ -695,7 +695,7 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
             // Returns the existing cell for the reference, or creates it, keeping rows and cells
             // in the order that spreadsheet files expect.
             Cell retorno;
-            string incluido = referenciaDeLaCelda;
+            string incluido = referenciaDeLaCelda.ToUpper();
             var hojaActual = workSheetPartActual.Worksheet;
             var sheetData = hojaActual.GetFirstChild<SheetData>();
             int numeroFila;
@@ -717,7 +717,8 @@ namespace BrivaTo.MAMBA.Library.Clases.Modelos
                 sheetData.InsertBefore(fila, filaAnteriorACual);
             }
 
-            // An existing cell is matched by its exact reference text, so case matters here.
+            // An existing cell is matched by its exact reference text, uppercased as the lookup by
+            // reference does.
             if (fila.Elements<Cell>().Where(cualquierCelda => ((string)cualquierCelda.CellReference == incluido)).Count() > 0)
             {
                 return fila.Elements<Cell>().Where(cualquierCelda => (cualquierCelda.CellReference.Value == incluido)).First();
